@@ -1,0 +1,6 @@
+/// <summary>
+/// Singleton holder with no members.
+/// </summary>
+public class ARSystemConfig : Singleton<ARSystemConfig>
+{
+}

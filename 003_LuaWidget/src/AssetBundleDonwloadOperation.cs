@@ -1,0 +1,65 @@
+using UnityEngine;
+using System.Collections;
+using System.Collections.Generic;
+
+/// <summary>
+/// Implementing IEnumerator lets a coroutine yield this object. Unity resumes the coroutine once
+/// MoveNext returns false, i.e. once IsDone is true.
+/// </summary>
+public abstract class AssetBundleLoadOperation : IEnumerator
+{
+	public string uniqueName { get; set; }
+
+	public abstract bool Update();
+
+	public abstract bool IsDone();
+
+    protected AssetBundleLoadOperation()
+	{
+	}
+
+  
+    public object Current
+    {
+        get
+        {
+            return null;
+        }
+    }
+
+    public bool MoveNext()
+    {
+        return !IsDone();
+    }
+
+    public void Reset()
+    {
+    }
+}
+
+public class AssetBundleLoadLevelSimulationOperation : AssetBundleLoadOperation
+{
+	protected string m_AssetBundleName;
+	protected string m_LevelName;
+	protected bool m_IsAdditive;
+    protected AsyncOperation m_Request;
+	
+	public AssetBundleLoadLevelSimulationOperation (string assetbundleName, string levelName, bool isAdditive)
+	{
+		m_AssetBundleName = assetbundleName;
+		m_LevelName = levelName;
+		m_IsAdditive = isAdditive;
+	}
+
+	public override bool Update ()
+	{
+
+        return true;
+	}
+	
+	public override bool IsDone ()
+	{
+        // Stays false while m_Request is null, since Update never assigns it.
+        return (m_Request!=null) && m_Request.isDone;
+	}
+}
