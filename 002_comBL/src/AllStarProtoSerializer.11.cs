@@ -21,7 +21,7 @@ namespace com.BL
             // id and lv are written even when zero, so a reader always sees them. With a varint
             // header, field 1 is the single byte (1 << 3) | 0 = 8. A negative value takes ten
             // bytes because int32 is sign-extended to 64 bits.
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(schemaobj_id, writer);
             global::System.String schemaobj_name = obj.name;
             // A null name is left out entirely, so a reader merging into an existing object keeps
@@ -32,7 +32,7 @@ namespace com.BL
                 global::ProtoBuf.ProtoWriter.WriteString(schemaobj_name, writer);
             }
             global::System.Int32 schemaobj_lv = obj.lv;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(schemaobj_lv, writer);
             global::System.String schemaobj_awardstr = obj.awardstr;
             if(schemaobj_awardstr!=null)
@@ -46,7 +46,7 @@ namespace com.BL
             if (obj.weight9Specified)
             {
                 global::System.Int32 schemaobj_weight9 = obj.weight9;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(schemaobj_weight9, writer);
             }
             global::System.Collections.Generic.List<global::AllStarProto.sProbStuffs> schemaobj_awards = obj.awards;
@@ -172,7 +172,7 @@ namespace com.BL
                     ProtoBuf.SubItemToken subItemToken = ProtoBuf.ProtoReader.StartSubItem(reader);
                     global::AllStarProto.sProbStuffs readobj__obj = null;
                     // AllStarProto.sProbStuffs
-                    readobj__obj = Read(null, reader);
+                    readobj__obj = Read((global::AllStarProto.sProbStuffs)null, reader);
                     ProtoBuf.ProtoReader.EndSubItem(subItemToken, reader);
                     schemaobj__tmp.Add(readobj__obj);
                     } while (reader.TryReadFieldHeader(index));
@@ -238,7 +238,7 @@ namespace com.BL
             if (((object)(obj)).GetType() != typeof(global::AllStarProto.sCTrips)) TypeModel.ThrowUnexpectedSubtype(typeof(global::AllStarProto.sCTrips), ((object)(obj)).GetType());
             global::System.Int32 schemaobj_version = obj.version;
             // version is always written, even when zero.
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(schemaobj_version, writer);
             global::System.Collections.Generic.List<global::AllStarProto.sCTrip> schemaobj_datas = obj.datas;
             if(schemaobj_datas!=null)
@@ -280,7 +280,7 @@ namespace com.BL
                     ProtoBuf.SubItemToken subItemToken = ProtoBuf.ProtoReader.StartSubItem(reader);
                     global::AllStarProto.sCTrip readobj__obj = null;
                     // AllStarProto.sCTrip
-                    readobj__obj = Read(null, reader);
+                    readobj__obj = Read((global::AllStarProto.sCTrip)null, reader);
                     ProtoBuf.ProtoReader.EndSubItem(subItemToken, reader);
                     schemaobj__tmp.Add(readobj__obj);
                     } while (reader.TryReadFieldHeader(index));
@@ -301,7 +301,7 @@ namespace com.BL
         {
             if (((object)(obj)).GetType() != typeof(global::AllStarProto.sCVip)) TypeModel.ThrowUnexpectedSubtype(typeof(global::AllStarProto.sCVip), ((object)(obj)).GetType());
             global::System.Int32 schemaobj_lv = obj.lv;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(schemaobj_lv, writer);
             global::System.String schemaobj_name = obj.name;
             if(schemaobj_name!=null)
@@ -317,10 +317,10 @@ namespace com.BL
             }
             global::System.Int32 schemaobj_day = obj.day;
             // day and pay are always written, even when zero.
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(schemaobj_day, writer);
             global::System.Int32 schemaobj_pay = obj.pay;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(schemaobj_pay, writer);
             global::System.String schemaobj_desc = obj.desc;
             if(schemaobj_desc!=null)
@@ -354,13 +354,13 @@ namespace com.BL
             if (obj.addexpSpecified)
             {
                 global::System.Int32 schemaobj_addexp = obj.addexp;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(9, WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(9, WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(schemaobj_addexp, writer);
             }
             if (obj.addgoldSpecified)
             {
                 global::System.Int32 schemaobj_addgold = obj.addgold;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(10, WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(10, WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(schemaobj_addgold, writer);
             }
             // Same rule as quotastr: the flag and a non-null value are both needed for field 11 to
@@ -388,13 +388,13 @@ namespace com.BL
             if (obj.skill2Specified)
             {
                 global::System.Boolean schemaobj_skill2 = obj.skill2;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(13, WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(13, WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteBoolean(schemaobj_skill2, writer);
             }
             if (obj.skill3Specified)
             {
                 global::System.Boolean schemaobj_skill3 = obj.skill3;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(14, WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(14, WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteBoolean(schemaobj_skill3, writer);
             }
             global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
@@ -520,7 +520,7 @@ namespace com.BL
         {
             if (((object)(obj)).GetType() != typeof(global::AllStarProto.sCVips)) TypeModel.ThrowUnexpectedSubtype(typeof(global::AllStarProto.sCVips), ((object)(obj)).GetType());
             global::System.Int32 schemaobj_version = obj.version;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(schemaobj_version, writer);
             global::System.Collections.Generic.List<global::AllStarProto.sCVip> schemaobj_datas = obj.datas;
             if(schemaobj_datas!=null)
@@ -560,7 +560,7 @@ namespace com.BL
                     ProtoBuf.SubItemToken subItemToken = ProtoBuf.ProtoReader.StartSubItem(reader);
                     global::AllStarProto.sCVip readobj__obj = null;
                     // AllStarProto.sCVip
-                    readobj__obj = Read(null, reader);
+                    readobj__obj = Read((global::AllStarProto.sCVip)null, reader);
                     ProtoBuf.ProtoReader.EndSubItem(subItemToken, reader);
                     schemaobj__tmp.Add(readobj__obj);
                     } while (reader.TryReadFieldHeader(index));
@@ -583,7 +583,7 @@ namespace com.BL
             if (obj.idSpecified)
             {
                 global::System.Int64 schemaobj_id = obj.id;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
                 // id is a 64-bit varint. Values from 0 to 127 take one byte, and negative values
                 // take ten.
                 global::ProtoBuf.ProtoWriter.WriteInt64(schemaobj_id, writer);
@@ -618,7 +618,7 @@ namespace com.BL
             // kind is always written, so this request is never empty. It is at least two bytes:
             // the header 8, then one byte for a value from 0 to 127.
             global::System.Int32 schemaobj_kind = obj.kind;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(schemaobj_kind, writer);
             global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
         }

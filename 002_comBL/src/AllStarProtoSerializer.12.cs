@@ -75,20 +75,20 @@ namespace com.BL {
       // cid has no Specified flag, so it is always written, even when zero: cid = 0 still costs
       // two bytes, tag 0x08 and value 0x00.
       int value = instance.cid;
-      ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+      ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
       ProtoBuf.ProtoWriter.WriteInt32(value, dest);
       // Optional fields go out only when their Specified flag is set. A begin never set stays off
       // the wire, while a begin set to false is sent as 0x10 0x00, since (2 << 3) | 0 = 0x10.
       if (instance.beginSpecified)
       {
         bool value2 = instance.begin;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteBoolean(value2, dest);
       }
       if (instance.fastSpecified)
       {
         bool value3 = instance.fast;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteBoolean(value3, dest);
       }
       // Unknown fields are appended after all known ones, so their relative order is kept but they
@@ -168,7 +168,7 @@ namespace com.BL {
       if (instance.isDelSpecified)
       {
         bool value = instance.isDel;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteBoolean(value, dest);
       }
       ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
@@ -231,18 +231,18 @@ namespace com.BL {
         TypeModel.ThrowUnexpectedSubtype(typeof(global::AllStarProto.sEquip), ((object)instance).GetType());
       }
       int value = instance.cid;
-      ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+      ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
       ProtoBuf.ProtoWriter.WriteInt32(value, dest);
       if (instance.isLoadSpecified)
       {
         bool value2 = instance.isLoad;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteBoolean(value2, dest);
       }
       if (instance.isSuitSpecified)
       {
         bool value3 = instance.isSuit;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteBoolean(value3, dest);
       }
       ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
@@ -304,7 +304,7 @@ namespace com.BL {
       // WriteInt32 sign-extends, so a negative code takes ten varint bytes, while 300 takes two
       // (0xAC 0x02).
       int value = instance.code;
-      ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+      ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
       ProtoBuf.ProtoWriter.WriteInt32(value, dest);
       string value2 = instance.desc;
       // A null desc is omitted, but an empty string is still written, as tag 0x12 followed by
@@ -367,7 +367,7 @@ namespace com.BL {
         TypeModel.ThrowUnexpectedSubtype(typeof(global::AllStarProto.sErrorCodes), ((object)instance).GetType());
       }
       int value = instance.version;
-      ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+      ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
       ProtoBuf.ProtoWriter.WriteInt32(value, dest);
       // A null list and an empty list both write nothing, so a reader cannot tell them apart.
       List<global::AllStarProto.sErrorCode> value2 = instance.datas;
@@ -455,7 +455,7 @@ namespace com.BL {
       }
       // errcode is always written, even when zero, so the field is present in every sErrorResp.
       int value = instance.errcode;
-      ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+      ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
       ProtoBuf.ProtoWriter.WriteInt32(value, dest);
       ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
     }
@@ -502,25 +502,25 @@ namespace com.BL {
         // id is 64-bit, so the reader must use ReadInt64 for field 1 as well. A negative id also
         // takes ten varint bytes.
         long value = instance.id;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteInt64(value, dest);
       }
       if (instance.kindSpecified)
       {
         int value2 = instance.kind;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteInt32(value2, dest);
       }
       if (instance.doneSpecified)
       {
         int value3 = instance.done;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteInt32(value3, dest);
       }
       if (instance.awardedSpecified)
       {
         int value4 = instance.awarded;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteInt32(value4, dest);
       }
       ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
@@ -592,25 +592,25 @@ namespace com.BL {
       if (instance.idSpecified)
       {
         long value = instance.id;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteInt64(value, dest);
       }
       if (instance.cidSpecified)
       {
         int value2 = instance.cid;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteInt32(value2, dest);
       }
       if (instance.lvSpecified)
       {
         int value3 = instance.lv;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteInt32(value3, dest);
       }
       if (instance.expSpecified)
       {
         int value4 = instance.exp;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteInt32(value4, dest);
       }
       if (instance.cdSpecified)
@@ -618,13 +618,13 @@ namespace com.BL {
         // cd is 64-bit like id, while the other sGame numbers are 32-bit. Reader and writer must
         // use the same width for each field.
         long value5 = instance.cd;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteInt64(value5, dest);
       }
       if (instance.score9Specified)
       {
         int value6 = instance.score9;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteInt32(value6, dest);
       }
       ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);

@@ -133,7 +133,7 @@ namespace com.BL {
                     sEquip item;
                     // Passing null makes the nested Read build a fresh sEquip for each entry, so
                     // entries are never merged into one another.
-                    item = Read(null, reader);
+                    item = Read((global::AllStarProto.sEquip)null, reader);
                     ProtoReader.EndSubItem(token, reader);
                     target.Add(item);
                 }

@@ -248,14 +248,14 @@ namespace com.BL
       {
         int __tmpval1 = value.order;
         // The header is (field << 3) | wire type, so field 1 as Varint is the single byte 0x08.
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteInt32(__tmpval1, dest);
       }
 
       if (value.templateidSpecified)
       {
         int __tmpval2 = value.templateid;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
         // WriteInt32 sign-extends negatives, so -1 takes 10 bytes on the wire while a value from 0
         // to 127 takes one.
         ProtoWriter.WriteInt32(__tmpval2, dest);
@@ -264,7 +264,7 @@ namespace com.BL
       if (value.passSpecified)
       {
         long __tmpval3 = value.pass;
-        ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
         ProtoWriter.WriteInt64(__tmpval3, dest);
       }
 
@@ -344,17 +344,17 @@ namespace com.BL
       // This type has no Specified flags. All three fields are always written, even when zero or
       // false; merged = false still costs the two bytes 0x18 0x00.
       int __tmpval1 = value.snode;
-      ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+      ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
       ProtoWriter.WriteInt32(__tmpval1, dest);
 
 
       int __tmpval2 = value.online;
-      ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+      ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
       ProtoWriter.WriteInt32(__tmpval2, dest);
 
 
       bool __tmpval3 = value.merged;
-      ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+      ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
       ProtoWriter.WriteBoolean(__tmpval3, dest);
 
       ProtoWriter.AppendExtensionData(value, dest);
@@ -504,7 +504,7 @@ namespace com.BL
       if (value.goldSpecified)
       {
         long __tmpval1 = value.gold;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteInt64(__tmpval1, dest);
       }
 
@@ -540,7 +540,7 @@ namespace com.BL
         TypeModel.ThrowUnexpectedSubtype(typeof(sSetGuildReq), value.GetType());
       // guid is written unconditionally, so a zero guid still goes on the wire.
       int __tmpval1 = value.guid;
-      ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+      ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
       ProtoWriter.WriteInt32(__tmpval1, dest);
 
       ProtoWriter.AppendExtensionData(value, dest);
@@ -576,7 +576,7 @@ namespace com.BL
       if (value.guidSpecified)
       {
         int __tmpval1 = value.guid;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteInt32(__tmpval1, dest);
       }
 
@@ -705,14 +705,14 @@ namespace com.BL
       if (value.rolePaySpecified)
       {
         int __tmpval1 = value.rolePay;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteInt32(__tmpval1, dest);
       }
 
       if (value.playerPaySpecified)
       {
         int __tmpval2 = value.playerPay;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
         ProtoWriter.WriteInt32(__tmpval2, dest);
       }
 

@@ -22,47 +22,47 @@ namespace com.BL
       // emits nothing.
       if ((message.idSpecified))
       {
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         // Varint size grows with magnitude. Negative numbers always take 10 bytes, for example -1
         // becomes ten bytes here.
         ProtoWriter.WriteInt64(message.id, writer);
       }
       if ((message.cidSpecified))
       {
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
         // WriteInt32 sign-extends negatives to 64 bits, so a negative cid also costs 10 bytes on
         // the wire.
         ProtoWriter.WriteInt32(message.cid, writer);
       }
       if ((message.expSpecified))
       {
-        ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
         ProtoWriter.WriteInt32(message.exp, writer);
       }
       if ((message.upTimeSpecified))
       {
-        ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
         ProtoWriter.WriteInt64(message.upTime, writer);
       }
       if ((message.kindSpecified))
       {
-        ProtoWriter.WriteFieldHeader(5, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
         ProtoWriter.WriteInt32(message.kind, writer);
       }
       if ((message.awardedSpecified))
       {
-        ProtoWriter.WriteFieldHeader(6, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(6, WireType.Variant, writer);
         // A boolean is a one-byte varint, 0 or 1.
         ProtoWriter.WriteBoolean(message.awarded, writer);
       }
       if ((message.addExpSpecified))
       {
-        ProtoWriter.WriteFieldHeader(7, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(7, WireType.Variant, writer);
         ProtoWriter.WriteInt32(message.addExp, writer);
       }
       if ((message.addLvSpecified))
       {
-        ProtoWriter.WriteFieldHeader(8, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(8, WireType.Variant, writer);
         ProtoWriter.WriteInt32(message.addLv, writer);
       }
       // Unknown fields kept from an earlier read are appended after the known ones. That way a
@@ -139,7 +139,7 @@ namespace com.BL
     {
       if (message.GetType() != typeof(sSkillUpLogReq)) TypeModel.ThrowUnexpectedSubtype(typeof(sSkillUpLogReq), message.GetType());
       // cid has no Specified flag and is always written, even when it is 0.
-      ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+      ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
       ProtoWriter.WriteInt32(message.cid, writer);
       ProtoWriter.AppendExtensionData(message, writer);
     }
@@ -217,18 +217,18 @@ namespace com.BL
     {
       if (message.GetType() != typeof(sSkillUpReq)) TypeModel.ThrowUnexpectedSubtype(typeof(sSkillUpReq), message.GetType());
       // cid and kind are always written, even when they are 0. Only fast and begin are optional.
-      ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+      ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
       ProtoWriter.WriteInt32(message.cid, writer);
-      ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+      ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
       ProtoWriter.WriteInt32(message.kind, writer);
       if ((message.fastSpecified))
       {
-        ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
         ProtoWriter.WriteBoolean(message.fast, writer);
       }
       if ((message.beginSpecified))
       {
-        ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
         ProtoWriter.WriteBoolean(message.begin, writer);
       }
       ProtoWriter.AppendExtensionData(message, writer);
@@ -317,80 +317,80 @@ namespace com.BL
       if (message.GetType() != typeof(sStuff)) TypeModel.ThrowUnexpectedSubtype(typeof(sStuff), message.GetType());
       if ((message.goldSpecified))
       {
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         // gold is 64-bit while most other counters are 32-bit. A value above Int32.MaxValue
         // (2147483647) only fits in this field and in exp.
         ProtoWriter.WriteInt64(message.gold, writer);
       }
       if ((message.paySpecified))
       {
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
         ProtoWriter.WriteInt32(message.pay, writer);
       }
       if ((message.energySpecified))
       {
-        ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
         ProtoWriter.WriteInt32(message.energy, writer);
       }
       if ((message.moodSpecified))
       {
-        ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
         ProtoWriter.WriteInt32(message.mood, writer);
       }
       if ((message.expSpecified))
       {
-        ProtoWriter.WriteFieldHeader(5, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
         // exp is 64-bit here but 32-bit in sSkill, so the two are not interchangeable.
         ProtoWriter.WriteInt64(message.exp, writer);
       }
       if ((message.lookSpecified))
       {
-        ProtoWriter.WriteFieldHeader(6, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(6, WireType.Variant, writer);
         ProtoWriter.WriteInt32(message.look, writer);
       }
       if ((message.talentSpecified))
       {
-        ProtoWriter.WriteFieldHeader(7, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(7, WireType.Variant, writer);
         ProtoWriter.WriteInt32(message.talent, writer);
       }
       if ((message.reputeSpecified))
       {
-        ProtoWriter.WriteFieldHeader(8, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(8, WireType.Variant, writer);
         ProtoWriter.WriteInt32(message.repute, writer);
       }
       if ((message.musicSpecified))
       {
-        ProtoWriter.WriteFieldHeader(9, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(9, WireType.Variant, writer);
         ProtoWriter.WriteInt32(message.music, writer);
       }
       if ((message.actingSpecified))
       {
-        ProtoWriter.WriteFieldHeader(10, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(10, WireType.Variant, writer);
         ProtoWriter.WriteInt32(message.acting, writer);
       }
       if ((message.rapSpecified))
       {
-        ProtoWriter.WriteFieldHeader(11, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(11, WireType.Variant, writer);
         ProtoWriter.WriteInt32(message.rap, writer);
       }
       if ((message.physiqueSpecified))
       {
-        ProtoWriter.WriteFieldHeader(12, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(12, WireType.Variant, writer);
         ProtoWriter.WriteInt32(message.physique, writer);
       }
       if ((message.witSpecified))
       {
-        ProtoWriter.WriteFieldHeader(13, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(13, WireType.Variant, writer);
         ProtoWriter.WriteInt32(message.wit, writer);
       }
       if ((message.vitSpecified))
       {
-        ProtoWriter.WriteFieldHeader(14, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(14, WireType.Variant, writer);
         ProtoWriter.WriteInt32(message.vit, writer);
       }
       if ((message.luckSpecified))
       {
-        ProtoWriter.WriteFieldHeader(15, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(15, WireType.Variant, writer);
         ProtoWriter.WriteInt32(message.luck, writer);
       }
       List<int> opuses;
@@ -402,7 +402,7 @@ namespace com.BL
           {
             // Each element gets its own header (unpacked). An empty or null list writes nothing,
             // so on read the field is simply absent.
-            ProtoWriter.WriteFieldHeader(16, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(16, WireType.Variant, writer);
             ProtoWriter.WriteInt32(opusList[i], writer);
           }
       }
@@ -412,7 +412,7 @@ namespace com.BL
         List<int> pieceList = pieces;
         for (global::System.Int32 i = 0; i < pieceList.Count; i++)
           {
-            ProtoWriter.WriteFieldHeader(17, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(17, WireType.Variant, writer);
             ProtoWriter.WriteInt32(pieceList[i], writer);
           }
       }
@@ -420,7 +420,7 @@ namespace com.BL
       // ascending number order throughout.
       if ((message.vipdaySpecified))
       {
-        ProtoWriter.WriteFieldHeader(18, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(18, WireType.Variant, writer);
         ProtoWriter.WriteInt32(message.vipday, writer);
       }
       ProtoWriter.AppendExtensionData(message, writer);
@@ -527,7 +527,7 @@ namespace com.BL
               // are accepted because protobuf readers must take either, even though Write always
               // emits the unpacked form.
               SubItemToken opusesToken = ProtoReader.StartSubItem(reader);
-              while (ProtoReader.HasSubValue(WireType.Varint, reader)) opuses.Add(reader.ReadInt32());
+              while (ProtoReader.HasSubValue(WireType.Variant, reader)) opuses.Add(reader.ReadInt32());
               ProtoReader.EndSubItem(opusesToken, reader);
             }
             continue;
@@ -543,7 +543,7 @@ namespace com.BL
             else
             {
               SubItemToken piecesToken = ProtoReader.StartSubItem(reader);
-              while (ProtoReader.HasSubValue(WireType.Varint, reader)) pieces.Add(reader.ReadInt32());
+              while (ProtoReader.HasSubValue(WireType.Variant, reader)) pieces.Add(reader.ReadInt32());
               ProtoReader.EndSubItem(piecesToken, reader);
             }
             continue;

@@ -24,7 +24,7 @@ namespace com.BL
         int val = obj.energy;
         // Header byte is (field << 3) | wire type. Here that is (1 << 3) | 0 = 0x08; for field 12
         // it is (12 << 3) | 0 = 0x60, still one byte.
-        ProtoWriter.WriteFieldHeader((int)1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader((int)1, WireType.Variant, dest);
         // Plain int32 varint, not zigzag. A negative value such as -1 is sign-extended and takes
         // 10 bytes, while 0 to 127 take 1.
         ProtoWriter.WriteInt32(val, dest);
@@ -32,67 +32,67 @@ namespace com.BL
       if(obj.moodSpecified)
       {
         int val = obj.mood;
-        ProtoWriter.WriteFieldHeader((int)2, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader((int)2, WireType.Variant, dest);
         ProtoWriter.WriteInt32(val, dest);
       }
       if(obj.lookSpecified)
       {
         int val = obj.look;
-        ProtoWriter.WriteFieldHeader((int)3, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader((int)3, WireType.Variant, dest);
         ProtoWriter.WriteInt32(val, dest);
       }
       if(obj.talentSpecified)
       {
         int val = obj.talent;
-        ProtoWriter.WriteFieldHeader((int)4, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader((int)4, WireType.Variant, dest);
         ProtoWriter.WriteInt32(val, dest);
       }
       if(obj.reputeSpecified)
       {
         int val = obj.repute;
-        ProtoWriter.WriteFieldHeader((int)5, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader((int)5, WireType.Variant, dest);
         ProtoWriter.WriteInt32(val, dest);
       }
       if(obj.musicSpecified)
       {
         int val = obj.music;
-        ProtoWriter.WriteFieldHeader((int)6, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader((int)6, WireType.Variant, dest);
         ProtoWriter.WriteInt32(val, dest);
       }
       if(obj.actingSpecified)
       {
         int val = obj.acting;
-        ProtoWriter.WriteFieldHeader((int)7, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader((int)7, WireType.Variant, dest);
         ProtoWriter.WriteInt32(val, dest);
       }
       if(obj.rapSpecified)
       {
         int val = obj.rap;
-        ProtoWriter.WriteFieldHeader((int)8, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader((int)8, WireType.Variant, dest);
         ProtoWriter.WriteInt32(val, dest);
       }
       if(obj.physiqueSpecified)
       {
         int val = obj.physique;
-        ProtoWriter.WriteFieldHeader((int)9, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader((int)9, WireType.Variant, dest);
         ProtoWriter.WriteInt32(val, dest);
       }
       if(obj.witSpecified)
       {
         int val = obj.wit;
-        ProtoWriter.WriteFieldHeader((int)10, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader((int)10, WireType.Variant, dest);
         ProtoWriter.WriteInt32(val, dest);
       }
       if(obj.vitSpecified)
       {
         int val = obj.vit;
-        ProtoWriter.WriteFieldHeader((int)11, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader((int)11, WireType.Variant, dest);
         ProtoWriter.WriteInt32(val, dest);
       }
       if(obj.luckSpecified)
       {
         int val = obj.luck;
-        ProtoWriter.WriteFieldHeader((int)12, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader((int)12, WireType.Variant, dest);
         ProtoWriter.WriteInt32(val, dest);
       }
       // Unknown fields kept from an earlier read are re-emitted after the known ones, so a newer
@@ -196,7 +196,7 @@ namespace com.BL
       if(obj.GetType() != typeof(AllStarProto.sAwardAlbumReq))ThrowUnexpectedSubtype(typeof(AllStarProto.sAwardAlbumReq), obj.GetType());
       {
         long val = obj.id;
-        ProtoWriter.WriteFieldHeader((int)1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader((int)1, WireType.Variant, dest);
         ProtoWriter.WriteInt64(val, dest);
       }
       ProtoWriter.AppendExtensionData(obj, dest);
@@ -267,12 +267,12 @@ namespace com.BL
       {
         // kind and done are always written, including 0, because they have no Specified flag.
         int val = obj.kind;
-        ProtoWriter.WriteFieldHeader((int)1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader((int)1, WireType.Variant, dest);
         ProtoWriter.WriteInt32(val, dest);
       }
       {
         int val = obj.done;
-        ProtoWriter.WriteFieldHeader((int)2, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader((int)2, WireType.Variant, dest);
         ProtoWriter.WriteInt32(val, dest);
       }
       ProtoWriter.AppendExtensionData(obj, dest);
@@ -318,7 +318,7 @@ namespace com.BL
       if(obj.isTripSpecified)
       {
         bool val = obj.isTrip;
-        ProtoWriter.WriteFieldHeader((int)2, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader((int)2, WireType.Variant, dest);
         ProtoWriter.WriteBoolean(val, dest);
       }
       {
@@ -341,7 +341,7 @@ namespace com.BL
         for(int i = 0 ; i < len ; i++ )
         {
             int val = tos[i];
-            ProtoWriter.WriteFieldHeader((int)4, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader((int)4, WireType.Variant, dest);
             ProtoWriter.WriteInt32(val, dest);
         }
       }
@@ -383,7 +383,7 @@ namespace com.BL
               // HasSubValue stops at the end of the packed block. For example, a 3-byte block of
               // 1, 2, 3 yields three values.
               var tok = ProtoReader.StartSubItem(source);
-              while (ProtoReader.HasSubValue(WireType.Varint, source)) tmp.Add(source.ReadInt32());
+              while (ProtoReader.HasSubValue(WireType.Variant, source)) tmp.Add(source.ReadInt32());
               ProtoReader.EndSubItem(tok, source);
           }
           else
@@ -410,7 +410,7 @@ namespace com.BL
       if(obj.scoreSpecified)
       {
         int val = obj.score;
-        ProtoWriter.WriteFieldHeader((int)1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader((int)1, WireType.Variant, dest);
         ProtoWriter.WriteInt32(val, dest);
       }
       ProtoWriter.AppendExtensionData(obj, dest);
@@ -463,7 +463,7 @@ namespace com.BL
       if(obj.expSpecified)
       {
         int val = obj.exp;
-        ProtoWriter.WriteFieldHeader((int)3, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader((int)3, WireType.Variant, dest);
         ProtoWriter.WriteInt32(val, dest);
       }
       ProtoWriter.AppendExtensionData(obj, dest);
@@ -576,7 +576,7 @@ namespace com.BL
       {
         // cid is always written, including 0.
         int val = obj.cid;
-        ProtoWriter.WriteFieldHeader((int)1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader((int)1, WireType.Variant, dest);
         ProtoWriter.WriteInt32(val, dest);
       }
       ProtoWriter.AppendExtensionData(obj, dest);

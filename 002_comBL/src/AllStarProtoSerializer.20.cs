@@ -173,7 +173,7 @@ namespace com.BL {
                             // and entries never merge into each other. A field-1 block that is
                             // empty still yields an empty instance, because the nested Read never
                             // returns null.
-                            AllStarProto.sProbStuffs item = com.BL.AllStarProtoSerializer.Read(null, reader);
+                            AllStarProto.sProbStuffs item = com.BL.AllStarProtoSerializer.Read((global::AllStarProto.sProbStuffs)null, reader);
                             ProtoBuf.ProtoReader.EndSubItem(token, reader);
                             list.Add(item);
                         }

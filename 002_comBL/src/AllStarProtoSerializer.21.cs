@@ -3,7 +3,7 @@ namespace com.BL
 {
   public sealed partial class AllStarProtoSerializer : ProtoBuf.Meta.TypeModel
   {
-    protected int GetKeyImpl(global::System.Type type)
+    protected override int GetKeyImpl(global::System.Type type)
     {
       int key;
       // Returns the numeric key registered for the exact type, or -1 when the type is not in
@@ -204,7 +204,7 @@ namespace com.BL
     /// value, the cast throws InvalidCastException. Adding a message type means adding a case here
     /// with the same number as its knownTypes entry.
     /// </summary>
-    protected internal void Serialize(int key, object value, ProtoBuf.ProtoWriter dest)
+    protected override void Serialize(int key, object value, ProtoBuf.ProtoWriter dest)
     {
       switch(key)
       {

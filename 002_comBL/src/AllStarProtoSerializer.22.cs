@@ -10,7 +10,7 @@ namespace com.BL
 		/// Each key selects exactly one concrete message type. The keys run 0 through 184 and are
 		/// dense, so the switch can compile to a jump table.
 		/// </summary>
-		protected internal override object Deserialize(int key, object value, ProtoReader source)
+		protected override object Deserialize(int key, object value, ProtoReader source)
 		{
 			// The number each type has here must stay the same as the number used when writing, so
 			// keys and types stay paired across both directions. Inserting a type in the middle

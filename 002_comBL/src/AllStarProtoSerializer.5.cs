@@ -218,7 +218,7 @@ namespace com.BL
                 var tmp = obj.version;
                 // version has no Specified flag and is written on every call, even when it is 0.
                 // Its key byte is (1 << 3) | 0 = 0x08.
-                ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteInt32(tmp, writer);
             }
             {
@@ -333,7 +333,7 @@ namespace com.BL
                 ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(AllStarProto.sCGame), obj.GetType());
             {
                 var tmp = obj.id;
-                ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
                 // Int32 values go out as plain varints, not zigzag. A negative value therefore
                 // takes 10 bytes on the wire; -1, for example, is nine 0xFF bytes followed by
                 // 0x01.
@@ -351,12 +351,12 @@ namespace com.BL
             }
             {
                 var tmp = obj.lv;
-                ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteInt32(tmp, writer);
             }
             {
                 var tmp = obj.exp;
-                ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Varint, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteInt32(tmp, writer);
             }
             // Optional fields are gated twice here: the Specified flag must be set, and a string
@@ -388,7 +388,7 @@ namespace com.BL
             if (obj.cdSpecified)
             {
                 var tmp = obj.cd;
-                ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Varint, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteInt32(tmp, writer);
             }
             if (obj.awardstrSpecified)
@@ -435,7 +435,7 @@ namespace com.BL
                         // values cost three key bytes on top of their varints.
                         foreach (var item in list)
                         {
-                            ProtoBuf.ProtoWriter.WriteFieldHeader(11, ProtoBuf.WireType.Varint, writer);
+                            ProtoBuf.ProtoWriter.WriteFieldHeader(11, ProtoBuf.WireType.Variant, writer);
                             ProtoBuf.ProtoWriter.WriteInt32(item, writer);
                         }
                     }
@@ -496,19 +496,19 @@ namespace com.BL
                 // Field numbers from 16 up need a two-byte key. (16 << 3) | 0 = 128 does not fit
                 // the 7 data bits of one varint byte, so it is written as 0x80 0x01. Fields 17 and
                 // 18 likewise take two key bytes.
-                ProtoBuf.ProtoWriter.WriteFieldHeader(16, ProtoBuf.WireType.Varint, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(16, ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteInt32(tmp, writer);
             }
             if (obj.goldrateSpecified)
             {
                 var tmp = obj.goldrate;
-                ProtoBuf.ProtoWriter.WriteFieldHeader(17, ProtoBuf.WireType.Varint, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(17, ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteInt32(tmp, writer);
             }
             if (obj.exprateSpecified)
             {
                 var tmp = obj.exprate;
-                ProtoBuf.ProtoWriter.WriteFieldHeader(18, ProtoBuf.WireType.Varint, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(18, ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteInt32(tmp, writer);
             }
             ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
@@ -714,7 +714,7 @@ namespace com.BL
                             // The sub-item bounds the packed run, and HasSubValue turns false once
                             // its length is used up. An empty packed field therefore adds nothing.
                             var token = ProtoBuf.ProtoReader.StartSubItem(reader);
-                            while (ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Varint, reader))
+                            while (ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Variant, reader))
                                 list.Add(reader.ReadInt32());
                             ProtoBuf.ProtoReader.EndSubItem(token, reader);
                         }
@@ -867,7 +867,7 @@ namespace com.BL
                 ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(AllStarProto.sCGames), obj.GetType());
             {
                 var tmp = obj.version;
-                ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteInt32(tmp, writer);
             }
             {
@@ -964,7 +964,7 @@ namespace com.BL
             if (obj.versionSpecified)
             {
                 var tmp = obj.version;
-                ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteInt64(tmp, writer);
             }
             if (obj.osSpecified)
@@ -1074,7 +1074,7 @@ namespace com.BL
             if (obj.isUpdateSpecified)
             {
                 var tmp = obj.isUpdate;
-                ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
                 // The bool goes out as a one-byte varint, 0 or 1. A false value is sent only when
                 // isUpdateSpecified is set; otherwise the field is absent.
                 ProtoBuf.ProtoWriter.WriteBoolean(tmp, writer);
@@ -1095,7 +1095,7 @@ namespace com.BL
                 var tmp = obj.size;
                 // size is an Int32 varint, so a value up to 127 takes one byte and 128 already
                 // takes two.
-                ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, writer);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteInt32(tmp, writer);
             }
             ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);

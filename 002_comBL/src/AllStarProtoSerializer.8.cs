@@ -155,7 +155,7 @@ _2_female							.Add(source.ReadString());
 			int _0_id = obj.id;
 			// Int32 values use plain varint encoding, not zigzag. An id of 300 takes header 0x08
 			// plus two bytes (0xAC 0x02), while any negative id takes ten bytes.
-			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteInt32(_0_id, dest);
 			string _1_name = obj.name;
 			if(_1_name != null)
@@ -200,26 +200,26 @@ _2_female							.Add(source.ReadString());
 				ProtoBuf.ProtoWriter.WriteString(_7_eyesname, dest);
 			}
 			int _8_hairid = obj.hairid;
-			ProtoBuf.ProtoWriter.WriteFieldHeader(9, ProtoBuf.WireType.Varint, dest);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(9, ProtoBuf.WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteInt32(_8_hairid, dest);
 			int _9_topid = obj.topid;
-			ProtoBuf.ProtoWriter.WriteFieldHeader(10, ProtoBuf.WireType.Varint, dest);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(10, ProtoBuf.WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteInt32(_9_topid, dest);
 			int _10_gloveid = obj.gloveid;
-			ProtoBuf.ProtoWriter.WriteFieldHeader(11, ProtoBuf.WireType.Varint, dest);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(11, ProtoBuf.WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteInt32(_10_gloveid, dest);
 			int _11_pantsid = obj.pantsid;
-			ProtoBuf.ProtoWriter.WriteFieldHeader(12, ProtoBuf.WireType.Varint, dest);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(12, ProtoBuf.WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteInt32(_11_pantsid, dest);
 			int _12_shoeid = obj.shoeid;
-			ProtoBuf.ProtoWriter.WriteFieldHeader(13, ProtoBuf.WireType.Varint, dest);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(13, ProtoBuf.WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteInt32(_12_shoeid, dest);
 			// The Specified flag, not the value, decides whether field 14 goes out. Setting suitid
 			// without the flag writes nothing.
 			if(obj.suitidSpecified)
 			{
 				int _13_suitid = obj.suitid;
-				ProtoBuf.ProtoWriter.WriteFieldHeader(14, ProtoBuf.WireType.Varint, dest);
+				ProtoBuf.ProtoWriter.WriteFieldHeader(14, ProtoBuf.WireType.Variant, dest);
 				ProtoBuf.ProtoWriter.WriteInt32(_13_suitid, dest);
 			}
 			string _14_desc = obj.desc;
@@ -462,71 +462,71 @@ obj.desc = _14__read_desc;
 		{
 			if (obj.GetType() != typeof(global::AllStarProto.sCRoleLevel)) ThrowUnexpectedSubtype(typeof(global::AllStarProto.sCRoleLevel), obj.GetType());
 			int _0_lv = obj.lv;
-			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteInt32(_0_lv, dest);
 			// Experience is a 64-bit field. Read must use ReadInt64 to match, because reading it
 			// as Int32 would truncate values above 2,147,483,647.
 			long _1_exp = obj.exp;
-			ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, dest);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteInt64(_1_exp, dest);
 			if(obj.talentSpecified)
 			{
 				int _2_talent = obj.talent;
-				ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, dest);
+				ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
 				ProtoBuf.ProtoWriter.WriteInt32(_2_talent, dest);
 			}
 			if(obj.musicSpecified)
 			{
 				int _3_music = obj.music;
-				ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Varint, dest);
+				ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, dest);
 				ProtoBuf.ProtoWriter.WriteInt32(_3_music, dest);
 			}
 			if(obj.actingSpecified)
 			{
 				int _4_acting = obj.acting;
-				ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Varint, dest);
+				ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, dest);
 				ProtoBuf.ProtoWriter.WriteInt32(_4_acting, dest);
 			}
 			if(obj.physiqueSpecified)
 			{
 				int _5_physique = obj.physique;
-				ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Varint, dest);
+				ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Variant, dest);
 				ProtoBuf.ProtoWriter.WriteInt32(_5_physique, dest);
 			}
 			if(obj.lookSpecified)
 			{
 				int _6_look = obj.look;
-				ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Varint, dest);
+				ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Variant, dest);
 				ProtoBuf.ProtoWriter.WriteInt32(_6_look, dest);
 			}
 			if(obj.rapSpecified)
 			{
 				int _7_rap = obj.rap;
-				ProtoBuf.ProtoWriter.WriteFieldHeader(8, ProtoBuf.WireType.Varint, dest);
+				ProtoBuf.ProtoWriter.WriteFieldHeader(8, ProtoBuf.WireType.Variant, dest);
 				ProtoBuf.ProtoWriter.WriteInt32(_7_rap, dest);
 			}
 			if(obj.witSpecified)
 			{
 				int _8_wit = obj.wit;
-				ProtoBuf.ProtoWriter.WriteFieldHeader(9, ProtoBuf.WireType.Varint, dest);
+				ProtoBuf.ProtoWriter.WriteFieldHeader(9, ProtoBuf.WireType.Variant, dest);
 				ProtoBuf.ProtoWriter.WriteInt32(_8_wit, dest);
 			}
 			if(obj.vitSpecified)
 			{
 				int _9_vit = obj.vit;
-				ProtoBuf.ProtoWriter.WriteFieldHeader(10, ProtoBuf.WireType.Varint, dest);
+				ProtoBuf.ProtoWriter.WriteFieldHeader(10, ProtoBuf.WireType.Variant, dest);
 				ProtoBuf.ProtoWriter.WriteInt32(_9_vit, dest);
 			}
 			if(obj.luckSpecified)
 			{
 				int _10_luck = obj.luck;
-				ProtoBuf.ProtoWriter.WriteFieldHeader(11, ProtoBuf.WireType.Varint, dest);
+				ProtoBuf.ProtoWriter.WriteFieldHeader(11, ProtoBuf.WireType.Variant, dest);
 				ProtoBuf.ProtoWriter.WriteInt32(_10_luck, dest);
 			}
 			if(obj.reputeSpecified)
 			{
 				int _11_repute = obj.repute;
-				ProtoBuf.ProtoWriter.WriteFieldHeader(12, ProtoBuf.WireType.Varint, dest);
+				ProtoBuf.ProtoWriter.WriteFieldHeader(12, ProtoBuf.WireType.Variant, dest);
 				ProtoBuf.ProtoWriter.WriteInt32(_11_repute, dest);
 			}
 			ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
@@ -723,7 +723,7 @@ obj.reputeSpecified = true;
 		{
 			if (obj.GetType() != typeof(global::AllStarProto.sCRoleLevels)) ThrowUnexpectedSubtype(typeof(global::AllStarProto.sCRoleLevels), obj.GetType());
 			int _0_version = obj.version;
-			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteInt32(_0_version, dest);
 			global::System.Collections.Generic.List<global::AllStarProto.sCRoleLevel> _1_datas = obj.datas;
 			if(_1_datas != null)
@@ -786,7 +786,7 @@ obj.reputeSpecified = true;
 							ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(source);
 							// Passing null makes every row a new instance, so rows never share an
 							// object even if their data is identical.
-							global::AllStarProto.sCRoleLevel newItem = Read(null, source);
+							global::AllStarProto.sCRoleLevel newItem = Read((global::AllStarProto.sCRoleLevel)null, source);
 							// Returns the reader to the outer message before the next field 2
 							// header is tried.
 							ProtoBuf.ProtoReader.EndSubItem(token, source);
@@ -823,7 +823,7 @@ obj.reputeSpecified = true;
 		{
 			if (obj.GetType() != typeof(global::AllStarProto.sCRoles)) ThrowUnexpectedSubtype(typeof(global::AllStarProto.sCRoles), obj.GetType());
 			int _0_version = obj.version;
-			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
 			ProtoBuf.ProtoWriter.WriteInt32(_0_version, dest);
 			global::System.Collections.Generic.List<global::AllStarProto.sCRole> _1_datas = obj.datas;
 			if(_1_datas != null)
@@ -880,7 +880,7 @@ obj.reputeSpecified = true;
 							ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(source);
 							// Each role is built from scratch within the bounds of its own
 							// sub-item.
-							global::AllStarProto.sCRole newItem = Read(null, source);
+							global::AllStarProto.sCRole newItem = Read((global::AllStarProto.sCRole)null, source);
 							ProtoBuf.ProtoReader.EndSubItem(token, source);
 							newObj.Add(newItem);
 						}

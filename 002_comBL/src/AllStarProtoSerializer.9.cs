@@ -17,7 +17,7 @@ namespace com.BL
             // id has no Specified flag, so it is always written, zero included. Worked number: the
             // header for field 1 as a varint is (1 << 3) | 0 = 0x08. An id of 300 follows as two
             // bytes, 0xAC 0x02, while any negative id takes ten bytes.
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(id, writer);
             string str;
             str = obj.name;
@@ -46,21 +46,21 @@ namespace com.BL
             if (obj.gradeSpecified)
             {
                 var grade = obj.grade;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(grade, writer);
             }
 
             if (obj.lvSpecified)
             {
                 var lv = obj.lv;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(lv, writer);
             }
 
             if (obj.expSpecified)
             {
                 var exp = obj.exp;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(exp, writer);
             }
 
@@ -156,14 +156,14 @@ namespace com.BL
             if (obj.addexp1Specified)
             {
                 var addexp1 = obj.addexp1;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(14, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(14, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(addexp1, writer);
             }
 
             if (obj.addexp2Specified)
             {
                 var addexp2 = obj.addexp2;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(15, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(15, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(addexp2, writer);
             }
 
@@ -173,7 +173,7 @@ namespace com.BL
                 // From field 16 on, a header takes two bytes. Field 16 as a varint is (16 << 3) |
                 // 0 = 128, and field 17 as a string is (17 << 3) | 2 = 138, both above the
                 // one-byte limit of 127.
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(16, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(16, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(addexp3, writer);
             }
 
@@ -204,7 +204,7 @@ namespace com.BL
             if (obj.energySpecified)
             {
                 var energy = obj.energy;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(19, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(19, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(energy, writer);
             }
 
@@ -223,7 +223,7 @@ namespace com.BL
             if (obj.kindSpecified)
             {
                 var kind = obj.kind;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(21, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(21, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(kind, writer);
             }
 
@@ -648,7 +648,7 @@ namespace com.BL
             int version;
             // version has no flag and is always written, zero included.
             version = obj.version;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(version, writer);
             var datas = obj.datas;
 
@@ -760,7 +760,7 @@ namespace com.BL
 
             int id;
             id = obj.id;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(id, writer);
             string str;
             str = obj.name;
@@ -835,7 +835,7 @@ namespace com.BL
             {
                 foreach (var item in suitids)
                 {
-                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.Varint, writer);
+                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.Variant, writer);
                     // The value is written as an int32 varint, so a negative id costs ten bytes on
                     // the wire.
                     var suitId = (int)item;
@@ -872,7 +872,7 @@ namespace com.BL
             if (obj.patentSpecified)
             {
                 var patent = obj.patent;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(13, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(13, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(patent, writer);
             }
 

@@ -28,7 +28,7 @@ namespace com.BL
             global::System.UInt32 val = ((global::AllStarProto.MsgHead) obj).len;
             // The tag byte is (field << 3) | wire type. For field 1 as a varint that is (1 << 3) |
             // 0 = 8.
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteUInt32(val, writer);
             {
                 global::System.String val0 = ((global::AllStarProto.MsgHead) obj).cmdname;
@@ -45,7 +45,7 @@ namespace com.BL
             if (((global::AllStarProto.MsgHead) obj).errcodeSpecified)
             {
                 global::System.UInt32 val1 = ((global::AllStarProto.MsgHead) obj).errcode;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteUInt32(val1, writer);
             }
             // Unknown fields captured by Read are written back after the known ones. This lets a
@@ -128,7 +128,7 @@ namespace com.BL
                 ThrowUnexpectedSubtype(typeof (global::AllStarProto.sAcceptNoticeReq), ((object) obj).GetType());
             }
             global::System.Int32 val = ((global::AllStarProto.sAcceptNoticeReq) obj).cid;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
             // A negative cid is encoded as a 10-byte varint, as protobuf does for int32. For
             // example, -1 takes 10 bytes while 1 takes one byte.
             global::ProtoBuf.ProtoWriter.WriteInt32(val, writer);
@@ -258,7 +258,7 @@ namespace com.BL
             if (((global::AllStarProto.sAddQuota) obj).PaynoticeSpecified)
             {
                 global::System.Int32 val0 = ((global::AllStarProto.sAddQuota) obj).Paynotice;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
                 // A negative Paynotice is encoded as 10 bytes. A value from 0 to 127 takes one
                 // byte.
                 global::ProtoBuf.ProtoWriter.WriteInt32(val0, writer);
@@ -266,7 +266,7 @@ namespace com.BL
             if (((global::AllStarProto.sAddQuota) obj).PayhotSpecified)
             {
                 global::System.Int32 val1 = ((global::AllStarProto.sAddQuota) obj).Payhot;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(val1, writer);
             }
             global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible) (obj), writer);
@@ -328,7 +328,7 @@ namespace com.BL
             if (((global::AllStarProto.sAlbum) obj).idSpecified)
             {
                 global::System.Int64 val0 = ((global::AllStarProto.sAlbum) obj).id;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
                 // The int64 id is a plain varint. Large positive ids take up to 9 bytes, and
                 // negative ones take 10.
                 global::ProtoBuf.ProtoWriter.WriteInt64(val0, writer);
@@ -336,19 +336,19 @@ namespace com.BL
             if (((global::AllStarProto.sAlbum) obj).cidSpecified)
             {
                 global::System.Int32 val1 = ((global::AllStarProto.sAlbum) obj).cid;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(val1, writer);
             }
             if (((global::AllStarProto.sAlbum) obj).pieces1Specified)
             {
                 global::System.Int32 val2 = ((global::AllStarProto.sAlbum) obj).pieces1;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(val2, writer);
             }
             if (((global::AllStarProto.sAlbum) obj).awardedSpecified)
             {
                 global::System.Boolean val3 = ((global::AllStarProto.sAlbum) obj).awarded;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, writer);
                 // A boolean is written as a varint of 0 or 1, so awarded = false with its flag set
                 // is still sent.
                 global::ProtoBuf.ProtoWriter.WriteBoolean(val3, writer);
@@ -356,7 +356,7 @@ namespace com.BL
             if (((global::AllStarProto.sAlbum) obj).repairedSpecified)
             {
                 global::System.Boolean val4 = ((global::AllStarProto.sAlbum) obj).repaired;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteBoolean(val4, writer);
             }
             global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible) (obj), writer);
@@ -443,13 +443,13 @@ namespace com.BL
             if (((global::AllStarProto.sAllStarArZip) obj).idSpecified)
             {
                 global::System.Int64 val0 = ((global::AllStarProto.sAllStarArZip) obj).id;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt64(val0, writer);
             }
             if (((global::AllStarProto.sAllStarArZip) obj).staridSpecified)
             {
                 global::System.Int64 val1 = ((global::AllStarProto.sAllStarArZip) obj).starid;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt64(val1, writer);
             }
             if (((global::AllStarProto.sAllStarArZip) obj).nameSpecified)
@@ -484,7 +484,7 @@ namespace com.BL
             if (((global::AllStarProto.sAllStarArZip) obj).sizeSpecified)
             {
                 global::System.Int32 val5 = ((global::AllStarProto.sAllStarArZip) obj).size;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(val5, writer);
             }
             if (((global::AllStarProto.sAllStarArZip) obj).md5Specified)
@@ -519,7 +519,7 @@ namespace com.BL
                 global::System.Boolean val9 = ((global::AllStarProto.sAllStarArZip) obj).isStar;
                 // Field 10 still fits a one-byte tag, (10 << 3) | 0 = 80. Field numbers up to 15
                 // all fit in one byte.
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(10, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(10, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteBoolean(val9, writer);
             }
             if (((global::AllStarProto.sAllStarArZip) obj).zipIconSpecified)
@@ -682,7 +682,7 @@ namespace com.BL
             if (((global::AllStarProto.sAllStarInfo) obj).idSpecified)
             {
                 global::System.Int64 val0 = ((global::AllStarProto.sAllStarInfo) obj).id;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt64(val0, writer);
             }
             if (((global::AllStarProto.sAllStarInfo) obj).nameSpecified)
@@ -724,14 +724,14 @@ namespace com.BL
             if (((global::AllStarProto.sAllStarInfo) obj).hotSpecified)
             {
                 global::System.Int32 val5 = ((global::AllStarProto.sAllStarInfo) obj).hot;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Variant, writer);
                 // A negative hot or order is encoded as 10 bytes, as for any int32 varint.
                 global::ProtoBuf.ProtoWriter.WriteInt32(val5, writer);
             }
             if (((global::AllStarProto.sAllStarInfo) obj).orderSpecified)
             {
                 global::System.Int32 val6 = ((global::AllStarProto.sAllStarInfo) obj).order;
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Varint, writer);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Variant, writer);
                 global::ProtoBuf.ProtoWriter.WriteInt32(val6, writer);
             }
             if (((global::AllStarProto.sAllStarInfo) obj).tagSpecified)

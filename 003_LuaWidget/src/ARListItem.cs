@@ -40,7 +40,7 @@ public class ARListItem : UIItemBase
     /// The download state is worked out again on every fill, before the name label is refreshed,
     /// because the label key is the state number.
     /// </summary>
-    public override void Fill(object data, ItemClickDelegate cb)
+    public override void Fill(object data, ItemClickDelegate cb = null)
     {
         base.Fill(data, cb);
 

@@ -2,7 +2,7 @@ using UnityEngine;
 using System.Collections;
 using System.Collections.Generic;
 using AllStarProto;
-using AllStarProtoSerializer;
+using com.BL;
 
 /// StarTheater AR页面 entity:StarEntity
 public class ARShowARFrame : UIFrameWithScrollView

@@ -25,7 +25,7 @@ public class BlinkEyesState : ISMState<CharacterBehavior>
 		// Strictly greater, so the wait is one tick more than timeout: 1 to 5 seconds.
 		if (timer.TimeOutCount > timeout)
 		{
-			string _Current = GetEntity().ControllerBehavior.GetCurrentFaceState();
+			var _Current = GetEntity().ControllerBehavior.GetCurrentFaceState();
 			GetEntity().ControllerBehavior.PlayFaceAction("BlinkEyes");
 			timer.Reset();
 			timeout = Random.Range(1, 10);

@@ -21,7 +21,7 @@ public class ExerciseLoader : BaseLoader<ExerciseLoader>
         StartCoroutine(IELoadLevel(GetFullBundleSceneName(assetName), assetName, callback, param, additive,fromhttp));
     }
 
-    public void StartLoadPrefab( string exercisename, string assetname, OnLoadedDelegate callback, object param, bool fromhttp = false)
+    public void StartLoadPrefab( string exercisename, string assetname, OnLoadedDelegate callback, object param = null, bool fromhttp = false)
     {
         StartCoroutine(IELoad(GetFullBundleName(exercisename), assetname, callback, param,fromhttp));       
     }

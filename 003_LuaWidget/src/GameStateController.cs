@@ -26,6 +26,14 @@ public class GameStateController : ISMObject<GameStateController>
             EGS_MAP,
 			EGS_MISCSYSTEM,
     };
+    /// <summary>
+    /// Sub-scenes a guide step can name in _LogicScene, numbered after ENUM_GAMESTATE.
+    /// </summary>
+    public enum StateScence
+    {
+        StateChest = 12,
+        StateWardrobe,
+    }
     private static GameStateController _instance;
 
     [HideInInspector]

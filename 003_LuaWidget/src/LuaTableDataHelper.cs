@@ -1,6 +1,6 @@
 using UnityEngine;
 using System.Collections.Generic;
-using LuaWidget.ReadLua;
+using static LuaWidget.ReadLua;
 using PMDefine;
 
 public class LuaTableDataHelper

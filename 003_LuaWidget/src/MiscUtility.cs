@@ -6,7 +6,7 @@ using ProtoBuf;
 /// <summary>
 /// - Convert time.
 /// </summary>
-public class MiscUtility
+public static class MiscUtility
 {
     public static long timeDiff = 0;
 
@@ -139,7 +139,7 @@ public class MiscUtility
         t.gameObject.SetActive(active);
     }
 
-    public static void ChangeTransformParentZero(Transform destparent, Transform t, bool active = true)
+    public static void ChangeTransformParentZero(this Transform destparent, Transform t, bool active = true)
     {
         t.parent = destparent;
         t.localPosition = Vector3.zero;
@@ -164,7 +164,7 @@ public class MiscUtility
         t.gameObject.SetActive(active);
     }
 
-    public static void SetTransform(Transform src, Transform dest)
+    public static void SetTransform(this Transform src, Transform dest)
     {
         dest.parent = src.parent;
         dest.localPosition = src.localPosition;
@@ -176,7 +176,7 @@ public class MiscUtility
     /// DestroyImmediate detaches the child at once, so index 0 is always the next child. A deferred
     /// Destroy would leave childCount unchanged and loop forever.
     /// </summary>
-    public static void ClearChildren(Transform t)
+    public static void ClearChildren(this Transform t)
     {
         while (t.childCount > 0)
         {

@@ -5,7 +5,7 @@ using MMT;
 /// <summary>
 /// 各章节主影院
 /// </summary>
-public class RandomMovieTheater : MovieTheater
+public class RandomMovieTheater : ReactionMovieTheater
 {
     /// <summary>
     /// Rotates through indices 0.._RandomLength-1 so each scan of the same item picks the next

@@ -4,7 +4,7 @@ using AllStarCommonDefine;
 using AllStarProto;
 using System.Collections.Generic;
 using PMDefine;
-using LuaWidget.ReadLua;
+using static LuaWidget.ReadLua;
 using System;
 
 public class RuntimeARPackageData : RuntimeDataBase
@@ -153,7 +153,7 @@ public class RuntimeARPackageData : RuntimeDataBase
         }
         
     }
-    public void CancelGetStarPackageFromServer(AllStarProto.NetworkCommandBase.OnReceiveDelegate cb)
+    public void CancelGetStarPackageFromServer(NetworkCommandBase.OnReceiveDelegate cb)
     {
         AllStarProto.GetStarTitleCmd cmd = Singleton<NetworkUtility>.Instance.GetCmd<GetStarTitleCmd>();
         

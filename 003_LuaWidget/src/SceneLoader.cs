@@ -14,7 +14,7 @@ public class SceneLoader : BaseLoader<SceneLoader> {
     /// Always loads from local bundles because fromhttp keeps its default of false; the scene name
     /// is also the bundle suffix.
     /// </summary>
-    public void StartLoad(string assetName, OnLoadedDelegate callback, string param, bool bAdditive)
+    public void StartLoad(string assetName, OnLoadedDelegate callback, string param, bool bAdditive = true)
     {
         StartCoroutine(IELoadLevel(GetFullBundleName(assetName), assetName, callback, param,bAdditive));
     }

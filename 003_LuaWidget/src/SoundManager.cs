@@ -83,7 +83,7 @@ public class SoundManager : MonoSingleton<SoundManager>
         PlayerPrefs.Save();
     }
 
-    public void StartPlaySound(AudioClip clip, bool loop)
+    public void StartPlaySound(AudioClip clip, bool loop = false)
     {
         OnPlaySound(clip, loop);
     }
@@ -108,7 +108,7 @@ public class SoundManager : MonoSingleton<SoundManager>
         }
     }
 
-    public void StartPlaySoundOnly(AudioClip clip, bool loop)
+    public void StartPlaySoundOnly(AudioClip clip, bool loop = false)
     {
         OnPlaySoundOnly(clip, loop);
     }

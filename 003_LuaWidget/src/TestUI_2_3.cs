@@ -1,6 +1,6 @@
 using UnityEngine;
 using System.Collections.Generic;
-using stRoleData = AllStarProto.stRoleData;
+//using stRoleData = AllStarProto.stRoleData;
 
 //新建一个服务器列表的配置文件，然后使用configeditor快速导出快捷访问的成员。
 public class ServerInfo 

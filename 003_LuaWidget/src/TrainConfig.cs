@@ -140,6 +140,7 @@ public class TrainConfig:Singleton<TrainConfig>
         ETT_Movie=1,
         ETT_MUSIC,
         ETT_VAR,       
+        ETT_Company,
     }
     public  float GetTrainTime(ENUM_TRAINTYPE type, int level)
     {

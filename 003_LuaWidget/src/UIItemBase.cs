@@ -29,7 +29,7 @@ public class UIItemBase : UIUpdateBase {
     {
 	}
 
-    public virtual void Fill(object data, ItemClickDelegate cb)
+    public virtual void Fill(object data, ItemClickDelegate cb = null)
     {
         _Data = data;
         _ClickCallback = cb;

@@ -388,7 +388,7 @@ public class ZipLoader : BaseLoader<ZipLoader> {
         }
     }
 
-    public IEnumerator StartLoadWWWObject(string relativepath, OnLoadedDelegate callback, object param) {
+    public IEnumerator StartLoadWWWObject(string relativepath, OnLoadedDelegate callback, object param = null) {
         yield return new WaitForEndOfFrame();
         string url = "file:///" + relativepath;
         WWW www = new WWW(url);

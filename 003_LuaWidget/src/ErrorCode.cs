@@ -1,0 +1,10 @@
+namespace PMDefine
+{
+    /// <summary>
+    /// Error codes of server replies.
+    /// </summary>
+    public enum ErrorCode
+    {
+        SUCCESS = 0,
+    }
+}

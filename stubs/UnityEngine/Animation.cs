@@ -1,0 +1,122 @@
+// Stand-in for the Unity engine: Animator (state names, parameters and a 1-second clock per state); nothing is animated.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+
+namespace UnityEngine
+{
+
+    /// <summary>An animation clip; length defaults to 1 second.</summary>
+    public sealed class AnimationClip : Object
+    {
+        public float length { get; set; } = 1f;
+        public float frameRate { get; set; } = 30f;
+    }
+
+    /// <summary>A controller asset for an Animator.</summary>
+    public class RuntimeAnimatorController : Object
+    {
+        public AnimationClip[] animationClips { get { return new AnimationClip[0]; } }
+    }
+
+    /// <summary>The state an Animator is in.</summary>
+    public struct AnimatorStateInfo
+    {
+        internal string m_Name;
+        internal float m_Normalized, m_Speed;
+
+        public int fullPathHash { get { return Animator.StringToHash("Base Layer." + m_Name); } }
+        public int nameHash { get { return fullPathHash; } }
+        public int shortNameHash { get { return Animator.StringToHash(m_Name); } }
+        public float normalizedTime { get { return m_Normalized; } }
+        public float length { get { return 1f; } }
+        public float speed { get { return m_Speed; } }
+        public bool loop { get { return false; } }
+        public int tagHash { get { return 0; } }
+        public bool IsName(string name) { return m_Name != null && (name == m_Name || name.EndsWith("." + m_Name)); }
+        public bool IsTag(string tag) { return false; }
+    }
+
+    /// <summary>A clip playing in an Animator.</summary>
+    public struct AnimatorClipInfo
+    {
+        public AnimationClip clip { get; internal set; }
+        public float weight { get; internal set; }
+    }
+
+    /// <summary>An Animator: remembers parameters and the state last played; each state takes 1 second of game time.</summary>
+    public sealed class Animator : Behaviour
+    {
+        static readonly Dictionary<int, string> s_Names = new Dictionary<int, string>();
+        readonly Dictionary<string, object> m_Params = new Dictionary<string, object>();
+        string m_State;
+        float m_StateStart;
+
+        public float speed { get; set; } = 1f;
+        public bool applyRootMotion { get; set; }
+        public RuntimeAnimatorController runtimeAnimatorController { get; set; }
+        public bool isInitialized { get { return true; } }
+        public int layerCount { get { return 1; } }
+        public bool hasRootMotion { get { return false; } }
+
+        public static int StringToHash(string name)
+        {
+            uint h = 2166136261;
+            foreach (char c in name) h = (h ^ c) * 16777619;
+            lock (s_Names) s_Names[(int)h] = name;
+            return (int)h;
+        }
+
+        static string NameOf(int hash) { lock (s_Names) return s_Names.TryGetValue(hash, out string n) ? n.Substring(n.LastIndexOf('.') + 1) : hash.ToString(); }
+
+        public void Play(string stateName, int layer = -1, float normalizedTime = float.NegativeInfinity)
+        {
+            m_State = stateName.Substring(stateName.LastIndexOf('.') + 1);
+            m_StateStart = Time.time - (float.IsInfinity(normalizedTime) ? 0f : normalizedTime);
+        }
+
+        public void Play(int stateNameHash, int layer = -1, float normalizedTime = float.NegativeInfinity) { Play(NameOf(stateNameHash), layer, normalizedTime); }
+
+        public void CrossFade(string stateName, float transitionDuration, int layer = -1, float normalizedTime = float.NegativeInfinity) { Play(stateName, layer, normalizedTime); }
+
+        public void CrossFade(int stateNameHash, float transitionDuration, int layer = -1, float normalizedTime = float.NegativeInfinity) { Play(stateNameHash, layer, normalizedTime); }
+
+        public AnimatorStateInfo GetCurrentAnimatorStateInfo(int layerIndex)
+        {
+            return new AnimatorStateInfo { m_Name = m_State ?? "", m_Normalized = (Time.time - m_StateStart) * speed, m_Speed = speed };
+        }
+
+        public AnimatorStateInfo GetNextAnimatorStateInfo(int layerIndex) { return new AnimatorStateInfo { m_Name = "" }; }
+
+        public AnimatorClipInfo[] GetCurrentAnimatorClipInfo(int layerIndex)
+        {
+            return m_State == null ? new AnimatorClipInfo[0] : new[] { new AnimatorClipInfo { clip = new AnimationClip { name = m_State }, weight = 1f } };
+        }
+
+        public bool IsInTransition(int layerIndex) { return false; }
+
+        T Get<T>(string name) { return m_Params.TryGetValue(name, out object v) && v is T t ? t : default(T); }
+
+        public void SetTrigger(string name) { m_Params[name] = true; }
+        public void SetTrigger(int id) { SetTrigger(NameOf(id)); }
+        public void ResetTrigger(string name) { m_Params.Remove(name); }
+        public void ResetTrigger(int id) { ResetTrigger(NameOf(id)); }
+        public void SetBool(string name, bool value) { m_Params[name] = value; }
+        public void SetBool(int id, bool value) { SetBool(NameOf(id), value); }
+        public bool GetBool(string name) { return Get<bool>(name); }
+        public bool GetBool(int id) { return GetBool(NameOf(id)); }
+        public void SetFloat(string name, float value) { m_Params[name] = value; }
+        public void SetFloat(string name, float value, float dampTime, float deltaTime) { m_Params[name] = value; }
+        public void SetFloat(int id, float value) { SetFloat(NameOf(id), value); }
+        public float GetFloat(string name) { return Get<float>(name); }
+        public float GetFloat(int id) { return GetFloat(NameOf(id)); }
+        public void SetInteger(string name, int value) { m_Params[name] = value; }
+        public void SetInteger(int id, int value) { SetInteger(NameOf(id), value); }
+        public int GetInteger(string name) { return Get<int>(name); }
+        public int GetInteger(int id) { return GetInteger(NameOf(id)); }
+        public void SetLayerWeight(int layerIndex, float weight) { }
+        public float GetLayerWeight(int layerIndex) { return 1f; }
+        public void Rebind() { m_State = null; }
+        public void Update(float deltaTime) { }
+    }
+}

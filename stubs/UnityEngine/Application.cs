@@ -1,0 +1,138 @@
+// Stand-in for the Unity engine: Debug (console log), Application (paths from env, platform, level loading) and related enums.
+using System;
+using System.Collections.Generic;
+using System.IO;
+
+namespace UnityEngine
+{
+    public enum LogType { Error, Assert, Warning, Log, Exception }
+
+    /// <summary>Writes messages to Console.Out and raises Application.logMessageReceived.</summary>
+    public static class Debug
+    {
+
+        static void Write(LogType type, object message, string trace)
+        {
+            string text = message == null ? "Null" : message.ToString();
+            Console.Out.WriteLine(type == LogType.Log ? text : type + ": " + text);
+            Application.RaiseLog(text, trace ?? "", type);
+        }
+
+        public static void Log(object message) { Write(LogType.Log, message, null); }
+        public static void Log(object message, Object context) { Write(LogType.Log, message, null); }
+        public static void LogFormat(string format, params object[] args) { Write(LogType.Log, string.Format(format, args), null); }
+        public static void LogWarning(object message) { Write(LogType.Warning, message, null); }
+        public static void LogWarning(object message, Object context) { Write(LogType.Warning, message, null); }
+        public static void LogError(object message) { Write(LogType.Error, message, null); }
+        public static void LogError(object message, Object context) { Write(LogType.Error, message, null); }
+        public static void LogException(Exception exception) { Write(LogType.Exception, exception.GetType().Name + ": " + exception.Message, exception.StackTrace); }
+        public static void LogException(Exception exception, Object context) { LogException(exception); }
+        public static void DrawLine(Vector3 start, Vector3 end) { }
+        public static void DrawLine(Vector3 start, Vector3 end, Color color, float duration = 0f, bool depthTest = true) { }
+        public static void DrawRay(Vector3 start, Vector3 dir) { }
+        public static void DrawRay(Vector3 start, Vector3 dir, Color color, float duration = 0f, bool depthTest = true) { }
+    }
+
+    public enum RuntimePlatform
+    {
+        OSXEditor = 0, OSXPlayer = 1, WindowsPlayer = 2, OSXWebPlayer = 3, OSXDashboardPlayer = 4, WindowsWebPlayer = 5, WindowsEditor = 7,
+        IPhonePlayer = 8, Android = 11, LinuxPlayer = 13, LinuxEditor = 16, WebGLPlayer = 17, WSAPlayerX86 = 18
+    }
+
+    public enum NetworkReachability { NotReachable, ReachableViaCarrierDataNetwork, ReachableViaLocalAreaNetwork }
+
+    public enum ThreadPriority { Low = 0, BelowNormal = 1, Normal = 2, High = 4 }
+
+    public enum UserAuthorization { WebCam = 1, Microphone = 2 }
+
+    /// <summary>Application paths (set by environment variables), platform facts and level loading without scene files.</summary>
+    public static class Application
+    {
+        public delegate void LogCallback(string condition, string stackTrace, LogType type);
+
+        /// <summary>Raised for each Debug message.</summary>
+        public static event LogCallback logMessageReceived;
+
+        static readonly Dictionary<string, string> s_Paths = new Dictionary<string, string>();
+        static readonly List<KeyValuePair<string, AsyncOperation>> s_Loads = new List<KeyValuePair<string, AsyncOperation>>();
+
+        internal static void RaiseLog(string condition, string trace, LogType type) { logMessageReceived?.Invoke(condition, trace, type); }
+
+        static string PathFor(string env, string fallback)
+        {
+            lock (s_Paths)
+            {
+                if (s_Paths.TryGetValue(env, out string p)) return p;
+                p = Environment.GetEnvironmentVariable(env);
+                if (string.IsNullOrEmpty(p)) p = Path.Combine(Directory.GetCurrentDirectory(), "UnityData", fallback);
+                p = Path.GetFullPath(p);
+                Directory.CreateDirectory(p);
+                return s_Paths[env] = p;
+            }
+        }
+
+        public static string persistentDataPath { get { return PathFor("UNITY_PERSISTENT_DATA_PATH", "Persistent"); } }
+        public static string streamingAssetsPath { get { return PathFor("UNITY_STREAMING_ASSETS_PATH", "StreamingAssets"); } }
+        public static string dataPath { get { return PathFor("UNITY_DATA_PATH", "Data"); } }
+        public static string temporaryCachePath { get { return PathFor("UNITY_TEMPORARY_CACHE_PATH", "Cache"); } }
+
+        public static RuntimePlatform platform { get { return RuntimePlatform.LinuxPlayer; } }
+        public static bool isEditor { get { return false; } }
+        public static bool isPlaying { get { return true; } }
+        public static string version { get { return "1.0"; } }
+        public static ThreadPriority backgroundLoadingPriority { get; set; } = ThreadPriority.Normal;
+        public static NetworkReachability internetReachability { get { return NetworkReachability.ReachableViaLocalAreaNetwork; } }
+        public static string loadedLevelName { get; private set; } = "";
+
+        public static void Quit() { }
+
+        public static void OpenURL(string url) { }
+
+        public static AsyncOperation RequestUserAuthorization(UserAuthorization mode) { return new AsyncOperation { isDone = true }; }
+
+        public static bool HasUserAuthorization(UserAuthorization mode) { return true; }
+
+        public static void LoadLevel(string name) { Queue(name); }
+
+        public static void LoadLevel(int index) { Queue(index.ToString()); }
+
+        public static AsyncOperation LoadLevelAsync(string levelName) { return Queue(levelName); }
+
+        public static void LoadLevelAdditive(string levelName) { Queue("+" + levelName); }
+
+        public static AsyncOperation LoadLevelAdditiveAsync(string levelName) { return Queue("+" + levelName); }
+
+        static AsyncOperation Queue(string name)
+        {
+            AsyncOperation op = new AsyncOperation();
+            s_Loads.Add(new KeyValuePair<string, AsyncOperation>(name, op));
+            return op;
+        }
+
+        internal static void RunPendingLoads()
+        {
+            while (s_Loads.Count > 0)
+            {
+                KeyValuePair<string, AsyncOperation> load = s_Loads[0];
+                s_Loads.RemoveAt(0);
+                string name = load.Key.StartsWith("+") ? load.Key.Substring(1) : load.Key;
+                if (name == load.Key)
+                {
+                    foreach (GameObject go in Lifecycle.s_GameObjects.ToArray())
+                        if (!go.m_Destroyed && go.m_Transform.m_Parent == null && !go.m_Keep) Lifecycle.DestroyNow(go);
+                    loadedLevelName = name;
+                    Time.LevelLoaded();
+                }
+                EngineLoop.RaiseLevelLoaded(name);
+                load.Value.isDone = true;
+            }
+        }
+
+        internal static void ResetState()
+        {
+            lock (s_Paths) s_Paths.Clear();
+            s_Loads.Clear();
+            loadedLevelName = "";
+        }
+    }
+}

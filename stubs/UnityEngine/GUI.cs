@@ -1,0 +1,90 @@
+// Stand-in for the Unity engine: immediate-mode GUI (GUI, GUILayout, GUIStyle, GUISkin, Font) that draws nothing; a host may press a button by its text.
+namespace UnityEngine
+{
+    public enum ScaleMode { StretchToFill, ScaleAndCrop, ScaleToFit }
+
+    /// <summary>Immediate-mode GUI. Host hook (not engine API): pressedButton — a Button whose text equals it returns true during the next Step.</summary>
+    public class GUI
+    {
+        public static string pressedButton;
+        static GUISkin s_Skin;
+
+        public static GUISkin skin { get { return s_Skin ?? (s_Skin = new GUISkin()); } set { s_Skin = value; } }
+        public static Color color { get; set; } = Color.white;
+        public static bool enabled { get; set; } = true;
+
+        internal static bool Pressed(string text) { return pressedButton != null && text == pressedButton; }
+
+        internal static void EndFrame() { pressedButton = null; }
+
+        internal static void ResetState()
+        {
+            pressedButton = null;
+            s_Skin = null;
+            color = Color.white;
+            enabled = true;
+        }
+
+        public static void Label(Rect position, string text) { }
+        public static void Label(Rect position, string text, GUIStyle style) { }
+        public static void Label(Rect position, Texture image) { }
+        public static bool Button(Rect position, string text) { return Pressed(text); }
+        public static bool Button(Rect position, string text, GUIStyle style) { return Pressed(text); }
+        public static string TextField(Rect position, string text) { return text; }
+        public static string TextField(Rect position, string text, int maxLength) { return text; }
+        public static void DrawTexture(Rect position, Texture image) { }
+        public static void DrawTexture(Rect position, Texture image, ScaleMode scaleMode, bool alphaBlend = true, float imageAspect = 0f) { }
+        public static float HorizontalSlider(Rect position, float value, float leftValue, float rightValue) { return value; }
+        public static float HorizontalSlider(Rect position, float value, float leftValue, float rightValue, GUIStyle slider, GUIStyle thumb) { return value; }
+        public static float HorizontalScrollbar(Rect position, float value, float size, float leftValue, float rightValue) { return value; }
+        public static float HorizontalScrollbar(Rect position, float value, float size, float leftValue, float rightValue, GUIStyle style) { return value; }
+    }
+
+    /// <summary>Automatic-layout GUI that draws nothing.</summary>
+    public class GUILayout
+    {
+        public static void Label(string text, params GUILayoutOption[] options) { }
+        public static bool Button(string text, params GUILayoutOption[] options) { return GUI.Pressed(text); }
+    }
+
+    /// <summary>A layout option (unused).</summary>
+    public sealed class GUILayoutOption { }
+
+    /// <summary>Style settings for GUI controls; stored only.</summary>
+    public sealed class GUIStyle
+    {
+        public GUIStyle() { }
+        public GUIStyle(GUIStyle other) { fontSize = other.fontSize; name = other.name; }
+        public string name { get; set; } = "";
+        public int fontSize { get; set; }
+        public Font font { get; set; }
+    }
+
+    /// <summary>A set of GUI styles.</summary>
+    public sealed class GUISkin : Object
+    {
+        public Font font { get; set; }
+        public GUIStyle label { get; set; } = new GUIStyle { name = "label" };
+        public GUIStyle button { get; set; } = new GUIStyle { name = "button" };
+
+        public GUIStyle GetStyle(string styleName)
+        {
+            switch (styleName.ToLowerInvariant())
+            {
+                case "label": return label;
+                case "button": return button;
+                default: return new GUIStyle { name = styleName };
+            }
+        }
+    }
+
+    /// <summary>A font asset; holds its settings.</summary>
+    public sealed class Font : Object
+    {
+        public Font() { }
+        public Font(string name) { m_Name = name; }
+        public Material material { get; set; }
+        public int fontSize { get; set; }
+        public void RequestCharactersInTexture(string characters) { }
+    }
+}
