@@ -1,8 +1,10 @@
+using System.Collections;
 using UnityEngine;
+using LuaWidget;
 
 /// <summary>
-/// The start of the game: kept across scenes, it sets up the runtime data and the other
-/// managers before the first screen needs them.
+/// The start of the game: kept across scenes, it opens the Lua layer and the network link at once,
+/// and sets up the runtime data when the config archives are ready.
 /// </summary>
 public class AppMain : MonoSingleton<AppMain>
 {
@@ -21,9 +23,27 @@ public class AppMain : MonoSingleton<AppMain>
     /// </summary>
     public string Version = "0";
 
+    /// <summary>
+    /// Lua comes first: the link hands it the messages that no command knows. GameConnector's Awake
+    /// sets up NetworkUtility and the TNet callbacks.
+    /// </summary>
     void Awake()
     {
         DontDestroyOnLoad(gameObject);
+        ReadLua.PreLoadAllScript();
+        MonoSingleton<LuaNetwork>.Instance.Init();
+        gameObject.AddComponent<GameConnector>();
+    }
+
+    /// <summary>
+    /// The runtime data reads the role table, which the Upgrade scene unpacks first.
+    /// </summary>
+    IEnumerator Start()
+    {
+        while (!FilePrepareReady)
+        {
+            yield return null;
+        }
         MonoSingleton<RuntimeDataManager>.Instance.Initialize();
     }
 

@@ -11,7 +11,7 @@ public class RuntimeActivityData:RuntimeDataBase
     public RuntimeActivityData()
     {
         SetActivityCmd cmd = Singleton<NetworkUtility>.Instance.GetCmd<SetActivityCmd>();
-        cmd.RegisterListen(OnGetActivity);
+        cmd.RegisterListen(OnSetActivity);
     }
     public override void DoAllRequestFromServer()
     {

@@ -23,7 +23,7 @@ public class RuntimeDataManager : MonoSingleton<RuntimeDataManager>
         // Removing first means that registering the same callback twice leaves only one
         // subscription.
         this.mUpdateCallbackEvent -= cb;
-        this.mUpdateCallbackEvent += new UpdateCallback(cb);
+        this.mUpdateCallbackEvent += cb;
     }
 
     public void RemoveUpdateEvent(UpdateCallback cb)       //撤销数据更新事件

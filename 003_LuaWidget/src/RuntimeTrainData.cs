@@ -19,6 +19,7 @@ public class RuntimeTrainData : RuntimeDataBase
 	public RuntimeTrainData()
 	{
 		SetSkillCmd cmd = Singleton<NetworkUtility>.Instance.GetCmd<SetSkillCmd>();
+		cmd.RegisterListen(OnSetSkill);
 	}
 
 	public override void DoAllRequestFromServer()

@@ -65,8 +65,7 @@ public class UIFrameMailDetail : UIFrameWithScrollView {
 
     public void OnGetAward() 
     {
-        int num = 1;
-        MonoSingleton<RuntimeDataManager>.Instance.Get<RuntimePlayerData>().BuyVIPFromServer(num);
+        MonoSingleton<RuntimeDataManager>.Instance.Get<RuntimeMailData>().GetMailAwardFromServer();
     }
 
     public void OnClose()

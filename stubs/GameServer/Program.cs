@@ -32,6 +32,10 @@ public static class GameServer
         .GroupBy(t => t.Name).ToDictionary(g => g.Key, g => g.First());
     // Roles created so far, per user id.
     static readonly Dictionary<long, List<sRole>> roles = new Dictionary<long, List<sRole>>();
+    // Saved AR bag slots by order, per user id.
+    static readonly Dictionary<long, SortedDictionary<int, sRoleArInfo>> bags = new Dictionary<long, SortedDictionary<int, sRoleArInfo>>();
+    // Mini-game last begun and best score, per user id.
+    static readonly Dictionary<long, sGame> games = new Dictionary<long, sGame>();
 
     public static void Main(string[] args)
     {
@@ -79,7 +83,7 @@ public static class GameServer
             TcpClient client;
             try { client = await listener.AcceptTcpClientAsync(token); }
             catch (Exception) { return; }
-            _ = Task.Run(() => Serve(client));
+            new Thread(() => Serve(client)) { IsBackground = true }.Start();
         }
     }
 
@@ -139,6 +143,14 @@ public static class GameServer
                     user.token = "token" + user.userid;
                     user.due = r.due;
                     break;
+                case sRegisterUserReq r:
+                    var reg = (sRegisterUserResp)resp;
+                    reg.userid = UserId(r.account);
+                    reg.ip = Host;
+                    reg.port = tcpPort;
+                    reg.token = "token" + reg.userid;
+                    reg.due = r.due;
+                    break;
                 case sSigninPlayerReq r:
                     userid = r.userid;
                     var player = (sSigninPlayerResp)resp;
@@ -154,8 +166,29 @@ public static class GameServer
                 case sSigninRoleReq r:
                     ((sSigninRoleResp)resp).role = roles.Values.SelectMany(l => l).FirstOrDefault(x => x.id == r.roleid);
                     break;
+                case sBeginGameReq r:
+                    if (!games.ContainsKey(userid) || games[userid].cid != r.cid)
+                        games[userid] = new sGame { cid = r.cid };
+                    break;
+                case sAwardGameReq r:
+                    sGame game = games[userid];
+                    game.score9 = Math.Max(game.score9, r.score);
+                    ((sAwardGameResp)resp).game = game;
+                    break;
                 case sCheckVersionReq r:
                     ((sCheckVersionResp)resp).isUpdate = false;
+                    break;
+                case sUpLoadTitleReq r:
+                    var info = new sRoleArInfo { order = r.order, templateid = r.templateid, pass = r.pass, name = r.name };
+                    BagsOf(userid)[r.order] = info;
+                    ((sUpLoadTitleResp)resp).info = info;
+                    break;
+                case sGetTitleReq r:
+                    ((sGetTitleResp)resp).infos.AddRange(BagsOf(userid).Values);
+                    break;
+                case sRemoveTitleReq r:
+                    BagsOf(userid).Remove(r.order);
+                    ((sRemoveTitleResp)resp).order = r.order;
                     break;
                 case sGetHttpUploadUrlReq r:
                     var urls = (sGetHttpUploadUrlResp)resp;
@@ -165,9 +198,32 @@ public static class GameServer
                     urls.upLoadTemplate = baseUrl + "upload/template";
                     urls.assetBundle = baseUrl;
                     break;
+                case sDoFeastReq r:
+                    ((sDoFeastResp)resp).feast = new sFeast { id = r.kind, kind = r.kind, done = 1 << (DateTime.Now.Day - 1) };
+                    break;
+                case sAwardFeastReq r:
+                    ((sAwardFeastResp)resp).feast = new sFeast { id = r.kind, kind = r.kind, done = 1 << (DateTime.Now.Day - 1), awarded = 1 << (DateTime.Now.Day - 1) };
+                    break;
+                case sAwardMailReq r:
+                    ((sAwardMailResp)resp).name = r.name;
+                    break;
+                case sGetRanksReq r:
+                    ((sGetRanksResp)resp).gamecid = r.gamecid;
+                    break;
+                case sGetMyRankReq r:
+                    ((sGetMyRankResp)resp).rank = new sRank { gamecid = r.gamecid };
+                    break;
             }
         }
         return resp;
+    }
+
+    static SortedDictionary<int, sRoleArInfo> BagsOf(long userid)
+    {
+        SortedDictionary<int, sRoleArInfo> bag;
+        if (!bags.TryGetValue(userid, out bag))
+            bags[userid] = bag = new SortedDictionary<int, sRoleArInfo>();
+        return bag;
     }
 
     static List<sRole> RolesOf(long userid)

@@ -46,7 +46,7 @@ namespace UnityEngine
         public Color[] GetPixels() { return new Color[m_Width * m_Height]; }
     }
 
-    /// <summary>A Java object over JNI; off Android every call returns the default value.</summary>
+    /// <summary>A Java object over JNI; off Android every call returns the default value, and a static object field an object that does nothing.</summary>
     public class AndroidJavaObject : IDisposable
     {
         public AndroidJavaObject(string className, params object[] args) { }
@@ -55,7 +55,7 @@ namespace UnityEngine
         public T Call<T>(string methodName, params object[] args) { return default(T); }
         public void CallStatic(string methodName, params object[] args) { }
         public T CallStatic<T>(string methodName, params object[] args) { return default(T); }
-        public T GetStatic<T>(string fieldName) { return default(T); }
+        public T GetStatic<T>(string fieldName) { return typeof(T) == typeof(AndroidJavaObject) ? (T)(object)new AndroidJavaObject(fieldName) : default(T); }
         public void Dispose() { }
     }
 

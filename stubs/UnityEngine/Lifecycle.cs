@@ -80,9 +80,11 @@ namespace UnityEngine
         internal static void Activate(GameObject go)
         {
             if (go.m_Building) return;
+            // Children as they were: one that an Awake moves elsewhere still wakes, as in a loaded scene.
+            Transform[] children = go.m_Transform.m_Children.ToArray();
             foreach (Component c in go.m_Components.ToArray())
                 if (c is MonoBehaviour mb && !mb.m_Destroyed && go.activeInHierarchy) Wake(mb);
-            foreach (Transform t in go.m_Transform.m_Children.ToArray())
+            foreach (Transform t in children)
                 if (t.m_GameObject.m_Active) Activate(t.m_GameObject);
         }
 

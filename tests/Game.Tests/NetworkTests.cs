@@ -9,7 +9,6 @@ using UnityEngine;
 using Xunit;
 
 /// <summary>The TCP command channel: NetworkUtility, NetworkCommand and NetworkCommandParser together.</summary>
-[Collection("EngineLoop")]
 public class NetworkTests
 {
     static byte[] Frame(string cmdname, object body)
@@ -30,6 +29,7 @@ public class NetworkTests
     [Fact]
     public void RequestIsFramedOnTheWireAndReplyReachesListener()
     {
+        TestWorld.Begin();
         var listener = new TcpListener(IPAddress.Loopback, 0);
         listener.Start();
         TNManager.client.packectCallbackAction = Singleton<NetworkUtility>.Instance.NetworkCallbackAction;

@@ -34,7 +34,8 @@ namespace Lua511
 
 		public static void lua_pushboolean(lua_State L, bool value) { L.L.PushBoolean(value); }
 
-		public static void lua_pushnumber(lua_State L, double value) { L.L.PushNumber(value); }
+		// Lua 5.1 numbers print without ".0" when whole; an integer keeps that in Lua 5.4.
+		public static void lua_pushnumber(lua_State L, double value) { if (value == System.Math.Floor(value) && System.Math.Abs(value) < 1e15) L.L.PushInteger((long)value); else L.L.PushNumber(value); }
 
 		public static void lua_pushstring(lua_State L, string value) { KopiLua.Lua.PushString(L.L, value); }
 

@@ -1,0 +1,72 @@
+using System;
+using System.Collections;
+using System.Globalization;
+using System.IO;
+using System.Security.Cryptography;
+using System.Xml;
+using ICSharpCode.SharpZipLib.Zip;
+
+/// <summary>
+/// Usage: MakeData &lt;Data folder&gt; &lt;StreamingAssets/Zip/Config folder&gt;. Packs Data/XmlConfig/*.xml as they
+/// are into the zip "XmlConfig", and Data/ProtoConfig/*.xml, each turned into &lt;name&gt;.bin by the game's
+/// serializer, into the zip "ProtoConfig"; both with the password ZipLoader names. Writes version.xml
+/// with the md5 of each zip.
+/// </summary>
+static class MakeData
+{
+    static void Main(string[] args)
+    {
+        XmlDocument versions = new XmlDocument();
+        XmlNode root = versions.AppendChild(versions.CreateElement("Versions"));
+        foreach (string zip in new[] { "XmlConfig", "ProtoConfig" })
+        {
+            string path = Path.Combine(args[1], zip);
+            using (ZipOutputStream s = new ZipOutputStream(File.Create(path)) { Password = "ZIP_PASSWORD_PLACEHOLDER" })
+            {
+                foreach (string file in Directory.GetFiles(Path.Combine(args[0], zip), "*.xml"))
+                {
+                    bool proto = zip == "ProtoConfig";
+                    byte[] bytes = proto ? ToBin(file) : File.ReadAllBytes(file);
+                    s.PutNextEntry(new ZipEntry(Path.GetFileNameWithoutExtension(file) + (proto ? ".bin" : ".xml")));
+                    s.Write(bytes, 0, bytes.Length);
+                }
+            }
+            root.AppendChild(versions.CreateElement("_" + zip + "_")).InnerText = Convert.ToHexString(MD5.HashData(File.ReadAllBytes(path))).ToLowerInvariant();
+        }
+        versions.Save(Path.Combine(args[1], "version.xml"));
+    }
+
+    /// <summary>
+    /// The root element names the AllStarProto message; attributes are its fields, and each child element
+    /// is one item of the list field it is named after (a message from its attributes, or its text).
+    /// </summary>
+    static byte[] ToBin(string file)
+    {
+        XmlDocument doc = new XmlDocument();
+        doc.Load(file);
+        object message = Fill(typeof(AllStarProto.sCRoles).Assembly.GetType("AllStarProto." + doc.DocumentElement.Name, true), doc.DocumentElement);
+        MemoryStream ms = new MemoryStream();
+        new com.BL.AllStarProtoSerializer().Serialize(ms, message);
+        return ms.ToArray();
+    }
+
+    static object Fill(Type type, XmlElement e)
+    {
+        object o = Activator.CreateInstance(type);
+        foreach (XmlAttribute a in e.Attributes)
+        {
+            System.Reflection.PropertyInfo p = type.GetProperty(a.Name);
+            p.SetValue(o, Convert.ChangeType(a.Value, p.PropertyType, CultureInfo.InvariantCulture));
+        }
+        foreach (XmlNode n in e.ChildNodes)
+        {
+            if (n is XmlElement c)
+            {
+                IList list = (IList)type.GetProperty(c.Name).GetValue(o);
+                Type item = list.GetType().GetGenericArguments()[0];
+                list.Add(item == typeof(string) ? c.InnerText : Fill(item, c));
+            }
+        }
+        return o;
+    }
+}

@@ -1,0 +1,417 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using AllStarProto;
+using ICSharpCode.SharpZipLib.Zip;
+using LuaWidget;
+using UnityEngine;
+using Xunit;
+
+/// <summary>The service jobs J47-J62: network, HTTP, statistics, configs, zips, text, Lua, devices, data store, UI, debug aids.</summary>
+[Collection("EngineLoop")]
+public class ServiceJobsTests : IDisposable
+{
+    /// <summary>Drops the tables and the Lua VM these tests filled, so later tests read the shipped data.</summary>
+    public void Dispose()
+    {
+        Fresh<ASLocalization>();
+        Fresh<RoleConfig>();
+        Fresh<BadWordFilter>();
+        Fresh<ServerListConfig>();
+        ReadLua.frame = null;
+        ReadLua.L2C = null;
+    }
+
+    /// <summary>Drops a plain singleton so that the next Instance reads its data again.</summary>
+    static void Fresh<T>()
+    {
+        typeof(Singleton<T>).GetField("instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+    }
+
+    static void Set(object target, string field, object value)
+    {
+        target.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).SetValue(target, value);
+    }
+
+    /// <summary>Writes the role table the data store and the role screens read.</summary>
+    static void Roles()
+    {
+        var roles = new sCRoles();
+        roles.datas.Add(new sCRole { id = 1, name = "a", bundlename = "girl" });
+        roles.datas.Add(new sCRole { id = 2, name = "b", bundlename = "boy" });
+        string path = AssetBundlePlatformPathManager.GetFullSaveZipPathOnDevice("Config/ProtoConfig/croles.bin");
+        Directory.CreateDirectory(Path.GetDirectoryName(path));
+        File.WriteAllBytes(path, ProtoConfigHelper.Serialize(roles));
+        Fresh<RoleConfig>();
+        Loader<ZipLoader>();
+    }
+
+    /// <summary>A loader singleton as on a new start: the last world's destroyed one counted as quitting.</summary>
+    static T Loader<T>() where T : MonoBehaviour
+    {
+        typeof(BaseLoader<T>).GetField("applicationIsQuitting", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, false);
+        typeof(BaseLoader<T>).GetField("_lock", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, new object());
+        return BaseLoader<T>.Instance;
+    }
+
+    static RuntimeDataManager Data()
+    {
+        Roles();
+        RuntimeDataManager data = MonoSingleton<RuntimeDataManager>.Instance;
+        if (data.Get<RuntimePlayerData>() == null)
+            data.Initialize();
+        return data;
+    }
+
+    /// <summary>Points Resources at a temp folder holding the given files (path without extension → text).</summary>
+    static void Resources(string dir, Dictionary<string, string> files)
+    {
+        foreach (var f in files)
+        {
+            string path = Path.Combine(dir, "Resources", f.Key + ".txt");
+            Directory.CreateDirectory(Path.GetDirectoryName(path));
+            File.WriteAllText(path, f.Value);
+        }
+        Environment.SetEnvironmentVariable("UNITY_RESOURCES_PATH", Path.Combine(dir, "Resources"));
+    }
+
+    static void XmlTable(string name, string rows)
+    {
+        string path = AssetBundlePlatformPathManager.GetFullSaveZipPathOnDevice("Config/XmlConfig/" + name + ".xml");
+        Directory.CreateDirectory(Path.GetDirectoryName(path));
+        File.WriteAllText(path, "<Rows>" + rows + "</Rows>");
+    }
+
+    /// <summary>Reads the name of the next request the client sends to a listener of the test.</summary>
+    static string NextCmdName(TcpClient server)
+    {
+        var wire = new BinaryReader(server.GetStream());
+        int total = wire.ReadInt32();
+        var reader = new BinaryReader(new MemoryStream(wire.ReadBytes(total - 4)));
+        int headLen = reader.ReadByte();
+        var head = (MsgHead)NetworkUtility.serializer.Deserialize(new MemoryStream(reader.ReadBytes(headLen)), null, typeof(MsgHead));
+        return head.cmdname;
+    }
+
+    static byte[] Frame(string cmdname, object body)
+    {
+        byte[] bodyBytes = ProtoConfigHelper.Serialize(body);
+        byte[] headBytes = ProtoConfigHelper.Serialize(new MsgHead { cmdname = cmdname, len = (uint)bodyBytes.Length });
+        var frame = new MemoryStream();
+        var w = new BinaryWriter(frame);
+        w.Write(4 + 1 + headBytes.Length + bodyBytes.Length);
+        w.Write((byte)headBytes.Length);
+        w.Write(headBytes);
+        w.Write(bodyBytes);
+        frame.Position = 0;
+        return frame.ToArray();
+    }
+
+    static byte[] Zip(params string[] namesAndTexts)
+    {
+        var bytes = new MemoryStream();
+        using (var zip = new ZipOutputStream(bytes))
+        {
+            zip.Password = "ZIP_PASSWORD_PLACEHOLDER";
+            for (int i = 0; i < namesAndTexts.Length; i += 2)
+            {
+                zip.PutNextEntry(new ZipEntry(namesAndTexts[i]));
+                byte[] text = System.Text.Encoding.UTF8.GetBytes(namesAndTexts[i + 1]);
+                zip.Write(text, 0, text.Length);
+            }
+        }
+        return bytes.ToArray();
+    }
+
+    static UIMessage Toast()
+    {
+        var prefab = new GameObject("MessagePanel");
+        new GameObject("MessageLabel").AddComponent<UILabel>().transform.parent = prefab.transform;
+        prefab.SetActive(false);
+        UIMessage toast = MonoSingleton<UIMessage>.Instance;
+        toast._Prefab = prefab;
+        GameObject cam = new GameObject("UICamera");
+        cam.AddComponent<Camera>().orthographic = true;
+        cam.AddComponent<UICamera>();
+        CameraManager.Instance.SetCamera(null, cam.GetComponent<Camera>());
+        return toast;
+    }
+
+    static string ToastText()
+    {
+        foreach (UILabel l in GameObject.FindObjectsOfType<UILabel>())
+            if (l.gameObject.activeInHierarchy && l.name == "MessageLabel")
+                return l.text;
+        return null;
+    }
+
+    [Fact]
+    public void J47_GameConnectorSignsThePlayerInAtTheServer()
+    {
+        TestWorld.Begin();
+        TestWorld.StartServer();
+        PlayerPrefs.SetString("LastUserAccount", "tester47");
+        RuntimePlayerData player = Data().Get<RuntimePlayerData>();
+        player._SigninUserRsp = new sSigninUserResp { userid = 47, ip = "127.0.0.1", port = TestWorld.TcpPort, token = "t", due = 0 };
+        try
+        {
+            MonoSingleton<GameConnector>.Instance.ConnectToGameServer("127.0.0.1", TestWorld.TcpPort);
+            Assert.True(EngineLoop.RunUntil(() => player.GetPlayerData() != null, 300));
+            Assert.True(MonoSingleton<GameConnector>.Instance.mISM.ContainsState("GamingConnected"));
+            Assert.Equal("tester47", player.GetPlayerData().player.name);
+        }
+        finally
+        {
+            MonoSingleton<GameConnector>.Instance.ToNetIdle();
+        }
+    }
+
+    [Fact]
+    public void J48_HttpCommandGetsPackageInfoFromTheServer()
+    {
+        TestWorld.Begin();
+        string root = TestWorld.StartServer();
+        Data();
+        File.WriteAllText(Path.Combine(root, "getStarPackageInfo"), "{\"package_id\":48}");
+        HttpCommandUtility http = MonoSingleton<HttpCommandUtility>.Instance;
+        http.SetIPPort("127.0.0.1", TestWorld.HttpPort.ToString());
+        string got = null;
+        http.ReqGetStarPkgByTitle("", "48", (text, param) => got = text as string);
+        Assert.True(EngineLoop.RunUntil(() => got != null, 300));
+        Assert.Equal("{\"package_id\":48}", got);
+
+        got = null;
+        http.SendCommand("noSuchFunction", new string[0], new string[0], (text, param) => got = text as string);
+        Assert.True(EngineLoop.RunUntil(() => got != null, 300));
+        Assert.Equal("error", got);
+    }
+
+    [Fact]
+    public void J49_ScanStatisticIsSentToTheServer()
+    {
+        TestWorld.Begin();
+        var listener = new TcpListener(IPAddress.Loopback, 0);
+        listener.Start();
+        TNManager.client.packectCallbackAction = Singleton<NetworkUtility>.Instance.NetworkCallbackAction;
+        TNManager.client.Connect(new IPEndPoint(IPAddress.Loopback, ((IPEndPoint)listener.LocalEndpoint).Port));
+        try
+        {
+            using (TcpClient server = listener.AcceptTcpClient())
+            {
+                Assert.True(EngineLoop.RunUntil(() => TNManager.isConnected, 1000));
+                StatisticalDataHelp.SendScanStarImageInfoToServer("star", "pkg", "photo");
+                Assert.Equal("sNotifyArShowImageReq", NextCmdName(server));
+            }
+        }
+        finally
+        {
+            TNManager.client.Disconnect();
+            listener.Stop();
+        }
+    }
+
+    [Fact]
+    public void J50_RoleTableIsReadFromTheConfigFolder()
+    {
+        TestWorld.Begin();
+        Roles();
+        Assert.Equal(2, Singleton<RoleConfig>.Instance.GetAllAvalibleRoleConfig().Count);
+        Assert.Equal("b", Singleton<RoleConfig>.Instance.GetCRoleByBundleName("boy").name);
+    }
+
+    [Fact]
+    public void J51_PackageZipIsUnpackedAndAnEscapingEntryIsSkipped()
+    {
+        string dir = TestWorld.Begin();
+        string target = Path.Combine(dir, "pkg") + "/";
+        object done = null;
+        var zip = new sAllStarArZip { isStar = false, name = "p" };
+        ZipLoader loader = Loader<ZipLoader>();
+        loader.StartCoroutine(loader.DoingUnzip(target, Zip("ARShow.xml", "<Rows/>", "../evil.txt", "x"), z => done = z, zip));
+        Assert.True(EngineLoop.RunUntil(() => done != null, 100));
+        Assert.Same(zip, done);
+        Assert.Equal("<Rows/>", File.ReadAllText(target + "ARShow.xml"));
+        Assert.False(File.Exists(Path.Combine(dir, "evil.txt")));
+    }
+
+    [Fact]
+    public void J51_BadZipShowsTheDecompressErrorToast()
+    {
+        string dir = TestWorld.Begin();
+        XmlTable("Localization_List", "<R ID=\"1\" Key=\"ZIPLOAD_DECOMPRESS_ERROR\" Chinese=\"bad zip\"/>");
+        Fresh<ASLocalization>();
+        Toast();
+        bool called = false;
+        ZipLoader loader = Loader<ZipLoader>();
+        loader.StartCoroutine(loader.DoingUnzip(dir + "/bad/", new byte[] { 1, 2, 3 }, z => called = true, null));
+        EngineLoop.RunFrames(3);
+        Assert.False(called);
+        Assert.Equal("bad zip", ToastText());
+    }
+
+    [Fact]
+    public void J52_LocalizationSetterLabelsItsObjectAndMissingKeyShowsItself()
+    {
+        TestWorld.Begin();
+        XmlTable("Localization_List", "<R ID=\"1\" Key=\"OK\" Chinese=\"好\"/>");
+        Fresh<ASLocalization>();
+        var go = new GameObject("Label");
+        UILabel label = go.AddComponent<UILabel>();
+        go.AddComponent<LocalizationSetter>().Key = "OK";
+        EngineLoop.RunFrames(1);
+        Assert.Equal("好", label.text);
+        Assert.Equal("NO_SUCH_KEY", Singleton<ASLocalization>.Instance.GetString("NO_SUCH_KEY"));
+    }
+
+    [Fact]
+    public void J53_LuaInitScriptReceivesANetworkMessage()
+    {
+        string dir = TestWorld.Begin();
+        Resources(dir, new Dictionary<string, string> {
+            { "LuaScript/Init", "function init(n) started = n end\nfunction receive(c, m, l) got = c .. m .. l end" } });
+        ReadLua.frame = null;
+        Assert.True(ReadLua.PreLoadAllScript());
+        LuaNetwork.Instance.Init();
+        LuaNetwork.Instance.OnReceiveMessage("x", "{}", 2);
+        Assert.Equal(0.0, Convert.ToDouble(ReadLua.L2C.Lua["started"]));
+        Assert.Equal("x{}2", ReadLua.L2C.Lua["got"]);
+    }
+
+    [Fact]
+    public void J54_ScreenCaptureReadsTheWholeScreen()
+    {
+        TestWorld.Begin();
+        Texture2D tex = ScreenCapture.Capture();
+        Assert.Equal(Screen.width, tex.width);
+        Assert.Equal(Screen.height, tex.height);
+    }
+
+    [Fact]
+    public void J55_RecordStopsByItselfAndPlaysBack()
+    {
+        TestWorld.Begin();
+        MicroPhoneInput mic = MicroPhoneInput.getInstance();
+        EngineLoop.RunFrames(1);
+        bool ended = false, over = false;
+        mic.StartRecord(1, () => ended = true);
+        EngineLoop.RunFrames((int)(1.5f / Time.fixedDeltaTime));
+        Assert.False(Microphone.IsRecording(null));
+        mic.SaveRecord();
+        Assert.True(ended);
+        Assert.Equal(MicroPhoneInput._SamplingRate * 4, mic.GetClipData().Length);
+        Assert.True(mic.PlayRecord(() => over = true));
+        Assert.True(EngineLoop.RunUntil(() => over, 200));
+    }
+
+    [Fact]
+    public void J56_TakenPhotoIsDeliveredOnceAndCancelReachesTheCaller()
+    {
+        TestWorld.Begin();
+        string temp = Application.persistentDataPath + "/Zip/Star/temp/temp/";
+        Directory.CreateDirectory(temp);
+        File.WriteAllBytes(temp + "shot.jpg", new Texture2D(2, 2).EncodeToJPG());
+        int photos = 0, cancels = 0;
+        MonoSingleton<PhotoController>.Instance.TakePhoto((tex, p) => photos++, () => cancels++, null, "shot.jpg");
+        GameObject plugin = MonoSingleton<AndroidPluginController>.Instance.gameObject;
+        plugin.SendMessage("OnChoosePhotoMessgae", "shot.jpg");
+        Assert.True(EngineLoop.RunUntil(() => photos == 1, 100));
+        plugin.SendMessage("OnChoosePhotoMessgae", "shot.jpg");
+        EngineLoop.RunFrames(5);
+        Assert.Equal(1, photos);
+
+        MonoSingleton<PhotoController>.Instance.OpenGallery((tex, p) => photos++, () => cancels++);
+        plugin.SendMessage("OnPhotoCancelMessage", "");
+        Assert.Equal(1, cancels);
+    }
+
+    [Fact]
+    public void J58_DirtyDataNotifiesListenersOnTheNextFrame()
+    {
+        TestWorld.Begin();
+        RuntimeDataManager data = Data();
+        var seen = new List<RuntimeDataBase>();
+        data.AddUpdateEvent(seen.Add);
+        data.AddUpdateEvent(seen.Add);
+        RuntimePlayerData player = data.Get<RuntimePlayerData>();
+        byte[] push = Frame("sSetGoldResp", new sSetGoldResp());
+        Singleton<NetworkUtility>.Instance.NetworkCallbackAction(new BinaryReader(new MemoryStream(push)));
+        EngineLoop.RunFrames(2);
+        Assert.Equal(new RuntimeDataBase[] { player }, seen);
+        data.RemoveUpdateEvent(seen.Add);
+        Singleton<NetworkUtility>.Instance.NetworkCallbackAction(new BinaryReader(new MemoryStream(push)));
+        EngineLoop.RunFrames(2);
+        Assert.Single(seen);
+
+        bool fired = false;
+        Singleton<RuntimeTimerEventCenter>.Instance.RegisterEvent(MiscUtility.GetTimeLong() - 1, () => fired = true);
+        EngineLoop.RunFrames(2);
+        Assert.True(fired);
+    }
+
+    [Fact]
+    public void J59_ToastShowsTextAndHidesAfterItsTimeout()
+    {
+        TestWorld.Begin();
+        UIMessage toast = Toast();
+        toast.Show("hello", 1);
+        Assert.Equal("hello", ToastText());
+        EngineLoop.RunFrames((int)(1.5f / Time.fixedDeltaTime));
+        Assert.Null(ToastText());
+    }
+
+    [Fact]
+    public void J60_TextAndCryptoUtilities()
+    {
+        string dir = TestWorld.Begin();
+        Assert.Equal("900150983CD24FB0D6963F7D28E17F72", EncryptHelper.MD5Encrypt("abc"));
+        Directory.CreateDirectory(dir);
+        string file = Path.Combine(dir, "f.txt");
+        File.WriteAllText(file, "abc");
+        Assert.Equal("900150983cd24fb0d6963f7d28e17f72", EncryptHelper.GetMD5HashFromFile(file));
+        var enc = new Enc();
+        Assert.Equal("视视é", enc.decode(enc.encode("视视é", "utf8"), "utf8"));
+        Assert.Equal("%e4%b8%ad%a", HttpCommandUtility.UrlEncode("中\n"));
+
+        Resources(dir, new Dictionary<string, string> { { "TextAsset/BadWords", "bad|worse" } });
+        Fresh<BadWordFilter>();
+        Assert.True(Singleton<BadWordFilter>.Instance.HasBadWord("so bad"));
+        Assert.False(Singleton<BadWordFilter>.Instance.HasBadWord("so good"));
+        Assert.Equal("a ***** b", Singleton<BadWordFilter>.Instance.ReplaceBadWord("a worse b"));
+    }
+
+    [Fact]
+    public void J61_LoadTestLogsItsPlayersIn()
+    {
+        TestWorld.Begin();
+        TestWorld.StartServer();
+        Roles();
+        var harness = new GameObject("MultiplyTest").AddComponent<MultiplyTest>();
+        Set(harness, "_Url", "127.0.0.1");
+        Set(harness, "_Port", TestWorld.TcpPort.ToString());
+        Set(harness, "_Num", "1");
+        Set(harness, "name", "61");
+        string log = Path.Combine(Application.dataPath, "log");
+        GUI.pressedButton = "开始";
+        bool done = EngineLoop.RunUntil(() =>
+        {
+            GUI.pressedButton = GUI.pressedButton ?? "保存日志";
+            return File.Exists(log) && File.ReadAllText(log).Contains("[61001] Select role success!");
+        }, 600);
+        GUI.pressedButton = "断开连接";
+        EngineLoop.Step();
+        Assert.True(done);
+    }
+
+    [Fact]
+    public void J62_ServerListConfigReadsTheServerPicker()
+    {
+        TestWorld.Begin();
+        XmlTable("Server_List", "<S ID=\"1\" IP=\"127.0.0.1\" Port=\"9100\" Name=\"local\"/>");
+        XmlTable("Server_TypeList", "<T ID=\"1\" Name=\"local\"/>");
+        Fresh<ServerListConfig>();
+        Assert.Equal("127.0.0.1", Singleton<ServerListConfig>.Instance.GetServer(1).IP);
+    }
+}

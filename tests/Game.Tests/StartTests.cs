@@ -1,0 +1,40 @@
+using System.IO;
+using UnityEngine;
+using Xunit;
+
+/// <summary>
+/// The start as example/Program.cs runs it: the "Upgrade" scene's objects, then frames until the game
+/// is ready.
+/// </summary>
+public class StartTests
+{
+    [Fact]
+    public void UpgradeSceneUnpacksConfigRunsLuaAndFillsServerList()
+    {
+        TestWorld.Begin();
+        AppMain.FilePrepareReady = false;
+        GameObject main = new GameObject("AppMain");
+        main.SetActive(false);
+        main.AddComponent<AppMain>();
+        main.AddComponent<GameStateController>();
+        GameObject logic = new GameObject("UpgradeLogic");
+        logic.transform.parent = main.transform;
+        logic.AddComponent<UpgradeLogic>();
+        GameObject ui = new GameObject("UpgradeUI");
+        ui.transform.parent = main.transform;
+        ui.AddComponent<UpgradeUI>();
+        GameObject waitPanel = new GameObject("WaitPanel");
+        waitPanel.SetActive(false);
+        ui.AddComponent<UIWait>()._Prefab = waitPanel;
+        main.SetActive(true);
+
+        Assert.True(EngineLoop.RunUntil(() => AppMain.FilePrepareReady, 600));
+        EngineLoop.Step();
+
+        Assert.Equal(GameStateController.ENUM_GAMESTATE.EGS_UPGRADE, GameStateController.Instance.GetCurrentStateEnum());
+        Assert.True(File.Exists(Application.persistentDataPath + "/Zip/Config/ProtoConfig/croles.bin"));
+        Assert.Equal("Chinese", LuaWidget.ReadLua.L2C.Lua["Language"]);
+        Assert.Contains(Singleton<ServerListConfig>.Instance.Fill(), s => s.IP == "127.0.0.1" && s.port == TestWorld.TcpPort);
+        Assert.NotNull(MonoSingleton<RuntimeDataManager>.Instance.Get<RuntimePlayerData>());
+    }
+}

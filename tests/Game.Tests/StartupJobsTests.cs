@@ -1,0 +1,465 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using AllStarProto;
+using UnityEngine;
+using Xunit;
+
+/// <summary>The start and sign-in jobs J1-J7: launcher, screen switch, config update, logins, offline mode, leaving.</summary>
+public class StartupJobsTests : IDisposable
+{
+    // What the host puts into a scene when it loads, by scene name; and the scenes loaded so far.
+    readonly Dictionary<string, Action> scenes = new Dictionary<string, Action>();
+    readonly List<string> loaded = new List<string>();
+
+    public StartupJobsTests()
+    {
+        EngineLoop.LevelLoaded += OnLevel;
+    }
+
+    public void Dispose()
+    {
+        EngineLoop.LevelLoaded -= OnLevel;
+        TNManager.client.Disconnect();
+    }
+
+    void OnLevel(string name)
+    {
+        loaded.Add(name);
+        Action fill;
+        if (scenes.TryGetValue(name, out fill))
+            fill();
+    }
+
+    /// <summary>
+    /// A new start of the app: no singletons, loaders or link listeners left from earlier tests,
+    /// no server address yet; the Loading and MiscSystem scenes hold what they hold in the game.
+    /// </summary>
+    string Begin()
+    {
+        string dir = TestWorld.Begin();
+        foreach (Type t in new[] { typeof(NetworkUtility), typeof(GameNetMgr), typeof(ServerListConfig), typeof(RoleConfig), typeof(EquipConfig), typeof(TipsConfig) })
+            typeof(Singleton<>).MakeGenericType(t).GetField("instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+        foreach (Type t in new[] { typeof(ZipLoader), typeof(SceneLoader), typeof(MisicSystemLoader), typeof(CharacterLoader) })
+        {
+            Type loader = typeof(BaseLoader<>).MakeGenericType(t);
+            loader.GetField("applicationIsQuitting", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, false);
+            loader.GetField("_lock", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, new object());
+        }
+        TNManager.client.Disconnect();
+        TNManager.client.tcp.onConnect = null;
+        AppMain.FilePrepareReady = false;
+        AssetBundlePlatformPathManager.m_HttpServerIP = string.Empty;
+        scenes["Loading"] = () => Screen<LoadingUI>("LoadingUI")._Tips = new GameObject("Tips").AddComponent<UILabel>();
+        scenes["MiscSystem"] = () =>
+        {
+            new GameObject("Logic").AddComponent<MiscSystemLogic>();
+            Screen<MiscSystemUI>("MiscSystemUI");
+        };
+        var bar = new GameObject("GlobalNavigation");
+        bar.SetActive(false);
+        bar.AddComponent<GlobalNavigation>();
+        bar.AddComponent<UIPanel>();
+        MonoSingleton<GlobalPrefabs>.Instance._GlobalNavigation = bar;
+        MonoSingleton<UIWait>.Instance._Prefab = new GameObject("WaitPanel");
+        // Prefabs are assets: not running, and a scene load does not remove them.
+        UnityEngine.Object.DontDestroyOnLoad(bar);
+        UnityEngine.Object.DontDestroyOnLoad(MonoSingleton<UIWait>.Instance._Prefab);
+        new GameObject("AppMain").AddComponent<AppMain>();
+        return dir;
+    }
+
+    /// <summary>A screen of type T under a UI root and panel, with the named frames, awake.</summary>
+    static T Screen<T>(string name, params string[] frames) where T : UIBase
+    {
+        var root = new GameObject("UIRoot");
+        root.SetActive(false);
+        root.AddComponent<UIRoot>();
+        root.AddComponent<UIPanel>();
+        var go = new GameObject(name);
+        go.transform.parent = root.transform;
+        foreach (string f in frames)
+        {
+            var frame = new GameObject(f);
+            frame.transform.parent = go.transform;
+            if (f == "LoginFrame") frame.AddComponent<ARLoginFrame>();
+            else frame.AddComponent<UIFrameBase>();
+        }
+        T ui = go.AddComponent<T>();
+        root.SetActive(true);
+        return ui;
+    }
+
+    /// <summary>The Upgrade scene as it opens: its logic, the updating UpgradeUI and the AR login screen; waits for the update.</summary>
+    static ARUpgradeUI Upgrade()
+    {
+        return Upgrade(out _);
+    }
+
+    static ARUpgradeUI Upgrade(out UpgradeUI upgrade)
+    {
+        new GameObject("Logic").AddComponent<UpgradeLogic>();
+        upgrade = Screen<UpgradeUI>("UpgradeUI");
+        ARUpgradeUI ui = Screen<ARUpgradeUI>("ARUpgradeUI", "LoginFrame");
+        Assert.True(EngineLoop.RunUntil(() => AppMain.FilePrepareReady && Player() != null, 3000));
+        return ui;
+    }
+
+    static T Child<T>(Component parent, string name) where T : Component
+    {
+        var go = new GameObject(name);
+        go.transform.parent = parent.transform;
+        return go.AddComponent<T>();
+    }
+
+    /// <summary>The Login scene: its logic with the preview character, and the account and role screens.</summary>
+    static LoginUI Login()
+    {
+        Child<CharacterAvatarBehavior>(new GameObject("Logic").AddComponent<LoginLogic>(), "Character").gameObject.AddComponent<CharacterBehavior>();
+        LoginUI ui = Screen<LoginUI>("LoginUI", "Account", "Register", "RoleSelect", "RoleCreate");
+        ui._Account = Child<UIInput>(ui, "Account-Input");
+        ui._Password = Child<UIInput>(ui, "Password-Input");
+        ui._RegisterAccount = Child<UIInput>(ui, "RegisterAccount-Input");
+        ui._RegisterPassword = Child<UIInput>(ui, "RegisterPassword-Input");
+        ui._ChangeName = Child<UIInput>(ui, "Name-Input");
+        ui._RoleName = Child<UILabel>(ui, "RoleName");
+        ui._Icon = Child<UITexture>(ui, "Icon");
+        ui.CreateNew = Child<UIButton>(ui, "CreateNew").gameObject;
+        ui.EnterWorld = Child<UIButton>(ui, "EnterWorld").gameObject;
+        ui.CreatePanelBcak = Child<UIButton>(ui, "Back").gameObject;
+        return ui;
+    }
+
+    static RuntimePlayerData Player()
+    {
+        return MonoSingleton<RuntimeDataManager>.Instance.Get<RuntimePlayerData>();
+    }
+
+    static bool Reached<T>() where T : BaseLogic
+    {
+        return GameStateController.Instance.GetLogicInstance<T>() != null;
+    }
+
+    [Fact]
+    public void J1_LauncherButtonPicksTheNetworkAndLoadsUpgradeOnce()
+    {
+        Begin();
+        var go = new GameObject("OuterNet");
+        go.AddComponent<UIButton>();
+        SwitchBtn btn = go.AddComponent<SwitchBtn>();
+        btn.IS_OUT_NET = false;
+        btn.IS_LOCAL_VERSION = true;
+        UIButton other = new GameObject("InnerNet").AddComponent<UIButton>();
+
+        go.SendMessage("OnClick");
+        EngineLoop.Step();
+        go.SendMessage("OnClick");
+        EngineLoop.Step();
+
+        Assert.Equal(new[] { "Upgrade" }, loaded);
+        Assert.False(GameStateController.IS_OUT_NET);
+        Assert.True(AppMain.IsLocal);
+        Assert.False(other.enabled);
+        GameStateController.IS_OUT_NET = true;
+        AppMain.IsLocal = false;
+    }
+
+    [Fact]
+    public void J2_SwitchShowsLoadingWithATipThenPairsTheTargetScreen()
+    {
+        Begin();
+        Upgrade();
+        UILabel tip = null;
+        scenes["Loading"] += () => tip = GameObject.FindObjectOfType<LoadingUI>()._Tips;
+
+        GameStateController.Instance.SwitchToARUploadScene();
+        Assert.True(EngineLoop.RunUntil(() => Reached<MiscSystemLogic>(), 10));
+
+        Assert.Equal(new[] { "Loading", "MiscSystem" }, loaded);
+        Assert.Equal("加载中……", tip.text);
+        Assert.Equal("aruploads", MonoSingleton<RuntimeDataManager>.Instance.Get<RuntimeSceneData>().SceneEventID);
+        Assert.IsType<MiscSystemUI>(GameStateController.Instance.GetLogicInstance<MiscSystemLogic>().GetUI<UIBase>());
+    }
+
+    static string DeviceZip(string path)
+    {
+        return AssetBundlePlatformPathManager.GetFullSaveZipPathOnDevice(path);
+    }
+
+    [Fact]
+    public void J3_FirstStartUnpacksTheBundledConfigBehindTheSpinner()
+    {
+        Begin();
+        new GameObject("Logic").AddComponent<UpgradeLogic>();
+        Screen<UpgradeUI>("UpgradeUI");
+        EngineLoop.Step();
+        Assert.NotNull(GameObject.Find("WaitPanel(Clone)"));
+
+        Assert.True(EngineLoop.RunUntil(() => AppMain.FilePrepareReady, 3000));
+
+        Assert.Null(GameObject.Find("WaitPanel(Clone)"));
+        Assert.Contains("加载中……", File.ReadAllText(DeviceZip("Config/XmlConfig/Tips_List.xml")));
+        Assert.True(File.Exists(DeviceZip("Config/ProtoConfig/croles.bin")));
+        var bundled = new ZipVersionHelper();
+        bundled.LoadVersionXmlString(File.ReadAllText(Path.Combine(TestWorld.Repo(), "003_LuaWidget/StreamingAssets/Zip/Config/version.xml")));
+        var device = new ZipVersionHelper();
+        device.LoadVersionXml(DeviceZip("Config/version.xml"));
+        Assert.Equal(bundled.fileMd5Dic, device.fileMd5Dic);
+    }
+
+    [Fact]
+    public void J3_OnlyZipsWhoseFingerprintChangedAreFetchedFromTheServer()
+    {
+        Begin();
+        string site = "v" + Guid.NewGuid().ToString("N");
+        string server = Path.Combine(TestWorld.StartServer(), site, "Zip");
+        Directory.CreateDirectory(Path.Combine(server, "Config"));
+        Directory.CreateDirectory(Path.Combine(server, "IndexPkg"));
+        File.WriteAllText(Path.Combine(server, "Config/version.xml"), "<Versions><_XmlConfig_>new</_XmlConfig_><_ProtoConfig_>same</_ProtoConfig_></Versions>");
+        File.WriteAllBytes(Path.Combine(server, "Config/XmlConfig"), Zip("Tips_List.xml", "<Rows><R ID=\"1\" Content=\"Fresh\"/></Rows>",
+            "Server_List.xml", "<Rows/>", "Server_TypeList.xml", "<Rows/>"));
+        File.WriteAllText(Path.Combine(server, "IndexPkg/version.xml"), "<Versions><_indexpkg_>1</_indexpkg_></Versions>");
+        File.WriteAllBytes(Path.Combine(server, "IndexPkg/indexpkg"), Zip("indexpkg.xml", "<Rows/>"));
+        Directory.CreateDirectory(DeviceZip("Config"));
+        File.WriteAllText(DeviceZip("Config/version.xml"), "<Versions><_XmlConfig_>old</_XmlConfig_><_ProtoConfig_>same</_ProtoConfig_></Versions>");
+        AssetBundlePlatformPathManager.m_HttpServerIP = "http://127.0.0.1:" + TestWorld.HttpPort + "/" + site + "/";
+        new GameObject("Logic").AddComponent<UpgradeLogic>();
+        Screen<UpgradeUI>("UpgradeUI");
+
+        Assert.True(EngineLoop.RunUntil(() => AppMain.FilePrepareReady, 3000));
+
+        Assert.Contains("Fresh", File.ReadAllText(DeviceZip("Config/XmlConfig/Tips_List.xml")));
+        Assert.False(Directory.Exists(DeviceZip("Config/ProtoConfig")));
+        Assert.Contains("<_XmlConfig_>new</_XmlConfig_>", File.ReadAllText(DeviceZip("Config/version.xml")));
+        Assert.True(File.Exists(DeviceZip("IndexPkg/indexpkg/indexpkg.xml")));
+    }
+
+    /// <summary>A config zip as the build packs it: name, text, name, text...</summary>
+    static byte[] Zip(params string[] namesAndTexts)
+    {
+        var bytes = new MemoryStream();
+        using (var zip = new ICSharpCode.SharpZipLib.Zip.ZipOutputStream(bytes))
+        {
+            zip.Password = "ZIP_PASSWORD_PLACEHOLDER";
+            for (int i = 0; i < namesAndTexts.Length; i += 2)
+            {
+                zip.PutNextEntry(new ICSharpCode.SharpZipLib.Zip.ZipEntry(namesAndTexts[i]));
+                byte[] data = System.Text.Encoding.UTF8.GetBytes(namesAndTexts[i + 1]);
+                zip.Write(data, 0, data.Length);
+            }
+        }
+        return bytes.ToArray();
+    }
+
+    [Fact]
+    public void J4_NetButtonSignsTheDeviceInAndOpensTheFirstScreen()
+    {
+        Begin();
+        TestWorld.StartServer();
+        ARUpgradeUI ui = Upgrade();
+
+        ui.OnNetEnter(true);
+        Assert.Equal("LoginFrame", ui.GetFrameCollection().GetCurrentShowName());
+        Assert.True(EngineLoop.RunUntil(() => Reached<MiscSystemLogic>(), 3000));
+
+        Assert.Equal(new[] { "Loading", "MiscSystem" }, loaded);
+        Assert.Equal("aruploads", MonoSingleton<RuntimeDataManager>.Instance.Get<RuntimeSceneData>().SceneEventID);
+        Assert.Equal("视视", Player().GetCurrentRole().name);
+        Assert.Equal("http://127.0.0.1:9101/", AssetBundlePlatformPathManager.m_HttpServerIP);
+        Assert.Equal(SystemInfo.deviceUniqueIdentifier, PlayerPrefs.GetString("LastUserAccount"));
+    }
+
+    [Fact]
+    public void J5_AccountLoginInTheLoginSceneEntersWithTheAccountsRole()
+    {
+        Begin();
+        TestWorld.StartServer();
+        Upgrade();
+        LoginUI ui = null;
+        scenes["Login"] = () => ui = Login();
+        GameStateController.Instance.SwitchToAccount();
+        Assert.True(EngineLoop.RunUntil(() => Reached<LoginLogic>() && MonoSingleton<GameConnector>.Instance.mISM.GetCurrentFirstState() == "LoginConnected", 1000));
+
+        ui.OnLoad();
+        Assert.True(EngineLoop.RunUntil(() => Reached<MiscSystemLogic>(), 3000));
+
+        Assert.Equal(new[] { "Loading", "Login", "Loading", "MiscSystem" }, loaded);
+        Assert.Equal(Player().GetPlayerData().roles[0].id, Player().GetCurrentRole().id);
+        Assert.Equal(SystemInfo.deviceUniqueIdentifier, PlayerPrefs.GetString("LastUserAccount"));
+    }
+
+    [Fact]
+    public void J5_RegisteringANewAccountCreatesItsFirstRoleAndEnters()
+    {
+        Begin();
+        TestWorld.StartServer();
+        Upgrade();
+        LoginUI ui = null;
+        scenes["Login"] = () => ui = Login();
+        GameStateController.Instance.SwitchToAccount();
+        Assert.True(EngineLoop.RunUntil(() => Reached<LoginLogic>(), 100));
+        ui.OnShowRegisterPanel();
+        ui._RegisterAccount.value = "new" + Guid.NewGuid().ToString("N");
+        ui._RegisterPassword.value = "secret";
+
+        ui.OnRegister();
+        Assert.True(EngineLoop.RunUntil(() => Reached<MiscSystemLogic>(), 3000));
+
+        Assert.Equal("视视", Player().GetCurrentRole().name);
+        Assert.Equal(Singleton<RoleConfig>.Instance.GetAllAvalibleRoleConfig()[0].id, Player().GetCurrentRole().cid);
+        Assert.Equal(ui._RegisterAccount.value, PlayerPrefs.GetString("LastUserAccount"));
+    }
+
+    [Fact]
+    public void J6_LocalModeListsTheConfigRolesAndEntersWithoutAServer()
+    {
+        Begin();
+        UpgradeUI upgrade;
+        Upgrade(out upgrade);
+        LoginUI ui = null;
+        scenes["Login"] = () => ui = Login();
+
+        upgrade.OnLocalEnter();
+        Assert.True(EngineLoop.RunUntil(() => Reached<LoginLogic>(), 100));
+        EngineLoop.Step();
+        ui.OnLoad();
+        Assert.Equal("RoleSelect", ui.GetFrameCollection().GetCurrentShowName());
+        Assert.True(ui.EnterWorld.activeSelf);
+        ui.OnEnterGame();
+        Assert.True(EngineLoop.RunUntil(() => Reached<MiscSystemLogic>(), 100));
+
+        Assert.Equal(new[] { "Loading", "Login", "Loading", "MiscSystem" }, loaded);
+        Assert.Equal(Singleton<RoleConfig>.Instance.GetAllAvalibleRoleConfig().Count, Player().GetPlayerData().roles.Count);
+        Assert.Equal(Singleton<RoleConfig>.Instance.GetAllAvalibleRoleConfig()[0].id, Player().GetCurrentRole().cid);
+        Assert.Equal(999999, Player().GetCurrentRole().gold);
+        Assert.False(TNManager.isConnected);
+    }
+
+    [Fact]
+    public void J7_QuitOnTheMapAsksThenClearsTheRoleAndReturnsToTheAccountScreen()
+    {
+        Begin();
+        Upgrade();
+        MonoSingleton<UIMessageChoose>.Instance._Prefab = Dialog("Choose");
+        MapUI map = null;
+        scenes["Map"] = () =>
+        {
+            new GameObject("Logic").AddComponent<MapLogic>();
+            map = Screen<MapUI>("MapUI");
+            Camera camera = Child<Camera>(map, "UICamera");
+            camera.orthographic = true;
+            camera.gameObject.AddComponent<UICamera>();
+        };
+        scenes["Login"] = () => Login();
+        GameStateController.Instance.SwitchToMap();
+        Assert.True(EngineLoop.RunUntil(() => Reached<MapLogic>(), 100));
+        EngineLoop.Step();
+        Player().SetCurrentRole(new sRole { id = 5 });
+
+        map.OnQuit();
+        Assert.Equal("确定要退出游戏吗?", Shown("Choose"));
+        GameObject.Find("Choose(Clone)").transform.Find("Cancel").gameObject.SendMessage("OnClick");
+        EngineLoop.RunFrames(3);
+        Assert.True(Reached<MapLogic>());
+        map.OnQuit();
+        GameObject.Find("Choose(Clone)").transform.Find("OK").gameObject.SendMessage("OnClick");
+        Assert.True(EngineLoop.RunUntil(() => Reached<LoginLogic>(), 100));
+
+        Assert.Equal(new[] { "Loading", "Map", "Loading", "Login" }, loaded);
+        Assert.Null(Player().GetCurrentRole());
+        Assert.Null(GameObject.Find("Choose(Clone)"));
+    }
+
+    /// <summary>A dialog prefab as the 2D UI camera shows it: OK and Cancel buttons and a message label.</summary>
+    static GameObject Dialog(string name)
+    {
+        var dialog = new GameObject(name);
+        dialog.SetActive(false);
+        Child<UIButton>(dialog.transform, "OK");
+        Child<UIButton>(dialog.transform, "Cancel");
+        Child<UILabel>(dialog.transform, "MessageLabel");
+        UnityEngine.Object.DontDestroyOnLoad(dialog);
+        return dialog;
+    }
+
+    static string Shown(string prefab)
+    {
+        return GameObject.Find(prefab + "(Clone)").transform.Find("MessageLabel").GetComponent<UILabel>().text;
+    }
+
+    /// <summary>Reads one request frame the client sent and returns its command name.</summary>
+    static string Received(NetworkStream wire)
+    {
+        var reader = new BinaryReader(wire);
+        int total = reader.ReadInt32();
+        byte[] rest = reader.ReadBytes(total - 4);
+        return ((MsgHead)NetworkUtility.serializer.Deserialize(new MemoryStream(rest, 1, rest[0]), null, typeof(MsgHead))).cmdname;
+    }
+
+    static void Reply(NetworkStream wire, object body)
+    {
+        var bytes = new MemoryStream();
+        NetworkUtility.serializer.Serialize(bytes, body);
+        var head = new MemoryStream();
+        NetworkUtility.serializer.Serialize(head, new MsgHead { cmdname = body.GetType().Name, len = (uint)bytes.Length });
+        var writer = new BinaryWriter(wire);
+        writer.Write((int)(5 + head.Length + bytes.Length));
+        writer.Write((byte)head.Length);
+        writer.Write(head.ToArray());
+        writer.Write(bytes.ToArray());
+    }
+
+    [Fact]
+    public void J4_OfferedUpdateWaitsForThePlayerAndCancelInAVersion0BuildLogsIn()
+    {
+        Begin();
+        var server = new TcpListener(IPAddress.Loopback, 0);
+        server.Start();
+        try
+        {
+            ARUpgradeUI ui = Upgrade();
+            MonoSingleton<UIMessageChoose>.Instance._Prefab = Dialog("Choose");
+            MonoSingleton<CameraManager>.Instance.mCurrent2DUICamera = new GameObject("UICamera").AddComponent<Camera>();
+            Singleton<ServerListConfig>.Instance.GetServer(1).port = ((IPEndPoint)server.LocalEndpoint).Port;
+            ui.OnNetEnter(false);
+            EngineLoop.RunFrames(2);
+            using (TcpClient client = server.AcceptTcpClient())
+            {
+                NetworkStream wire = client.GetStream();
+                Assert.Equal("sCheckVersionReq", Received(wire));
+                Reply(wire, new sCheckVersionResp { isUpdate = true, url = "http://127.0.0.1/new" });
+                Assert.True(EngineLoop.RunUntil(() => GameObject.Find("Choose(Clone)") != null, 1000));
+                Assert.Equal("有新版本可供下载!", Shown("Choose"));
+                Assert.False(wire.DataAvailable);
+
+                GameObject.Find("Choose(Clone)").transform.Find("Cancel").gameObject.SendMessage("OnClick");
+                Assert.Equal("sSigninUserReq", Received(wire));
+            }
+        }
+        finally
+        {
+            server.Stop();
+        }
+    }
+
+    [Fact]
+    public void J4_HttpAddressesThatAreNotUrlsStopTheLoginWithAToast()
+    {
+        Begin();
+        Upgrade();
+        MonoSingleton<UIMessage>.Instance._Prefab = Dialog("Toast");
+        MonoSingleton<CameraManager>.Instance.mCurrent2DUICamera = new GameObject("UICamera").AddComponent<Camera>();
+
+        Singleton<GameNetMgr>.Instance.OnInitHttpInfoResp(new sGetHttpUploadUrlResp { shareVideoUpLoad = "http://a/", packageVideo = "http://a/", upLoadTemplate = "ftp://a/", assetBundle = "http://a/" }, 0);
+        Assert.Equal("HTTP INIT ERROR:01", Shown("Toast"));
+        Singleton<GameNetMgr>.Instance.OnInitHttpInfoResp(null, 0);
+        Assert.Equal("HTTP INIT ERROR:02", Shown("Toast"));
+        EngineLoop.RunFrames(3);
+
+        Assert.Empty(loaded);
+        Assert.Equal(string.Empty, AssetBundlePlatformPathManager.m_HttpServerIP);
+    }
+}
