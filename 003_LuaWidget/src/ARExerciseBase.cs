@@ -50,6 +50,7 @@ public class ARExerciseBase : ExerciseBase
 			}
 
 			ReconstructTracker();
+			ResetTrackingConfig();
 		}
 	}
 

@@ -10,6 +10,8 @@ public class ARShowUI : GameUI
 
 	private void Start()
 	{
+		base.Start();
+		_GlobalNavigation.SetDownloadState();
 		StartPreview ();
 	}
 

@@ -4,8 +4,8 @@ using UnityEngine;
 
 /// <summary>
 /// Loads asset bundles and scenes for the loaders. This build ships no asset bundle and no
-/// manifest: the manager is always ready, an asset load completes at once with no asset, and a
-/// scene load is skipped, so callers go on with null.
+/// manifest: the manager is always ready, an asset load completes at once with a blank
+/// placeholder, and a scene load is skipped.
 /// </summary>
 public class AssetBundleManager : MonoSingleton<AssetBundleManager>
 {
@@ -26,7 +26,7 @@ public class AssetBundleManager : MonoSingleton<AssetBundleManager>
 
     public AssetBundleLoadAssetOperation LoadAssetAsync(string assetBundleName, string assetName, Type type, bool fromHttp)
     {
-        return new AssetBundleLoadAssetOperation();
+        return new AssetBundleLoadAssetOperation { assetName = assetName };
     }
 
     public AssetBundleLoadOperation LoadLevelAsync(string assetBundleName, string levelName, bool isAdditive, bool fromHttp)

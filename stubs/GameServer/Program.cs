@@ -190,6 +190,22 @@ public static class GameServer
                     BagsOf(userid).Remove(r.order);
                     ((sRemoveTitleResp)resp).order = r.order;
                     break;
+                case sGetAllStarTagReq r:
+                    ((sGetAllStarTagResp)resp).tags.Add("idol");
+                    break;
+                case sGetAllStarReq r:
+                    // 20 stars in all; the client asks for them a page at a time.
+                    var stars = (sGetAllStarResp)resp;
+                    stars.num = 20;
+                    for (int i = r.begin; i < Math.Min(r.begin + r.num, stars.num); i++)
+                        stars.infos.Add(new sAllStarInfo { id = i + 1, name = "star" + (i + 1), tag = r.tag });
+                    break;
+                case sGetStarTitleReq r:
+                    var title = (sGetStarTitleResp)resp;
+                    title.id = r.id;
+                    title.isStar = r.isStar;
+                    title.zips.Add(new sAllStarArZip { id = r.id * 10, starid = r.id, name = "pkg.zip", path = "star" + r.id, fileName = "pkg", url = "http://" + Host + ":" + httpPort + "/pkgs/star" + r.id + ".zip", isStar = r.isStar });
+                    break;
                 case sGetHttpUploadUrlReq r:
                     var urls = (sGetHttpUploadUrlResp)resp;
                     string baseUrl = "http://" + Host + ":" + httpPort + "/";
@@ -212,6 +228,13 @@ public static class GameServer
                     break;
                 case sGetMyRankReq r:
                     ((sGetMyRankResp)resp).rank = new sRank { gamecid = r.gamecid };
+                    break;
+                case sGetEquipsReq r:
+                    ((sGetEquipsResp)resp).part = r.part;
+                    ((sGetEquipsResp)resp).isSuit = r.isSuit;
+                    break;
+                case sBuyEquipReq r:
+                    ((sBuyEquipResp)resp).equip = new sEquip { cid = r.cid, isSuit = r.isSuit };
                     break;
             }
         }

@@ -18,8 +18,10 @@ namespace UnityEngine
 
         internal static void Clear()
         {
-            foreach (GameObject go in s_GameObjects.ToArray())
-                if (go.m_Transform.m_Parent == null) DestroyNow(go);
+            // Objects made while others are destroyed (a singleton asked for in OnDisable) go too.
+            for (int pass = 0; pass < 10 && s_GameObjects.Count > 0; pass++)
+                foreach (GameObject go in s_GameObjects.ToArray())
+                    if (go.m_Transform.m_Parent == null) DestroyNow(go);
             s_GameObjects.Clear();
             s_Behaviours.Clear();
             s_PendingStart.Clear();

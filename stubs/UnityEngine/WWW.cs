@@ -35,7 +35,7 @@ namespace UnityEngine
             Dictionary<string, string> got = new Dictionary<string, string>();
             try
             {
-                if (url.StartsWith("file:", StringComparison.OrdinalIgnoreCase)) body = File.ReadAllBytes(new Uri(url).LocalPath);
+                if (url.StartsWith("file:", StringComparison.OrdinalIgnoreCase)) body = File.ReadAllBytes("/" + Uri.UnescapeDataString(url.Substring(5).TrimStart('/')));
                 else
                 {
                     HttpRequestMessage req = new HttpRequestMessage(postData != null ? HttpMethod.Post : HttpMethod.Get, url);

@@ -17,10 +17,6 @@ public class ArJobsTests
     static void Online()
     {
         TestWorld.StartServer();
-        Application.logMessageReceived += (a, b, c) => { if (c == LogType.Exception) Console.WriteLine("LOG " + a + b); }; //TMPDEBUG
-        TNManager.client.Disconnect();
-        // Commands keep their listeners: a fresh channel keeps earlier tests' screens out.
-        typeof(Singleton<NetworkUtility>).GetField("instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
         TNManager.client.packectCallbackAction = Singleton<NetworkUtility>.Instance.NetworkCallbackAction;
         TNManager.client.Connect(new IPEndPoint(IPAddress.Loopback, TestWorld.TcpPort));
         Assert.True(Wait(() => TNManager.isConnected));
@@ -28,8 +24,8 @@ public class ArJobsTests
         RuntimeDataManager data = MonoSingleton<RuntimeDataManager>.Instance;
         foreach (Type t in new[] { typeof(RuntimePlayerData), typeof(RuntimeBagsData), typeof(RuntimeSceneData), typeof(RuntimeARPackageData) })
             data.RuntimeDataDic[t] = (RuntimeDataBase)data.gameObject.AddComponent(t);
-        MonoSingleton<RuntimeDataManager>.Instance.Get<RuntimePlayerData>()._SigninPlayerRsp =
-            new sSigninPlayerResp { player = new sPlayer { id = 7, name = "tom" } };
+        data.Get<RuntimePlayerData>()._SigninPlayerRsp = new sSigninPlayerResp { player = new sPlayer { id = 7, name = "tom" } };
+        data.Get<RuntimePlayerData>()._SigninUserRsp = new sSigninUserResp { ip = "127.0.0.1", httpport = TestWorld.HttpPort };
     }
 
     /// <summary>Runs frames until the condition holds or 5 s have passed (replies come in real time).</summary>
@@ -56,19 +52,29 @@ public class ArJobsTests
         return Child(parent, name).AddComponent<T>();
     }
 
-    /// <summary>The text of the toast on screen, or null.</summary>
+    /// <summary>The text of the toast or question on screen, or null.</summary>
     static string Toast()
     {
         return UnityEngine.Object.FindObjectsOfType<UILabel>().Where(l => l.name == "MessageLabel").Select(l => l.text).LastOrDefault(t => !string.IsNullOrEmpty(t));
     }
 
-    /// <summary>A toast panel prefab like the one the 2D UI camera shows.</summary>
+    /// <summary>Toast and confirm panel prefabs like the ones the 2D UI camera shows.</summary>
     static void Toasts()
     {
+        var choose = new GameObject("Choose");
+        choose.SetActive(false);
+        Child<UIButton>(choose, "OK");
+        Child<UIButton>(choose, "Cancel");
+        Child<UILabel>(choose, "MessageLabel");
+        MonoSingleton<UIMessageChoose>.Instance._Prefab = choose;
         var prefab = new GameObject("Message");
+        prefab.SetActive(false);
         Child<UILabel>(prefab, "MessageLabel");
         MonoSingleton<UIMessage>.Instance._Prefab = prefab;
-        MonoSingleton<CameraManager>.Instance.mCurrent2DUICamera = new GameObject("UICamera").AddComponent<Camera>();
+        var camera = new GameObject("UICamera").AddComponent<Camera>();
+        camera.orthographic = true;
+        camera.gameObject.AddComponent<UICamera>();
+        MonoSingleton<CameraManager>.Instance.mCurrent2DUICamera = camera;
         // The texts table comes with the config zip; without it every text shows as its key.
         var texts = (ASLocalization)RuntimeHelpers.GetUninitializedObject(typeof(ASLocalization));
         typeof(ASLocalization).GetField("_Key2StringDic", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(texts, new Dictionary<string, string>());
@@ -79,7 +85,7 @@ public class ArJobsTests
     /// An inactive screen root (UIRoot, UIPanel) holding a UI of type T with the named frames, and
     /// the shared navigation bar prefab; activate the returned root's object to wake it.
     /// </summary>
-    static T Screen<T>(GameObject logic, params string[] frames) where T : UIBase
+    static T Screen<T>(params string[] frames) where T : UIBase
     {
         var bar = new GameObject("GlobalNavigation");
         GlobalNavigation nav = bar.AddComponent<GlobalNavigation>();
@@ -102,13 +108,25 @@ public class ArJobsTests
         return ui.AddComponent<T>();
     }
 
+    /// <summary>The theater container prefab the AR scenes hold (a free camera and a loading bar).</summary>
+    static void TheaterPrefab()
+    {
+        var container = new GameObject("TheaterContainer");
+        container.SetActive(false);
+        var theater = container.AddComponent<TheaterContainer>();
+        theater._NoARCamera = Child<Camera>(container, "NoARCamera");
+        theater._LoadingController = Child<LoadingProgressController>(container, "Loading");
+        MonoSingleton<TheaterManager>.Instance._ContainerPrefab = container;
+    }
+
     /// <summary>The AR Upload screen as the "aruploads" scenes hold it, woken and paired.</summary>
     static ARUploadUI UploadScreen()
     {
         var logic = new GameObject("Logic").AddComponent<MiscSystemLogic>();
         GameStateController.Instance.Logic_UI_Pair();
-        ARUploadUI ui = Screen<ARUploadUI>(logic.gameObject, "Scene", "WaitingPreview", "Preview", "Name", "UploadProgress", "Result");
+        ARUploadUI ui = Screen<ARUploadUI>("Scene", "WaitingPreview", "Context", "Name", "UploadProgress", "Result");
         GameObject go = ui.gameObject;
+        Child<UIFrameARScene>(go, "Preview");
         ui._TakePhoto = Child(go, "TakePhoto");
         ui._UIInput = Child<UIInput>(go, "Input");
         ui._UITexture = Child<UITexture>(go, "Image");
@@ -123,6 +141,7 @@ public class ArJobsTests
         var system = new GameObject("aruploads");
         system.SetActive(false);
         logic.SetCurrentExercise(system.AddComponent<ARUploadSystem>());
+        system.GetComponent<ARUploadSystem>().sceneNode = Child(system, "SceneNode").transform;
         system.SetActive(true);
         EngineLoop.Step();
         return ui;
@@ -155,6 +174,7 @@ public class ArJobsTests
         Assert.Equal(new[] { "ARShow.xml", "TrackingData_MarkerlessFast.xml", "image.jpg", "pkgname", "playid", "playname" },
             Array.ConvertAll(Directory.GetFiles(dir), Path.GetFileName).OrderBy(n => n, StringComparer.Ordinal));
         Assert.Equal("tomA0.zip", File.ReadAllText(Path.Combine(dir, "pkgname")));
+        Assert.Contains("Mode=\"greeting\"", File.ReadAllText(Path.Combine(dir, "ARShow.xml")));
         sRoleArInfo slot = MonoSingleton<RuntimeDataManager>.Instance.Get<RuntimeBagsData>()._CurrentBagsInfoDict[0];
         Assert.Equal(long.Parse(ui._PasswdNum.text), slot.pass);
         Assert.Equal("my card", slot.name);
@@ -212,8 +232,6 @@ public class ArJobsTests
         frameGo.SetActive(true);
         EngineLoop.Step();
         bags.GetBagsInfoFormServer();
-        try { MonoSingleton<RuntimeDataManager>.Instance.Update(); } catch (Exception e) { Console.WriteLine("LOG upd " + e); }
-        Wait(() => false); foreach (var it in frame._Collection._Items) Console.WriteLine("LOG item " + ((ARBagItem)it).GetOrder() + " " + ((ARBagItem)it)._NameLabel.text + " " + (((ARBagItem)it)._NameLabel.transform.parent == it.transform)); Console.WriteLine("LOG dict " + string.Join(",", bags._CurrentBagsInfoDict.Keys) + " dirty " + bags.GetDirty() + " listeners " + ((Delegate)typeof(RuntimeDataManager).GetField("mUpdateCallbackEvent", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(MonoSingleton<RuntimeDataManager>.Instance))?.GetInvocationList().Length + " same " + (bags.gameObject == MonoSingleton<RuntimeDataManager>.Instance.gameObject) + " upd " + Time.frameCount + " live " + MonoSingleton<RuntimeDataManager>.Instance.isActiveAndEnabled + MonoSingleton<RuntimeDataManager>.Instance.gameObject.activeInHierarchy + MonoSingleton<RuntimeDataManager>.Instance.enabled + " started " + typeof(MonoBehaviour).GetField("m_Started", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(MonoSingleton<RuntimeDataManager>.Instance) + typeof(MonoBehaviour).GetField("m_StartQueued", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(MonoSingleton<RuntimeDataManager>.Instance)); //TMPDEBUG
         Assert.True(Wait(() => ((ARBagItem)frame._Collection.GetItem(2))._NameLabel.text == "two"));
         Assert.Equal("11", ((ARBagItem)frame._Collection.GetItem(1))._PassLabel.text);
 
@@ -222,5 +240,368 @@ public class ArJobsTests
         Assert.True(Wait(() => deleted != null));
         Assert.True(deleted);
         Assert.False(bags._CurrentBagsInfoDict.ContainsKey(1));
+    }
+
+    /// <summary>The AR Setup screen as the "arsetup" scenes hold it, woken and paired.</summary>
+    static ArSetupUi SetupScreen(Action<GameObject> frames = null)
+    {
+        var logic = new GameObject("Logic").AddComponent<MiscSystemLogic>();
+        GameStateController.Instance.Logic_UI_Pair();
+        ArSetupUi ui = Screen<ArSetupUi>("FAQ", "Opinion");
+        GameObject main = Child(ui.gameObject, "Main");
+        foreach (string label in new[] { "UID-label", "Version-label", "MB-label" })
+            Child<UILabel>(main, label);
+        foreach (string button in new[] { "Cache-BT", "FAQ-BT", "Opinion-BT" })
+            Child<UIButton>(main, button);
+        main.AddComponent<ArSetupMainFrame>();
+        if (frames != null)
+            frames(ui.gameObject);
+        ui.GetComponent<UIFrameCollection>()._DefaultShowFrame = "Main";
+        ui.transform.root.gameObject.SetActive(true);
+        GameStateController.Instance.Logic_UI_Pair();
+        EngineLoop.Step();
+        return ui;
+    }
+
+    static UILabel Label(string name)
+    {
+        return GameObject.Find(name).GetComponent<UILabel>();
+    }
+
+    [Fact]
+    public void J14_SetupShowsAccountAndClearsTheCache()
+    {
+        TestWorld.Begin();
+        Online();
+        Toasts();
+        var wait = new GameObject("Wait");
+        wait.SetActive(false);
+        MonoSingleton<UIWait>.Instance._Prefab = wait;
+        // The manifest loaded at sign-in (J4).
+        MonoSingleton<AssetBundleManager>.Instance.AssetBundleManifestObject = new AssetBundleManifest();
+        string cached = AssetBundlePlatformPathManager.GetFullSaveZipStarPathOnDevice("star1/pkg1/");
+        Directory.CreateDirectory(cached);
+        File.WriteAllBytes(cached + "a.jpg", new byte[1048576]);
+        ArSetupUi ui = SetupScreen();
+
+        Assert.Equal("7", Label("UID-label").text);
+        Assert.Equal("1.00MB", Label("MB-label").text);
+        GameObject.Find("Cache-BT").SendMessage("OnClick");
+        GameObject.Find("OK").SendMessage("OnClick");
+        EngineLoop.RunFrames(3);
+        Assert.False(Directory.Exists(cached));
+        Assert.Equal("0.00MB", Label("MB-label").text);
+        GameObject.Find("FAQ-BT").SendMessage("OnClick");
+        Assert.Equal("FAQ", ui.GetFrameCollection().GetCurrentShowName());
+    }
+
+    [Fact]
+    public void J19_TabsMarkTheScreenAndSwitch()
+    {
+        TestWorld.Begin();
+        Online();
+        SetupScreen();
+        GlobalNavigation bar = UnityEngine.Object.FindObjectsOfType<GlobalNavigation>().Single(b => b.transform.parent != null);
+        UIButton setup = bar._SetupBtn, download = bar._DownloadBtn;
+        download.onClick.Add(new EventDelegate(bar, "OnDownload"));
+        Assert.True(setup.GetComponent<UIToggle>().value);
+        Assert.False(setup.enabled);
+        Assert.False(download.GetComponent<UIToggle>().value);
+
+        download.SendMessage("OnClick");
+        Assert.Equal("arshows", MonoSingleton<RuntimeDataManager>.Instance.Get<RuntimeSceneData>().SceneEventID);
+        EngineLoop.Step();
+        Assert.Equal("Loading", Application.loadedLevelName);
+    }
+
+    /// <summary>
+    /// Puts a package on the server as an upload leaves it (ARShow.xml, tracking data, image), and
+    /// the package info the server answers for any getStarPackageInfo query; returns its MD5.
+    /// </summary>
+    static string ServePackage()
+    {
+        string root = TestWorld.StartServer();
+        string zip = Path.Combine(root, "pkgs", "u123.zip");
+        Directory.CreateDirectory(Path.GetDirectoryName(zip));
+        File.Delete(zip);
+        using (var archive = System.IO.Compression.ZipFile.Open(zip, System.IO.Compression.ZipArchiveMode.Create))
+            foreach (string name in new[] { "ARShow.xml", "TrackingData_MarkerlessFast.xml", "image.jpg" })
+                using (var w = new StreamWriter(archive.CreateEntry(name).Open()))
+                    w.Write(name == "ARShow.xml" ? "<ARShow_starlistexs><ARShow_starlistex ID=\"1\" Index=\"1\" Name=\"Hello\" Image=\"image\" Mode=\"greeting\" IsUser=\"1\"/></ARShow_starlistexs>" : name);
+        string md5 = "5d41402abc4b2a76b9719d911017c592";
+        string url = "http://127.0.0.1:" + TestWorld.HttpPort + "/pkgs/u123";
+        File.WriteAllText(Path.Combine(root, "getStarPackageInfo"), "{\"package_url\":\"" + url + ".zip\",\"package_pic\":\"" + url + ".jpg\",\"package_md5\":\"" + md5
+            + "\",\"package_id\":\"123\",\"package_title\":\"Hello.zip\",\"package_description\":\"\",\"folder_path\":\"user_tom\",\"file_name\":\"u123\",\"IsStar\":false}");
+        return md5;
+    }
+
+    [Fact]
+    public void J10_SearchByCodeDownloadsAndUnpacksThePackage()
+    {
+        TestWorld.Begin();
+        Online();
+        string md5 = ServePackage();
+        var frameGo = new GameObject("ARIndexPkgFrame");
+        var frame = frameGo.AddComponent<ARIndexPkgFrame>();
+        frame._SearchInput = Child<UIInput>(frameGo, "Search");
+        frame._PkgItem = Child<ARListItem>(frameGo, "Item");
+        EngineLoop.Step();
+
+        frame._SearchInput.value = "123";
+        frame.OnSearch();
+        RuntimeARPackageData packages = MonoSingleton<RuntimeDataManager>.Instance.Get<RuntimeARPackageData>();
+        Assert.True(Wait(() => packages.GetCurrentLocalVersionFile("user_tom").GetFileMd5("u123") == md5));
+        Assert.Equal("123", Singleton<ARBagsMgr>.Instance._CurSearchID);
+        Assert.Equal("Hello.zip", ((sAllStarArZip)frame._PkgItem.GetData()).name);
+        Assert.True(File.Exists(AssetBundlePlatformPathManager.GetFullSaveZipStarPathOnDevice("user_tom/u123/ARShow.xml")));
+    }
+
+    [Fact]
+    public void J17_WonCouponIsListedAndUsedUp()
+    {
+        TestWorld.Begin();
+        Online();
+        Toasts();
+        var award = new GameObject("Award");
+        award.SetActive(false);
+        var node = award.AddComponent<ReactionTNodeDoSaveRendererTexture>();
+        node._RandomTexture = award.AddComponent<RandomTextureOnEnable>();
+        node._RandomTexture._TextureName = new List<string> { "coupon1" };
+        node._RandomTexture._TextureList = new List<Texture2D> { new Texture2D(4, 4) };
+        node._RandomTexture._Renderer = award.AddComponent<MeshRenderer>();
+        node._RandomTexture._Renderer.sharedMaterial = new Material((Shader)null);
+        award.SetActive(true);
+        node.DoReaction();
+        EngineLoop.Step();
+        Assert.Equal("SAVE_AWARD_TO_LOCAL_SUCC", Toast());
+
+        ArDiscountFrame list = null;
+        GameObject none = null;
+        ArSetupUi ui = SetupScreen(screen =>
+        {
+            var template = new GameObject("Coupon").AddComponent<ArDiscountItem>();
+            template._DisTex = Child<UITexture>(template.gameObject, "Tex");
+            list = Child<ArDiscountFrame>(screen, "Discount");
+            list._Collection = Child<UIItemCollection>(list.gameObject, "Items");
+            list._Collection._Items = new List<UIItemBase>();
+            list._Collection._ItemsTemplate = template;
+            none = list._NODiscountShowObj = Child(list.gameObject, "None");
+            var view = Child<ArDiscountViewFrame>(screen, "DiscountView");
+            Child<UIButton>(view.gameObject, "BtnUse");
+            view._DisTex = Child<UITexture>(view.gameObject, "Tex");
+            view._DisTex.mainTexture = new Texture2D(4, 4);
+        });
+        ui.GetFrameCollection().Show("Discount");
+        Assert.True(Wait(() => list.dataSource.Count == 1));
+        Assert.False(none.activeSelf);
+
+        list.GetComponentsInChildren<ArDiscountItem>().Single().OnClickItem(null);
+        EngineLoop.Step();
+        GameObject.Find("BtnUse").SendMessage("OnClick");
+        GameObject.Find("OK").SendMessage("OnClick");
+        Assert.True(Wait(() => Toast() == "DISCOUNT_SUCCESS"));
+        Assert.True(Wait(() => none.activeSelf));
+        Assert.Empty(list.dataSource);
+    }
+
+    [Fact]
+    public void J18_GuideShowsStepsInOrderAndRemembersThem()
+    {
+        TestWorld.Begin();
+        var root = new GameObject("UIRoot");
+        root.AddComponent<UIRoot>();
+        GameObject panel = Child(root, "Panel");
+        var steps = new ARGuideStep[3];
+        for (int i = 1; i <= 2; i++)
+        {
+            GameObject step = Child(panel, "Step" + i);
+            step.SetActive(false);
+            steps[i] = step.AddComponent<ARGuideStep>();
+            steps[i]._Index = steps[i]._ReturnIndex = i;
+        }
+        MonoSingleton<ARGuideSystem>.Instance.ReloadStep();
+
+        Assert.True(Wait(() => steps[1].gameObject.activeSelf));
+        Assert.False(steps[2].gameObject.activeSelf);
+        Assert.Equal(1, PlayerPrefs.GetInt("ARGuideSystem"));
+        steps[1].NextStep();
+        Assert.False(steps[1].gameObject.activeSelf);
+        Assert.True(steps[2].gameObject.activeSelf);
+        Assert.Equal(2, PlayerPrefs.GetInt("ARGuideSystem"));
+    }
+
+    /// <summary>The AR Show screen and exercise as the "arshows" scenes hold them, woken and paired.</summary>
+    static ARShowExercise ShowScreen()
+    {
+        var logic = new GameObject("Logic").AddComponent<GameLogic>();
+        GameStateController.Instance.Logic_UI_Pair();
+        ARShowUI ui = Screen<ARShowUI>();
+        var index = Child<ARIndexPkgFrame>(ui.gameObject, "ARIndexPkgFrame");
+        index._SearchInput = Child<UIInput>(index.gameObject, "Search");
+        index._PkgItem = Child<ARListItem>(index.gameObject, "Item");
+        var ar = Child<ARShowARFrame>(ui.gameObject, "AR");
+        ar._TargetTexture = Child<UITexture>(ar.gameObject, "Target");
+        ar._PkgName = Child<UILabel>(ar.gameObject, "PkgName");
+        ar._TargetLabel = Child<UILabel>(ar.gameObject, "TargetLabel");
+        GameObject save = Child(ar.gameObject, "Save");
+        Child(save, "Close");
+        Child(save, "SaveLocal");
+        Child<BoxCollider>(save, "Pic");
+        ui.transform.root.gameObject.SetActive(true);
+
+        var sdk = new GameObject("metaioSDK").AddComponent<metaioSDK>();
+        var tracker = new GameObject("Tracker");
+        tracker.SetActive(false);
+        tracker.AddComponent<metaioTracker>();
+        var scene = new GameObject("arshows");
+        scene.SetActive(false);
+        var exercise = scene.AddComponent<ARShowExercise>();
+        exercise._TrackerPrefab = tracker;
+        exercise._StopBtn = Child(scene, "Stop");
+        exercise._FullScreenHelper = Child<FullScreenMeshHelper>(scene, "FullScreen");
+        Child<Camera>(exercise._FullScreenHelper.gameObject, "Camera");
+        TheaterPrefab();
+        logic.SetCurrentExercise(exercise);
+        scene.SetActive(true);
+        EngineLoop.Step();
+        return exercise;
+    }
+
+    [Fact]
+    public void J9_ScannedMarkerFetchesUnpacksAndTracksThePackage()
+    {
+        TestWorld.Begin();
+        Online();
+        string md5 = ServePackage();
+        // The index package as the start-up update (J3) leaves it unpacked.
+        string index = AssetBundlePlatformPathManager.GetFullSaveZipIndexPkgPathOnDevice();
+        Directory.CreateDirectory(index);
+        File.WriteAllText(index + "indexpkg.xml", "<IndexPkgs><IndexPkg ID=\"1\" Index=\"1\" Name=\"Card\" Image=\"card\" Star=\"user_tom\" Pkg=\"u123\"/></IndexPkgs>");
+        ARShowExercise exercise = ShowScreen();
+        ARShowUI ui = GameStateController.Instance.GetCurrentUI<ARShowUI>();
+        Assert.Equal("ARIndexPkgFrame", ui.GetFrameCollection().GetCurrentShowName());
+        Assert.False(UnityEngine.Object.FindObjectsOfType<GlobalNavigation>().Single(b => b.transform.parent != null)._DownloadBtn.enabled);
+
+        // The camera sees the first index marker.
+        exercise.GetTrackerByCosID(1).Raise(true);
+        Assert.True(Wait(() => ui.GetFrameCollection().GetCurrentShowName() == "AR"));
+        Assert.Equal(md5, MonoSingleton<RuntimeDataManager>.Instance.Get<RuntimeARPackageData>().GetCurrentLocalVersionFile("user_tom").GetFileMd5("u123"));
+        Assert.Equal("user_tom/u123/", exercise.GetFullPath().Substring(exercise.GetFullPath().Length - 14));
+
+        // Then the camera sees the package's own image: its theater is started on that tracker.
+        EngineLoop.RunFrames(60);
+        exercise.GetTrackerByCosID(1).Raise(true);
+        Assert.Equal(1, exercise.GetFoundCount());
+        Assert.True(exercise._StopBtn.activeSelf);
+        Assert.Equal("greeting", MonoSingleton<TheaterManager>.Instance.CurrentContainer._ItemInfo._Mode);
+    }
+
+    [Fact]
+    public void J13_ScreenshotIsSavedAndShownInTheSharePanel()
+    {
+        TestWorld.Begin();
+        Toasts();
+        var panel = new GameObject("SharePanel");
+        panel.SetActive(false);
+        Child<ShareEvent>(panel, "Event")._ShareShotTexture = Child<UITexture>(panel, "Shot");
+        MonoSingleton<ShareSDKHelper>.Instance._Prefab = panel;
+        var frame = new GameObject("AR");
+        frame.SetActive(false);
+        GameObject save = Child(frame, "Save");
+        Child(save, "Close");
+        Child(save, "SaveLocal");
+        Child<BoxCollider>(save, "Pic");
+        frame.AddComponent<ARShowARFrame>();
+        frame.SetActive(true);
+        EngineLoop.Step();
+
+        frame.GetComponent<ARShowARFrame>().OnOpenShare();
+        Assert.True(Wait(() => UnityEngine.Object.FindObjectsOfType<ShareEvent>().Length == 1));
+        Assert.Single(Directory.GetFiles(Application.persistentDataPath, "allstar_*.png"));
+        Assert.NotNull(UnityEngine.Object.FindObjectOfType<ShareEvent>()._ShareShotTexture.mainTexture);
+    }
+
+    [Fact]
+    public void J13_VideoShareWithoutRecordingSaysSo()
+    {
+        TestWorld.Begin();
+        Toasts();
+        var panel = new GameObject("VideoPanel");
+        panel.SetActive(false);
+        Child<MediaPlayerCtrl>(panel, "Media");
+        var player = Child<UIButton>(panel, "Player");
+        Child(player.gameObject, "Cover");
+        foreach (string button in new[] { "SaveToLocal", "Share", "Close" })
+            Child<UIButton>(panel, button);
+        MonoSingleton<UIVideoView>.Instance._Prefab = panel;
+        var recorder = new GameObject("ShareRec");
+        recorder.SetActive(false);
+        recorder.AddComponent<WaterMarking>();
+        recorder.AddComponent<ShareRecManager>();
+        recorder.SetActive(true);
+
+        // The recorder stand-in made no video, so the panel opens without a path.
+        MonoSingleton<UIVideoView>.Instance.Show(MonoSingleton<ShareRecManager>.Instance.GetLastVideoPath());
+        MonoSingleton<UIVideoView>.Instance.Share();
+        Assert.Equal("GET_VIDEOPATH_FAIL", Toast());
+    }
+
+    [Fact]
+    public void J11_CatalogueListsTagsStarPagesAndPackages()
+    {
+        TestWorld.Begin();
+        Online();
+        RuntimeARPackageData catalogue = MonoSingleton<RuntimeDataManager>.Instance.Get<RuntimeARPackageData>();
+        catalogue.GetTagFromServer();
+        Assert.True(Wait(() => catalogue._Tags.Contains("idol")));
+
+        catalogue.RequestStarFromServerByTag("idol");
+        Assert.True(Wait(() => catalogue.GetStarCount() == 16));
+        Assert.False(catalogue.RequestNextPage("idol"));
+        Assert.True(Wait(() => catalogue.GetStarCount() == 4));
+        Assert.Equal("star17", catalogue.GetStarInfoFromIndex(0).name);
+        Assert.True(catalogue.IsTail());
+
+        catalogue.GetStarPackageFromServer(17, true);
+        Assert.True(Wait(() => catalogue.GetStarZipDataList(17).Count == 1));
+        Assert.Equal("star17", catalogue.GetStarZipDataList(17)[0].path);
+    }
+
+    [Fact]
+    public void J12_TemplateTheaterIsPlacedAndStartsLoading()
+    {
+        TestWorld.Begin();
+        Online();
+        TheaterPrefab();
+        ARUploadUI ui = UploadScreen();
+        ui.OnSelect(new SceneConfig(5, "greeting", "Greeting", "Hello", "", "", "", "", 0));
+        EngineLoop.RunFrames(2);
+
+        ui.GetFrameCollection().Get<UIFrameARScene>("Preview").OnChangePic();
+        Assert.Equal("Context", ui.GetFrameCollection().GetCurrentShowName());
+        TheaterContainer theater = MonoSingleton<TheaterManager>.Instance.CurrentContainer;
+        Assert.Equal("SceneNode", theater.transform.parent.name);
+        Assert.True(theater._NoARCamera.gameObject.activeSelf);
+        // The template's bundle (theater/greeting) is being fetched: the loading bar shows.
+        Assert.True(theater._LoadingController.gameObject.activeSelf);
+    }
+
+    [Fact]
+    public void FullBagOffersTheSetupScreenInsteadOfANewPackage()
+    {
+        TestWorld.Begin();
+        Online();
+        Toasts();
+        ARUploadUI ui = UploadScreen();
+        RuntimeBagsData bags = MonoSingleton<RuntimeDataManager>.Instance.Get<RuntimeBagsData>();
+        for (int order = 0; order < 5; order++)
+            bags._CurrentBagsInfoDict[order] = new sRoleArInfo { order = order };
+        ui.GetFrameCollection().Show("Preview");
+
+        ui.GetFrameCollection().Get<UIFrameARScene>("Preview").OnShowContext();
+        Assert.Equal("Preview", ui.GetFrameCollection().GetCurrentShowName());
+        Assert.Equal("PACKAGE_NO_EMPTY", Toast());
+        GameObject.Find("OK").SendMessage("OnClick");
+        Assert.Equal("arsetup", MonoSingleton<RuntimeDataManager>.Instance.Get<RuntimeSceneData>().SceneEventID);
     }
 }

@@ -204,4 +204,194 @@ public class MiniGameJobsTests : IDisposable
         Assert.True(EngineLoop.RunUntil(() => Array.FindAll(GameObject.FindObjectsOfType<Transform>(), t => t.name == "sheet(Clone)").Length == 2, 600));
         Assert.True(first.localPosition.z < 50f);
     }
+
+    /// <summary>A prefab as a bundle holds it: inactive, out of play until spawned.</summary>
+    static GameObject Prefab(string name)
+    {
+        GameObject go = new GameObject(name);
+        go.SetActive(false);
+        return go;
+    }
+
+    [Fact]
+    public void J36_DrawnShapePopsTheBalloonAndTheRoundScoresIt()
+    {
+        TestWorld.Begin();
+        Tables("XmlConfig");
+        MagicTouchUI ui = null;
+        MagicTouchExercise ex = Scene<MagicTouchExercise>(false, root =>
+        {
+            Child(root, "camera").AddComponent<Camera>().tag = "MainCamera";
+            GameObject u = Child(root, "ui");
+            MagicTouchGuideUI guide = Frame<MagicTouchGuideUI>(u, "Guide");
+            guide._GuideLine = Label(guide.gameObject, "count");
+            guide._GuideLine.gameObject.AddComponent<TweenScale>();
+            Frame<MagicTouchPlayingUI>(u, "Play");
+            GameObject result = Frame<MagicTouchResultUI>(u, "Result").gameObject;
+            ui = u.AddComponent<MagicTouchUI>();
+            ui.playProgerss = Child(u, "bar").AddComponent<UISlider>();
+            ui.playComboLabe = Label(u, "combo");
+            ui.playComboLabe.gameObject.AddComponent<TweenScale>();
+            ui.resultComboLabel = Label(result, "combo");
+            ui.resultScoreLabel = Label(result, "score");
+        });
+        GameObject role = Prefab("role");
+        MagicTouchRole r = role.AddComponent<MagicTouchRole>();
+        r._Rigid = role.AddComponent<Rigidbody>();
+        r.paparazzo = Child(role, "paparazzo");
+        r.ballonList.Add(Child(role, "base").AddComponent<MagicTouchBallonBase>());
+        ex.paparazzo = role;
+        GameObject model = Prefab("paparazzo01");
+        model.AddComponent<Animator>();
+        GameObject balloon = Prefab("circle");
+        balloon.AddComponent<MagicTouchBallon>();
+        EngineLoop.Step();
+        // The bundle's figure model and balloon, as their first load leaves them cached.
+        ex.roleTransformDict["paparazzo01"] = model.transform;
+        ex.roleTransformDict["circle"] = balloon.transform;
+        Assert.True(EngineLoop.RunUntil(() => ex.mISM.ContainsState("Playing"), 600));
+        MagicTouchBallon popped = Array.Find(GameObject.FindObjectsOfType<MagicTouchBallon>(), b => b.owner != null);
+        EngineLoop.Step();
+        PointCloudRecognizer shapes = GameObject.Find("logic").AddComponent<PointCloudRecognizer>();
+        shapes.Raise(new PointCloudGesture { RecognizedTemplate = new PointCloudGestureTemplate { name = "square" } });
+        Assert.False(popped.recongnized);
+        shapes.Raise(new PointCloudGesture { RecognizedTemplate = new PointCloudGestureTemplate { name = "circle_2" } });
+        Assert.True(popped.recongnized);
+        Assert.True(EngineLoop.RunUntil(() => ui.resultScoreLabel.gameObject.activeInHierarchy, 3000));
+        Assert.Equal("10", ui.resultScoreLabel.text);
+        Assert.Equal("1", ui.resultComboLabel.text);
+    }
+
+    [Fact]
+    public void J39_FruitFallsFromAboveTheTrackedSurfaceDuringTheRound()
+    {
+        TestWorld.Begin();
+        ARFruitInstantCallback callback = Sdk().gameObject.AddComponent<ARFruitInstantCallback>();
+        FruitGenerator generator = null;
+        ARFruitExercise ex = Scene<ARFruitExercise>(false, root =>
+        {
+            generator = Child(root, "generator").AddComponent<FruitGenerator>();
+            Child(generator.gameObject, "Plane");
+            generator._Prefab = new GameObject("fruit");
+            GameObject ui = Child(root, "ui");
+            Frame<UIFrameBase>(ui, "Idle");
+            Frame<UIFrameBase>(ui, "InGame");
+            ui.AddComponent<ARFruitUI>();
+        });
+        ex._Generator = generator;
+        EngineLoop.Step();
+        Assert.True(Frames().Get("Idle").gameObject.activeSelf);
+        GameStateController.Instance.GetCurrentUI<ARFruitUI>().OnStartExercise();
+        Assert.True(Frames().Get("InGame").gameObject.activeSelf);
+        callback.RaiseTrackingEvent(new List<metaio.TrackingValues> { new metaio.TrackingValues { state = metaio.TrackingState.Found, translation = new Vector3(10, 0, 0), rotation = Quaternion.identity } });
+        Assert.True(EngineLoop.RunUntil(() => GameObject.Find("fruit(Clone)") != null, 600));
+        Vector3 fruit = GameObject.Find("fruit(Clone)").transform.position;
+        Assert.Equal(300f, fruit.y, 3);
+        Assert.InRange(fruit.x, 10f - generator.Radius, 10f + generator.Radius);
+        // A lost surface leaves the spawner where it was last tracked.
+        callback.RaiseTrackingEvent(new List<metaio.TrackingValues> { new metaio.TrackingValues { state = metaio.TrackingState.Lost, translation = new Vector3(-90, 0, 0), rotation = Quaternion.identity } });
+        Assert.Equal(10f, generator.transform.position.x, 3);
+    }
+
+    /// <summary>One shipped config zip unpacked as the start unpacks it.</summary>
+    static void Tables(string zip)
+    {
+        ZipLoader z = BaseLoader<ZipLoader>.Instance;
+        bool done = false;
+        z.StartCoroutine(z.DoingUnzip(AssetBundlePlatformPathManager.GetFullSaveZipConfigPathOnDevice(zip) + "/",
+            System.IO.File.ReadAllBytes(Application.streamingAssetsPath + "/Zip/Config/" + zip), d => done = true, null));
+        Assert.True(EngineLoop.RunUntil(() => done, 600));
+    }
+
+    [Fact]
+    public void J42_LostFaceShowsTheHint()
+    {
+        TestWorld.Begin();
+        Tables("ProtoConfig");
+        metaioTracker tracker = Sdk();
+        MainCharacterBehavior character = null;
+        GameObject hint = null;
+        ARFaceExercise ex = Scene<ARFaceExercise>(false, root =>
+        {
+            GameObject c = Child(root, "character");
+            c.AddComponent<CharacterAvatarBehavior>();
+            character = c.AddComponent<MainCharacterBehavior>();
+            hint = Child(Child(root, "ui"), "hint");
+            hint.transform.parent.gameObject.AddComponent<ARFaceUI>().showFace = hint;
+        });
+        ex._metaioTracker = tracker;
+        ex._Character = character;
+        ex.wings = new GameObject("wings");
+        hint.SetActive(false);
+        EngineLoop.RunFrames(30);
+        // The blank placeholder model has no rig, so the idol never finishes loading here; a lost
+        // face still hides her and shows the hint.
+        tracker.Raise(false);
+        Assert.True(hint.activeSelf);
+    }
+
+    [Fact]
+    public void J43_InstantTrackingLoadsTheCapturedConfiguration()
+    {
+        TestWorld.Begin();
+        InstantTrackingCallback callback = Sdk().gameObject.AddComponent<InstantTrackingCallback>();
+        GameObject loading = new GameObject("loading");
+        GameStateController.Instance.SetLoadingRoot(loading);
+        Scene<ARInstantExercise>(false, root => { });
+        EngineLoop.Step();
+        Assert.True(loading == null);
+        new GameObject("ui").AddComponent<ARInstantUI>().OnInstant();
+        Assert.True(GUI.enabled);
+        callback.RaiseInstantTrackingEvent("instant.xml");
+        Assert.False(GUI.enabled);
+    }
+
+    [Fact]
+    public void J44_LookTriggerMovesTheCameraAndAnExplodedMeteorScores()
+    {
+        TestWorld.Begin();
+        GyroscopeCameraEventTrigger trigger = null;
+        Transform cam = null;
+        VR3DMeteorExercise ex = Scene<VR3DMeteorExercise>(false, root =>
+        {
+            GameObject rig = Child(root, "3d");
+            rig.AddComponent<Camera>();
+            rig.AddComponent<GyroscopeCameraController>();
+            cam = rig.transform;
+            trigger = Child(rig, "trigger").AddComponent<GyroscopeCameraEventTrigger>();
+            Child(trigger.gameObject, "On");
+            Child(trigger.gameObject, "Off");
+        });
+        ex._3dCamera = cam.gameObject.AddComponent<s3dCamera>();
+        ex._Trigger = trigger;
+        EngineLoop.RunFrames(2);
+        Assert.Same(cam.GetComponent<Camera>(), MonoSingleton<CameraManager>.Instance.mCurrentCamera);
+        trigger.Toggle();
+        EngineLoop.RunFrames(10);
+        Assert.True(cam.position.z > 0f);
+        Meteor meteor = new GameObject("meteor").AddComponent<Meteor>();
+        meteor.Explosion(true);
+        EngineLoop.RunFrames(2);
+        Assert.Equal(100, ex._CurrentScore);
+        Assert.True(meteor == null);
+    }
+
+    [Fact]
+    public void J46_GuideChecksAndRestsWithTheStepPastTheTutorial()
+    {
+        TestWorld.Begin();
+        GuideTargetBase target = new GameObject("target").AddComponent<GuideTargetBase>();
+        target._StepIDList = new List<int> { 0 };
+        GuideSystem guide = MonoSingleton<GuideSystem>.Instance;
+        EngineLoop.Step();
+        guide.CheckGuideData();
+        guide.ToChecking();
+        EngineLoop.RunFrames(2);
+        Assert.False(target.enabled);
+        Assert.True(guide.mISM.ContainsState("Idle"));
+        Assert.Null(guide._CurrentGuideStep);
+        UnityEngine.Object.Destroy(guide.gameObject);
+        EngineLoop.Step();
+        Assert.Equal(99, PlayerPrefs.GetInt("GuideSeqIndex", 0));
+    }
 }

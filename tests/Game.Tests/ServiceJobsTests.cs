@@ -12,19 +12,8 @@ using Xunit;
 
 /// <summary>The service jobs J47-J62: network, HTTP, statistics, configs, zips, text, Lua, devices, data store, UI, debug aids.</summary>
 [Collection("EngineLoop")]
-public class ServiceJobsTests : IDisposable
+public class ServiceJobsTests
 {
-    /// <summary>Drops the tables and the Lua VM these tests filled, so later tests read the shipped data.</summary>
-    public void Dispose()
-    {
-        Fresh<ASLocalization>();
-        Fresh<RoleConfig>();
-        Fresh<BadWordFilter>();
-        Fresh<ServerListConfig>();
-        ReadLua.frame = null;
-        ReadLua.L2C = null;
-    }
-
     /// <summary>Drops a plain singleton so that the next Instance reads its data again.</summary>
     static void Fresh<T>()
     {
@@ -46,15 +35,6 @@ public class ServiceJobsTests : IDisposable
         Directory.CreateDirectory(Path.GetDirectoryName(path));
         File.WriteAllBytes(path, ProtoConfigHelper.Serialize(roles));
         Fresh<RoleConfig>();
-        Loader<ZipLoader>();
-    }
-
-    /// <summary>A loader singleton as on a new start: the last world's destroyed one counted as quitting.</summary>
-    static T Loader<T>() where T : MonoBehaviour
-    {
-        typeof(BaseLoader<T>).GetField("applicationIsQuitting", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, false);
-        typeof(BaseLoader<T>).GetField("_lock", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, new object());
-        return BaseLoader<T>.Instance;
     }
 
     static RuntimeDataManager Data()
@@ -229,7 +209,7 @@ public class ServiceJobsTests : IDisposable
         string target = Path.Combine(dir, "pkg") + "/";
         object done = null;
         var zip = new sAllStarArZip { isStar = false, name = "p" };
-        ZipLoader loader = Loader<ZipLoader>();
+        ZipLoader loader = ZipLoader.Instance;
         loader.StartCoroutine(loader.DoingUnzip(target, Zip("ARShow.xml", "<Rows/>", "../evil.txt", "x"), z => done = z, zip));
         Assert.True(EngineLoop.RunUntil(() => done != null, 100));
         Assert.Same(zip, done);
@@ -245,7 +225,7 @@ public class ServiceJobsTests : IDisposable
         Fresh<ASLocalization>();
         Toast();
         bool called = false;
-        ZipLoader loader = Loader<ZipLoader>();
+        ZipLoader loader = ZipLoader.Instance;
         loader.StartCoroutine(loader.DoingUnzip(dir + "/bad/", new byte[] { 1, 2, 3 }, z => called = true, null));
         EngineLoop.RunFrames(3);
         Assert.False(called);

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
-using System.Reflection;
 using AllStarProto;
 using UnityEngine;
 using Xunit;
@@ -35,24 +34,12 @@ public class StartupJobsTests : IDisposable
     }
 
     /// <summary>
-    /// A new start of the app: no singletons, loaders or link listeners left from earlier tests,
-    /// no server address yet; the Loading and MiscSystem scenes hold what they hold in the game.
+    /// A new start of the app (TestWorld.Begin); the Loading and MiscSystem scenes hold what
+    /// they hold in the game, and the prefabs the screens instantiate are set.
     /// </summary>
-    string Begin()
+    void Begin()
     {
-        string dir = TestWorld.Begin();
-        foreach (Type t in new[] { typeof(NetworkUtility), typeof(GameNetMgr), typeof(ServerListConfig), typeof(RoleConfig), typeof(EquipConfig), typeof(TipsConfig) })
-            typeof(Singleton<>).MakeGenericType(t).GetField("instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
-        foreach (Type t in new[] { typeof(ZipLoader), typeof(SceneLoader), typeof(MisicSystemLoader), typeof(CharacterLoader) })
-        {
-            Type loader = typeof(BaseLoader<>).MakeGenericType(t);
-            loader.GetField("applicationIsQuitting", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, false);
-            loader.GetField("_lock", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, new object());
-        }
-        TNManager.client.Disconnect();
-        TNManager.client.tcp.onConnect = null;
-        AppMain.FilePrepareReady = false;
-        AssetBundlePlatformPathManager.m_HttpServerIP = string.Empty;
+        TestWorld.Begin();
         scenes["Loading"] = () => Screen<LoadingUI>("LoadingUI")._Tips = new GameObject("Tips").AddComponent<UILabel>();
         scenes["MiscSystem"] = () =>
         {
@@ -69,7 +56,6 @@ public class StartupJobsTests : IDisposable
         UnityEngine.Object.DontDestroyOnLoad(bar);
         UnityEngine.Object.DontDestroyOnLoad(MonoSingleton<UIWait>.Instance._Prefab);
         new GameObject("AppMain").AddComponent<AppMain>();
-        return dir;
     }
 
     /// <summary>A screen of type T under a UI root and panel, with the named frames, awake.</summary>
@@ -143,6 +129,75 @@ public class StartupJobsTests : IDisposable
         return GameStateController.Instance.GetLogicInstance<T>() != null;
     }
 
+    static string DeviceZip(string path)
+    {
+        return AssetBundlePlatformPathManager.GetFullSaveZipPathOnDevice(path);
+    }
+
+    /// <summary>A config zip as the build packs it: name, text, name, text...</summary>
+    static byte[] Zip(params string[] namesAndTexts)
+    {
+        var bytes = new MemoryStream();
+        using (var zip = new ICSharpCode.SharpZipLib.Zip.ZipOutputStream(bytes))
+        {
+            zip.Password = "ZIP_PASSWORD_PLACEHOLDER";
+            for (int i = 0; i < namesAndTexts.Length; i += 2)
+            {
+                zip.PutNextEntry(new ICSharpCode.SharpZipLib.Zip.ZipEntry(namesAndTexts[i]));
+                byte[] data = System.Text.Encoding.UTF8.GetBytes(namesAndTexts[i + 1]);
+                zip.Write(data, 0, data.Length);
+            }
+        }
+        return bytes.ToArray();
+    }
+
+    /// <summary>A dialog prefab as the 2D UI camera shows it: OK and Cancel buttons and a message label.</summary>
+    static GameObject Dialog(string name)
+    {
+        var dialog = new GameObject(name);
+        dialog.SetActive(false);
+        Child<UIButton>(dialog.transform, "OK");
+        Child<UIButton>(dialog.transform, "Cancel");
+        Child<UILabel>(dialog.transform, "MessageLabel");
+        UnityEngine.Object.DontDestroyOnLoad(dialog);
+        return dialog;
+    }
+
+    static void UICamera2D()
+    {
+        var go = new GameObject("UICamera");
+        go.AddComponent<UICamera>();
+        MonoSingleton<CameraManager>.Instance.mCurrent2DUICamera = go.AddComponent<Camera>();
+    }
+
+    static string Shown(string prefab)
+    {
+        return GameObject.Find(prefab + "(Clone)").transform.Find("MessageLabel").GetComponent<UILabel>().text;
+    }
+
+    /// <summary>Reads one request frame the client sent and returns its command name.</summary>
+    static string Received(NetworkStream wire)
+    {
+        Assert.True(EngineLoop.RunUntil(() => wire.DataAvailable, 1000));
+        var reader = new BinaryReader(wire);
+        int total = reader.ReadInt32();
+        byte[] rest = reader.ReadBytes(total - 4);
+        return ((MsgHead)NetworkUtility.serializer.Deserialize(new MemoryStream(rest, 1, rest[0]), null, typeof(MsgHead))).cmdname;
+    }
+
+    static void Reply(NetworkStream wire, object body)
+    {
+        var bytes = new MemoryStream();
+        NetworkUtility.serializer.Serialize(bytes, body);
+        var head = new MemoryStream();
+        NetworkUtility.serializer.Serialize(head, new MsgHead { cmdname = body.GetType().Name, len = (uint)bytes.Length });
+        var writer = new BinaryWriter(wire);
+        writer.Write((int)(5 + head.Length + bytes.Length));
+        writer.Write((byte)head.Length);
+        writer.Write(head.ToArray());
+        writer.Write(bytes.ToArray());
+    }
+
     [Fact]
     public void J1_LauncherButtonPicksTheNetworkAndLoadsUpgradeOnce()
     {
@@ -182,11 +237,6 @@ public class StartupJobsTests : IDisposable
         Assert.Equal("加载中……", tip.text);
         Assert.Equal("aruploads", MonoSingleton<RuntimeDataManager>.Instance.Get<RuntimeSceneData>().SceneEventID);
         Assert.IsType<MiscSystemUI>(GameStateController.Instance.GetLogicInstance<MiscSystemLogic>().GetUI<UIBase>());
-    }
-
-    static string DeviceZip(string path)
-    {
-        return AssetBundlePlatformPathManager.GetFullSaveZipPathOnDevice(path);
     }
 
     [Fact]
@@ -237,23 +287,6 @@ public class StartupJobsTests : IDisposable
         Assert.True(File.Exists(DeviceZip("IndexPkg/indexpkg/indexpkg.xml")));
     }
 
-    /// <summary>A config zip as the build packs it: name, text, name, text...</summary>
-    static byte[] Zip(params string[] namesAndTexts)
-    {
-        var bytes = new MemoryStream();
-        using (var zip = new ICSharpCode.SharpZipLib.Zip.ZipOutputStream(bytes))
-        {
-            zip.Password = "ZIP_PASSWORD_PLACEHOLDER";
-            for (int i = 0; i < namesAndTexts.Length; i += 2)
-            {
-                zip.PutNextEntry(new ICSharpCode.SharpZipLib.Zip.ZipEntry(namesAndTexts[i]));
-                byte[] data = System.Text.Encoding.UTF8.GetBytes(namesAndTexts[i + 1]);
-                zip.Write(data, 0, data.Length);
-            }
-        }
-        return bytes.ToArray();
-    }
-
     [Fact]
     public void J4_NetButtonSignsTheDeviceInAndOpensTheFirstScreen()
     {
@@ -270,6 +303,57 @@ public class StartupJobsTests : IDisposable
         Assert.Equal("视视", Player().GetCurrentRole().name);
         Assert.Equal("http://127.0.0.1:9101/", AssetBundlePlatformPathManager.m_HttpServerIP);
         Assert.Equal(SystemInfo.deviceUniqueIdentifier, PlayerPrefs.GetString("LastUserAccount"));
+    }
+
+    [Fact]
+    public void J4_OfferedUpdateWaitsForThePlayerAndCancelInAVersion0BuildLogsIn()
+    {
+        Begin();
+        var server = new TcpListener(IPAddress.Loopback, 0);
+        server.Start();
+        try
+        {
+            ARUpgradeUI ui = Upgrade();
+            MonoSingleton<UIMessageChoose>.Instance._Prefab = Dialog("Choose");
+            UICamera2D();
+            Singleton<ServerListConfig>.Instance.GetServer(1).port = ((IPEndPoint)server.LocalEndpoint).Port;
+            ui.OnNetEnter(false);
+            Assert.True(EngineLoop.RunUntil(() => server.Pending(), 1000));
+            using (TcpClient client = server.AcceptTcpClient())
+            {
+                NetworkStream wire = client.GetStream();
+                Assert.Equal("sCheckVersionReq", Received(wire));
+                Reply(wire, new sCheckVersionResp { isUpdate = true, url = "http://127.0.0.1/new" });
+                Assert.True(EngineLoop.RunUntil(() => GameObject.Find("Choose(Clone)") != null, 1000));
+                Assert.Equal("有新版本可供下载!", Shown("Choose"));
+                Assert.False(wire.DataAvailable);
+
+                GameObject.Find("Choose(Clone)").transform.Find("Cancel").gameObject.SendMessage("OnClick");
+                Assert.Equal("sSigninUserReq", Received(wire));
+            }
+        }
+        finally
+        {
+            server.Stop();
+        }
+    }
+
+    [Fact]
+    public void J4_HttpAddressesThatAreNotUrlsStopTheLoginWithAToast()
+    {
+        Begin();
+        Upgrade();
+        MonoSingleton<UIMessage>.Instance._Prefab = Dialog("Toast");
+        UICamera2D();
+
+        Singleton<GameNetMgr>.Instance.OnInitHttpInfoResp(new sGetHttpUploadUrlResp { shareVideoUpLoad = "http://a/", packageVideo = "http://a/", upLoadTemplate = "ftp://a/", assetBundle = "http://a/" }, 0);
+        Assert.Equal("HTTP INIT ERROR:01", Shown("Toast"));
+        Singleton<GameNetMgr>.Instance.OnInitHttpInfoResp(null, 0);
+        Assert.Equal("HTTP INIT ERROR:02", Shown("Toast"));
+        EngineLoop.RunFrames(3);
+
+        Assert.Empty(loaded);
+        Assert.Equal(string.Empty, AssetBundlePlatformPathManager.m_HttpServerIP);
     }
 
     [Fact]
@@ -349,14 +433,11 @@ public class StartupJobsTests : IDisposable
         {
             new GameObject("Logic").AddComponent<MapLogic>();
             map = Screen<MapUI>("MapUI");
-            Camera camera = Child<Camera>(map, "UICamera");
-            camera.orthographic = true;
-            camera.gameObject.AddComponent<UICamera>();
         };
         scenes["Login"] = () => Login();
         GameStateController.Instance.SwitchToMap();
         Assert.True(EngineLoop.RunUntil(() => Reached<MapLogic>(), 100));
-        EngineLoop.Step();
+        UICamera2D();
         Player().SetCurrentRole(new sRole { id = 5 });
 
         map.OnQuit();
@@ -371,95 +452,5 @@ public class StartupJobsTests : IDisposable
         Assert.Equal(new[] { "Loading", "Map", "Loading", "Login" }, loaded);
         Assert.Null(Player().GetCurrentRole());
         Assert.Null(GameObject.Find("Choose(Clone)"));
-    }
-
-    /// <summary>A dialog prefab as the 2D UI camera shows it: OK and Cancel buttons and a message label.</summary>
-    static GameObject Dialog(string name)
-    {
-        var dialog = new GameObject(name);
-        dialog.SetActive(false);
-        Child<UIButton>(dialog.transform, "OK");
-        Child<UIButton>(dialog.transform, "Cancel");
-        Child<UILabel>(dialog.transform, "MessageLabel");
-        UnityEngine.Object.DontDestroyOnLoad(dialog);
-        return dialog;
-    }
-
-    static string Shown(string prefab)
-    {
-        return GameObject.Find(prefab + "(Clone)").transform.Find("MessageLabel").GetComponent<UILabel>().text;
-    }
-
-    /// <summary>Reads one request frame the client sent and returns its command name.</summary>
-    static string Received(NetworkStream wire)
-    {
-        var reader = new BinaryReader(wire);
-        int total = reader.ReadInt32();
-        byte[] rest = reader.ReadBytes(total - 4);
-        return ((MsgHead)NetworkUtility.serializer.Deserialize(new MemoryStream(rest, 1, rest[0]), null, typeof(MsgHead))).cmdname;
-    }
-
-    static void Reply(NetworkStream wire, object body)
-    {
-        var bytes = new MemoryStream();
-        NetworkUtility.serializer.Serialize(bytes, body);
-        var head = new MemoryStream();
-        NetworkUtility.serializer.Serialize(head, new MsgHead { cmdname = body.GetType().Name, len = (uint)bytes.Length });
-        var writer = new BinaryWriter(wire);
-        writer.Write((int)(5 + head.Length + bytes.Length));
-        writer.Write((byte)head.Length);
-        writer.Write(head.ToArray());
-        writer.Write(bytes.ToArray());
-    }
-
-    [Fact]
-    public void J4_OfferedUpdateWaitsForThePlayerAndCancelInAVersion0BuildLogsIn()
-    {
-        Begin();
-        var server = new TcpListener(IPAddress.Loopback, 0);
-        server.Start();
-        try
-        {
-            ARUpgradeUI ui = Upgrade();
-            MonoSingleton<UIMessageChoose>.Instance._Prefab = Dialog("Choose");
-            MonoSingleton<CameraManager>.Instance.mCurrent2DUICamera = new GameObject("UICamera").AddComponent<Camera>();
-            Singleton<ServerListConfig>.Instance.GetServer(1).port = ((IPEndPoint)server.LocalEndpoint).Port;
-            ui.OnNetEnter(false);
-            EngineLoop.RunFrames(2);
-            using (TcpClient client = server.AcceptTcpClient())
-            {
-                NetworkStream wire = client.GetStream();
-                Assert.Equal("sCheckVersionReq", Received(wire));
-                Reply(wire, new sCheckVersionResp { isUpdate = true, url = "http://127.0.0.1/new" });
-                Assert.True(EngineLoop.RunUntil(() => GameObject.Find("Choose(Clone)") != null, 1000));
-                Assert.Equal("有新版本可供下载!", Shown("Choose"));
-                Assert.False(wire.DataAvailable);
-
-                GameObject.Find("Choose(Clone)").transform.Find("Cancel").gameObject.SendMessage("OnClick");
-                Assert.Equal("sSigninUserReq", Received(wire));
-            }
-        }
-        finally
-        {
-            server.Stop();
-        }
-    }
-
-    [Fact]
-    public void J4_HttpAddressesThatAreNotUrlsStopTheLoginWithAToast()
-    {
-        Begin();
-        Upgrade();
-        MonoSingleton<UIMessage>.Instance._Prefab = Dialog("Toast");
-        MonoSingleton<CameraManager>.Instance.mCurrent2DUICamera = new GameObject("UICamera").AddComponent<Camera>();
-
-        Singleton<GameNetMgr>.Instance.OnInitHttpInfoResp(new sGetHttpUploadUrlResp { shareVideoUpLoad = "http://a/", packageVideo = "http://a/", upLoadTemplate = "ftp://a/", assetBundle = "http://a/" }, 0);
-        Assert.Equal("HTTP INIT ERROR:01", Shown("Toast"));
-        Singleton<GameNetMgr>.Instance.OnInitHttpInfoResp(null, 0);
-        Assert.Equal("HTTP INIT ERROR:02", Shown("Toast"));
-        EngineLoop.RunFrames(3);
-
-        Assert.Empty(loaded);
-        Assert.Equal(string.Empty, AssetBundlePlatformPathManager.m_HttpServerIP);
     }
 }

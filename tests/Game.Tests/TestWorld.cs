@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Reflection;
 using System.Runtime.CompilerServices;
 using System.Threading;
 using UnityEngine;
@@ -19,8 +20,9 @@ public static class TestWorld
     }
 
     /// <summary>
-    /// Resets the engine with persistent, cache and data folders in a new temp folder, and
-    /// StreamingAssets and Resources read from 003_LuaWidget; returns the temp folder.
+    /// A new start of the app: resets the engine with persistent, cache and data folders in a new
+    /// temp folder, StreamingAssets and Resources read from 003_LuaWidget, no Singleton, loader or
+    /// Lua VM left from an earlier test, and no link; returns the temp folder.
     /// </summary>
     public static string Begin()
     {
@@ -31,6 +33,23 @@ public static class TestWorld
         Environment.SetEnvironmentVariable("UNITY_STREAMING_ASSETS_PATH", Path.Combine(Repo(), "003_LuaWidget", "StreamingAssets"));
         Environment.SetEnvironmentVariable("UNITY_RESOURCES_PATH", Path.Combine(Repo(), "003_LuaWidget", "Resources"));
         EngineLoop.Reset();
+        foreach (Type t in typeof(AppMain).Assembly.GetTypes())
+        {
+            if (t.ContainsGenericParameters)
+                continue;
+            typeof(Singleton<>).MakeGenericType(t).GetField("instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+            if (t.BaseType != null && t.BaseType.IsGenericType && t.BaseType.GetGenericTypeDefinition() == typeof(BaseLoader<>))
+            {
+                t.BaseType.GetField("applicationIsQuitting", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, false);
+                t.BaseType.GetField("_lock", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, new object());
+            }
+        }
+        TNManager.client.Disconnect();
+        TNManager.client.tcp.onConnect = null;
+        AppMain.FilePrepareReady = false;
+        LuaWidget.ReadLua.frame = null;
+        LuaWidget.ReadLua.L2C = null;
+        AssetBundlePlatformPathManager.m_HttpServerIP = string.Empty;
         return dir;
     }
 

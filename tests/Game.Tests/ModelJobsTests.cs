@@ -1,0 +1,139 @@
+using System.Collections.Generic;
+using System.IO;
+using System.Net;
+using AllStarProto;
+using UnityEngine;
+using Xunit;
+
+/// <summary>The model jobs: J57 character loading, and the screens built on it, J27 avatar shop, J28 training, J30 world map.</summary>
+[Collection("EngineLoop")]
+public class ModelJobsTests
+{
+    /// <summary>Unpacks the shipped table zip, as the first start does, where the config loaders read it.</summary>
+    static void Unpack()
+    {
+        string dir = AssetBundlePlatformPathManager.GetFullSaveZipConfigPathOnDevice("ProtoConfig") + "/";
+        Directory.CreateDirectory(dir);
+        byte[] zip = File.ReadAllBytes(Path.Combine(TestWorld.Repo(), "003_LuaWidget", "StreamingAssets", "Zip", "Config", "ProtoConfig"));
+        BaseLoader<ZipLoader>.Instance.StartCoroutine(BaseLoader<ZipLoader>.Instance.DoingUnzip(dir, zip, null, null));
+        EngineLoop.RunFrames(3);
+    }
+
+    /// <summary>A character object as the scenes hold it: avatar and controller members, loaded at run time.</summary>
+    static T Character<T>(Transform parent = null) where T : CharacterBehavior
+    {
+        GameObject go = new GameObject("Character");
+        go.transform.parent = parent;
+        go.AddComponent<CharacterAvatarBehavior>().mDynamicLoad = true;
+        go.AddComponent<CharacterControllerBehavior>();
+        return go.AddComponent<T>();
+    }
+
+    /// <summary>A player signed in with the first role of the table, linked to the server stand-in.</summary>
+    static void SignIn()
+    {
+        Unpack();
+        TestWorld.StartServer();
+        TNManager.client.packectCallbackAction = Singleton<NetworkUtility>.Instance.NetworkCallbackAction;
+        TNManager.client.Connect(new IPEndPoint(IPAddress.Loopback, TestWorld.TcpPort));
+        Assert.True(EngineLoop.RunUntil(() => TNManager.isConnected, 1000));
+        MonoSingleton<RuntimeDataManager>.Instance.Initialize();
+        int cid = Singleton<RoleConfig>.Instance.GetAllAvalibleRoleConfig()[0].id;
+        MonoSingleton<RuntimeDataManager>.Instance.Get<RuntimePlayerData>().SetCurrentRole(new sRole { id = 1, cid = cid });
+    }
+
+    [Fact]
+    public void J27_ShopListsPartsPreviewsOneAndBuysIt()
+    {
+        TestWorld.Begin();
+        SignIn();
+        AvatarLogic logic = new GameObject("Avatar").AddComponent<AvatarLogic>();
+        CharacterBehavior idol = Character<CharacterBehavior>(logic.transform);
+        AvatarUI ui = new GameObject("AvatarUI").AddComponent<AvatarUI>();
+        GameObject list = new GameObject("List");
+        list.SetActive(false);
+        list.transform.parent = ui.transform;
+        list.AddComponent<UIScrollView>();
+        ui._Collection = list.AddComponent<UIItemCollection>();
+        ui._Collection._Items = new List<UIItemBase>();
+        GameObject cell = new GameObject("Item");
+        cell.AddComponent<UITexture>();
+        ui._Collection._ItemsTemplate = cell.AddComponent<AvatarItem>();
+        list.SetActive(true);
+        ui._OperationBtn = new GameObject("Operation").AddComponent<UIButton>();
+        ui._OperationLabel = new GameObject("OperationLabel").AddComponent<UILabel>();
+        MonoSingleton<UIWait>.Instance._Prefab = new GameObject("WaitPanel");
+        GameStateController.Instance.Logic_UI_Pair();
+        Assert.True(EngineLoop.RunUntil(() => idol.mCharacterObject != null, 10));
+
+        UIToggle buyTab = new GameObject("Buy").AddComponent<UIToggle>();
+        buyTab.onChange.Add(new EventDelegate(ui.OnSwitchBuyMode));
+        buyTab.gameObject.SendMessage("OnClick");
+        Assert.True(EngineLoop.RunUntil(() => ui._Collection.GetCount() > 0, 1000));
+        ui._Collection.GetItem(0).OnClickItem(null);
+        sCEquip hair = (sCEquip)ui._Collection.GetSeletData();
+        Assert.Contains(idol.AvatarBehavior.CurrentAvatar._PartList, part => part.AssetName == hair.assetname);
+
+        sBuyEquipResp bought = null;
+        Singleton<NetworkUtility>.Instance.GetCmd<BuyAvatarCmd>().RegisterListen((r, c) => bought = r as sBuyEquipResp);
+        ui.OnOperation();
+        Assert.True(EngineLoop.RunUntil(() => bought != null, 1000));
+        Assert.Equal(hair.id, bought.equip.cid);
+        TNManager.client.Disconnect();
+    }
+
+    [Fact]
+    public void J28_TrainingFetchesSkillsAndDressesTheTrainee()
+    {
+        TestWorld.Begin();
+        SignIn();
+        bool fetched = false;
+        Singleton<NetworkUtility>.Instance.GetCmd<GetSkillCmd>().RegisterListen((r, c) => fetched = true);
+        TrainLogic logic = new GameObject("Train").AddComponent<TrainLogic>();
+        TrainCharacterBehavior trainee = Character<TrainCharacterBehavior>(logic.transform);
+
+        Assert.True(EngineLoop.RunUntil(() => fetched && trainee.mISM != null, 1000));
+        Assert.True(trainee.mISM.ContainsState("Idle"));
+        Assert.False(MonoSingleton<RuntimeDataManager>.Instance.Get<RuntimeTrainData>().IsInTraining());
+        TNManager.client.Disconnect();
+    }
+
+    [Fact]
+    public void J30_MiniRoleLoadsOnTheMapIdlesAndWalks()
+    {
+        TestWorld.Begin();
+        SignIn();
+        MapLogic logic = new GameObject("Map").AddComponent<MapLogic>();
+        GameObject mini = new GameObject("MiniRole");
+        mini.transform.parent = logic.transform;
+        mini.AddComponent<ObjectPlanetController>();
+        MapRole role = mini.AddComponent<MapRole>();
+        GameStateController.Instance.Logic_UI_Pair();
+
+        Assert.True(EngineLoop.RunUntil(() => role.mISM != null, 10));
+        Assert.Equal("minibody(Clone)", mini.transform.GetChild(0).name);
+        Assert.True(role.mISM.ContainsState("Idle"));
+        role.ToWalk(Vector3.one);
+        Assert.True(role.mISM.ContainsState("Walk"));
+        TNManager.client.Disconnect();
+    }
+
+    [Fact]
+    public void J57_ChangeCharacterBuildsTheRoleModelAndReportsIt()
+    {
+        TestWorld.Begin();
+        Unpack();
+        sCRole role = Singleton<RoleConfig>.Instance.GetAllAvalibleRoleConfig()[0];
+        TrainCharacterBehavior character = Character<TrainCharacterBehavior>();
+        GameObject loaded = null;
+        character.OnLoadedEvent += (go, param) => loaded = go;
+
+        character.ChangeCharacter(role, new List<sEquip>());
+
+        Assert.True(EngineLoop.RunUntil(() => loaded != null, 10));
+        Assert.Equal(role.assetname + "(Clone)", loaded.name);
+        Assert.Same(character.transform, loaded.transform.parent);
+        Assert.NotNull(character.AvatarBehavior.HeadTransform);
+        Assert.True(character.mISM.ContainsState("Idle"));
+    }
+}
