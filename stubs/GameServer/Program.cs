@@ -236,6 +236,10 @@ public static class GameServer
                 case sBuyEquipReq r:
                     ((sBuyEquipResp)resp).equip = new sEquip { cid = r.cid, isSuit = r.isSuit };
                     break;
+                case sSkillUpReq r:
+                    // A begun training is due at once (upTime 1); a finished one has upTime 0.
+                    ((sSkillUpResp)resp).skill = new sSkill { id = r.cid, cid = r.cid, upTime = r.begin ? 1 : 0 };
+                    break;
             }
         }
         return resp;

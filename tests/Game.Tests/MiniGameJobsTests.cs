@@ -324,8 +324,8 @@ public class MiniGameJobsTests : IDisposable
         ex.wings = new GameObject("wings");
         hint.SetActive(false);
         EngineLoop.RunFrames(30);
-        // The blank placeholder model has no rig, so the idol never finishes loading here; a lost
-        // face still hides her and shows the hint.
+        // The idol's model loads, but her state machine reads the AI table Character_Common_AI (not
+        // shipped), so her load never completes here; a lost face still hides her and shows the hint.
         tracker.Raise(false);
         Assert.True(hint.activeSelf);
     }
@@ -393,5 +393,117 @@ public class MiniGameJobsTests : IDisposable
         UnityEngine.Object.Destroy(guide.gameObject);
         EngineLoop.Step();
         Assert.Equal(99, PlayerPrefs.GetInt("GuideSeqIndex", 0));
+    }
+
+    /// <summary>The player signed in with the first role of the shipped table, as the exercises read it.</summary>
+    static void Role()
+    {
+        Tables("ProtoConfig");
+        int cid = Singleton<RoleConfig>.Instance.GetAllAvalibleRoleConfig()[0].id;
+        Data<RuntimePlayerData>().SetCurrentRole(new sRole { id = 1, cid = cid });
+    }
+
+    /// <summary>A character object as the exercise scenes hold it, its model loaded at run time.</summary>
+    static T Idol<T>(GameObject parent) where T : CharacterBehavior
+    {
+        GameObject go = Child(parent, "character");
+        go.AddComponent<CharacterAvatarBehavior>().mDynamicLoad = true;
+        go.AddComponent<CharacterControllerBehavior>();
+        return go.AddComponent<T>();
+    }
+
+    [Fact]
+    public void J37_CharacterShotPutsTheLoadedIdolOnTheMarker()
+    {
+        TestWorld.Begin();
+        Role();
+        metaioTracker tracker = Sdk();
+        ARCharacterShotCharacterBehavior idol = null;
+        ARCharacterShotExercise ex = Scene<ARCharacterShotExercise>(false, root =>
+        {
+            idol = Idol<ARCharacterShotCharacterBehavior>(root);
+            GameObject ui = Child(root, "ui");
+            Frame<UIFrameBase>(ui, "Idle");
+            Frame<UIFrameBase>(ui, "Guide");
+            ui.AddComponent<ARCharacterShotUI>();
+        });
+        ex._Game = idol.gameObject;
+        Assert.True(EngineLoop.RunUntil(() => idol.mISM != null, 10));
+        Assert.Same(tracker.transform, idol.transform.parent);
+        Assert.True(idol.mISM.ContainsState("ARCharacterShot"));
+        // Play reads the ARCharacterShot_* tables (not shipped) and a shot needs a physics pick: not run here.
+    }
+
+    [Fact]
+    public void J38_StayingBehindTheIdolWinsAndInFrontLoses()
+    {
+        TestWorld.Begin();
+        Role();
+        Camera cam = Sdk().transform.parent.GetComponentInChildren<Camera>();
+        cam.tag = "MainCamera";
+        CharacterBehavior idol = null;
+        ARRunInCircleInGameFrameUI game = null;
+        Scene<ARRunInCircleExercise>(false, root =>
+        {
+            idol = Idol<CharacterBehavior>(root);
+            GameObject ui = Child(root, "ui");
+            Frame<UIFrameBase>(ui, "Idle");
+            game = Frame<ARRunInCircleInGameFrameUI>(ui, "InGame");
+            ARRunInCircleUINavMap map = Child(game.gameObject, "map").AddComponent<ARRunInCircleUINavMap>();
+            map._WinRange = Child(map.gameObject, "win").AddComponent<Light2D>();
+            map._DangerRange = Child(map.gameObject, "danger").AddComponent<Light2D>();
+            map._AlertDist = Child(map.gameObject, "alert").AddComponent<Light2D>();
+            map._Me = Child(map.gameObject, "me").AddComponent<UISprite>();
+            Child(game.gameObject, "time").AddComponent<UISlider>();
+            game._Message = Label(game.gameObject, "message");
+            game._WinTimes = Label(game.gameObject, "win");
+            game._LoseTimes = Label(game.gameObject, "lose");
+            game._DistanceMsg = Label(game.gameObject, "distance");
+            Frame<ARRunInCircleResultFrameUI>(ui, "Result");
+            ui.AddComponent<ARRunInCircleUI>();
+        });
+        Assert.True(EngineLoop.RunUntil(() => idol.mCharacterObject != null, 10));
+        Assert.True(Frames().Get("Idle").gameObject.activeSelf);
+        cam.transform.position = new Vector3(0, 0, -1000);
+        GameStateController.Instance.GetCurrentExercise<ARRunInCircleExercise>().Play();
+        EngineLoop.Step();
+        Assert.Equal("Enter Win Range", game._Message.text);
+        Assert.Equal("Too Near to Leave!", game._DistanceMsg.text);
+        Assert.True(EngineLoop.RunUntil(() => game._WinTimes.text == "Win : 1", 300));
+        cam.transform.position = new Vector3(0, 0, 1000);
+        Assert.True(EngineLoop.RunUntil(() => game._LoseTimes.text == "Lose : 1", 600));
+    }
+
+    [Fact]
+    public void J45_ModelsLoadAndTheTriggerMovesTheCamera()
+    {
+        TestWorld.Begin();
+        GyroscopeCameraEventTrigger trigger = null;
+        Transform cam = null;
+        VR3DMiniCharacterController girl = null;
+        VR3DCharacterExercise ex = Scene<VR3DCharacterExercise>(false, root =>
+        {
+            GameObject rig = Child(root, "3d");
+            rig.AddComponent<Camera>();
+            rig.AddComponent<GyroscopeCameraController>();
+            cam = rig.transform;
+            trigger = Child(rig, "trigger").AddComponent<GyroscopeCameraEventTrigger>();
+            Child(trigger.gameObject, "On");
+            Child(trigger.gameObject, "Off");
+            girl = Child(root, "girl").AddComponent<VR3DMiniCharacterController>();
+            girl._BundleName = "vr3dcharacter";
+            girl._AssetName = "girl";
+            girl._AIFile = "VR3D_GirlAI";
+        });
+        ex._3dCamera = cam.gameObject.AddComponent<s3dCamera>();
+        ex._Trigger = trigger;
+        ex._MainCharacter = girl;
+        ex._MainAnimal = girl;
+        EngineLoop.RunFrames(2);
+        Assert.Equal("girl(Clone)", girl.transform.GetChild(0).name);
+        Assert.True(girl.mISM.ContainsState("Idle"));
+        trigger.Toggle();
+        EngineLoop.RunFrames(10);
+        Assert.True(cam.position.z > 0f);
     }
 }

@@ -83,18 +83,37 @@ public class ModelJobsTests
     }
 
     [Fact]
-    public void J28_TrainingFetchesSkillsAndDressesTheTrainee()
+    public void J28_TrainingFetchesSkillsStartsAndFinishes()
     {
         TestWorld.Begin();
         SignIn();
         bool fetched = false;
         Singleton<NetworkUtility>.Instance.GetCmd<GetSkillCmd>().RegisterListen((r, c) => fetched = true);
+        GameObject rooms = new GameObject("Rooms");
+        GameObject music = new GameObject("Music");
+        music.transform.parent = rooms.transform;
+        music.AddComponent<Animator>();
+        rooms.AddComponent<SceneCollection>();
         TrainLogic logic = new GameObject("Train").AddComponent<TrainLogic>();
         TrainCharacterBehavior trainee = Character<TrainCharacterBehavior>(logic.transform);
 
         Assert.True(EngineLoop.RunUntil(() => fetched && trainee.mISM != null, 1000));
         Assert.True(trainee.mISM.ContainsState("Idle"));
-        Assert.False(MonoSingleton<RuntimeDataManager>.Instance.Get<RuntimeTrainData>().IsInTraining());
+        RuntimeTrainData train = MonoSingleton<RuntimeDataManager>.Instance.Get<RuntimeTrainData>();
+        Assert.False(train.IsInTraining());
+
+        train._TrainType = TrainConfig.ENUM_TRAINTYPE.ETT_MUSIC;
+        sSkill started = null;
+        train.DoSkill(true, false, (r, c) => started = r as sSkill);
+        Assert.True(EngineLoop.RunUntil(() => started != null, 1000));
+        Assert.True(train.IsInTraining());
+        logic.GotoScene(train.CurrentTrainingType());
+        Assert.True(music.activeSelf);
+        Assert.True(trainee.mISM.ContainsState("Train"));
+
+        train.DoFinishTrain();
+        Assert.True(EngineLoop.RunUntil(() => !train.IsInTraining(), 1000));
+        Assert.Equal(started.cid, train.GetAwardedSkill().cid);
         TNManager.client.Disconnect();
     }
 

@@ -38,7 +38,8 @@ static class MakeData
 
     /// <summary>
     /// The root element names the AllStarProto message; attributes are its fields, and each child element
-    /// is one item of the list field it is named after (a message from its attributes, or its text).
+    /// is one item of the list field it is named after (a message from its attributes, or its text), or the
+    /// message field it is named after.
     /// </summary>
     static byte[] ToBin(string file)
     {
@@ -62,7 +63,12 @@ static class MakeData
         {
             if (n is XmlElement c)
             {
-                IList list = (IList)type.GetProperty(c.Name).GetValue(o);
+                System.Reflection.PropertyInfo p = type.GetProperty(c.Name);
+                if (!(p.GetValue(o) is IList list))
+                {
+                    p.SetValue(o, Fill(p.PropertyType, c));
+                    continue;
+                }
                 Type item = list.GetType().GetGenericArguments()[0];
                 list.Add(item == typeof(string) ? c.InnerText : Fill(item, c));
             }
