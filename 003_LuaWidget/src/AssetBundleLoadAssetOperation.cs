@@ -1,7 +1,8 @@
 /// <summary>
 /// An asset load from AssetBundleManager. It is done at once; with no bundle shipped its asset is
 /// a blank placeholder: an inactive GameObject named after the asset, holding only what the model
-/// loader and the character states use: an Animator, a CharacterMoveController and the head bone path.
+/// loader and the character states use: an Animator, a Rigidbody, a CharacterMoveController, the head bone path
+/// and an empty skinned mesh named after the asset, bound to Root_M (the outfit takes a part by name).
 /// </summary>
 public class AssetBundleLoadAssetOperation : AssetBundleLoadOperation
 {
@@ -22,6 +23,7 @@ public class AssetBundleLoadAssetOperation : AssetBundleLoadOperation
         var go = new UnityEngine.GameObject(assetName);
         go.SetActive(false);
         go.AddComponent<UnityEngine.Animator>();
+        go.AddComponent<UnityEngine.Rigidbody>();
         go.AddComponent<CharacterMoveController>();
         UnityEngine.Transform bone = go.transform;
         foreach (string name in "DeformationSystem/Root_M/BackA_M/Chest_M/Neck_M/Head_M".Split('/'))
@@ -30,6 +32,9 @@ public class AssetBundleLoadAssetOperation : AssetBundleLoadOperation
             child.parent = bone;
             bone = child;
         }
+        var mesh = new UnityEngine.GameObject(assetName).AddComponent<UnityEngine.SkinnedMeshRenderer>();
+        mesh.transform.parent = go.transform;
+        mesh.rootBone = go.transform.Find("DeformationSystem/Root_M");
         return go as T;
     }
 }

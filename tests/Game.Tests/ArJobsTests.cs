@@ -10,7 +10,6 @@ using UnityEngine;
 using Xunit;
 
 /// <summary>The AR product jobs J8-J19: upload, scan, search, catalogue, theater, share, setup, bag, guide, tabs.</summary>
-[Collection("EngineLoop")]
 public class ArJobsTests
 {
     /// <summary>Connects the command channel to the server stand-in and makes the runtime data.</summary>
@@ -42,14 +41,12 @@ public class ArJobsTests
 
     static GameObject Child(GameObject parent, string name)
     {
-        var go = new GameObject(name);
-        go.transform.parent = parent.transform;
-        return go;
+        return TestWorld.Child(parent, name);
     }
 
     static T Child<T>(GameObject parent, string name) where T : Component
     {
-        return Child(parent, name).AddComponent<T>();
+        return TestWorld.Child(parent, name).AddComponent<T>();
     }
 
     /// <summary>The text of the toast or question on screen, or null.</summary>

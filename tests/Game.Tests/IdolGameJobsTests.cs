@@ -6,7 +6,6 @@ using UnityEngine;
 using Xunit;
 
 /// <summary>The idol-game jobs J20 to J33: home hall, activities, mail, VIP, settings, album, trip, avatar, training, notices, map, chat, photo and mini-game hall.</summary>
-[Collection("EngineLoop")]
 public class IdolGameJobsTests
 {
     static T Data<T>() where T : RuntimeDataBase

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Net;
-using System.Reflection;
 using AllStarProto;
 using UnityEngine;
 using Xunit;
@@ -10,17 +9,8 @@ using Xunit;
 /// The mini-game jobs J34-J46: exercise round protocol, the score games, the AR and VR exercises
 /// and the tutorial guide, each driven as its scene would hold it.
 /// </summary>
-[Collection("EngineLoop")]
-public class MiniGameJobsTests : IDisposable
+public class MiniGameJobsTests
 {
-    /// <summary>Leaves no destroyed loader behind that later tests would take for a quit.</summary>
-    public void Dispose()
-    {
-        EngineLoop.Reset();
-        Loader<ExerciseLoader>();
-        Loader<CharacterLoader>();
-    }
-
     /// <summary>
     /// The Game logic scene (paired as LoadLogicScene does), then the exercise scene that
     /// build fills under one root, activated at once as an additive load wakes it.
@@ -29,8 +19,6 @@ public class MiniGameJobsTests : IDisposable
     {
         Data<RuntimeGameRankData>();
         Data<RuntimeSceneData>();
-        Loader<ExerciseLoader>();
-        Loader<CharacterLoader>();
         GameStateController.Instance.IsNetWorkMode = network;
         GameLogic logic = new GameObject("logic").AddComponent<GameLogic>();
         GameStateController.Instance.Logic_UI_Pair();
@@ -44,12 +32,6 @@ public class MiniGameJobsTests : IDisposable
     }
 
     /// <summary>A loader singleton as on a new start: the last world's destroyed one counted as quitting.</summary>
-    static void Loader<T>() where T : MonoBehaviour
-    {
-        typeof(BaseLoader<T>).GetField("applicationIsQuitting", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, false);
-        typeof(BaseLoader<T>).GetField("_lock", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, new object());
-    }
-
     /// <summary>Registers one runtime data class as RuntimeDataManager.Initialize does for all.</summary>
     static T Data<T>() where T : RuntimeDataBase
     {
@@ -59,22 +41,15 @@ public class MiniGameJobsTests : IDisposable
         return data;
     }
 
-    static GameObject Child(GameObject parent, string name)
-    {
-        GameObject go = new GameObject(name);
-        go.transform.parent = parent.transform;
-        return go;
-    }
-
     static T Frame<T>(GameObject ui, string name) where T : UIFrameBase
     {
-        GameObject go = Child(ui, name);
+        GameObject go = TestWorld.Child(ui, name);
         return go.AddComponent<T>();
     }
 
     static UILabel Label(GameObject parent, string name)
     {
-        return Child(parent, name).AddComponent<UILabel>();
+        return TestWorld.Child(parent, name).AddComponent<UILabel>();
     }
 
     /// <summary>Flappy's scene: the fish, and guide and result frames with their labels.</summary>
@@ -82,8 +57,8 @@ public class MiniGameJobsTests : IDisposable
     {
         return Scene<FlappyExercise>(network, root =>
         {
-            Child(root, "fish").AddComponent<FlappyMainRole>();
-            GameObject ui = Child(root, "ui");
+            TestWorld.Child(root, "fish").AddComponent<FlappyMainRole>()._BloodEffect = TestWorld.Child(root, "blood");
+            GameObject ui = TestWorld.Child(root, "ui");
             FlappyGuideFrameUI guide = Frame<FlappyGuideFrameUI>(ui, "Guide");
             guide._CountLabel = Label(guide.gameObject, "count");
             guide._CountLabel.gameObject.AddComponent<TweenScale>();
@@ -92,6 +67,10 @@ public class MiniGameJobsTests : IDisposable
             result._curScoreNum = Label(result.gameObject, "score");
             result._HighestScoreNum = Label(result.gameObject, "best");
             result._curRank = Label(result.gameObject, "rank");
+            FlappyInGameFrameUI game = Frame<FlappyInGameFrameUI>(ui, "InGame");
+            game._BreathProgress = TestWorld.Child(game.gameObject, "breath").AddComponent<UISlider>();
+            game._BloodProgress = TestWorld.Child(game.gameObject, "blood").AddComponent<UISlider>();
+            game._Score = Label(game.gameObject, "score");
             ui.AddComponent<FlappyUI>();
         });
     }
@@ -134,20 +113,32 @@ public class MiniGameJobsTests : IDisposable
     }
 
     [Fact]
-    public void J35_FlappyOfflineShowsGuideThenResult()
+    public void J35_FlappyOfflineFishRunsOutOfBreathAndTheResultShows()
     {
         TestWorld.Begin();
+        Role();
+        Tables("XmlConfig");
+        new GameObject("camera").AddComponent<Camera>().tag = "MainCamera";
         FlappyExercise ex = Flappy(false);
+        ex._TopBoundary = TestWorld.Child(ex.gameObject, "top").AddComponent<BoxCollider>();
+        ex._BottomBoundary = TestWorld.Child(ex.gameObject, "bottom").AddComponent<BoxCollider>();
+        ex._TopBoundary.transform.position = new Vector3(0, 100, 0);
         EngineLoop.Step();
         FlappyGuideFrameUI guide = (FlappyGuideFrameUI)Frames().Get("Guide");
         Assert.True(guide.gameObject.activeSelf);
-        ex._CurrentScore = 3;
-        ex.Stop();
+        EngineLoop.RunFrames(3);
+        ex.Play();
+        FlappyInGameFrameUI game = (FlappyInGameFrameUI)Frames().Get("InGame");
+        Assert.True(game.gameObject.activeSelf);
+        EngineLoop.Step();
+        Assert.InRange(game._BreathProgress.value, 0.9f, 1f);
+        Assert.Equal(1f, game._BloodProgress.value);
+        // No tap and no obstacle (the scrolling sections are art, not shipped): the fish's breath (3 s in
+        // Flappy_Difficulty) runs out, it dies and the round ends.
         FlappyResultFrameUI result = (FlappyResultFrameUI)Frames().Get("Result");
-        Assert.True(result.gameObject.activeSelf);
+        Assert.True(EngineLoop.RunUntil(() => result.gameObject.activeSelf, 400));
         Assert.False(guide.gameObject.activeSelf);
-        Assert.Equal("3", result._curScoreNum.text);
-        Assert.Equal("0", result._HighestScoreNum.text);
+        Assert.Equal("0", result._curScoreNum.text);
     }
 
     /// <summary>The metaio SDK object as the AR scenes hold it: mono camera and tracker 1.</summary>
@@ -155,10 +146,10 @@ public class MiniGameJobsTests : IDisposable
     {
         GameObject sdk = new GameObject("metaioSDK");
         sdk.AddComponent<metaioSDK>();
-        GameObject cam = Child(sdk, "camera");
+        GameObject cam = TestWorld.Child(sdk, "camera");
         cam.AddComponent<Camera>();
         cam.AddComponent<metaioCamera>();
-        return Child(sdk, "tracker").AddComponent<metaioTracker>();
+        return TestWorld.Child(sdk, "tracker").AddComponent<metaioTracker>();
     }
 
     [Fact]
@@ -168,7 +159,7 @@ public class MiniGameJobsTests : IDisposable
         metaioTracker tracker = Sdk();
         ParticleSystem fire = null;
         ARCandleExercise ex = Scene<ARCandleExercise>(false, root =>
-            fire = Child(Child(root, "candle").AddComponent<ARCandle>().gameObject, "fire").AddComponent<ParticleSystem>());
+            fire = TestWorld.Child(TestWorld.Child(root, "candle").AddComponent<ARCandle>().gameObject, "fire").AddComponent<ParticleSystem>());
         ARCandleTrackingCallback callback = tracker.gameObject.AddComponent<ARCandleTrackingCallback>();
         EngineLoop.RunFrames(30);
         Assert.Same(tracker.transform, ex.mCandle.transform.parent);
@@ -221,15 +212,15 @@ public class MiniGameJobsTests : IDisposable
         MagicTouchUI ui = null;
         MagicTouchExercise ex = Scene<MagicTouchExercise>(false, root =>
         {
-            Child(root, "camera").AddComponent<Camera>().tag = "MainCamera";
-            GameObject u = Child(root, "ui");
+            TestWorld.Child(root, "camera").AddComponent<Camera>().tag = "MainCamera";
+            GameObject u = TestWorld.Child(root, "ui");
             MagicTouchGuideUI guide = Frame<MagicTouchGuideUI>(u, "Guide");
             guide._GuideLine = Label(guide.gameObject, "count");
             guide._GuideLine.gameObject.AddComponent<TweenScale>();
             Frame<MagicTouchPlayingUI>(u, "Play");
             GameObject result = Frame<MagicTouchResultUI>(u, "Result").gameObject;
             ui = u.AddComponent<MagicTouchUI>();
-            ui.playProgerss = Child(u, "bar").AddComponent<UISlider>();
+            ui.playProgerss = TestWorld.Child(u, "bar").AddComponent<UISlider>();
             ui.playComboLabe = Label(u, "combo");
             ui.playComboLabe.gameObject.AddComponent<TweenScale>();
             ui.resultComboLabel = Label(result, "combo");
@@ -238,8 +229,8 @@ public class MiniGameJobsTests : IDisposable
         GameObject role = Prefab("role");
         MagicTouchRole r = role.AddComponent<MagicTouchRole>();
         r._Rigid = role.AddComponent<Rigidbody>();
-        r.paparazzo = Child(role, "paparazzo");
-        r.ballonList.Add(Child(role, "base").AddComponent<MagicTouchBallonBase>());
+        r.paparazzo = TestWorld.Child(role, "paparazzo");
+        r.ballonList.Add(TestWorld.Child(role, "base").AddComponent<MagicTouchBallonBase>());
         ex.paparazzo = role;
         GameObject model = Prefab("paparazzo01");
         model.AddComponent<Animator>();
@@ -270,10 +261,10 @@ public class MiniGameJobsTests : IDisposable
         FruitGenerator generator = null;
         ARFruitExercise ex = Scene<ARFruitExercise>(false, root =>
         {
-            generator = Child(root, "generator").AddComponent<FruitGenerator>();
-            Child(generator.gameObject, "Plane");
+            generator = TestWorld.Child(root, "generator").AddComponent<FruitGenerator>();
+            TestWorld.Child(generator.gameObject, "Plane");
             generator._Prefab = new GameObject("fruit");
-            GameObject ui = Child(root, "ui");
+            GameObject ui = TestWorld.Child(root, "ui");
             Frame<UIFrameBase>(ui, "Idle");
             Frame<UIFrameBase>(ui, "InGame");
             ui.AddComponent<ARFruitUI>();
@@ -304,30 +295,34 @@ public class MiniGameJobsTests : IDisposable
     }
 
     [Fact]
-    public void J42_LostFaceShowsTheHint()
+    public void J42_FoundFaceShowsTheIdolAndLostFaceTheHint()
     {
         TestWorld.Begin();
         Tables("ProtoConfig");
+        Tables("XmlConfig");
         metaioTracker tracker = Sdk();
         MainCharacterBehavior character = null;
         GameObject hint = null;
         ARFaceExercise ex = Scene<ARFaceExercise>(false, root =>
         {
-            GameObject c = Child(root, "character");
+            GameObject c = TestWorld.Child(root, "character");
             c.AddComponent<CharacterAvatarBehavior>();
+            c.AddComponent<CharacterControllerBehavior>();
             character = c.AddComponent<MainCharacterBehavior>();
-            hint = Child(Child(root, "ui"), "hint");
+            hint = TestWorld.Child(TestWorld.Child(root, "ui"), "hint");
             hint.transform.parent.gameObject.AddComponent<ARFaceUI>().showFace = hint;
         });
         ex._metaioTracker = tracker;
         ex._Character = character;
         ex.wings = new GameObject("wings");
-        hint.SetActive(false);
-        EngineLoop.RunFrames(30);
-        // The idol's model loads, but her state machine reads the AI table Character_Common_AI (not
-        // shipped), so her load never completes here; a lost face still hides her and shows the hint.
+        Assert.True(EngineLoop.RunUntil(() => MiscUtility.FindTransformRecursive(character.transform, "wings(Clone)") != null, 30));
+        EngineLoop.RunFrames(3);
+        tracker.Raise(true);
+        Assert.False(hint.activeSelf);
+        Assert.True(character.GetComponentInChildren<SkinnedMeshRenderer>(true).enabled);
         tracker.Raise(false);
         Assert.True(hint.activeSelf);
+        Assert.False(character.GetComponentInChildren<SkinnedMeshRenderer>(true).enabled);
     }
 
     [Fact]
@@ -354,13 +349,13 @@ public class MiniGameJobsTests : IDisposable
         Transform cam = null;
         VR3DMeteorExercise ex = Scene<VR3DMeteorExercise>(false, root =>
         {
-            GameObject rig = Child(root, "3d");
+            GameObject rig = TestWorld.Child(root, "3d");
             rig.AddComponent<Camera>();
             rig.AddComponent<GyroscopeCameraController>();
             cam = rig.transform;
-            trigger = Child(rig, "trigger").AddComponent<GyroscopeCameraEventTrigger>();
-            Child(trigger.gameObject, "On");
-            Child(trigger.gameObject, "Off");
+            trigger = TestWorld.Child(rig, "trigger").AddComponent<GyroscopeCameraEventTrigger>();
+            TestWorld.Child(trigger.gameObject, "On");
+            TestWorld.Child(trigger.gameObject, "Off");
         });
         ex._3dCamera = cam.gameObject.AddComponent<s3dCamera>();
         ex._Trigger = trigger;
@@ -406,7 +401,7 @@ public class MiniGameJobsTests : IDisposable
     /// <summary>A character object as the exercise scenes hold it, its model loaded at run time.</summary>
     static T Idol<T>(GameObject parent) where T : CharacterBehavior
     {
-        GameObject go = Child(parent, "character");
+        GameObject go = TestWorld.Child(parent, "character");
         go.AddComponent<CharacterAvatarBehavior>().mDynamicLoad = true;
         go.AddComponent<CharacterControllerBehavior>();
         return go.AddComponent<T>();
@@ -417,21 +412,33 @@ public class MiniGameJobsTests : IDisposable
     {
         TestWorld.Begin();
         Role();
+        Tables("XmlConfig");
         metaioTracker tracker = Sdk();
         ARCharacterShotCharacterBehavior idol = null;
+        ARCharacterShotShotManager shots = null;
         ARCharacterShotExercise ex = Scene<ARCharacterShotExercise>(false, root =>
         {
             idol = Idol<ARCharacterShotCharacterBehavior>(root);
-            GameObject ui = Child(root, "ui");
+            GameObject ui = TestWorld.Child(root, "ui");
             Frame<UIFrameBase>(ui, "Idle");
             Frame<UIFrameBase>(ui, "Guide");
+            Frame<UIFrameBase>(ui, "InGame");
+            Frame<UIFrameBase>(ui, "Result");
             ui.AddComponent<ARCharacterShotUI>();
+            shots = TestWorld.Child(root, "shots").AddComponent<ARCharacterShotShotManager>();
+            shots._PrefabShotHead = new GameObject("ShotsHead");
+            shots._PrefabShotHead.SetActive(false);
         });
         ex._Game = idol.gameObject;
         Assert.True(EngineLoop.RunUntil(() => idol.mISM != null, 10));
         Assert.Same(tracker.transform, idol.transform.parent);
         Assert.True(idol.mISM.ContainsState("ARCharacterShot"));
-        // Play reads the ARCharacterShot_* tables (not shipped) and a shot needs a physics pick: not run here.
+        ex.Play();
+        Assert.True(Frames().Get("InGame").gameObject.activeSelf);
+        Assert.Equal(1, shots.transform.childCount);
+        // No photo is taken (a shot needs a physics pick): the one-second turn runs out and the game ends.
+        Assert.True(EngineLoop.RunUntil(() => Frames().Get("Result").gameObject.activeSelf, 300));
+        Assert.Equal(0, shots.transform.childCount);
     }
 
     [Fact]
@@ -446,15 +453,15 @@ public class MiniGameJobsTests : IDisposable
         Scene<ARRunInCircleExercise>(false, root =>
         {
             idol = Idol<CharacterBehavior>(root);
-            GameObject ui = Child(root, "ui");
+            GameObject ui = TestWorld.Child(root, "ui");
             Frame<UIFrameBase>(ui, "Idle");
             game = Frame<ARRunInCircleInGameFrameUI>(ui, "InGame");
-            ARRunInCircleUINavMap map = Child(game.gameObject, "map").AddComponent<ARRunInCircleUINavMap>();
-            map._WinRange = Child(map.gameObject, "win").AddComponent<Light2D>();
-            map._DangerRange = Child(map.gameObject, "danger").AddComponent<Light2D>();
-            map._AlertDist = Child(map.gameObject, "alert").AddComponent<Light2D>();
-            map._Me = Child(map.gameObject, "me").AddComponent<UISprite>();
-            Child(game.gameObject, "time").AddComponent<UISlider>();
+            ARRunInCircleUINavMap map = TestWorld.Child(game.gameObject, "map").AddComponent<ARRunInCircleUINavMap>();
+            map._WinRange = TestWorld.Child(map.gameObject, "win").AddComponent<Light2D>();
+            map._DangerRange = TestWorld.Child(map.gameObject, "danger").AddComponent<Light2D>();
+            map._AlertDist = TestWorld.Child(map.gameObject, "alert").AddComponent<Light2D>();
+            map._Me = TestWorld.Child(map.gameObject, "me").AddComponent<UISprite>();
+            TestWorld.Child(game.gameObject, "time").AddComponent<UISlider>();
             game._Message = Label(game.gameObject, "message");
             game._WinTimes = Label(game.gameObject, "win");
             game._LoseTimes = Label(game.gameObject, "lose");
@@ -475,33 +482,43 @@ public class MiniGameJobsTests : IDisposable
     }
 
     [Fact]
-    public void J45_ModelsLoadAndTheTriggerMovesTheCamera()
+    public void J45_TheAnimalChasesTheGirlAndTheTriggerMovesTheCamera()
     {
         TestWorld.Begin();
+        Tables("XmlConfig");
         GyroscopeCameraEventTrigger trigger = null;
         Transform cam = null;
-        VR3DMiniCharacterController girl = null;
+        VR3DMiniCharacterController girl = null, animal = null;
         VR3DCharacterExercise ex = Scene<VR3DCharacterExercise>(false, root =>
         {
-            GameObject rig = Child(root, "3d");
+            GameObject rig = TestWorld.Child(root, "3d");
             rig.AddComponent<Camera>();
             rig.AddComponent<GyroscopeCameraController>();
             cam = rig.transform;
-            trigger = Child(rig, "trigger").AddComponent<GyroscopeCameraEventTrigger>();
-            Child(trigger.gameObject, "On");
-            Child(trigger.gameObject, "Off");
-            girl = Child(root, "girl").AddComponent<VR3DMiniCharacterController>();
+            trigger = TestWorld.Child(rig, "trigger").AddComponent<GyroscopeCameraEventTrigger>();
+            TestWorld.Child(trigger.gameObject, "On");
+            TestWorld.Child(trigger.gameObject, "Off");
+            girl = TestWorld.Child(root, "girl").AddComponent<VR3DMiniCharacterController>();
             girl._BundleName = "vr3dcharacter";
             girl._AssetName = "girl";
-            girl._AIFile = "VR3D_GirlAI";
+            girl._AIFile = "VR3D_AnimalAI";
+            animal = TestWorld.Child(root, "animal").AddComponent<VR3DMiniCharacterController>();
+            animal._BundleName = "vr3dcharacter";
+            animal._AssetName = "rabbit";
+            animal._AIFile = "VR3D_AnimalAI";
         });
         ex._3dCamera = cam.gameObject.AddComponent<s3dCamera>();
         ex._Trigger = trigger;
         ex._MainCharacter = girl;
-        ex._MainAnimal = girl;
+        ex._MainAnimal = animal;
+        girl.transform.position = new Vector3(0, 0, 50);
         EngineLoop.RunFrames(2);
         Assert.Equal("girl(Clone)", girl.transform.GetChild(0).name);
-        Assert.True(girl.mISM.ContainsState("Idle"));
+        Assert.True(animal.mISM.ContainsState("Idle"));
+        // After the AI's wait the animal chases the girl.
+        Assert.True(EngineLoop.RunUntil(() => animal.mISM.ContainsState("Catch"), 300));
+        EngineLoop.RunFrames(5);
+        Assert.True(animal.transform.position.z > 0f);
         trigger.Toggle();
         EngineLoop.RunFrames(10);
         Assert.True(cam.position.z > 0f);

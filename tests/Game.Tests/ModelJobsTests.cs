@@ -6,7 +6,6 @@ using UnityEngine;
 using Xunit;
 
 /// <summary>The model jobs: J57 character loading, and the screens built on it, J27 avatar shop, J28 training, J30 world map.</summary>
-[Collection("EngineLoop")]
 public class ModelJobsTests
 {
     /// <summary>Unpacks the shipped table zip, as the first start does, where the config loaders read it.</summary>
@@ -144,15 +143,18 @@ public class ModelJobsTests
         Unpack();
         sCRole role = Singleton<RoleConfig>.Instance.GetAllAvalibleRoleConfig()[0];
         TrainCharacterBehavior character = Character<TrainCharacterBehavior>();
-        GameObject loaded = null;
+        GameObject loaded = null, done = null;
         character.OnLoadedEvent += (go, param) => loaded = go;
 
-        character.ChangeCharacter(role, new List<sEquip>());
+        character.ChangeCharacter(role, new List<sEquip> { new sEquip { cid = role.hairid } }, (go, param) => done = (GameObject)go);
 
         Assert.True(EngineLoop.RunUntil(() => loaded != null, 10));
         Assert.Equal(role.assetname + "(Clone)", loaded.name);
         Assert.Same(character.transform, loaded.transform.parent);
         Assert.NotNull(character.AvatarBehavior.HeadTransform);
         Assert.True(character.mISM.ContainsState("Idle"));
+        Assert.True(EngineLoop.RunUntil(() => done != null, 10));
+        Assert.Same(character.gameObject, done);
+        Assert.Contains(loaded.GetComponentsInChildren<SkinnedMeshRenderer>(true), r => r.name == Singleton<EquipConfig>.Instance.Get(role.hairid).objectname);
     }
 }

@@ -11,7 +11,6 @@ using UnityEngine;
 using Xunit;
 
 /// <summary>The service jobs J47-J62: network, HTTP, statistics, configs, zips, text, Lua, devices, data store, UI, debug aids.</summary>
-[Collection("EngineLoop")]
 public class ServiceJobsTests
 {
     /// <summary>Drops a plain singleton so that the next Instance reads its data again.</summary>

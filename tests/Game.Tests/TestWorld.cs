@@ -69,4 +69,12 @@ public static class TestWorld
         }
         return root;
     }
+
+    /// <summary>A new object named name under parent, as a scene holds it.</summary>
+    public static GameObject Child(GameObject parent, string name)
+    {
+        var go = new GameObject(name);
+        go.transform.parent = parent.transform;
+        return go;
+    }
 }
