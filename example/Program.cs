@@ -8,7 +8,7 @@ using UnityEngine;
 /// the first scene, "Upgrade", and runs frames until AppMain.FilePrepareReady or the frame limit.
 /// The game's own log goes to the console; exit code 0 when the game got ready.
 /// </summary>
-static class Program
+public static class Program
 {
     const int FrameLimit = 600;
 
@@ -35,7 +35,7 @@ static class Program
     /// place, so that every Awake finds the others, as in a loaded scene; then the scene's own objects
     /// become roots again, while AppMain's object (with the GameStateController) is kept across scenes.
     /// </summary>
-    static void LoadUpgradeScene()
+    public static void LoadUpgradeScene()
     {
         GameObject main = new GameObject("AppMain");
         main.SetActive(false);

@@ -12,21 +12,7 @@ public class StartTests
     public void UpgradeSceneUnpacksConfigRunsLuaAndFillsServerList()
     {
         TestWorld.Begin();
-        AppMain.FilePrepareReady = false;
-        GameObject main = new GameObject("AppMain");
-        main.SetActive(false);
-        main.AddComponent<AppMain>();
-        main.AddComponent<GameStateController>();
-        GameObject logic = new GameObject("UpgradeLogic");
-        logic.transform.parent = main.transform;
-        logic.AddComponent<UpgradeLogic>();
-        GameObject ui = new GameObject("UpgradeUI");
-        ui.transform.parent = main.transform;
-        ui.AddComponent<UpgradeUI>();
-        GameObject waitPanel = new GameObject("WaitPanel");
-        waitPanel.SetActive(false);
-        ui.AddComponent<UIWait>()._Prefab = waitPanel;
-        main.SetActive(true);
+        Program.LoadUpgradeScene();
 
         Assert.True(EngineLoop.RunUntil(() => AppMain.FilePrepareReady, 600));
         EngineLoop.Step();

@@ -1,4 +1,3 @@
-using System;
 using System.IO;
 using UnityEngine;
 using Xunit;
@@ -10,8 +9,7 @@ namespace Game.Tests
         [Fact]
         public void TrainConfigReadsRowsByIdAndByTwoColumns()
         {
-            if (Environment.GetEnvironmentVariable("UNITY_PERSISTENT_DATA_PATH") == null)
-                Environment.SetEnvironmentVariable("UNITY_PERSISTENT_DATA_PATH", Path.Combine(Path.GetTempPath(), "xmlconfig_" + Guid.NewGuid().ToString("N")));
+            TestWorld.Begin();
             string dir = Application.persistentDataPath + "/Zip/Config/XmlConfig/";
             Directory.CreateDirectory(dir);
             string[] tables = { "Training_List", "Skill_music", "Skill_acting", "Skill_variety" };
@@ -20,21 +18,13 @@ namespace Game.Tests
                 "<T ID=\"1\" SkillType=\"1\" TrainType=\"1\" Time=\"0.5\"/><T ID=\"2\" SkillType=\"2\" TrainType=\"2\" Time=\"9\"/><T ID=\"3\" SkillType=\"1\" TrainType=\"2\" Time=\"1.5\"/>",
                 "<S ID=\"2\" TotalExp=\"120\"/><S ID=\"3\" TotalExp=\"300\"/>", "", ""
             };
-            try
-            {
-                for (int i = 0; i < tables.Length; i++)
-                    File.WriteAllText(dir + tables[i] + ".xml", "<Rows>" + rows[i] + "</Rows>");
+            for (int i = 0; i < tables.Length; i++)
+                File.WriteAllText(dir + tables[i] + ".xml", "<Rows>" + rows[i] + "</Rows>");
 
-                TrainConfigXml config = new TrainConfigXml();
+            TrainConfigXml config = new TrainConfigXml();
 
-                Assert.Equal(1.5f, config.GetTrainTime(TrainConfigXml.ENUM_TRAINTYPE.ETT_MUSIC, 2));
-                Assert.Equal(180, config.GetLvDiffExp(TrainConfigXml.ENUM_TRAINTYPE.ETT_MUSIC, 3));
-            }
-            finally
-            {
-                foreach (string table in tables)
-                    File.Delete(dir + table + ".xml");
-            }
+            Assert.Equal(1.5f, config.GetTrainTime(TrainConfigXml.ENUM_TRAINTYPE.ETT_MUSIC, 2));
+            Assert.Equal(180, config.GetLvDiffExp(TrainConfigXml.ENUM_TRAINTYPE.ETT_MUSIC, 3));
         }
     }
 }
