@@ -10,13 +10,11 @@ namespace UnityEngine
     public sealed class AnimationClip : Object
     {
         public float length { get; set; } = 1f;
-        public float frameRate { get; set; } = 30f;
     }
 
     /// <summary>A controller asset for an Animator.</summary>
     public class RuntimeAnimatorController : Object
     {
-        public AnimationClip[] animationClips { get { return new AnimationClip[0]; } }
     }
 
     /// <summary>The state an Animator is in.</summary>
@@ -26,15 +24,11 @@ namespace UnityEngine
         internal float m_Normalized, m_Speed;
 
         public int fullPathHash { get { return Animator.StringToHash("Base Layer." + m_Name); } }
-        public int nameHash { get { return fullPathHash; } }
-        public int shortNameHash { get { return Animator.StringToHash(m_Name); } }
         public float normalizedTime { get { return m_Normalized; } }
         public float length { get { return 1f; } }
         public float speed { get { return m_Speed; } }
         public bool loop { get { return false; } }
-        public int tagHash { get { return 0; } }
         public bool IsName(string name) { return m_Name != null && (name == m_Name || name.EndsWith("." + m_Name)); }
-        public bool IsTag(string tag) { return false; }
     }
 
     /// <summary>A clip playing in an Animator.</summary>
@@ -56,8 +50,6 @@ namespace UnityEngine
         public bool applyRootMotion { get; set; }
         public RuntimeAnimatorController runtimeAnimatorController { get; set; }
         public bool isInitialized { get { return true; } }
-        public int layerCount { get { return 1; } }
-        public bool hasRootMotion { get { return false; } }
 
         public static int StringToHash(string name)
         {
@@ -86,8 +78,6 @@ namespace UnityEngine
             return new AnimatorStateInfo { m_Name = m_State ?? "", m_Normalized = (Time.time - m_StateStart) * speed, m_Speed = speed };
         }
 
-        public AnimatorStateInfo GetNextAnimatorStateInfo(int layerIndex) { return new AnimatorStateInfo { m_Name = "" }; }
-
         public AnimatorClipInfo[] GetCurrentAnimatorClipInfo(int layerIndex)
         {
             return m_State == null ? new AnimatorClipInfo[0] : new[] { new AnimatorClipInfo { clip = new AnimationClip { name = m_State }, weight = 1f } };
@@ -114,8 +104,6 @@ namespace UnityEngine
         public void SetInteger(int id, int value) { SetInteger(NameOf(id), value); }
         public int GetInteger(string name) { return Get<int>(name); }
         public int GetInteger(int id) { return GetInteger(NameOf(id)); }
-        public void SetLayerWeight(int layerIndex, float weight) { }
-        public float GetLayerWeight(int layerIndex) { return 1f; }
         public void Rebind() { m_State = null; }
         public void Update(float deltaTime) { }
     }

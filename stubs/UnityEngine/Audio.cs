@@ -44,7 +44,6 @@ namespace UnityEngine
         public float pitch { get; set; } = 1f;
         public bool loop { get; set; }
         public bool mute { get; set; }
-        public bool playOnAwake { get; set; } = true;
 
         public bool isPlaying { get { return !float.IsNaN(m_Start) && (loop || clip == null || Time.time - m_Start < clip.length); } }
 

@@ -77,7 +77,6 @@ namespace UnityEngine
             }
         }
 
-        public bool isActiveAndEnabled { get { return m_Enabled && m_GameObject != null && m_GameObject.activeInHierarchy; } }
     }
 
     /// <summary>Base of game scripts: life-cycle messages found by name, coroutines and Invoke.</summary>

@@ -115,7 +115,6 @@ namespace UnityEngine
     /// <summary>The list of bundles and their hashes and dependencies.</summary>
     public class AssetBundleManifest : Object
     {
-        public string[] GetAllAssetBundles() { return new string[0]; }
         public Hash128 GetAssetBundleHash(string assetBundleName) { return default(Hash128); }
     }
 

@@ -21,9 +21,7 @@ namespace UnityEngine
     /// <summary>One finger on the screen.</summary>
     public struct Touch
     {
-        public int fingerId { get; set; }
         public Vector2 position { get; set; }
-        public Vector2 deltaPosition { get; set; }
         public TouchPhase phase { get; set; }
     }
 
@@ -44,12 +42,10 @@ namespace UnityEngine
 
         public static Gyroscope gyro { get; private set; } = new Gyroscope();
         public static Touch[] touches { get; set; } = new Touch[0];
-        public static int touchCount { get { return touches.Length; } }
         public static Vector3 mousePosition { get; set; }
         public static Vector3 acceleration { get; set; }
         public static DeviceOrientation deviceOrientation { get; set; } = DeviceOrientation.Portrait;
 
-        public static Touch GetTouch(int index) { return touches[index]; }
         public static bool GetKey(KeyCode key) { return heldKeys.Contains(key); }
         public static bool GetKeyDown(KeyCode key) { return downKeys.Contains(key); }
         public static bool GetMouseButton(int button) { return GetKey(KeyCode.Mouse0 + button); }

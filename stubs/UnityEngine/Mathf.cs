@@ -158,7 +158,6 @@ namespace UnityEngine
         public Bounds(Vector3 center, Vector3 size) { m_Center = center; m_Extents = size * 0.5f; }
 
         public Vector3 center { get { return m_Center; } set { m_Center = value; } }
-        public Vector3 extents { get { return m_Extents; } set { m_Extents = value; } }
         public Vector3 size { get { return m_Extents * 2f; } set { m_Extents = value * 0.5f; } }
         public Vector3 min { get { return m_Center - m_Extents; } }
         public Vector3 max { get { return m_Center + m_Extents; } }
@@ -185,21 +184,7 @@ namespace UnityEngine
     public sealed class Random
     {
         static System.Random s_Rng = new System.Random();
-        static int s_Seed;
         static readonly object s_Lock = new object();
-
-        public static int seed
-        {
-            get { return s_Seed; }
-            set
-            {
-                lock (s_Lock)
-                {
-                    s_Seed = value;
-                    s_Rng = new System.Random(value);
-                }
-            }
-        }
 
         static double Next() { lock (s_Lock) return s_Rng.NextDouble(); }
 

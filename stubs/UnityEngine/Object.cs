@@ -20,8 +20,6 @@ namespace UnityEngine
             set { if (this is Component c && !ReferenceEquals(c.m_GameObject, null)) c.m_GameObject.m_Name = value; else m_Name = value; }
         }
 
-        public int GetInstanceID() { return m_Id; }
-
         public override int GetHashCode() { return m_Id; }
 
         public override bool Equals(object other) { return other is Object o ? this == o : other == null && IsNull(this); }

@@ -92,8 +92,6 @@ namespace UnityEngine
             }
         }
 
-        public void LoadImageIntoTexture(Texture2D tex) { tex.LoadImage(m_Bytes); }
-
         public void Dispose() { }
 
         public static string EscapeURL(string s) { return WebUtility.UrlEncode(s); }
