@@ -18,8 +18,6 @@ until grep -q "GameServer listening" "$work/server.log"; do
   sleep 0.2
 done
 
-export UNITY_PERSISTENT_DATA_PATH="$work/Persistent" UNITY_TEMPORARY_CACHE_PATH="$work/Cache" UNITY_DATA_PATH="$work/Data"
+export UNITY_PERSISTENT_DATA_PATH="$work/Persistent" UNITY_DATA_PATH="$work/Data"
 export UNITY_STREAMING_ASSETS_PATH="$root/003_LuaWidget/StreamingAssets" UNITY_RESOURCES_PATH="$root/003_LuaWidget/Resources"
-code=0
-dotnet "$art/bin/Example/debug/Example.dll" || code=$?
-exit $code
+dotnet "$art/bin/Example/debug/Example.dll"

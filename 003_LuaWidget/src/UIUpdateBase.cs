@@ -37,15 +37,11 @@ public class UIUpdateBase : MonoBehaviour
     }
 
     /// <summary>
-    /// Parents child under parent with a zero local position and rotation and a unit scale.
+    /// Parents child under parent with a zero local position and rotation and a unit scale, and shows it.
     /// </summary>
     public void SetTransformZero(GameObject child, GameObject parent)
     {
-        Transform t = child.transform;
-        t.parent = parent.transform;
-        t.localPosition = Vector3.zero;
-        t.localRotation = Quaternion.identity;
-        t.localScale = Vector3.one;
+        parent.transform.ChangeTransformParentZero(child.transform);
     }
 
     public void SetLabel(UILabel label, string text)

@@ -9,7 +9,6 @@ namespace UnityEngine
     /// <summary>An animation clip; length defaults to 1 second.</summary>
     public sealed class AnimationClip : Object
     {
-        public float length { get; set; } = 1f;
     }
 
     /// <summary>A controller asset for an Animator.</summary>
@@ -25,9 +24,6 @@ namespace UnityEngine
 
         public int fullPathHash { get { return Animator.StringToHash("Base Layer." + m_Name); } }
         public float normalizedTime { get { return m_Normalized; } }
-        public float length { get { return 1f; } }
-        public float speed { get { return m_Speed; } }
-        public bool loop { get { return false; } }
         public bool IsName(string name) { return m_Name != null && (name == m_Name || name.EndsWith("." + m_Name)); }
     }
 
@@ -49,7 +45,6 @@ namespace UnityEngine
         public float speed { get; set; } = 1f;
         public bool applyRootMotion { get; set; }
         public RuntimeAnimatorController runtimeAnimatorController { get; set; }
-        public bool isInitialized { get { return true; } }
 
         public static int StringToHash(string name)
         {
@@ -88,23 +83,7 @@ namespace UnityEngine
         T Get<T>(string name) { return m_Params.TryGetValue(name, out object v) && v is T t ? t : default(T); }
 
         public void SetTrigger(string name) { m_Params[name] = true; }
-        public void SetTrigger(int id) { SetTrigger(NameOf(id)); }
-        public void ResetTrigger(string name) { m_Params.Remove(name); }
-        public void ResetTrigger(int id) { ResetTrigger(NameOf(id)); }
-        public void SetBool(string name, bool value) { m_Params[name] = value; }
-        public void SetBool(int id, bool value) { SetBool(NameOf(id), value); }
-        public bool GetBool(string name) { return Get<bool>(name); }
-        public bool GetBool(int id) { return GetBool(NameOf(id)); }
-        public void SetFloat(string name, float value) { m_Params[name] = value; }
         public void SetFloat(string name, float value, float dampTime, float deltaTime) { m_Params[name] = value; }
-        public void SetFloat(int id, float value) { SetFloat(NameOf(id), value); }
-        public float GetFloat(string name) { return Get<float>(name); }
-        public float GetFloat(int id) { return GetFloat(NameOf(id)); }
-        public void SetInteger(string name, int value) { m_Params[name] = value; }
-        public void SetInteger(int id, int value) { SetInteger(NameOf(id), value); }
-        public int GetInteger(string name) { return Get<int>(name); }
-        public int GetInteger(int id) { return GetInteger(NameOf(id)); }
         public void Rebind() { m_State = null; }
-        public void Update(float deltaTime) { }
     }
 }

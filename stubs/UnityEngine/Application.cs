@@ -19,17 +19,9 @@ namespace UnityEngine
         }
 
         public static void Log(object message) { Write(LogType.Log, message, null); }
-        public static void Log(object message, Object context) { Write(LogType.Log, message, null); }
         public static void LogWarning(object message) { Write(LogType.Warning, message, null); }
-        public static void LogWarning(object message, Object context) { Write(LogType.Warning, message, null); }
         public static void LogError(object message) { Write(LogType.Error, message, null); }
-        public static void LogError(object message, Object context) { Write(LogType.Error, message, null); }
         public static void LogException(Exception exception) { Write(LogType.Exception, exception.GetType().Name + ": " + exception.Message, exception.StackTrace); }
-        public static void LogException(Exception exception, Object context) { LogException(exception); }
-        public static void DrawLine(Vector3 start, Vector3 end) { }
-        public static void DrawLine(Vector3 start, Vector3 end, Color color, float duration = 0f, bool depthTest = true) { }
-        public static void DrawRay(Vector3 start, Vector3 dir) { }
-        public static void DrawRay(Vector3 start, Vector3 dir, Color color, float duration = 0f, bool depthTest = true) { }
     }
 
     public enum RuntimePlatform
@@ -71,12 +63,9 @@ namespace UnityEngine
         public static string persistentDataPath { get { return PathFor("UNITY_PERSISTENT_DATA_PATH", "Persistent"); } }
         public static string streamingAssetsPath { get { return PathFor("UNITY_STREAMING_ASSETS_PATH", "StreamingAssets"); } }
         public static string dataPath { get { return PathFor("UNITY_DATA_PATH", "Data"); } }
-        public static string temporaryCachePath { get { return PathFor("UNITY_TEMPORARY_CACHE_PATH", "Cache"); } }
 
         public static RuntimePlatform platform { get { return RuntimePlatform.LinuxPlayer; } }
         public static bool isEditor { get { return false; } }
-        public static bool isPlaying { get { return true; } }
-        public static string version { get { return "1.0"; } }
         public static ThreadPriority backgroundLoadingPriority { get; set; } = ThreadPriority.Normal;
         public static string loadedLevelName { get; private set; } = "";
 
@@ -89,12 +78,6 @@ namespace UnityEngine
         public static bool HasUserAuthorization(UserAuthorization mode) { return true; }
 
         public static void LoadLevel(string name) { Queue(name); }
-
-        public static void LoadLevel(int index) { Queue(index.ToString()); }
-
-        public static AsyncOperation LoadLevelAsync(string levelName) { return Queue(levelName); }
-
-        public static void LoadLevelAdditive(string levelName) { Queue("+" + levelName); }
 
         public static AsyncOperation LoadLevelAdditiveAsync(string levelName) { return Queue("+" + levelName); }
 

@@ -32,7 +32,6 @@ namespace UnityEngine
             for (int i = 0; i < data.Length && m_Data.Length > 0; i++) m_Data[(offsetSamples * channels + i) % m_Data.Length] = data[i];
             return true;
         }
-
     }
 
     /// <summary>An audio source: clip and settings kept; "playing" lasts the clip length of game time unless looping.</summary>
@@ -41,16 +40,13 @@ namespace UnityEngine
         float m_Start = float.NaN;
 
         public AudioClip clip { get; set; }
-        public float pitch { get; set; } = 1f;
         public bool loop { get; set; }
         public bool mute { get; set; }
 
         public bool isPlaying { get { return !float.IsNaN(m_Start) && (loop || clip == null || Time.time - m_Start < clip.length); } }
 
         public void Play() { m_Start = Time.time; }
-        public void Play(ulong delay) { Play(); }
         public void PlayOneShot(AudioClip clip) { }
-        public void PlayOneShot(AudioClip clip, float volumeScale) { }
         public void Stop() { m_Start = float.NaN; }
         public void Pause() { m_Start = float.NaN; }
         public void GetOutputData(float[] samples, int channel) { Array.Clear(samples, 0, samples.Length); }
@@ -83,6 +79,5 @@ namespace UnityEngine
             int p = (int)((Time.time - s_Start) * s_Clip.frequency);
             return s_Loop ? p % s_Clip.samples : Math.Min(p, s_Clip.samples);
         }
-
     }
 }

@@ -115,15 +115,7 @@ namespace UnityEngine
         public static int width { get; private set; } = 1280;
         public static int height { get; private set; } = 720;
         public static float dpi { get { return 160f; } }
-        public static bool fullScreen { get; set; } = true;
         public static ScreenOrientation orientation { get; set; } = ScreenOrientation.Portrait;
-
-        public static void SetResolution(int width, int height, bool fullscreen)
-        {
-            Screen.width = width;
-            Screen.height = height;
-            fullScreen = fullscreen;
-        }
     }
 
     /// <summary>Facts about this machine.</summary>
@@ -141,7 +133,6 @@ namespace UnityEngine
                 return s_Id = BitConverter.ToString(hash).Replace("-", "").ToLowerInvariant();
             }
         }
-
     }
 
     /// <summary>Layer masks; layer names beyond the built-in ones get free layer numbers on first use (the project's layer settings are not in the repo).</summary>
@@ -149,8 +140,6 @@ namespace UnityEngine
     {
         static readonly List<string> s_Names = new List<string> { "Default", "TransparentFX", "Ignore Raycast", "", "Water", "UI", "", "" };
         int m_Mask;
-
-        public int value { get { return m_Mask; } set { m_Mask = value; } }
 
         public static implicit operator int(LayerMask mask) { return mask.m_Mask; }
         public static implicit operator LayerMask(int intVal) { return new LayerMask { m_Mask = intVal }; }

@@ -18,47 +18,19 @@ namespace UnityEngine
 
         public bool CompareTag(string tag) { return m_GameObject.tag == tag; }
 
-        public Component GetComponent(Type type) { return m_GameObject.GetComponent(type); }
-
         public T GetComponent<T>() { return m_GameObject.GetComponent<T>(); }
-
-        public Component GetComponent(string type) { return m_GameObject.GetComponent(type); }
-
-        public Component[] GetComponents(Type type) { return m_GameObject.GetComponents(type); }
-
-        public T[] GetComponents<T>() { return m_GameObject.GetComponents<T>(); }
-
-        public void GetComponents<T>(List<T> results) { m_GameObject.GetComponents(results); }
-
-        public Component GetComponentInChildren(Type t) { return m_GameObject.GetComponentInChildren(t); }
-
-        public Component GetComponentInChildren(Type t, bool includeInactive) { return m_GameObject.GetComponentInChildren(t, includeInactive); }
 
         public T GetComponentInChildren<T>() { return m_GameObject.GetComponentInChildren<T>(); }
 
         public T GetComponentInChildren<T>(bool includeInactive) { return m_GameObject.GetComponentInChildren<T>(includeInactive); }
 
-        public Component[] GetComponentsInChildren(Type t, bool includeInactive = false) { return m_GameObject.GetComponentsInChildren(t, includeInactive); }
-
         public T[] GetComponentsInChildren<T>() { return m_GameObject.GetComponentsInChildren<T>(); }
 
         public T[] GetComponentsInChildren<T>(bool includeInactive) { return m_GameObject.GetComponentsInChildren<T>(includeInactive); }
 
-        public void GetComponentsInChildren<T>(bool includeInactive, List<T> result) { m_GameObject.GetComponentsInChildren(includeInactive, result); }
-
-        public Component GetComponentInParent(Type t) { return m_GameObject.GetComponentInParent(t); }
-
         public T GetComponentInParent<T>() { return m_GameObject.GetComponentInParent<T>(); }
 
-        public T[] GetComponentsInParent<T>(bool includeInactive = false) { return m_GameObject.GetComponentsInParent<T>(includeInactive); }
-
         public void SendMessage(string methodName, object value = null, SendMessageOptions options = SendMessageOptions.RequireReceiver) { m_GameObject.SendMessage(methodName, value, options); }
-
-        public void SendMessage(string methodName, SendMessageOptions options) { m_GameObject.SendMessage(methodName, options); }
-
-        public void BroadcastMessage(string methodName, object parameter = null, SendMessageOptions options = SendMessageOptions.RequireReceiver) { m_GameObject.BroadcastMessage(methodName, parameter, options); }
-
-        public void BroadcastMessage(string methodName, SendMessageOptions options) { m_GameObject.BroadcastMessage(methodName, options); }
     }
 
     /// <summary>A component that can be enabled and disabled.</summary>
@@ -76,7 +48,6 @@ namespace UnityEngine
                 if (this is MonoBehaviour mb) Lifecycle.EnabledChanged(mb);
             }
         }
-
     }
 
     /// <summary>Base of game scripts: life-cycle messages found by name, coroutines and Invoke.</summary>
@@ -99,13 +70,8 @@ namespace UnityEngine
 
         public void StopCoroutine(IEnumerator routine) { Coroutines.Stop(this, c => c.m_Routine == routine); }
 
-        public void StopCoroutine(Coroutine routine) { Coroutines.Stop(this, c => c == routine); }
-
-        public void StopCoroutine(string methodName) { Coroutines.Stop(this, c => c.m_Method == methodName); }
-
         public void StopAllCoroutines() { Coroutines.Stop(this, c => true); }
 
         public void Invoke(string methodName, float time) { Coroutines.AddInvoke(this, methodName, time, -1f); }
-
     }
 }

@@ -16,9 +16,6 @@ namespace UnityEngine
     {
         public WebCamTexture() : this(devices[0].name, 640, 480, 30) { }
         public WebCamTexture(string deviceName) : this(deviceName, 640, 480, 30) { }
-        public WebCamTexture(int requestedWidth, int requestedHeight, int requestedFPS) : this(devices[0].name, requestedWidth, requestedHeight, requestedFPS) { }
-        public WebCamTexture(int requestedWidth, int requestedHeight) : this(devices[0].name, requestedWidth, requestedHeight, 30) { }
-        public WebCamTexture(string deviceName, int requestedWidth, int requestedHeight) : this(deviceName, requestedWidth, requestedHeight, 30) { }
 
         public WebCamTexture(string deviceName, int requestedWidth, int requestedHeight, int requestedFPS)
         {
@@ -96,8 +93,6 @@ namespace UnityEngine
         }
 
         public override string ToString() { return m_U32_0.ToString("x8") + m_U32_1.ToString("x8") + m_U32_2.ToString("x8") + m_U32_3.ToString("x8"); }
-        public static bool operator ==(Hash128 a, Hash128 b) { return a.Equals(b); }
-        public static bool operator !=(Hash128 a, Hash128 b) { return !a.Equals(b); }
         public override bool Equals(object obj) { return obj is Hash128 h && h.m_U32_0 == m_U32_0 && h.m_U32_1 == m_U32_1 && h.m_U32_2 == m_U32_2 && h.m_U32_3 == m_U32_3; }
         public override int GetHashCode() { return (int)(m_U32_0 ^ m_U32_1 ^ m_U32_2 ^ m_U32_3); }
     }
@@ -106,10 +101,7 @@ namespace UnityEngine
     public class AssetBundle : Object
     {
         public Object LoadAsset(string name) { return null; }
-        public Object LoadAsset(string name, Type type) { return null; }
-        public T LoadAsset<T>(string name) where T : Object { return null; }
         public string[] GetAllAssetNames() { return new string[0]; }
-        public void Unload(bool unloadAllLoadedObjects) { m_Destroyed = true; }
     }
 
     /// <summary>The list of bundles and their hashes and dependencies.</summary>
@@ -117,5 +109,4 @@ namespace UnityEngine
     {
         public Hash128 GetAssetBundleHash(string assetBundleName) { return default(Hash128); }
     }
-
 }

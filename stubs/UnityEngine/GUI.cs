@@ -26,17 +26,10 @@ namespace UnityEngine
         }
 
         public static void Label(Rect position, string text) { }
-        public static void Label(Rect position, string text, GUIStyle style) { }
-        public static void Label(Rect position, Texture image) { }
         public static bool Button(Rect position, string text) { return Pressed(text); }
-        public static bool Button(Rect position, string text, GUIStyle style) { return Pressed(text); }
         public static string TextField(Rect position, string text) { return text; }
-        public static string TextField(Rect position, string text, int maxLength) { return text; }
-        public static void DrawTexture(Rect position, Texture image) { }
         public static void DrawTexture(Rect position, Texture image, ScaleMode scaleMode, bool alphaBlend = true, float imageAspect = 0f) { }
-        public static float HorizontalSlider(Rect position, float value, float leftValue, float rightValue) { return value; }
         public static float HorizontalSlider(Rect position, float value, float leftValue, float rightValue, GUIStyle slider, GUIStyle thumb) { return value; }
-        public static float HorizontalScrollbar(Rect position, float value, float size, float leftValue, float rightValue) { return value; }
         public static float HorizontalScrollbar(Rect position, float value, float size, float leftValue, float rightValue, GUIStyle style) { return value; }
     }
 
@@ -44,7 +37,6 @@ namespace UnityEngine
     public class GUILayout
     {
         public static void Label(string text, params GUILayoutOption[] options) { }
-        public static bool Button(string text, params GUILayoutOption[] options) { return GUI.Pressed(text); }
     }
 
     /// <summary>A layout option (unused).</summary>
@@ -54,16 +46,12 @@ namespace UnityEngine
     public sealed class GUIStyle
     {
         public GUIStyle() { }
-        public GUIStyle(GUIStyle other) { fontSize = other.fontSize; name = other.name; }
         public string name { get; set; } = "";
-        public int fontSize { get; set; }
-        public Font font { get; set; }
     }
 
     /// <summary>A set of GUI styles.</summary>
     public sealed class GUISkin : Object
     {
-        public Font font { get; set; }
         public GUIStyle label { get; set; } = new GUIStyle { name = "label" };
         public GUIStyle button { get; set; } = new GUIStyle { name = "button" };
 
@@ -82,9 +70,7 @@ namespace UnityEngine
     public sealed class Font : Object
     {
         public Font() { }
-        public Font(string name) { m_Name = name; }
         public Material material { get; set; }
-        public int fontSize { get; set; }
         public void RequestCharactersInTexture(string characters) { }
     }
 }

@@ -60,8 +60,6 @@ namespace UnityEngine
             Lifecycle.ActiveChanged(this, was);
         }
 
-        public bool CompareTag(string tag) { return this.tag == tag; }
-
         public Component AddComponent(Type componentType) { return Lifecycle.AddComponent(this, componentType, true); }
 
         public T AddComponent<T>() where T : Component { return (T)AddComponent(typeof(T)); }
@@ -74,21 +72,7 @@ namespace UnityEngine
 
         public T GetComponent<T>() { return (T)(object)GetComponent(typeof(T)); }
 
-        public Component GetComponent(string type)
-        {
-            foreach (Component c in m_Components)
-                for (Type t = c.GetType(); t != null; t = t.BaseType)
-                    if (t.Name == type) return c;
-            return null;
-        }
-
-        public Component[] GetComponents(Type type) { return Lifecycle.Collect(this, type, false, true, false).ToArray(); }
-
         public T[] GetComponents<T>() { return Lifecycle.Collect(this, typeof(T), false, true, false).ConvertAll(c => (T)(object)c).ToArray(); }
-
-        public void GetComponents<T>(List<T> results) { results.Clear(); results.AddRange(GetComponents<T>()); }
-
-        public Component GetComponentInChildren(Type type) { return GetComponentInChildren(type, false); }
 
         public Component GetComponentInChildren(Type type, bool includeInactive)
         {
@@ -100,13 +84,9 @@ namespace UnityEngine
 
         public T GetComponentInChildren<T>(bool includeInactive) { return (T)(object)GetComponentInChildren(typeof(T), includeInactive); }
 
-        public Component[] GetComponentsInChildren(Type type, bool includeInactive = false) { return Lifecycle.Collect(this, type, true, includeInactive, false).ToArray(); }
-
         public T[] GetComponentsInChildren<T>() { return GetComponentsInChildren<T>(false); }
 
         public T[] GetComponentsInChildren<T>(bool includeInactive) { return Lifecycle.Collect(this, typeof(T), true, includeInactive, false).ConvertAll(c => (T)(object)c).ToArray(); }
-
-        public void GetComponentsInChildren<T>(bool includeInactive, List<T> result) { result.Clear(); result.AddRange(GetComponentsInChildren<T>(includeInactive)); }
 
         public Component GetComponentInParent(Type type)
         {
@@ -116,15 +96,7 @@ namespace UnityEngine
 
         public T GetComponentInParent<T>() { return (T)(object)GetComponentInParent(typeof(T)); }
 
-        public T[] GetComponentsInParent<T>(bool includeInactive = false) { return Lifecycle.Collect(this, typeof(T), false, includeInactive, true).ConvertAll(c => (T)(object)c).ToArray(); }
-
         public void SendMessage(string methodName, object value = null, SendMessageOptions options = SendMessageOptions.RequireReceiver) { Lifecycle.Send(this, methodName, value, options, 0); }
-
-        public void SendMessage(string methodName, SendMessageOptions options) { Lifecycle.Send(this, methodName, null, options, 0); }
-
-        public void BroadcastMessage(string methodName, object parameter = null, SendMessageOptions options = SendMessageOptions.RequireReceiver) { Lifecycle.Send(this, methodName, parameter, options, 1); }
-
-        public void BroadcastMessage(string methodName, SendMessageOptions options) { Lifecycle.Send(this, methodName, null, options, 1); }
 
         public static GameObject Find(string name)
         {

@@ -14,15 +14,11 @@ namespace UnityEngine
         Mouse0 = 323, Mouse1, Mouse2, Mouse3, Mouse4, Mouse5, Mouse6
     }
 
-    public enum TouchPhase { Began, Moved, Stationary, Ended, Canceled }
-
     public enum DeviceOrientation { Unknown, Portrait, PortraitUpsideDown, LandscapeLeft, LandscapeRight, FaceUp, FaceDown }
 
     /// <summary>One finger on the screen.</summary>
     public struct Touch
     {
-        public Vector2 position { get; set; }
-        public TouchPhase phase { get; set; }
     }
 
     /// <summary>The gyroscope; a host may set attitude and rates (setters are not engine API).</summary>

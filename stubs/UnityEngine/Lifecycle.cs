@@ -32,7 +32,7 @@ namespace UnityEngine
         {
             if (type == typeof(Transform)) return go.m_Transform;
             foreach (RequireComponent rc in type.GetCustomAttributes(typeof(RequireComponent), true))
-                foreach (Type t in new[] { rc.m_Type0, rc.m_Type1, rc.m_Type2 })
+                foreach (Type t in new[] { rc.m_Type0, rc.m_Type1 })
                     if (t != null && !t.IsAbstract && go.GetComponent(t) == null) AddComponent(go, t, life);
             Component c = (Component)Activator.CreateInstance(type, true);
             Attach(go, c);

@@ -26,7 +26,6 @@ namespace UnityEngine
         internal override Object ShallowCopy() { return new Material(this); }
 
         public Shader shader { get; set; }
-        public Color color { get { return GetColor("_Color"); } set { SetColor("_Color", value); } }
         public Texture mainTexture { get { return GetTexture("_MainTex"); } set { SetTexture("_MainTex", value); } }
 
         public Vector2 mainTextureOffset { get { return Get("_MainTex_off", Vector2.zero); } set { m_Props["_MainTex_off"] = value; } }

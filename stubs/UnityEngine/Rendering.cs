@@ -10,7 +10,6 @@ namespace UnityEngine
         bool m_OwnMaterial;
 
         public bool enabled { get; set; } = true;
-        public Bounds bounds { get { return new Bounds(transform.position, Vector3.zero); } }
 
         public Material sharedMaterial
         {
@@ -43,7 +42,6 @@ namespace UnityEngine
                 m_OwnMaterial = true;
             }
         }
-
     }
 
     /// <summary>Draws a MeshFilter's mesh (nothing here).</summary>
@@ -125,9 +123,6 @@ namespace UnityEngine
     public sealed class TextMesh : Component
     {
         public string text { get; set; } = "";
-        public Color color { get; set; } = Color.white;
-        public int fontSize { get; set; }
-        public Font font { get; set; }
     }
 
     /// <summary>A particle system: play state and start settings kept; no particles.</summary>

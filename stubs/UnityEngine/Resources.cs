@@ -79,22 +79,6 @@ namespace UnityEngine
         }
 
         public static T Load<T>(string path) where T : Object { return Load(path, typeof(T)) as T; }
-
-        public static Object[] LoadAll(string path) { return LoadAll(path, typeof(Object)); }
-
-        public static Object[] LoadAll(string path, Type systemTypeInstance)
-        {
-            List<Object> found = new List<Object>();
-            string dir = Path.Combine(Root, path);
-            if (Root != "" && Directory.Exists(dir))
-                foreach (string f in Directory.GetFiles(dir, "*", SearchOption.AllDirectories))
-                {
-                    Object o = f.EndsWith(".meta") ? null : FromFile(f, systemTypeInstance);
-                    if (o != null) found.Add(o);
-                }
-            return found.ToArray();
-        }
-
     }
 
     /// <summary>Key/value settings kept in persistentDataPath/PlayerPrefs.txt (one "type key value" line each, escaped).</summary>
@@ -140,30 +124,9 @@ namespace UnityEngine
         }
 
         public static void SetInt(string key, int value) { Set(key, value); }
-        public static void SetFloat(string key, float value) { Set(key, value); }
         public static void SetString(string key, string value) { Set(key, value ?? ""); }
         public static int GetInt(string key, int defaultValue = 0) { return Get(key, defaultValue); }
-        public static float GetFloat(string key, float defaultValue = 0f) { return Get(key, defaultValue); }
         public static string GetString(string key, string defaultValue = "") { return Get(key, defaultValue); }
-        public static bool HasKey(string key) { lock (s_Lock) return Data.ContainsKey(key); }
-
-        public static void DeleteKey(string key)
-        {
-            lock (s_Lock)
-            {
-                Data.Remove(key);
-                Save();
-            }
-        }
-
-        public static void DeleteAll()
-        {
-            lock (s_Lock)
-            {
-                Data.Clear();
-                Save();
-            }
-        }
 
         public static void Save()
         {

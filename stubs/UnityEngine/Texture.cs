@@ -31,8 +31,6 @@ namespace UnityEngine
             m_Pixels = new Color[Math.Max(0, width * height)];
         }
 
-        public Texture2D(int width, int height, TextureFormat format, bool mipmap, bool linear) : this(width, height, format, mipmap) { }
-
         public TextureFormat format { get; private set; }
 
         public Color GetPixel(int x, int y)
@@ -52,14 +50,6 @@ namespace UnityEngine
 
         public Color[] GetPixels() { return (Color[])m_Pixels.Clone(); }
 
-        public Color[] GetPixels(int x, int y, int blockWidth, int blockHeight)
-        {
-            Color[] r = new Color[blockWidth * blockHeight];
-            for (int j = 0; j < blockHeight; j++)
-                for (int i = 0; i < blockWidth; i++) r[j * blockWidth + i] = GetPixel(x + i, y + j);
-            return r;
-        }
-
         public void SetPixels(Color[] colors) { SetPixels(0, 0, m_Width, m_Height, colors); }
 
         public void SetPixels(int x, int y, int blockWidth, int blockHeight, Color[] colors)
@@ -70,8 +60,6 @@ namespace UnityEngine
 
         public void Apply() { }
 
-        public void Apply(bool updateMipmaps, bool makeNoLongerReadable = false) { }
-
         public void Compress(bool highQuality) { }
 
         public bool Resize(int width, int height)
@@ -80,12 +68,6 @@ namespace UnityEngine
             m_Height = height;
             m_Pixels = new Color[width * height];
             return true;
-        }
-
-        public bool Resize(int width, int height, TextureFormat format, bool hasMipMap)
-        {
-            this.format = format;
-            return Resize(width, height);
         }
 
         public void ReadPixels(Rect source, int destX, int destY, bool recalculateMipMaps = true) { }

@@ -19,8 +19,6 @@ namespace UnityEngine
 
         public WWW(string url, WWWForm form) : this(url, form.data, form.headers) { }
 
-        public WWW(string url, byte[] postData) : this(url, postData, null) { }
-
         public WWW(string url, byte[] postData, Dictionary<string, string> headers)
         {
             this.url = url;
@@ -98,10 +96,7 @@ namespace UnityEngine
 
         public static string UnEscapeURL(string s) { return WebUtility.UrlDecode(s); }
 
-        public AssetBundle assetBundle { get { return null; } }
-
         public AudioClip audioClip { get { return AudioClip.Create(url, 0, 1, 44100, false); } }
-
     }
 
     /// <summary>Form fields for a POST: url-encoded, or multipart when binary data was added.</summary>
@@ -112,10 +107,6 @@ namespace UnityEngine
         readonly string m_Boundary = Guid.NewGuid().ToString("N");
 
         public void AddField(string fieldName, string value) { m_Fields.Add(new KeyValuePair<string, string>(fieldName, value ?? "")); }
-
-        public void AddField(string fieldName, string value, Encoding e) { AddField(fieldName, value); }
-
-        public void AddField(string fieldName, int i) { AddField(fieldName, i.ToString()); }
 
         public void AddBinaryData(string fieldName, byte[] contents, string fileName = null, string mimeType = null)
         {

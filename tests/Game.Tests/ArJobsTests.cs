@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Net;
 using System.Reflection;
 using System.Runtime.CompilerServices;
 using AllStarProto;
@@ -15,10 +14,7 @@ public class ArJobsTests
     /// <summary>Connects the command channel to the server stand-in and makes the runtime data.</summary>
     static void Online()
     {
-        TestWorld.StartServer();
-        TNManager.client.packectCallbackAction = Singleton<NetworkUtility>.Instance.NetworkCallbackAction;
-        TNManager.client.Connect(new IPEndPoint(IPAddress.Loopback, TestWorld.TcpPort));
-        Assert.True(Wait(() => TNManager.isConnected));
+        TestWorld.Connect();
         // The data the AR screens read; the others load config tables this file does not need.
         RuntimeDataManager data = MonoSingleton<RuntimeDataManager>.Instance;
         foreach (Type t in new[] { typeof(RuntimePlayerData), typeof(RuntimeBagsData), typeof(RuntimeSceneData), typeof(RuntimeARPackageData) })

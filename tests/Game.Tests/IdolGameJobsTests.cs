@@ -1,5 +1,4 @@
 using System.IO;
-using System.Net;
 using System.Reflection;
 using AllStarProto;
 using UnityEngine;
@@ -19,10 +18,7 @@ public class IdolGameJobsTests
     /// </summary>
     static void Connect()
     {
-        TestWorld.StartServer();
-        TNManager.client.packectCallbackAction = Singleton<NetworkUtility>.Instance.NetworkCallbackAction;
-        TNManager.client.Connect(new IPEndPoint(IPAddress.Loopback, TestWorld.TcpPort));
-        Assert.True(EngineLoop.RunUntil(() => TNManager.isConnected, 1000));
+        TestWorld.Connect();
         typeof(RuntimeDataManager).GetMethod("RegisterAllRuntimeDataClass", BindingFlags.NonPublic | BindingFlags.Instance)
             .Invoke(MonoSingleton<RuntimeDataManager>.Instance, null);
     }
@@ -34,7 +30,6 @@ public class IdolGameJobsTests
         Connect();
         new GameObject("Hall").AddComponent<HallLogic>();
         Assert.True(EngineLoop.RunUntil(() => Data<RuntimeActivityData>()._FeastList != null && Data<RuntimeMailData>()._MailList != null, 1000));
-        TNManager.client.Disconnect();
     }
 
     [Fact]
@@ -46,7 +41,6 @@ public class IdolGameJobsTests
         Assert.True(EngineLoop.RunUntil(() => Data<RuntimeActivityData>()._FeastList != null, 1000));
         new GameObject("ActivitySignEveryDay").AddComponent<UIFrameActivitySign>().OnSign();
         Assert.True(EngineLoop.RunUntil(() => Data<RuntimeActivityData>().GetFeastKind(1) != null && Data<RuntimeActivityData>().GetFeastKind(1).awarded != 0, 1000));
-        TNManager.client.Disconnect();
     }
 
     [Fact]
@@ -60,7 +54,6 @@ public class IdolGameJobsTests
         new GameObject("MailDetail").AddComponent<UIFrameMailDetail>().OnGetAward();
         Assert.True(EngineLoop.RunUntil(() => got != null, 1000));
         Assert.Equal("welcome", got.name);
-        TNManager.client.Disconnect();
     }
 
     [Fact]
@@ -74,7 +67,6 @@ public class IdolGameJobsTests
         new GameObject("VIP").AddComponent<UIFrameVIP>().OnBuyVIP();
         Assert.True(EngineLoop.RunUntil(() => got != null, 1000));
         Assert.Equal(0, Data<RuntimePlayerData>().GetCurrentRole().vip);
-        TNManager.client.Disconnect();
     }
 
     [Fact]
@@ -97,7 +89,6 @@ public class IdolGameJobsTests
         Connect();
         new GameObject("Trip").AddComponent<UIFrameTrip>().OnTenDayTrip();
         Assert.True(EngineLoop.RunUntil(() => Data<RuntimeTripData>()._CurrentAward != null, 1000));
-        TNManager.client.Disconnect();
     }
 
     [Fact]
@@ -109,7 +100,6 @@ public class IdolGameJobsTests
         new GameObject("Album").AddComponent<AlbumSystem>();
         Assert.NotEmpty(Data<RuntimeAlbumData>()._LvAlbumDic);
         Assert.True(EngineLoop.RunUntil(() => Data<RuntimeAlbumData>()._LvAlbumDic.Count == 0, 1000));
-        TNManager.client.Disconnect();
     }
 
     [Fact]
@@ -121,7 +111,6 @@ public class IdolGameJobsTests
         Singleton<NetworkUtility>.Instance.GetCmd<UpdateNotifyListCmd>().RegisterListen((r, c) => refreshed = true);
         new GameObject("Notification").AddComponent<NotificationLogic>();
         Assert.True(EngineLoop.RunUntil(() => refreshed, 1000));
-        TNManager.client.Disconnect();
     }
 
     [Fact]
@@ -163,7 +152,6 @@ public class IdolGameJobsTests
         Assert.True(EngineLoop.RunUntil(() => bill.myItem.scoreLabel.text == "0", 1000));
         Assert.True(bill.gameObject.activeSelf);
         Assert.False(button.GetFlushFlag());
-        TNManager.client.Disconnect();
     }
 
     [Fact]

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Net;
 using AllStarProto;
 using UnityEngine;
 using Xunit;
@@ -31,7 +30,6 @@ public class MiniGameJobsTests
         return ex;
     }
 
-    /// <summary>A loader singleton as on a new start: the last world's destroyed one counted as quitting.</summary>
     /// <summary>Registers one runtime data class as RuntimeDataManager.Initialize does for all.</summary>
     static T Data<T>() where T : RuntimeDataBase
     {
@@ -80,36 +78,21 @@ public class MiniGameJobsTests
         return GameStateController.Instance.GetCurrentUI<UIBase>().GetFrameCollection();
     }
 
-    static void Connect()
-    {
-        TestWorld.StartServer();
-        TNManager.client.packectCallbackAction = Singleton<NetworkUtility>.Instance.NetworkCallbackAction;
-        TNManager.client.Connect(new IPEndPoint(IPAddress.Loopback, TestWorld.TcpPort));
-        Assert.True(EngineLoop.RunUntil(() => TNManager.isConnected, 1000));
-    }
-
     [Fact]
     public void J34_RoundStartsAndEndsWithTheServer()
     {
         TestWorld.Begin();
-        Connect();
-        try
-        {
-            FlappyExercise ex = Flappy(true);
-            EngineLoop.Step();
-            Assert.True(EngineLoop.RunUntil(() => Frames().Get("Guide").gameObject.activeSelf, 1000));
-            ex._CurrentScore = 7;
-            ex.Stop();
-            FlappyResultFrameUI result = (FlappyResultFrameUI)Frames().Get("Result");
-            Assert.True(EngineLoop.RunUntil(() => result.gameObject.activeSelf, 1000));
-            Assert.Equal("7", result._curScoreNum.text);
-            Assert.Equal("7", result._HighestScoreNum.text);
-            Assert.Equal(7, MonoSingleton<RuntimeDataManager>.Instance.Get<RuntimeGameRankData>().GetGameInfoData(ex.gameID).score9);
-        }
-        finally
-        {
-            TNManager.client.Disconnect();
-        }
+        TestWorld.Connect();
+        FlappyExercise ex = Flappy(true);
+        EngineLoop.Step();
+        Assert.True(EngineLoop.RunUntil(() => Frames().Get("Guide").gameObject.activeSelf, 1000));
+        ex._CurrentScore = 7;
+        ex.Stop();
+        FlappyResultFrameUI result = (FlappyResultFrameUI)Frames().Get("Result");
+        Assert.True(EngineLoop.RunUntil(() => result.gameObject.activeSelf, 1000));
+        Assert.Equal("7", result._curScoreNum.text);
+        Assert.Equal("7", result._HighestScoreNum.text);
+        Assert.Equal(7, MonoSingleton<RuntimeDataManager>.Instance.Get<RuntimeGameRankData>().GetGameInfoData(ex.gameID).score9);
     }
 
     [Fact]
@@ -117,7 +100,7 @@ public class MiniGameJobsTests
     {
         TestWorld.Begin();
         Role();
-        Tables("XmlConfig");
+        TestWorld.Tables("XmlConfig");
         new GameObject("camera").AddComponent<Camera>().tag = "MainCamera";
         FlappyExercise ex = Flappy(false);
         ex._TopBoundary = TestWorld.Child(ex.gameObject, "top").AddComponent<BoxCollider>();
@@ -208,7 +191,7 @@ public class MiniGameJobsTests
     public void J36_DrawnShapePopsTheBalloonAndTheRoundScoresIt()
     {
         TestWorld.Begin();
-        Tables("XmlConfig");
+        TestWorld.Tables("XmlConfig");
         MagicTouchUI ui = null;
         MagicTouchExercise ex = Scene<MagicTouchExercise>(false, root =>
         {
@@ -284,22 +267,12 @@ public class MiniGameJobsTests
         Assert.Equal(10f, generator.transform.position.x, 3);
     }
 
-    /// <summary>One shipped config zip unpacked as the start unpacks it.</summary>
-    static void Tables(string zip)
-    {
-        ZipLoader z = BaseLoader<ZipLoader>.Instance;
-        bool done = false;
-        z.StartCoroutine(z.DoingUnzip(AssetBundlePlatformPathManager.GetFullSaveZipConfigPathOnDevice(zip) + "/",
-            System.IO.File.ReadAllBytes(Application.streamingAssetsPath + "/Zip/Config/" + zip), d => done = true, null));
-        Assert.True(EngineLoop.RunUntil(() => done, 600));
-    }
-
     [Fact]
     public void J42_FoundFaceShowsTheIdolAndLostFaceTheHint()
     {
         TestWorld.Begin();
-        Tables("ProtoConfig");
-        Tables("XmlConfig");
+        TestWorld.Tables("ProtoConfig");
+        TestWorld.Tables("XmlConfig");
         metaioTracker tracker = Sdk();
         MainCharacterBehavior character = null;
         GameObject hint = null;
@@ -393,18 +366,9 @@ public class MiniGameJobsTests
     /// <summary>The player signed in with the first role of the shipped table, as the exercises read it.</summary>
     static void Role()
     {
-        Tables("ProtoConfig");
+        TestWorld.Tables("ProtoConfig");
         int cid = Singleton<RoleConfig>.Instance.GetAllAvalibleRoleConfig()[0].id;
         Data<RuntimePlayerData>().SetCurrentRole(new sRole { id = 1, cid = cid });
-    }
-
-    /// <summary>A character object as the exercise scenes hold it, its model loaded at run time.</summary>
-    static T Idol<T>(GameObject parent) where T : CharacterBehavior
-    {
-        GameObject go = TestWorld.Child(parent, "character");
-        go.AddComponent<CharacterAvatarBehavior>().mDynamicLoad = true;
-        go.AddComponent<CharacterControllerBehavior>();
-        return go.AddComponent<T>();
     }
 
     [Fact]
@@ -412,13 +376,13 @@ public class MiniGameJobsTests
     {
         TestWorld.Begin();
         Role();
-        Tables("XmlConfig");
+        TestWorld.Tables("XmlConfig");
         metaioTracker tracker = Sdk();
         ARCharacterShotCharacterBehavior idol = null;
         ARCharacterShotShotManager shots = null;
         ARCharacterShotExercise ex = Scene<ARCharacterShotExercise>(false, root =>
         {
-            idol = Idol<ARCharacterShotCharacterBehavior>(root);
+            idol = TestWorld.Character<ARCharacterShotCharacterBehavior>(root.transform);
             GameObject ui = TestWorld.Child(root, "ui");
             Frame<UIFrameBase>(ui, "Idle");
             Frame<UIFrameBase>(ui, "Guide");
@@ -452,7 +416,7 @@ public class MiniGameJobsTests
         ARRunInCircleInGameFrameUI game = null;
         Scene<ARRunInCircleExercise>(false, root =>
         {
-            idol = Idol<CharacterBehavior>(root);
+            idol = TestWorld.Character<CharacterBehavior>(root.transform);
             GameObject ui = TestWorld.Child(root, "ui");
             Frame<UIFrameBase>(ui, "Idle");
             game = Frame<ARRunInCircleInGameFrameUI>(ui, "InGame");
@@ -485,7 +449,7 @@ public class MiniGameJobsTests
     public void J45_TheAnimalChasesTheGirlAndTheTriggerMovesTheCamera()
     {
         TestWorld.Begin();
-        Tables("XmlConfig");
+        TestWorld.Tables("XmlConfig");
         GyroscopeCameraEventTrigger trigger = null;
         Transform cam = null;
         VR3DMiniCharacterController girl = null, animal = null;

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.IO;
-using System.Net;
 using AllStarProto;
 using UnityEngine;
 using Xunit;
@@ -8,34 +7,11 @@ using Xunit;
 /// <summary>The model jobs: J57 character loading, and the screens built on it, J27 avatar shop, J28 training, J30 world map.</summary>
 public class ModelJobsTests
 {
-    /// <summary>Unpacks the shipped table zip, as the first start does, where the config loaders read it.</summary>
-    static void Unpack()
-    {
-        string dir = AssetBundlePlatformPathManager.GetFullSaveZipConfigPathOnDevice("ProtoConfig") + "/";
-        Directory.CreateDirectory(dir);
-        byte[] zip = File.ReadAllBytes(Path.Combine(TestWorld.Repo(), "003_LuaWidget", "StreamingAssets", "Zip", "Config", "ProtoConfig"));
-        BaseLoader<ZipLoader>.Instance.StartCoroutine(BaseLoader<ZipLoader>.Instance.DoingUnzip(dir, zip, null, null));
-        EngineLoop.RunFrames(3);
-    }
-
-    /// <summary>A character object as the scenes hold it: avatar and controller members, loaded at run time.</summary>
-    static T Character<T>(Transform parent = null) where T : CharacterBehavior
-    {
-        GameObject go = new GameObject("Character");
-        go.transform.parent = parent;
-        go.AddComponent<CharacterAvatarBehavior>().mDynamicLoad = true;
-        go.AddComponent<CharacterControllerBehavior>();
-        return go.AddComponent<T>();
-    }
-
     /// <summary>A player signed in with the first role of the table, linked to the server stand-in.</summary>
     static void SignIn()
     {
-        Unpack();
-        TestWorld.StartServer();
-        TNManager.client.packectCallbackAction = Singleton<NetworkUtility>.Instance.NetworkCallbackAction;
-        TNManager.client.Connect(new IPEndPoint(IPAddress.Loopback, TestWorld.TcpPort));
-        Assert.True(EngineLoop.RunUntil(() => TNManager.isConnected, 1000));
+        TestWorld.Tables("ProtoConfig");
+        TestWorld.Connect();
         MonoSingleton<RuntimeDataManager>.Instance.Initialize();
         int cid = Singleton<RoleConfig>.Instance.GetAllAvalibleRoleConfig()[0].id;
         MonoSingleton<RuntimeDataManager>.Instance.Get<RuntimePlayerData>().SetCurrentRole(new sRole { id = 1, cid = cid });
@@ -47,7 +23,7 @@ public class ModelJobsTests
         TestWorld.Begin();
         SignIn();
         AvatarLogic logic = new GameObject("Avatar").AddComponent<AvatarLogic>();
-        CharacterBehavior idol = Character<CharacterBehavior>(logic.transform);
+        CharacterBehavior idol = TestWorld.Character<CharacterBehavior>(logic.transform);
         AvatarUI ui = new GameObject("AvatarUI").AddComponent<AvatarUI>();
         GameObject list = new GameObject("List");
         list.SetActive(false);
@@ -78,7 +54,6 @@ public class ModelJobsTests
         ui.OnOperation();
         Assert.True(EngineLoop.RunUntil(() => bought != null, 1000));
         Assert.Equal(hair.id, bought.equip.cid);
-        TNManager.client.Disconnect();
     }
 
     [Fact]
@@ -94,7 +69,7 @@ public class ModelJobsTests
         music.AddComponent<Animator>();
         rooms.AddComponent<SceneCollection>();
         TrainLogic logic = new GameObject("Train").AddComponent<TrainLogic>();
-        TrainCharacterBehavior trainee = Character<TrainCharacterBehavior>(logic.transform);
+        TrainCharacterBehavior trainee = TestWorld.Character<TrainCharacterBehavior>(logic.transform);
 
         Assert.True(EngineLoop.RunUntil(() => fetched && trainee.mISM != null, 1000));
         Assert.True(trainee.mISM.ContainsState("Idle"));
@@ -113,7 +88,6 @@ public class ModelJobsTests
         train.DoFinishTrain();
         Assert.True(EngineLoop.RunUntil(() => !train.IsInTraining(), 1000));
         Assert.Equal(started.cid, train.GetAwardedSkill().cid);
-        TNManager.client.Disconnect();
     }
 
     [Fact]
@@ -133,16 +107,15 @@ public class ModelJobsTests
         Assert.True(role.mISM.ContainsState("Idle"));
         role.ToWalk(Vector3.one);
         Assert.True(role.mISM.ContainsState("Walk"));
-        TNManager.client.Disconnect();
     }
 
     [Fact]
     public void J57_ChangeCharacterBuildsTheRoleModelAndReportsIt()
     {
         TestWorld.Begin();
-        Unpack();
+        TestWorld.Tables("ProtoConfig");
         sCRole role = Singleton<RoleConfig>.Instance.GetAllAvalibleRoleConfig()[0];
-        TrainCharacterBehavior character = Character<TrainCharacterBehavior>();
+        TrainCharacterBehavior character = TestWorld.Character<TrainCharacterBehavior>();
         GameObject loaded = null, done = null;
         character.OnLoadedEvent += (go, param) => loaded = go;
 

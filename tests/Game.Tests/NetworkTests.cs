@@ -11,21 +11,6 @@ using Xunit;
 /// <summary>The TCP command channel: NetworkUtility, NetworkCommand and NetworkCommandParser together.</summary>
 public class NetworkTests
 {
-    static byte[] Frame(string cmdname, object body)
-    {
-        var bodyBytes = new MemoryStream();
-        NetworkUtility.serializer.Serialize(bodyBytes, body);
-        var headBytes = new MemoryStream();
-        NetworkUtility.serializer.Serialize(headBytes, new MsgHead { cmdname = cmdname, len = (uint)bodyBytes.Length });
-        var frame = new MemoryStream();
-        var w = new BinaryWriter(frame);
-        w.Write((int)(4 + 1 + headBytes.Length + bodyBytes.Length));
-        w.Write((byte)headBytes.Length);
-        w.Write(headBytes.ToArray());
-        w.Write(bodyBytes.ToArray());
-        return frame.ToArray();
-    }
-
     [Fact]
     public void RequestIsFramedOnTheWireAndReplyReachesListener()
     {
@@ -55,7 +40,7 @@ public class NetworkTests
                 Assert.Equal(42, req.version);
                 Assert.Equal("ios", req.os);
 
-                byte[] reply = Frame("sCheckVersionResp", new sCheckVersionResp { isUpdate = true, url = "http://127.0.0.1/new" });
+                byte[] reply = TestWorld.Frame("sCheckVersionResp", new sCheckVersionResp { isUpdate = true, url = "http://127.0.0.1/new" });
                 server.GetStream().Write(reply, 0, reply.Length);
                 Assert.True(EngineLoop.RunUntil(() => got != null, 1000));
                 Assert.True(got.isUpdate);
@@ -64,7 +49,6 @@ public class NetworkTests
         }
         finally
         {
-            TNManager.client.Disconnect();
             listener.Stop();
         }
     }
@@ -76,21 +60,19 @@ public class NetworkTests
         var config = (NetErrorCodeConfig)RuntimeHelpers.GetUninitializedObject(typeof(NetErrorCodeConfig));
         typeof(NetErrorCodeConfig).GetField("codeDic", BindingFlags.NonPublic | BindingFlags.Instance)
             .SetValue(config, new Dictionary<int, sErrorCode> { { 7, new sErrorCode { code = 7, desc = "error seven" } } });
-        FieldInfo instance = typeof(Singleton<NetErrorCodeConfig>).GetField("instance", BindingFlags.NonPublic | BindingFlags.Static);
-        instance.SetValue(null, config);
+        typeof(Singleton<NetErrorCodeConfig>).GetField("instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, config);
         var logs = new List<string>();
         Application.LogCallback log = (text, trace, type) => logs.Add(text);
         Application.logMessageReceived += log;
         try
         {
-            byte[] frame = Frame("sErrorResp", new sErrorResp { errcode = 7 });
+            byte[] frame = TestWorld.Frame("sErrorResp", new sErrorResp { errcode = 7 });
             Singleton<NetworkUtility>.Instance.NetworkCallbackAction(new BinaryReader(new MemoryStream(frame)));
             Assert.Contains(logs, l => l.Contains("error seven"));
         }
         finally
         {
             Application.logMessageReceived -= log;
-            instance.SetValue(null, null);
         }
     }
 }

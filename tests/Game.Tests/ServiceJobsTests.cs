@@ -5,7 +5,6 @@ using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
 using AllStarProto;
-using ICSharpCode.SharpZipLib.Zip;
 using LuaWidget;
 using UnityEngine;
 using Xunit;
@@ -13,12 +12,6 @@ using Xunit;
 /// <summary>The service jobs J47-J62: network, HTTP, statistics, configs, zips, text, Lua, devices, data store, UI, debug aids.</summary>
 public class ServiceJobsTests
 {
-    /// <summary>Drops a plain singleton so that the next Instance reads its data again.</summary>
-    static void Fresh<T>()
-    {
-        typeof(Singleton<T>).GetField("instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
-    }
-
     static void Set(object target, string field, object value)
     {
         target.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).SetValue(target, value);
@@ -33,15 +26,13 @@ public class ServiceJobsTests
         string path = AssetBundlePlatformPathManager.GetFullSaveZipPathOnDevice("Config/ProtoConfig/croles.bin");
         Directory.CreateDirectory(Path.GetDirectoryName(path));
         File.WriteAllBytes(path, ProtoConfigHelper.Serialize(roles));
-        Fresh<RoleConfig>();
     }
 
     static RuntimeDataManager Data()
     {
         Roles();
         RuntimeDataManager data = MonoSingleton<RuntimeDataManager>.Instance;
-        if (data.Get<RuntimePlayerData>() == null)
-            data.Initialize();
+        data.Initialize();
         return data;
     }
 
@@ -62,47 +53,6 @@ public class ServiceJobsTests
         string path = AssetBundlePlatformPathManager.GetFullSaveZipPathOnDevice("Config/XmlConfig/" + name + ".xml");
         Directory.CreateDirectory(Path.GetDirectoryName(path));
         File.WriteAllText(path, "<Rows>" + rows + "</Rows>");
-    }
-
-    /// <summary>Reads the name of the next request the client sends to a listener of the test.</summary>
-    static string NextCmdName(TcpClient server)
-    {
-        var wire = new BinaryReader(server.GetStream());
-        int total = wire.ReadInt32();
-        var reader = new BinaryReader(new MemoryStream(wire.ReadBytes(total - 4)));
-        int headLen = reader.ReadByte();
-        var head = (MsgHead)NetworkUtility.serializer.Deserialize(new MemoryStream(reader.ReadBytes(headLen)), null, typeof(MsgHead));
-        return head.cmdname;
-    }
-
-    static byte[] Frame(string cmdname, object body)
-    {
-        byte[] bodyBytes = ProtoConfigHelper.Serialize(body);
-        byte[] headBytes = ProtoConfigHelper.Serialize(new MsgHead { cmdname = cmdname, len = (uint)bodyBytes.Length });
-        var frame = new MemoryStream();
-        var w = new BinaryWriter(frame);
-        w.Write(4 + 1 + headBytes.Length + bodyBytes.Length);
-        w.Write((byte)headBytes.Length);
-        w.Write(headBytes);
-        w.Write(bodyBytes);
-        frame.Position = 0;
-        return frame.ToArray();
-    }
-
-    static byte[] Zip(params string[] namesAndTexts)
-    {
-        var bytes = new MemoryStream();
-        using (var zip = new ZipOutputStream(bytes))
-        {
-            zip.Password = "ZIP_PASSWORD_PLACEHOLDER";
-            for (int i = 0; i < namesAndTexts.Length; i += 2)
-            {
-                zip.PutNextEntry(new ZipEntry(namesAndTexts[i]));
-                byte[] text = System.Text.Encoding.UTF8.GetBytes(namesAndTexts[i + 1]);
-                zip.Write(text, 0, text.Length);
-            }
-        }
-        return bytes.ToArray();
     }
 
     static UIMessage Toast()
@@ -135,17 +85,10 @@ public class ServiceJobsTests
         PlayerPrefs.SetString("LastUserAccount", "tester47");
         RuntimePlayerData player = Data().Get<RuntimePlayerData>();
         player._SigninUserRsp = new sSigninUserResp { userid = 47, ip = "127.0.0.1", port = TestWorld.TcpPort, token = "t", due = 0 };
-        try
-        {
-            MonoSingleton<GameConnector>.Instance.ConnectToGameServer("127.0.0.1", TestWorld.TcpPort);
-            Assert.True(EngineLoop.RunUntil(() => player.GetPlayerData() != null, 300));
-            Assert.True(MonoSingleton<GameConnector>.Instance.mISM.ContainsState("GamingConnected"));
-            Assert.Equal("tester47", player.GetPlayerData().player.name);
-        }
-        finally
-        {
-            MonoSingleton<GameConnector>.Instance.ToNetIdle();
-        }
+        MonoSingleton<GameConnector>.Instance.ConnectToGameServer("127.0.0.1", TestWorld.TcpPort);
+        Assert.True(EngineLoop.RunUntil(() => player.GetPlayerData() != null, 300));
+        Assert.True(MonoSingleton<GameConnector>.Instance.mISM.ContainsState("GamingConnected"));
+        Assert.Equal("tester47", player.GetPlayerData().player.name);
     }
 
     [Fact]
@@ -182,12 +125,11 @@ public class ServiceJobsTests
             {
                 Assert.True(EngineLoop.RunUntil(() => TNManager.isConnected, 1000));
                 StatisticalDataHelp.SendScanStarImageInfoToServer("star", "pkg", "photo");
-                Assert.Equal("sNotifyArShowImageReq", NextCmdName(server));
+                Assert.Equal("sNotifyArShowImageReq", TestWorld.NextCmdName(server.GetStream()));
             }
         }
         finally
         {
-            TNManager.client.Disconnect();
             listener.Stop();
         }
     }
@@ -202,6 +144,21 @@ public class ServiceJobsTests
     }
 
     [Fact]
+    public void J50_TrainTableReadsXmlRowsByIdAndByTwoColumns()
+    {
+        TestWorld.Begin();
+        XmlTable("Training_List", "<T ID=\"1\" SkillType=\"1\" TrainType=\"1\" Time=\"0.5\"/><T ID=\"2\" SkillType=\"2\" TrainType=\"2\" Time=\"9\"/><T ID=\"3\" SkillType=\"1\" TrainType=\"2\" Time=\"1.5\"/>");
+        XmlTable("Skill_music", "<S ID=\"2\" TotalExp=\"120\"/><S ID=\"3\" TotalExp=\"300\"/>");
+        XmlTable("Skill_acting", "");
+        XmlTable("Skill_variety", "");
+
+        TrainConfigXml config = new TrainConfigXml();
+
+        Assert.Equal(1.5f, config.GetTrainTime(TrainConfigXml.ENUM_TRAINTYPE.ETT_MUSIC, 2));
+        Assert.Equal(180, config.GetLvDiffExp(TrainConfigXml.ENUM_TRAINTYPE.ETT_MUSIC, 3));
+    }
+
+    [Fact]
     public void J51_PackageZipIsUnpackedAndAnEscapingEntryIsSkipped()
     {
         string dir = TestWorld.Begin();
@@ -209,7 +166,7 @@ public class ServiceJobsTests
         object done = null;
         var zip = new sAllStarArZip { isStar = false, name = "p" };
         ZipLoader loader = ZipLoader.Instance;
-        loader.StartCoroutine(loader.DoingUnzip(target, Zip("ARShow.xml", "<Rows/>", "../evil.txt", "x"), z => done = z, zip));
+        loader.StartCoroutine(loader.DoingUnzip(target, TestWorld.Zip("ARShow.xml", "<Rows/>", "../evil.txt", "x"), z => done = z, zip));
         Assert.True(EngineLoop.RunUntil(() => done != null, 100));
         Assert.Same(zip, done);
         Assert.Equal("<Rows/>", File.ReadAllText(target + "ARShow.xml"));
@@ -221,7 +178,6 @@ public class ServiceJobsTests
     {
         string dir = TestWorld.Begin();
         XmlTable("Localization_List", "<R ID=\"1\" Key=\"ZIPLOAD_DECOMPRESS_ERROR\" Chinese=\"bad zip\"/>");
-        Fresh<ASLocalization>();
         Toast();
         bool called = false;
         ZipLoader loader = ZipLoader.Instance;
@@ -236,7 +192,6 @@ public class ServiceJobsTests
     {
         TestWorld.Begin();
         XmlTable("Localization_List", "<R ID=\"1\" Key=\"OK\" Chinese=\"好\"/>");
-        Fresh<ASLocalization>();
         var go = new GameObject("Label");
         UILabel label = go.AddComponent<UILabel>();
         go.AddComponent<LocalizationSetter>().Key = "OK";
@@ -251,7 +206,6 @@ public class ServiceJobsTests
         string dir = TestWorld.Begin();
         Resources(dir, new Dictionary<string, string> {
             { "LuaScript/Init", "function init(n) started = n end\nfunction receive(c, m, l) got = c .. m .. l end" } });
-        ReadLua.frame = null;
         Assert.True(ReadLua.PreLoadAllScript());
         LuaNetwork.Instance.Init();
         LuaNetwork.Instance.OnReceiveMessage("x", "{}", 2);
@@ -315,7 +269,7 @@ public class ServiceJobsTests
         data.AddUpdateEvent(seen.Add);
         data.AddUpdateEvent(seen.Add);
         RuntimePlayerData player = data.Get<RuntimePlayerData>();
-        byte[] push = Frame("sSetGoldResp", new sSetGoldResp());
+        byte[] push = TestWorld.Frame("sSetGoldResp", new sSetGoldResp());
         Singleton<NetworkUtility>.Instance.NetworkCallbackAction(new BinaryReader(new MemoryStream(push)));
         EngineLoop.RunFrames(2);
         Assert.Equal(new RuntimeDataBase[] { player }, seen);
@@ -355,7 +309,6 @@ public class ServiceJobsTests
         Assert.Equal("%e4%b8%ad%a", HttpCommandUtility.UrlEncode("中\n"));
 
         Resources(dir, new Dictionary<string, string> { { "TextAsset/BadWords", "bad|worse" } });
-        Fresh<BadWordFilter>();
         Assert.True(Singleton<BadWordFilter>.Instance.HasBadWord("so bad"));
         Assert.False(Singleton<BadWordFilter>.Instance.HasBadWord("so good"));
         Assert.Equal("a ***** b", Singleton<BadWordFilter>.Instance.ReplaceBadWord("a worse b"));
@@ -390,7 +343,6 @@ public class ServiceJobsTests
         TestWorld.Begin();
         XmlTable("Server_List", "<S ID=\"1\" IP=\"127.0.0.1\" Port=\"9100\" Name=\"local\"/>");
         XmlTable("Server_TypeList", "<T ID=\"1\" Name=\"local\"/>");
-        Fresh<ServerListConfig>();
         Assert.Equal("127.0.0.1", Singleton<ServerListConfig>.Instance.GetServer(1).IP);
     }
 }

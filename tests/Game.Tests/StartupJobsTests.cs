@@ -22,7 +22,6 @@ public class StartupJobsTests : IDisposable
     public void Dispose()
     {
         EngineLoop.LevelLoaded -= OnLevel;
-        TNManager.client.Disconnect();
     }
 
     void OnLevel(string name)
@@ -134,23 +133,6 @@ public class StartupJobsTests : IDisposable
         return AssetBundlePlatformPathManager.GetFullSaveZipPathOnDevice(path);
     }
 
-    /// <summary>A config zip as the build packs it: name, text, name, text...</summary>
-    static byte[] Zip(params string[] namesAndTexts)
-    {
-        var bytes = new MemoryStream();
-        using (var zip = new ICSharpCode.SharpZipLib.Zip.ZipOutputStream(bytes))
-        {
-            zip.Password = "ZIP_PASSWORD_PLACEHOLDER";
-            for (int i = 0; i < namesAndTexts.Length; i += 2)
-            {
-                zip.PutNextEntry(new ICSharpCode.SharpZipLib.Zip.ZipEntry(namesAndTexts[i]));
-                byte[] data = System.Text.Encoding.UTF8.GetBytes(namesAndTexts[i + 1]);
-                zip.Write(data, 0, data.Length);
-            }
-        }
-        return bytes.ToArray();
-    }
-
     /// <summary>A dialog prefab as the 2D UI camera shows it: OK and Cancel buttons and a message label.</summary>
     static GameObject Dialog(string name)
     {
@@ -173,29 +155,6 @@ public class StartupJobsTests : IDisposable
     static string Shown(string prefab)
     {
         return GameObject.Find(prefab + "(Clone)").transform.Find("MessageLabel").GetComponent<UILabel>().text;
-    }
-
-    /// <summary>Reads one request frame the client sent and returns its command name.</summary>
-    static string Received(NetworkStream wire)
-    {
-        Assert.True(EngineLoop.RunUntil(() => wire.DataAvailable, 1000));
-        var reader = new BinaryReader(wire);
-        int total = reader.ReadInt32();
-        byte[] rest = reader.ReadBytes(total - 4);
-        return ((MsgHead)NetworkUtility.serializer.Deserialize(new MemoryStream(rest, 1, rest[0]), null, typeof(MsgHead))).cmdname;
-    }
-
-    static void Reply(NetworkStream wire, object body)
-    {
-        var bytes = new MemoryStream();
-        NetworkUtility.serializer.Serialize(bytes, body);
-        var head = new MemoryStream();
-        NetworkUtility.serializer.Serialize(head, new MsgHead { cmdname = body.GetType().Name, len = (uint)bytes.Length });
-        var writer = new BinaryWriter(wire);
-        writer.Write((int)(5 + head.Length + bytes.Length));
-        writer.Write((byte)head.Length);
-        writer.Write(head.ToArray());
-        writer.Write(bytes.ToArray());
     }
 
     [Fact]
@@ -269,10 +228,10 @@ public class StartupJobsTests : IDisposable
         Directory.CreateDirectory(Path.Combine(server, "Config"));
         Directory.CreateDirectory(Path.Combine(server, "IndexPkg"));
         File.WriteAllText(Path.Combine(server, "Config/version.xml"), "<Versions><_XmlConfig_>new</_XmlConfig_><_ProtoConfig_>same</_ProtoConfig_></Versions>");
-        File.WriteAllBytes(Path.Combine(server, "Config/XmlConfig"), Zip("Tips_List.xml", "<Rows><R ID=\"1\" Content=\"Fresh\"/></Rows>",
+        File.WriteAllBytes(Path.Combine(server, "Config/XmlConfig"), TestWorld.Zip("Tips_List.xml", "<Rows><R ID=\"1\" Content=\"Fresh\"/></Rows>",
             "Server_List.xml", "<Rows/>", "Server_TypeList.xml", "<Rows/>"));
         File.WriteAllText(Path.Combine(server, "IndexPkg/version.xml"), "<Versions><_indexpkg_>1</_indexpkg_></Versions>");
-        File.WriteAllBytes(Path.Combine(server, "IndexPkg/indexpkg"), Zip("indexpkg.xml", "<Rows/>"));
+        File.WriteAllBytes(Path.Combine(server, "IndexPkg/indexpkg"), TestWorld.Zip("indexpkg.xml", "<Rows/>"));
         Directory.CreateDirectory(DeviceZip("Config"));
         File.WriteAllText(DeviceZip("Config/version.xml"), "<Versions><_XmlConfig_>old</_XmlConfig_><_ProtoConfig_>same</_ProtoConfig_></Versions>");
         AssetBundlePlatformPathManager.m_HttpServerIP = "http://127.0.0.1:" + TestWorld.HttpPort + "/" + site + "/";
@@ -322,14 +281,15 @@ public class StartupJobsTests : IDisposable
             using (TcpClient client = server.AcceptTcpClient())
             {
                 NetworkStream wire = client.GetStream();
-                Assert.Equal("sCheckVersionReq", Received(wire));
-                Reply(wire, new sCheckVersionResp { isUpdate = true, url = "http://127.0.0.1/new" });
+                Assert.Equal("sCheckVersionReq", TestWorld.NextCmdName(wire));
+                byte[] reply = TestWorld.Frame("sCheckVersionResp", new sCheckVersionResp { isUpdate = true, url = "http://127.0.0.1/new" });
+                wire.Write(reply, 0, reply.Length);
                 Assert.True(EngineLoop.RunUntil(() => GameObject.Find("Choose(Clone)") != null, 1000));
                 Assert.Equal("有新版本可供下载!", Shown("Choose"));
                 Assert.False(wire.DataAvailable);
 
                 GameObject.Find("Choose(Clone)").transform.Find("Cancel").gameObject.SendMessage("OnClick");
-                Assert.Equal("sSigninUserReq", Received(wire));
+                Assert.Equal("sSigninUserReq", TestWorld.NextCmdName(wire));
             }
         }
         finally

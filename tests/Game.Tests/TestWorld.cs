@@ -1,9 +1,13 @@
 using System;
 using System.IO;
+using System.Net;
+using System.Net.Sockets;
 using System.Reflection;
 using System.Runtime.CompilerServices;
 using System.Threading;
+using AllStarProto;
 using UnityEngine;
+using Xunit;
 
 /// <summary>
 /// What the job tests share: a fresh engine world whose folders lie in a temp folder, with the
@@ -20,7 +24,7 @@ public static class TestWorld
     }
 
     /// <summary>
-    /// A new start of the app: resets the engine with persistent, cache and data folders in a new
+    /// A new start of the app: resets the engine with persistent and data folders in a new
     /// temp folder, StreamingAssets and Resources read from 003_LuaWidget, no Singleton, loader or
     /// Lua VM left from an earlier test, and no link; returns the temp folder.
     /// </summary>
@@ -28,7 +32,6 @@ public static class TestWorld
     {
         string dir = Path.Combine(Path.GetTempPath(), "gametest-" + Guid.NewGuid().ToString("N"));
         Environment.SetEnvironmentVariable("UNITY_PERSISTENT_DATA_PATH", Path.Combine(dir, "Persistent"));
-        Environment.SetEnvironmentVariable("UNITY_TEMPORARY_CACHE_PATH", Path.Combine(dir, "Cache"));
         Environment.SetEnvironmentVariable("UNITY_DATA_PATH", Path.Combine(dir, "Data"));
         Environment.SetEnvironmentVariable("UNITY_STREAMING_ASSETS_PATH", Path.Combine(Repo(), "003_LuaWidget", "StreamingAssets"));
         Environment.SetEnvironmentVariable("UNITY_RESOURCES_PATH", Path.Combine(Repo(), "003_LuaWidget", "Resources"));
@@ -70,11 +73,83 @@ public static class TestWorld
         return root;
     }
 
+    /// <summary>Links the command channel to the server stand-in, as GameConnector does.</summary>
+    public static void Connect()
+    {
+        StartServer();
+        TNManager.client.packectCallbackAction = Singleton<NetworkUtility>.Instance.NetworkCallbackAction;
+        TNManager.client.Connect(new IPEndPoint(IPAddress.Loopback, TcpPort));
+        Assert.True(EngineLoop.RunUntil(() => TNManager.isConnected, 1000));
+    }
+
+    /// <summary>A packet as the server sends it: total length, head length, head, body.</summary>
+    public static byte[] Frame(string cmdname, object body)
+    {
+        byte[] bodyBytes = ProtoConfigHelper.Serialize(body);
+        byte[] headBytes = ProtoConfigHelper.Serialize(new MsgHead { cmdname = cmdname, len = (uint)bodyBytes.Length });
+        var frame = new MemoryStream();
+        var w = new BinaryWriter(frame);
+        w.Write(4 + 1 + headBytes.Length + bodyBytes.Length);
+        w.Write((byte)headBytes.Length);
+        w.Write(headBytes);
+        w.Write(bodyBytes);
+        return frame.ToArray();
+    }
+
+    /// <summary>Waits for the next request the client sends to a listener of the test; returns its command name.</summary>
+    public static string NextCmdName(NetworkStream wire)
+    {
+        Assert.True(EngineLoop.RunUntil(() => wire.DataAvailable, 1000));
+        var reader = new BinaryReader(wire);
+        int total = reader.ReadInt32();
+        var packet = new MemoryStream();
+        new BinaryWriter(packet).Write(total);
+        packet.Write(reader.ReadBytes(total - 4));
+        return NetworkUtility.UnpackHeaderPkg(new BinaryReader(packet)).cmdname;
+    }
+
+    /// <summary>A zip as the build packs configs and packages: name, text, name, text...</summary>
+    public static byte[] Zip(params string[] namesAndTexts)
+    {
+        var bytes = new MemoryStream();
+        using (var zip = new ICSharpCode.SharpZipLib.Zip.ZipOutputStream(bytes))
+        {
+            zip.Password = "ZIP_PASSWORD_PLACEHOLDER";
+            for (int i = 0; i < namesAndTexts.Length; i += 2)
+            {
+                zip.PutNextEntry(new ICSharpCode.SharpZipLib.Zip.ZipEntry(namesAndTexts[i]));
+                byte[] data = System.Text.Encoding.UTF8.GetBytes(namesAndTexts[i + 1]);
+                zip.Write(data, 0, data.Length);
+            }
+        }
+        return bytes.ToArray();
+    }
+
+    /// <summary>One shipped config zip unpacked as the start unpacks it.</summary>
+    public static void Tables(string zip)
+    {
+        ZipLoader z = BaseLoader<ZipLoader>.Instance;
+        bool done = false;
+        z.StartCoroutine(z.DoingUnzip(AssetBundlePlatformPathManager.GetFullSaveZipConfigPathOnDevice(zip) + "/",
+            File.ReadAllBytes(Application.streamingAssetsPath + "/Zip/Config/" + zip), d => done = true, null));
+        Assert.True(EngineLoop.RunUntil(() => done, 600));
+    }
+
     /// <summary>A new object named name under parent, as a scene holds it.</summary>
     public static GameObject Child(GameObject parent, string name)
     {
         var go = new GameObject(name);
         go.transform.parent = parent.transform;
         return go;
+    }
+
+    /// <summary>A character object as the scenes hold it: avatar and controller members, loaded at run time.</summary>
+    public static T Character<T>(Transform parent = null) where T : CharacterBehavior
+    {
+        GameObject go = new GameObject("Character");
+        go.transform.parent = parent;
+        go.AddComponent<CharacterAvatarBehavior>().mDynamicLoad = true;
+        go.AddComponent<CharacterControllerBehavior>();
+        return go.AddComponent<T>();
     }
 }

@@ -21,11 +21,11 @@ static class MakeData
         foreach (string zip in new[] { "XmlConfig", "ProtoConfig" })
         {
             string path = Path.Combine(args[1], zip);
+            bool proto = zip == "ProtoConfig";
             using (ZipOutputStream s = new ZipOutputStream(File.Create(path)) { Password = "ZIP_PASSWORD_PLACEHOLDER" })
             {
                 foreach (string file in Directory.GetFiles(Path.Combine(args[0], zip), "*.xml"))
                 {
-                    bool proto = zip == "ProtoConfig";
                     byte[] bytes = proto ? ToBin(file) : File.ReadAllBytes(file);
                     s.PutNextEntry(new ZipEntry(Path.GetFileNameWithoutExtension(file) + (proto ? ".bin" : ".xml")));
                     s.Write(bytes, 0, bytes.Length);

@@ -39,7 +39,6 @@ public enum ContinuousGesturePhase { None, Started, Updated, Ended }
 public abstract class Gesture
 {
     public FingerGestures.FingerList Fingers { get; set; } = new FingerGestures.FingerList();
-    public Vector2 StartPosition { get; set; }
     public Vector2 Position { get; set; }
     public GameObject Selection { get; set; }
     public GestureRecognizer Recognizer { get; set; }
@@ -92,7 +91,6 @@ public abstract class FingerEvent
 {
     public FingerGestures.Finger Finger { get; set; }
     public Vector2 Position { get; set; }
-    public GameObject Selection { get; set; }
 }
 
 public class FingerDownEvent : FingerEvent { }

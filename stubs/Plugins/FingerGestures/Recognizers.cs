@@ -1,4 +1,4 @@
-// Stand-in for FingerGestures 3.x recognizers and finger detectors: Raise hands a host's gesture or event to its handlers.
+// Stand-in for FingerGestures 3.x recognizers: Raise hands a host's gesture to its handlers.
 using UnityEngine;
 
 /// <summary>Base of recognizers and detectors: sends a message by name to the target (own object by default) and to the selection.</summary>
@@ -36,56 +36,7 @@ public abstract class GestureRecognizerTS<T> : GestureRecognizer where T : Gestu
     }
 }
 
-public class TapRecognizer : GestureRecognizerTS<TapGesture>
-{
-    public TapRecognizer() { EventMessageName = "OnTap"; }
-}
-
-public class DragRecognizer : GestureRecognizerTS<DragGesture>
-{
-    public DragRecognizer() { EventMessageName = "OnDrag"; }
-}
-
-public class PinchRecognizer : GestureRecognizerTS<PinchGesture>
-{
-    public PinchRecognizer() { EventMessageName = "OnPinch"; }
-}
-
-public class SwipeRecognizer : GestureRecognizerTS<SwipeGesture>
-{
-    public SwipeRecognizer() { EventMessageName = "OnSwipe"; }
-}
-
 public class PointCloudRecognizer : GestureRecognizerTS<PointCloudGesture>
 {
     public PointCloudRecognizer() { EventMessageName = "OnCustomGesture"; }
-}
-
-/// <summary>A detector of single-finger events of type T: Raise fires OnFingerEvent and sends EventMessageName.</summary>
-public abstract class FingerEventDetector<T> : FGComponent where T : FingerEvent
-{
-    public delegate void FingerEventHandler(T e);
-
-    public event FingerEventHandler OnFingerEvent;
-
-    public void Raise(T e)
-    {
-        if (OnFingerEvent != null) OnFingerEvent(e);
-        Send(e, e.Selection);
-    }
-}
-
-public class FingerDownDetector : FingerEventDetector<FingerDownEvent>
-{
-    public FingerDownDetector() { EventMessageName = "OnFingerDown"; }
-}
-
-public class FingerUpDetector : FingerEventDetector<FingerUpEvent>
-{
-    public FingerUpDetector() { EventMessageName = "OnFingerUp"; }
-}
-
-public class FingerMotionDetector : FingerEventDetector<FingerMotionEvent>
-{
-    public FingerMotionDetector() { EventMessageName = "OnFingerMove"; }
 }
