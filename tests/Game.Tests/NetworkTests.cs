@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.IO;
-using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
 using System.Runtime.CompilerServices;
@@ -15,41 +14,24 @@ public class NetworkTests
     public void RequestIsFramedOnTheWireAndReplyReachesListener()
     {
         TestWorld.Begin();
-        var listener = new TcpListener(IPAddress.Loopback, 0);
-        listener.Start();
-        TNManager.client.packectCallbackAction = Singleton<NetworkUtility>.Instance.NetworkCallbackAction;
-        TNManager.client.Connect(new IPEndPoint(IPAddress.Loopback, ((IPEndPoint)listener.LocalEndpoint).Port));
-        try
+        using (TcpClient server = TestWorld.Link())
         {
-            using (TcpClient server = listener.AcceptTcpClient())
-            {
-                Assert.True(EngineLoop.RunUntil(() => TNManager.isConnected, 1000));
-                sCheckVersionResp got = null;
-                Singleton<NetworkUtility>.Instance.GetCmd<CheckVersionCmd>().Send(42, "ios", (rsp, code) => got = rsp as sCheckVersionResp);
+            sCheckVersionResp got = null;
+            Singleton<NetworkUtility>.Instance.GetCmd<CheckVersionCmd>().Send(42, "ios", (rsp, code) => got = rsp as sCheckVersionResp);
 
-                var wire = new BinaryReader(server.GetStream());
-                int total = wire.ReadInt32();
-                var packet = new MemoryStream();
-                new BinaryWriter(packet).Write(total);
-                packet.Write(wire.ReadBytes(total - 4));
-                var reader = new BinaryReader(packet);
-                MsgHead head = NetworkUtility.UnpackHeaderPkg(reader);
-                Assert.Equal("sCheckVersionReq", head.cmdname);
-                var req = (sCheckVersionReq)NetworkUtility.serializer.Deserialize(new MemoryStream(reader.ReadBytes((int)head.len)), null, typeof(sCheckVersionReq));
-                Assert.Equal(total, reader.BaseStream.Position);
-                Assert.Equal(42, req.version);
-                Assert.Equal("ios", req.os);
+            BinaryReader reader = TestWorld.NextPacket(server.GetStream());
+            MsgHead head = NetworkUtility.UnpackHeaderPkg(reader);
+            Assert.Equal("sCheckVersionReq", head.cmdname);
+            var req = (sCheckVersionReq)NetworkUtility.serializer.Deserialize(new MemoryStream(reader.ReadBytes((int)head.len)), null, typeof(sCheckVersionReq));
+            Assert.Equal(reader.BaseStream.Length, reader.BaseStream.Position);
+            Assert.Equal(42, req.version);
+            Assert.Equal("ios", req.os);
 
-                byte[] reply = TestWorld.Frame("sCheckVersionResp", new sCheckVersionResp { isUpdate = true, url = "http://127.0.0.1/new" });
-                server.GetStream().Write(reply, 0, reply.Length);
-                Assert.True(EngineLoop.RunUntil(() => got != null, 1000));
-                Assert.True(got.isUpdate);
-                Assert.Equal("http://127.0.0.1/new", got.url);
-            }
-        }
-        finally
-        {
-            listener.Stop();
+            byte[] reply = TestWorld.Frame("sCheckVersionResp", new sCheckVersionResp { isUpdate = true, url = "http://127.0.0.1/new" });
+            server.GetStream().Write(reply, 0, reply.Length);
+            Assert.True(EngineLoop.RunUntil(() => got != null, 1000));
+            Assert.True(got.isUpdate);
+            Assert.Equal("http://127.0.0.1/new", got.url);
         }
     }
 

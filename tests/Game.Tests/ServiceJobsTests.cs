@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
 using AllStarProto;
@@ -115,22 +114,10 @@ public class ServiceJobsTests
     public void J49_ScanStatisticIsSentToTheServer()
     {
         TestWorld.Begin();
-        var listener = new TcpListener(IPAddress.Loopback, 0);
-        listener.Start();
-        TNManager.client.packectCallbackAction = Singleton<NetworkUtility>.Instance.NetworkCallbackAction;
-        TNManager.client.Connect(new IPEndPoint(IPAddress.Loopback, ((IPEndPoint)listener.LocalEndpoint).Port));
-        try
+        using (TcpClient server = TestWorld.Link())
         {
-            using (TcpClient server = listener.AcceptTcpClient())
-            {
-                Assert.True(EngineLoop.RunUntil(() => TNManager.isConnected, 1000));
-                StatisticalDataHelp.SendScanStarImageInfoToServer("star", "pkg", "photo");
-                Assert.Equal("sNotifyArShowImageReq", TestWorld.NextCmdName(server.GetStream()));
-            }
-        }
-        finally
-        {
-            listener.Stop();
+            StatisticalDataHelp.SendScanStarImageInfoToServer("star", "pkg", "photo");
+            Assert.Equal("sNotifyArShowImageReq", TestWorld.NextCmdName(server.GetStream()));
         }
     }
 

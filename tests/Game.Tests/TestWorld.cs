@@ -77,8 +77,29 @@ public static class TestWorld
     public static void Connect()
     {
         StartServer();
+        Dial(TcpPort);
+    }
+
+    /// <summary>Links the command channel to a listener of the test; returns the test's end of the link.</summary>
+    public static TcpClient Link()
+    {
+        var listener = new TcpListener(IPAddress.Loopback, 0);
+        listener.Start();
+        try
+        {
+            Dial(((IPEndPoint)listener.LocalEndpoint).Port);
+            return listener.AcceptTcpClient();
+        }
+        finally
+        {
+            listener.Stop();
+        }
+    }
+
+    static void Dial(int port)
+    {
         TNManager.client.packectCallbackAction = Singleton<NetworkUtility>.Instance.NetworkCallbackAction;
-        TNManager.client.Connect(new IPEndPoint(IPAddress.Loopback, TcpPort));
+        TNManager.client.Connect(new IPEndPoint(IPAddress.Loopback, port));
         Assert.True(EngineLoop.RunUntil(() => TNManager.isConnected, 1000));
     }
 
@@ -99,13 +120,21 @@ public static class TestWorld
     /// <summary>Waits for the next request the client sends to a listener of the test; returns its command name.</summary>
     public static string NextCmdName(NetworkStream wire)
     {
+        return NetworkUtility.UnpackHeaderPkg(NextPacket(wire)).cmdname;
+    }
+
+    /// <summary>Waits for the next whole packet on the wire; returns a reader over it, at its start.</summary>
+    public static BinaryReader NextPacket(NetworkStream wire)
+    {
         Assert.True(EngineLoop.RunUntil(() => wire.DataAvailable, 1000));
         var reader = new BinaryReader(wire);
         int total = reader.ReadInt32();
         var packet = new MemoryStream();
         new BinaryWriter(packet).Write(total);
         packet.Write(reader.ReadBytes(total - 4));
-        return NetworkUtility.UnpackHeaderPkg(new BinaryReader(packet)).cmdname;
+        Assert.Equal(total, packet.Length);
+        packet.Position = 0;
+        return new BinaryReader(packet);
     }
 
     /// <summary>A zip as the build packs configs and packages: name, text, name, text...</summary>
