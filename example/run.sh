@@ -1,5 +1,6 @@
 #!/usr/bin/env bash
-# Builds the example and the server stand-in, starts the server (tcp 9100, http 9101) in the background,
+# Builds the example and the server stand-in, starts the server (tcp 9100, http 9101) in the background
+# on a copy of stubs/GameServer/files,
 # runs the start of the game with StreamingAssets and Resources from 003_LuaWidget and persistent data in
 # a temp folder, stops the server and exits with the example's code.
 set -euo pipefail
@@ -10,6 +11,7 @@ dotnet build "$root/example/Example.csproj" --artifacts-path "$art" -nologo -v q
 dotnet build "$root/stubs/GameServer/GameServer.csproj" --artifacts-path "$art" -nologo -v q -clp:NoSummary
 
 mkdir -p "$work/server"
+[ ! -d "$root/stubs/GameServer/files" ] || cp -r "$root/stubs/GameServer/files/." "$work/server/"
 dotnet "$art/bin/GameServer/debug/GameServer.dll" --tcp 9100 --http 9101 --root "$work/server" > "$work/server.log" 2>&1 &
 server=$!
 trap 'kill $server 2>/dev/null || true; wait $server 2>/dev/null || true; rm -rf "$work"' EXIT

@@ -57,13 +57,20 @@ public static class TestWorld
     }
 
     /// <summary>
-    /// Starts the server stand-in once for the whole run, serving files from a temp folder.
+    /// Starts the server stand-in once for the whole run, serving a copy of stubs/GameServer/files from a temp folder.
     /// </summary>
     public static string StartServer()
     {
         string root = Path.Combine(Path.GetTempPath(), "gameserver-test");
         if (server == null)
         {
+            string files = Path.Combine(Repo(), "stubs", "GameServer", "files");
+            foreach (string file in Directory.Exists(files) ? Directory.GetFiles(files, "*", SearchOption.AllDirectories) : new string[0])
+            {
+                string to = Path.Combine(root, Path.GetRelativePath(files, file));
+                Directory.CreateDirectory(Path.GetDirectoryName(to));
+                File.Copy(file, to, true);
+            }
             Directory.CreateDirectory(root);
             server = new Thread(() => GameServer.Main(new[] { "--tcp", TcpPort.ToString(), "--http", HttpPort.ToString(), "--root", root }));
             server.IsBackground = true;
