@@ -2,7 +2,7 @@
 # Builds the example and the server stand-in, starts the server (tcp 9100, http 9101) in the background
 # on a copy of stubs/GameServer/files,
 # runs the start of the game with StreamingAssets and Resources from 003_LuaWidget and persistent data in
-# a temp folder, stops the server and exits with the example's code.
+# a temp folder, stops the server, shows its log and exits with the example's code.
 set -euo pipefail
 root="$(cd "$(dirname "$0")/.." && pwd)"
 work="$(mktemp -d)"
@@ -14,7 +14,7 @@ mkdir -p "$work/server"
 [ ! -d "$root/stubs/GameServer/files" ] || cp -r "$root/stubs/GameServer/files/." "$work/server/"
 dotnet "$art/bin/GameServer/debug/GameServer.dll" --tcp 9100 --http 9101 --root "$work/server" > "$work/server.log" 2>&1 &
 server=$!
-trap 'kill $server 2>/dev/null || true; wait $server 2>/dev/null || true; rm -rf "$work"' EXIT
+trap 'kill $server 2>/dev/null || true; wait $server 2>/dev/null || true; sed "s/^/[server] /" "$work/server.log"; rm -rf "$work"' EXIT
 until grep -q "GameServer listening" "$work/server.log"; do
   kill -0 $server 2>/dev/null || { cat "$work/server.log"; exit 1; }
   sleep 0.2

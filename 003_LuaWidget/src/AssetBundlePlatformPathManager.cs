@@ -5,7 +5,8 @@ using UnityEngine;
 /// Paths of the unpacked zips on the device (all under persistentDataPath/Zip/: Config/&lt;zip&gt;/,
 /// IndexPkg/indexpkg/, Star/&lt;star&gt;/&lt;package&gt;/), of the bundled zips in StreamingAssets/Zip/,
 /// and the server addresses that GameNetMgr sets after login. A version file is version.xml in
-/// the folder of its zips, on the device and on the server alike.
+/// the folder of its zips, on the device and on the server alike. Before login the HTTP address is
+/// the one StreamingAssets/url.txt names (read by UpgradeUI).
 /// </summary>
 public static class AssetBundlePlatformPathManager
 {
@@ -66,6 +67,15 @@ public static class AssetBundlePlatformPathManager
     {
         string prefix = Application.platform == RuntimePlatform.Android ? string.Empty : "file://";
         return prefix + Application.streamingAssetsPath + "/Zip/";
+    }
+
+    /// <summary>
+    /// url.txt in StreamingAssets: the HTTP address (a URL ending in '/') of the checks before login.
+    /// </summary>
+    public static string GetLocalStreamingAssetHttpServerFile()
+    {
+        string prefix = Application.platform == RuntimePlatform.Android ? string.Empty : "file://";
+        return prefix + Application.streamingAssetsPath + "/url.txt";
     }
 
     public static string GetLocalStreammingAssetConfigVersionFilePath()

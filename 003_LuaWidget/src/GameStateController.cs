@@ -402,8 +402,9 @@ public class GameStateController : ISMObject<GameStateController>
     }
 
     /// <summary>
-    /// Pushes Login directly, with no Loading screen, and clears the asset name so that only the
-    /// logic scene is loaded.
+    /// Pushes Login directly, with no Loading screen and no scene load (the asset name is
+    /// cleared), then connects to the login server of the user type from an idle link; with no
+    /// LoginLogic loaded, GameConnector then logs in as from the AR login frame.
     /// </summary>
     public void FirstSwitchToAccount()
     {
@@ -412,6 +413,7 @@ public class GameStateController : ISMObject<GameStateController>
         GameBaseState loginState = mISM.GetFromDic<GameBaseState>("Login");
         loginState.SceneAssetName = string.Empty;
         mISM.Push(loginState);
+        GameConnector.Instance.ConnectToLoginServer();
     }
     
     public void SwitchToSelectRole()

@@ -52,11 +52,20 @@ public class NetworkCommandBase
 		OnListenEvent = null;
 	}
 
+	/// <summary>
+	/// A reply runs the listeners of the request it answers, which are released first (so a
+	/// listener may send again); a push (donotDequeue) keeps its listeners.
+	/// </summary>
 	protected void DoEvent(object obj, int errorcode)
 	{
-		if (OnListenEvent != null)
+		OnReceiveDelegate listeners = OnListenEvent;
+		if (!donotDequeue)
 		{
-			OnListenEvent(obj, errorcode);
+			OnListenEvent = null;
+		}
+		if (listeners != null)
+		{
+			listeners(obj, errorcode);
 		}
 	}
 }

@@ -24,6 +24,10 @@ public class UpgradeUI : UIBase
 	IEnumerator Start ()
     {
         MonoSingleton<UIWait>.Instance.Show(0);
+        // The checks ask the server that url.txt names; after login GameNetMgr sets the server's own.
+        WWW url = new WWW(AssetBundlePlatformPathManager.GetLocalStreamingAssetHttpServerFile());
+        while (!url.isDone) yield return 0;
+        AssetBundlePlatformPathManager.m_HttpServerIP = url.text.Trim();
         yield return StartCoroutine(ZipLoader.Instance.UnzipLocalAll(OnSetProgress));
         yield return StartCoroutine(ZipLoader.Instance.CheckConfigZipVersion(OnSetProgress));
         yield return StartCoroutine(ZipLoader.Instance.CheckIndexPkgZipVersion(OnSetProgress));

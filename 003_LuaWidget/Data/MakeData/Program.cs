@@ -7,10 +7,11 @@ using System.Xml;
 using ICSharpCode.SharpZipLib.Zip;
 
 /// <summary>
-/// Usage: MakeData &lt;Data folder&gt; &lt;StreamingAssets/Zip/Config folder&gt;. Packs Data/XmlConfig/*.xml as they
+/// Usage: MakeData &lt;Data folder&gt; &lt;StreamingAssets/Zip/Config folder&gt; [&lt;server Zip folder&gt;]. Packs Data/XmlConfig/*.xml as they
 /// are into the zip "XmlConfig", and Data/ProtoConfig/*.xml, each turned into &lt;name&gt;.bin by the game's
 /// serializer, into the zip "ProtoConfig"; both with the password ZipLoader names. Writes version.xml
-/// with the md5 of each zip.
+/// with the md5 of each zip. With a third folder (the server stand-in's files/Zip), copies them there and
+/// builds the index package beside them.
 /// </summary>
 static class MakeData
 {
@@ -34,6 +35,51 @@ static class MakeData
             root.AppendChild(versions.CreateElement("_" + zip + "_")).InnerText = Convert.ToHexString(MD5.HashData(File.ReadAllBytes(path))).ToLowerInvariant();
         }
         versions.Save(Path.Combine(args[1], "version.xml"));
+        // A third folder is the server stand-in's Zip/: the same config zips, and the index package.
+        if (args.Length > 2)
+        {
+            Directory.CreateDirectory(Path.Combine(args[2], "Config"));
+            foreach (string file in Directory.GetFiles(args[1]))
+            {
+                File.Copy(file, Path.Combine(args[2], "Config", Path.GetFileName(file)), true);
+            }
+            IndexPkg(Path.Combine(args[0], "IndexPkg"), Path.Combine(args[2], "IndexPkg"));
+        }
+    }
+
+    /// <summary>
+    /// Packs the files of Data/IndexPkg and a blank marker image (&lt;Image&gt;.jpg, from the engine stand-in) for
+    /// each row of indexpkg.xml into the zip "indexpkg", which ZipLoader unpacks into IndexPkg/indexpkg/; writes
+    /// version.xml with its md5.
+    /// </summary>
+    static void IndexPkg(string source, string output)
+    {
+        Directory.CreateDirectory(output);
+        string path = Path.Combine(output, "indexpkg");
+        XmlDocument index = new XmlDocument();
+        index.Load(Path.Combine(source, "indexpkg.xml"));
+        using (ZipOutputStream s = new ZipOutputStream(File.Create(path)) { Password = "ZIP_PASSWORD_PLACEHOLDER" })
+        {
+            foreach (string file in Directory.GetFiles(source))
+            {
+                Put(s, Path.GetFileName(file), File.ReadAllBytes(file));
+            }
+            foreach (XmlNode row in index.DocumentElement.ChildNodes)
+            {
+                if (row is XmlElement e)
+                {
+                    Put(s, e.GetAttribute("Image") + ".jpg", new UnityEngine.Texture2D(64, 64).EncodeToJPG());
+                }
+            }
+        }
+        File.WriteAllText(Path.Combine(output, "version.xml"), "<Versions><_indexpkg_>"
+            + Convert.ToHexString(MD5.HashData(File.ReadAllBytes(path))).ToLowerInvariant() + "</_indexpkg_></Versions>");
+    }
+
+    static void Put(ZipOutputStream s, string name, byte[] bytes)
+    {
+        s.PutNextEntry(new ZipEntry(name));
+        s.Write(bytes, 0, bytes.Length);
     }
 
     /// <summary>
