@@ -54,7 +54,6 @@ public class StartupJobsTests : IDisposable
         // Prefabs are assets: not running, and a scene load does not remove them.
         UnityEngine.Object.DontDestroyOnLoad(bar);
         UnityEngine.Object.DontDestroyOnLoad(MonoSingleton<UIWait>.Instance._Prefab);
-        new GameObject("AppMain").AddComponent<AppMain>();
     }
 
     /// <summary>A screen of type T under a UI root and panel, with the named frames, awake.</summary>
@@ -78,7 +77,7 @@ public class StartupJobsTests : IDisposable
         return ui;
     }
 
-    /// <summary>The Upgrade scene as it opens: its logic, the updating UpgradeUI and the AR login screen; waits for the update.</summary>
+    /// <summary>The Upgrade scene as the example opens it, with the AR login screen; waits for the update from the server stand-in.</summary>
     static ARUpgradeUI Upgrade()
     {
         return Upgrade(out _);
@@ -86,8 +85,9 @@ public class StartupJobsTests : IDisposable
 
     static ARUpgradeUI Upgrade(out UpgradeUI upgrade)
     {
-        new GameObject("Logic").AddComponent<UpgradeLogic>();
-        upgrade = Screen<UpgradeUI>("UpgradeUI");
+        TestWorld.StartServer();
+        Program.LoadUpgradeScene();
+        upgrade = UnityEngine.Object.FindObjectOfType<UpgradeUI>();
         ARUpgradeUI ui = Screen<ARUpgradeUI>("ARUpgradeUI", "LoginFrame");
         Assert.True(EngineLoop.RunUntil(() => AppMain.FilePrepareReady && Player() != null, 3000));
         return ui;
@@ -199,11 +199,11 @@ public class StartupJobsTests : IDisposable
     }
 
     [Fact]
-    public void J3_FirstStartUnpacksTheBundledConfigBehindTheSpinner()
+    public void J3_FirstStartFetchesTheConfigAndTheIndexPackageFromTheServerBehindTheSpinner()
     {
         Begin();
-        new GameObject("Logic").AddComponent<UpgradeLogic>();
-        Screen<UpgradeUI>("UpgradeUI");
+        string server = TestWorld.StartServer();
+        Program.LoadUpgradeScene();
         EngineLoop.Step();
         Assert.NotNull(GameObject.Find("WaitPanel(Clone)"));
 
@@ -212,38 +212,53 @@ public class StartupJobsTests : IDisposable
         Assert.Null(GameObject.Find("WaitPanel(Clone)"));
         Assert.Contains("加载中……", File.ReadAllText(DeviceZip("Config/XmlConfig/Tips_List.xml")));
         Assert.True(File.Exists(DeviceZip("Config/ProtoConfig/croles.bin")));
-        var bundled = new ZipVersionHelper();
-        bundled.LoadVersionXmlString(File.ReadAllText(Path.Combine(TestWorld.Repo(), "003_LuaWidget/StreamingAssets/Zip/Config/version.xml")));
+        var served = new ZipVersionHelper();
+        served.LoadVersionXmlString(File.ReadAllText(Path.Combine(server, "Zip/Config/version.xml")));
         var device = new ZipVersionHelper();
         device.LoadVersionXml(DeviceZip("Config/version.xml"));
-        Assert.Equal(bundled.fileMd5Dic, device.fileMd5Dic);
+        Assert.Equal(served.fileMd5Dic, device.fileMd5Dic);
+        Assert.Equal("sample", Singleton<ARShowConfig>.Instance.GetIndexPkg()._ItemCollection[1]._Star);
+        Assert.True(File.Exists(DeviceZip("IndexPkg/indexpkg/index1.jpg")));
     }
 
     [Fact]
-    public void J3_OnlyZipsWhoseFingerprintChangedAreFetchedFromTheServer()
+    public void J3_ATableChangedOnTheServerReachesTheDeviceAtTheNextStart()
     {
         Begin();
-        string site = "v" + Guid.NewGuid().ToString("N");
-        string server = Path.Combine(TestWorld.StartServer(), site, "Zip");
-        Directory.CreateDirectory(Path.Combine(server, "Config"));
-        Directory.CreateDirectory(Path.Combine(server, "IndexPkg"));
-        File.WriteAllText(Path.Combine(server, "Config/version.xml"), "<Versions><_XmlConfig_>new</_XmlConfig_><_ProtoConfig_>same</_ProtoConfig_></Versions>");
-        File.WriteAllBytes(Path.Combine(server, "Config/XmlConfig"), TestWorld.Zip("Tips_List.xml", "<Rows><R ID=\"1\" Content=\"Fresh\"/></Rows>",
-            "Server_List.xml", "<Rows/>", "Server_TypeList.xml", "<Rows/>"));
-        File.WriteAllText(Path.Combine(server, "IndexPkg/version.xml"), "<Versions><_indexpkg_>1</_indexpkg_></Versions>");
-        File.WriteAllBytes(Path.Combine(server, "IndexPkg/indexpkg"), TestWorld.Zip("indexpkg.xml", "<Rows/>"));
-        Directory.CreateDirectory(DeviceZip("Config"));
-        File.WriteAllText(DeviceZip("Config/version.xml"), "<Versions><_XmlConfig_>old</_XmlConfig_><_ProtoConfig_>same</_ProtoConfig_></Versions>");
-        AssetBundlePlatformPathManager.m_HttpServerIP = "http://127.0.0.1:" + TestWorld.HttpPort + "/" + site + "/";
-        new GameObject("Logic").AddComponent<UpgradeLogic>();
-        Screen<UpgradeUI>("UpgradeUI");
+        string persistent = Application.persistentDataPath;
+        string server = Path.Combine(TestWorld.StartServer(), "Zip/Config/");
+        Upgrade();
+        string croles = DeviceZip("Config/ProtoConfig/croles.bin");
+        File.SetLastWriteTimeUtc(croles, new DateTime(2000, 1, 1));
+        var tables = new List<string>();
+        foreach (string file in Directory.GetFiles(Path.Combine(TestWorld.Repo(), "003_LuaWidget/Data/XmlConfig")))
+        {
+            tables.Add(Path.GetFileName(file));
+            tables.Add(File.ReadAllText(file).Replace("加载中……", "新的提示"));
+        }
+        byte[] zip = File.ReadAllBytes(server + "XmlConfig");
+        string version = File.ReadAllText(server + "version.xml");
+        try
+        {
+            File.WriteAllBytes(server + "XmlConfig", TestWorld.Zip(tables.ToArray()));
+            var changed = new ZipVersionHelper();
+            changed.LoadVersionXmlString(version);
+            changed.fileMd5Dic["XmlConfig"] = "changed";
+            changed.GenVersionXml(server + "version.xml");
 
-        Assert.True(EngineLoop.RunUntil(() => AppMain.FilePrepareReady, 3000));
+            Begin();
+            Environment.SetEnvironmentVariable("UNITY_PERSISTENT_DATA_PATH", persistent);
+            Upgrade();
+        }
+        finally
+        {
+            File.WriteAllBytes(server + "XmlConfig", zip);
+            File.WriteAllText(server + "version.xml", version);
+        }
 
-        Assert.Contains("Fresh", File.ReadAllText(DeviceZip("Config/XmlConfig/Tips_List.xml")));
-        Assert.False(Directory.Exists(DeviceZip("Config/ProtoConfig")));
-        Assert.Contains("<_XmlConfig_>new</_XmlConfig_>", File.ReadAllText(DeviceZip("Config/version.xml")));
-        Assert.True(File.Exists(DeviceZip("IndexPkg/indexpkg/indexpkg.xml")));
+        Assert.Contains("新的提示", File.ReadAllText(DeviceZip("Config/XmlConfig/Tips_List.xml")));
+        Assert.Equal(new DateTime(2000, 1, 1), File.GetLastWriteTimeUtc(croles));
+        Assert.Contains("<_XmlConfig_>changed</_XmlConfig_>", File.ReadAllText(DeviceZip("Config/version.xml")));
     }
 
     [Fact]
@@ -262,6 +277,20 @@ public class StartupJobsTests : IDisposable
         Assert.Equal("视视", Player().GetCurrentRole().name);
         Assert.Equal("http://127.0.0.1:9101/", AssetBundlePlatformPathManager.m_HttpServerIP);
         Assert.Equal(SystemInfo.deviceUniqueIdentifier, PlayerPrefs.GetString("LastUserAccount"));
+    }
+
+    [Fact]
+    public void J4_UpgradeScreensNetButtonLogsInAsTheARLoginFrameDoes()
+    {
+        Begin();
+        UpgradeUI upgrade;
+        Upgrade(out upgrade);
+
+        upgrade.OnPublicNetEnter();
+        Assert.True(EngineLoop.RunUntil(() => Reached<MiscSystemLogic>(), 3000));
+
+        Assert.Equal(new[] { "Loading", "MiscSystem" }, loaded);
+        Assert.Equal("aruploads", MonoSingleton<RuntimeDataManager>.Instance.Get<RuntimeSceneData>().SceneEventID);
     }
 
     [Fact]
@@ -313,15 +342,15 @@ public class StartupJobsTests : IDisposable
         EngineLoop.RunFrames(3);
 
         Assert.Empty(loaded);
-        Assert.Equal(string.Empty, AssetBundlePlatformPathManager.m_HttpServerIP);
+        Assert.Equal("http://127.0.0.1:9101/", AssetBundlePlatformPathManager.m_HttpServerIP);
     }
 
     [Fact]
-    public void J5_AccountLoginInTheLoginSceneEntersWithTheAccountsRole()
+    public void J5_AccountLoginInTheLoginSceneAfterTheAutoLoginEntersOnceWithTheAccountsRole()
     {
         Begin();
-        TestWorld.StartServer();
-        Upgrade();
+        Upgrade().OnNetEnter(true);
+        Assert.True(EngineLoop.RunUntil(() => Reached<MiscSystemLogic>(), 3000));
         LoginUI ui = null;
         scenes["Login"] = () => ui = Login();
         GameStateController.Instance.SwitchToAccount();
@@ -329,8 +358,9 @@ public class StartupJobsTests : IDisposable
 
         ui.OnLoad();
         Assert.True(EngineLoop.RunUntil(() => Reached<MiscSystemLogic>(), 3000));
+        EngineLoop.RunFrames(30);
 
-        Assert.Equal(new[] { "Loading", "Login", "Loading", "MiscSystem" }, loaded);
+        Assert.Equal(new[] { "Loading", "MiscSystem", "Loading", "Login", "Loading", "MiscSystem" }, loaded);
         Assert.Equal(Player().GetPlayerData().roles[0].id, Player().GetCurrentRole().id);
         Assert.Equal(SystemInfo.deviceUniqueIdentifier, PlayerPrefs.GetString("LastUserAccount"));
     }
@@ -412,5 +442,21 @@ public class StartupJobsTests : IDisposable
         Assert.Equal(new[] { "Loading", "Map", "Loading", "Login" }, loaded);
         Assert.Null(Player().GetCurrentRole());
         Assert.Null(GameObject.Find("Choose(Clone)"));
+    }
+
+    [Fact]
+    public void J7_ChangeRoleAfterTheAutoLoginStaysInTheLoginScene()
+    {
+        Begin();
+        Upgrade().OnNetEnter(true);
+        Assert.True(EngineLoop.RunUntil(() => Reached<MiscSystemLogic>(), 3000));
+        scenes["Login"] = () => Login();
+
+        new GameObject("Setup").AddComponent<UIFrameSetup>().OnChangeRole();
+        Assert.True(EngineLoop.RunUntil(() => Reached<LoginLogic>(), 100));
+        EngineLoop.RunFrames(60);
+
+        Assert.True(Reached<LoginLogic>());
+        Assert.Equal(new[] { "Loading", "MiscSystem", "Loading", "Login" }, loaded);
     }
 }
