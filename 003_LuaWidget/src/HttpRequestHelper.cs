@@ -212,9 +212,8 @@ public class HttpRequestHelper :  MonoSingleton<HttpRequestHelper> {
     public void OnRequestFinished(HTTPRequest req, HTTPResponse resp)
     {
         Debug.Log("OnRequestFinished------" + req.State.ToString());
-        Debug.Log(resp.IsSuccess);
-        Debug.Log(resp.Message);
-        Debug.Log(resp.DataAsText);
+        // A request that got no reply (error, abort, time-out) has no response.
+        Debug.Log(resp == null ? "No response" : resp.IsSuccess + " " + resp.Message + " " + resp.DataAsText);
 
         HttpRequestState httprequeststate = GetHttpRequestStateDownloading(req);
 
@@ -284,6 +283,8 @@ public class HttpRequestHelper :  MonoSingleton<HttpRequestHelper> {
                 httprequeststate._State = "Request Finished with Error! " + (req.Exception != null ? (req.Exception.Message + "\n" + req.Exception.StackTrace) : "No Exception");
                 RemoveHttpRequestStateDownloading(req);
                 ATrace.LogError(httprequeststate._State);
+                // The caller is told as well; the state has no reply text and an empty stream.
+                if (httprequeststate.m_EndCB != null) httprequeststate.m_EndCB(httprequeststate._ZipData, httprequeststate);
                 break;
 
             // The request aborted, initiated by the user.

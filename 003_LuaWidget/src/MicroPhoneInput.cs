@@ -379,10 +379,11 @@ public class MicroPhoneInput : MonoBehaviour
 			}
 			this._CostTime += Time.deltaTime;
 			// Stops capture after recordTime seconds but keeps the clip and _CostTime for saving
-			// and playback.
+			// and playback, then tells the caller the recording has ended.
 			if (this.mTimer.TimeOutCount > 0)
 			{
 				this.StopRecord();
+				if (this.onRecordEndCallback != null) this.onRecordEndCallback();
 			}
 		}
 		if (this._isPlaying)

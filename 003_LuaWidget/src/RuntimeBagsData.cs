@@ -119,6 +119,7 @@ public class RuntimeBagsData : RuntimeDataBase
                 return;
             }
             _CurrentBagsInfoDict.Remove(sRemoveTitleResp.order);
+            SetDirty();
             if (delete != null)
             {
                 delete.Invoke(true);

@@ -33,8 +33,8 @@ public class VR3DMeteorResultFrameUI : UIFrameBase
 
     public void OnReturn()
     {
-        FlappyExercise exercise = GameStateController.Instance.GetCurrentExercise<FlappyExercise>();
+        VR3DMeteorExercise exercise = GameStateController.Instance.GetCurrentExercise<VR3DMeteorExercise>();
         exercise.RequestEndGameHalfway();
-        GameStateController.Instance.GetCurrentExercise<FlappyExercise>().Stop();
+        GameStateController.Instance.SwitchToGameEntry();
     }
 }

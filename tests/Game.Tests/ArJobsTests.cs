@@ -215,6 +215,11 @@ public class ArJobsTests
         var template = new GameObject("BagItem").AddComponent<ARBagItem>();
         template._NameLabel = Child<UILabel>(template.gameObject, "Name");
         template._PassLabel = Child<UILabel>(template.gameObject, "Pass");
+        template._Button = template.gameObject.AddComponent<UIButton>();
+        template._DeleteBtn = Child<UIButton>(template.gameObject, "Delete");
+        template._NewBtn = Child(template.gameObject, "New");
+        template._NewBtn.AddComponent<UIButton>();
+        template._NewBtn.AddComponent<OpenArUpload>().item = template;
         var frameGo = new GameObject("Bag");
         frameGo.SetActive(false);
         var frame = frameGo.AddComponent<UIFrameARBag>();
@@ -228,11 +233,15 @@ public class ArJobsTests
         Assert.True(Wait(() => ((ARBagItem)frame._Collection.GetItem(2))._NameLabel.text == "two"));
         Assert.Equal("11", ((ARBagItem)frame._Collection.GetItem(1))._PassLabel.text);
 
-        bool? deleted = null;
-        bags.Delete(1, ok => deleted = ok);
-        Assert.True(Wait(() => deleted != null));
-        Assert.True(deleted);
+        ARBagItem one = (ARBagItem)frame._Collection.GetItem(1);
+        Assert.False(one._NewBtn.activeSelf);
+        one._DeleteBtn.SendMessage("OnClick");
+        Assert.True(Wait(() => one._NameLabel.text == ""));
         Assert.False(bags._CurrentBagsInfoDict.ContainsKey(1));
+        Assert.False(one._DeleteBtn.gameObject.activeSelf);
+        Assert.Equal("two", ((ARBagItem)frame._Collection.GetItem(2))._NameLabel.text);
+        one._NewBtn.SendMessage("OnClick");
+        Assert.Equal(1, OpenArUpload.order);
     }
 
     /// <summary>The AR Setup screen as the "arsetup" scenes hold it, woken and paired.</summary>
