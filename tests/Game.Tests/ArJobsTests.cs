@@ -174,6 +174,37 @@ public class ArJobsTests
     }
 
     [Fact]
+    public void J8_TemplateListShowsTheScenesHotFirstAndAPickPreviewsIt()
+    {
+        TestWorld.Begin();
+        Online();
+        TestWorld.Tables("XmlConfig");
+        ARUploadUI ui = UploadScreen();
+        var row = new GameObject("SceneRow").AddComponent<ARSceneListItem>();
+        row._Grid = Child<UIGrid>(row.gameObject, "Grid");
+        row._ItemTemplate = new GameObject("Scene");
+        Child<UILabel>(row._ItemTemplate, "Title");
+        GameObject listGo = Child(ui.gameObject, "SceneList");
+        listGo.SetActive(false);
+        ARSceneList list = listGo.AddComponent<ARSceneList>();
+        list._Collection = Child<UIItemCollection>(listGo, "Rows");
+        list._Collection._Items = new List<UIItemBase>();
+        list._Collection._ItemsTemplate = row;
+        listGo.SetActive(true);
+        EngineLoop.Step();
+
+        Func<int, GameObject[]> scenes = r => Enumerable.Range(0, ((ARSceneListItem)list._Collection.GetItem(r))._Grid.transform.childCount)
+            .Select(i => ((ARSceneListItem)list._Collection.GetItem(r))._Grid.transform.GetChild(i).gameObject).ToArray();
+        Assert.Equal(2, list._Collection.GetCount());
+        Assert.Equal(new[] { "生日", "问候" }, scenes(0).Select(s => s.GetComponentInChildren<UILabel>().text));
+        Assert.Equal(new[] { "唱歌" }, scenes(1).Select(s => s.GetComponentInChildren<UILabel>().text));
+        scenes(1)[0].SendMessage("OnClick");
+        EngineLoop.RunFrames(2);
+        Assert.Equal("singing", ui._currentConfig.name);
+        Assert.Equal("Preview", ui.GetFrameCollection().GetCurrentShowName());
+    }
+
+    [Fact]
     public void J15_FeedbackIsSentAndInputsCleared()
     {
         TestWorld.Begin();

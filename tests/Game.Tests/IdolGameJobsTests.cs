@@ -1,4 +1,6 @@
+using System.Collections.Generic;
 using System.IO;
+using System.Net.Sockets;
 using System.Reflection;
 using AllStarProto;
 using UnityEngine;
@@ -19,6 +21,11 @@ public class IdolGameJobsTests
     static void Connect()
     {
         TestWorld.Connect();
+        Register();
+    }
+
+    static void Register()
+    {
         typeof(RuntimeDataManager).GetMethod("RegisterAllRuntimeDataClass", BindingFlags.NonPublic | BindingFlags.Instance)
             .Invoke(MonoSingleton<RuntimeDataManager>.Instance, null);
     }
@@ -41,6 +48,30 @@ public class IdolGameJobsTests
         Assert.True(EngineLoop.RunUntil(() => Data<RuntimeActivityData>()._FeastList != null, 1000));
         new GameObject("ActivitySignEveryDay").AddComponent<UIFrameActivitySign>().OnSign();
         Assert.True(EngineLoop.RunUntil(() => Data<RuntimeActivityData>().GetFeastKind(1) != null && Data<RuntimeActivityData>().GetFeastKind(1).awarded != 0, 1000));
+
+        TestWorld.Tables("ProtoConfig");
+        var template = new GameObject("ActivityItem").AddComponent<UIActivityItem>();
+        template._ActivityName = TestWorld.Child(template.gameObject, "Name").AddComponent<UILabel>();
+        var main = new GameObject("ActivityMain");
+        main.SetActive(false);
+        UIItemCollection items = ScrollList(main);
+        items._ItemsTemplate = template;
+        main.AddComponent<UIFrameActivityMain>();
+        main.SetActive(true);
+        main.GetComponent<UIFrameActivityMain>().StartFill(null);
+        EngineLoop.RunFrames(2);
+        Assert.Equal(new[] { "每日签到", "首充奖励", "登录奖励" }, items._Items.ConvertAll(i => ((UIActivityItem)i)._ActivityName.text));
+    }
+
+    /// <summary>The list children of a scroll frame: grid, panel and item collection.</summary>
+    static UIItemCollection ScrollList(GameObject frame)
+    {
+        GameObject list = TestWorld.Child(frame, "List");
+        list.AddComponent<UIGrid>();
+        list.AddComponent<UIPanel>();
+        UIItemCollection items = list.AddComponent<UIItemCollection>();
+        items._Items = new List<UIItemBase>();
+        return items;
     }
 
     [Fact]
@@ -83,12 +114,48 @@ public class IdolGameJobsTests
     }
 
     [Fact]
-    public void J26_TripRewardArrives()
+    public void J26_TripNamesTheDestinationAndShowsItsReward()
     {
         TestWorld.Begin();
-        Connect();
-        new GameObject("Trip").AddComponent<UIFrameTrip>().OnTenDayTrip();
-        Assert.True(EngineLoop.RunUntil(() => Data<RuntimeTripData>()._CurrentAward != null, 1000));
+        TestWorld.Tables("ProtoConfig");
+        using (TcpClient server = TestWorld.Link())
+        {
+            Register();
+            var ui = new GameObject("TripUI");
+            ui.SetActive(false);
+            UIFrameTrip trip = TestWorld.Child(ui, "Trip").AddComponent<UIFrameTrip>();
+            ScrollList(trip.gameObject);
+            trip._DestinationName = TestWorld.Child(trip.gameObject, "Destination").AddComponent<UILabel>();
+            UIFrameTripReward reward = trip._Reward = TestWorld.Child(ui, "Reward").AddComponent<UIFrameTripReward>();
+            reward.Rarity = TestWorld.Child(reward.gameObject, "Rarity").AddComponent<UISpriteKVHelper>();
+            reward.equipName = TestWorld.Child(reward.gameObject, "Name").AddComponent<UILabel>();
+            reward.equipNum = TestWorld.Child(reward.gameObject, "Num").AddComponent<UILabel>();
+            reward.equipDec = TestWorld.Child(reward.gameObject, "Desc").AddComponent<UILabel>();
+            UIFrameCollection frames = ui.AddComponent<UIFrameCollection>();
+            frames._DefaultShowFrame = "Trip";
+            ui.SetActive(true);
+            EngineLoop.Step();
+            Assert.Equal("伦敦", trip._DestinationName.text);
+            trip.Next();
+            Assert.Equal("洛杉矶", trip._DestinationName.text);
+
+            trip.OnTenDayTrip();
+            BinaryReader reader = TestWorld.NextPacket(server.GetStream());
+            MsgHead head = NetworkUtility.UnpackHeaderPkg(reader);
+            var req = (sTripReq)NetworkUtility.serializer.Deserialize(new MemoryStream(reader.ReadBytes((int)head.len)), null, typeof(sTripReq));
+            Assert.Equal(2, req.cid);
+            Assert.Equal(10, req.num);
+            // The server draws the reward from the destination's awards in the same table.
+            sCTrip destination = Singleton<TravelConfig>.Instance.GetCTrip(req.cid);
+            var resp = new sTripResp();
+            resp.award.Add(destination.awards[0]);
+            resp.weight9.Add(destination.weight9);
+            server.GetStream().Write(TestWorld.Frame("sTripResp", resp));
+            Assert.True(EngineLoop.RunUntil(() => frames.GetCurrentShowName() == "Reward", 1000));
+            Assert.Equal("好莱坞", reward.equipName.text);
+            Assert.Equal("山上的好莱坞标志", reward.equipDec.text);
+            Assert.Equal("1", reward.equipNum.text);
+        }
     }
 
     [Fact]

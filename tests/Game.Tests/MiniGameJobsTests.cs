@@ -149,6 +149,8 @@ public class MiniGameJobsTests
         Assert.False(fire.isPlaying);
         callback.RaiseTrackingEvent(new List<metaio.TrackingValues> { new metaio.TrackingValues { state = metaio.TrackingState.Found } });
         Assert.True(fire.isPlaying);
+        // Past the 5 s limit of one recording the candle still listens.
+        EngineLoop.RunFrames(6 * 30);
         Blow(ex.mMicroPhone);
         Assert.True(EngineLoop.RunUntil(() => !fire.isPlaying, 600));
     }
@@ -342,6 +344,17 @@ public class MiniGameJobsTests
         EngineLoop.RunFrames(2);
         Assert.Equal(100, ex._CurrentScore);
         Assert.True(meteor == null);
+
+        // The result frame shows the score; its return button leaves the round for the game hall.
+        GameObject resultGo = TestWorld.Child(ex.gameObject, "Result");
+        resultGo.SetActive(false);
+        VR3DMeteorResultFrameUI result = resultGo.AddComponent<VR3DMeteorResultFrameUI>();
+        result._curScoreNum = Label(resultGo, "score");
+        resultGo.SetActive(true);
+        Assert.Equal("100", result._curScoreNum.text);
+        result.OnReturn();
+        Assert.True(EngineLoop.RunUntil(() => result == null, 300));
+        Assert.Equal("gameentry", MonoSingleton<RuntimeDataManager>.Instance.Get<RuntimeSceneData>().SceneEventID);
     }
 
     [Fact]

@@ -38,7 +38,7 @@ static class MakeData
 
     /// <summary>
     /// The root element names the AllStarProto message; attributes are its fields, and each child element
-    /// is one item of the list field it is named after (a message from its attributes, or its text), or the
+    /// is one item of the list field it is named after (a message from its attributes, or a value from its text), or the
     /// message field it is named after.
     /// </summary>
     static byte[] ToBin(string file)
@@ -70,7 +70,7 @@ static class MakeData
                     continue;
                 }
                 Type item = list.GetType().GetGenericArguments()[0];
-                list.Add(item == typeof(string) ? c.InnerText : Fill(item, c));
+                list.Add(item == typeof(string) || item.IsPrimitive ? Convert.ChangeType(c.InnerText, item, CultureInfo.InvariantCulture) : Fill(item, c));
             }
         }
         return o;
