@@ -108,6 +108,14 @@ public class ServiceJobsTests
         http.SendCommand("noSuchFunction", new string[0], new string[0], (text, param) => got = text as string);
         Assert.True(EngineLoop.RunUntil(() => got != null, 300));
         Assert.Equal("error", got);
+
+        // An upload to a server that cannot be reached still reaches its callback, with the error.
+        HttpRequestState failed = null;
+        MonoSingleton<HttpRequestHelper>.Instance.Upload("http://127.0.0.1:1/upload/video", (zip, state) => failed = (HttpRequestState)state,
+            null, new System.Collections.Hashtable { { "video.mp4", new byte[] { 1 } } });
+        Assert.True(EngineLoop.RunUntil(() => failed != null, 1000));
+        Assert.StartsWith("Request Finished with Error!", failed._State);
+        Assert.Null(failed._HttpRetStr);
     }
 
     [Fact]
@@ -317,7 +325,8 @@ public class ServiceJobsTests
         bool done = EngineLoop.RunUntil(() =>
         {
             GUI.pressedButton = GUI.pressedButton ?? "保存日志";
-            return File.Exists(log) && File.ReadAllText(log).Contains("[61001] Select role success!");
+            // A player that asked for the star tags logs the server's list item by item.
+            return File.Exists(log) && File.ReadAllText(log).Contains("[61001] Select role success!") && Array.IndexOf(File.ReadAllLines(log), "idol") >= 0;
         }, 600);
         GUI.pressedButton = "断开连接";
         EngineLoop.Step();
