@@ -193,8 +193,11 @@ public class ArJobsTests
         listGo.SetActive(true);
         EngineLoop.Step();
 
-        Func<int, GameObject[]> scenes = r => Enumerable.Range(0, ((ARSceneListItem)list._Collection.GetItem(r))._Grid.transform.childCount)
-            .Select(i => ((ARSceneListItem)list._Collection.GetItem(r))._Grid.transform.GetChild(i).gameObject).ToArray();
+        Func<int, GameObject[]> scenes = r =>
+        {
+            Transform grid = ((ARSceneListItem)list._Collection.GetItem(r))._Grid.transform;
+            return Enumerable.Range(0, grid.childCount).Select(i => grid.GetChild(i).gameObject).ToArray();
+        };
         Assert.Equal(2, list._Collection.GetCount());
         Assert.Equal(new[] { "生日", "问候" }, scenes(0).Select(s => s.GetComponentInChildren<UILabel>().text));
         Assert.Equal(new[] { "唱歌" }, scenes(1).Select(s => s.GetComponentInChildren<UILabel>().text));
