@@ -174,6 +174,40 @@ public class ArJobsTests
     }
 
     [Fact]
+    public void J8_TemplateListShowsTheScenesHotFirstAndAPickPreviewsIt()
+    {
+        TestWorld.Begin();
+        Online();
+        TestWorld.Tables("XmlConfig");
+        ARUploadUI ui = UploadScreen();
+        var row = new GameObject("SceneRow").AddComponent<ARSceneListItem>();
+        row._Grid = Child<UIGrid>(row.gameObject, "Grid");
+        row._ItemTemplate = new GameObject("Scene");
+        Child<UILabel>(row._ItemTemplate, "Title");
+        GameObject listGo = Child(ui.gameObject, "SceneList");
+        listGo.SetActive(false);
+        ARSceneList list = listGo.AddComponent<ARSceneList>();
+        list._Collection = Child<UIItemCollection>(listGo, "Rows");
+        list._Collection._Items = new List<UIItemBase>();
+        list._Collection._ItemsTemplate = row;
+        listGo.SetActive(true);
+        EngineLoop.Step();
+
+        Func<int, GameObject[]> scenes = r =>
+        {
+            Transform grid = ((ARSceneListItem)list._Collection.GetItem(r))._Grid.transform;
+            return Enumerable.Range(0, grid.childCount).Select(i => grid.GetChild(i).gameObject).ToArray();
+        };
+        Assert.Equal(2, list._Collection.GetCount());
+        Assert.Equal(new[] { "生日", "问候" }, scenes(0).Select(s => s.GetComponentInChildren<UILabel>().text));
+        Assert.Equal(new[] { "唱歌" }, scenes(1).Select(s => s.GetComponentInChildren<UILabel>().text));
+        scenes(1)[0].SendMessage("OnClick");
+        EngineLoop.RunFrames(2);
+        Assert.Equal("singing", ui._currentConfig.name);
+        Assert.Equal("Preview", ui.GetFrameCollection().GetCurrentShowName());
+    }
+
+    [Fact]
     public void J15_FeedbackIsSentAndInputsCleared()
     {
         TestWorld.Begin();
@@ -215,6 +249,11 @@ public class ArJobsTests
         var template = new GameObject("BagItem").AddComponent<ARBagItem>();
         template._NameLabel = Child<UILabel>(template.gameObject, "Name");
         template._PassLabel = Child<UILabel>(template.gameObject, "Pass");
+        template._Button = template.gameObject.AddComponent<UIButton>();
+        template._DeleteBtn = Child<UIButton>(template.gameObject, "Delete");
+        template._NewBtn = Child(template.gameObject, "New");
+        template._NewBtn.AddComponent<UIButton>();
+        template._NewBtn.AddComponent<OpenArUpload>().item = template;
         var frameGo = new GameObject("Bag");
         frameGo.SetActive(false);
         var frame = frameGo.AddComponent<UIFrameARBag>();
@@ -228,11 +267,15 @@ public class ArJobsTests
         Assert.True(Wait(() => ((ARBagItem)frame._Collection.GetItem(2))._NameLabel.text == "two"));
         Assert.Equal("11", ((ARBagItem)frame._Collection.GetItem(1))._PassLabel.text);
 
-        bool? deleted = null;
-        bags.Delete(1, ok => deleted = ok);
-        Assert.True(Wait(() => deleted != null));
-        Assert.True(deleted);
+        ARBagItem one = (ARBagItem)frame._Collection.GetItem(1);
+        Assert.False(one._NewBtn.activeSelf);
+        one._DeleteBtn.SendMessage("OnClick");
+        Assert.True(Wait(() => one._NameLabel.text == ""));
         Assert.False(bags._CurrentBagsInfoDict.ContainsKey(1));
+        Assert.False(one._DeleteBtn.gameObject.activeSelf);
+        Assert.Equal("two", ((ARBagItem)frame._Collection.GetItem(2))._NameLabel.text);
+        one._NewBtn.SendMessage("OnClick");
+        Assert.Equal(1, OpenArUpload.order);
     }
 
     /// <summary>The AR Setup screen as the "arsetup" scenes hold it, woken and paired.</summary>
