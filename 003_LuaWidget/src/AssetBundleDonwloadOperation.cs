@@ -63,3 +63,48 @@ public class AssetBundleLoadLevelSimulationOperation : AssetBundleLoadOperation
         return (m_Request!=null) && m_Request.isDone;
 	}
 }
+
+/// <summary>
+/// A scene load from AssetBundleManager: once the bundle and its dependencies are loaded, the
+/// engine loads the scene by name (additively: every caller asks so); done when the engine has,
+/// or at once when the bundle failed to download.
+/// </summary>
+public class AssetBundleLoadLevelOperation : AssetBundleLoadOperation
+{
+	protected string m_AssetBundleName;
+	protected string m_LevelName;
+	protected bool m_IsAdditive;
+	protected string m_DownloadingError;
+	protected AsyncOperation m_Request;
+
+	public AssetBundleLoadLevelOperation(string assetbundleName, string levelName, bool isAdditive)
+	{
+		m_AssetBundleName = assetbundleName;
+		m_LevelName = levelName;
+		m_IsAdditive = isAdditive;
+	}
+
+	public override bool Update()
+	{
+		if (m_Request != null)
+		{
+			return false;
+		}
+		LoadedAssetBundle bundle = MonoSingleton<AssetBundleManager>.Instance.GetLoadedAssetBundle(m_AssetBundleName, out m_DownloadingError);
+		if (bundle != null)
+		{
+			m_Request = Application.LoadLevelAdditiveAsync(m_LevelName);
+			return false;
+		}
+		return m_DownloadingError == null;
+	}
+
+	public override bool IsDone()
+	{
+		if (m_Request == null)
+		{
+			return m_DownloadingError != null;
+		}
+		return m_Request.isDone;
+	}
+}

@@ -1,40 +1,58 @@
+using System;
+
 /// <summary>
-/// An asset load from AssetBundleManager. It is done at once; with no bundle shipped its asset is
-/// a blank placeholder: an inactive GameObject named after the asset, holding only what the model
-/// loader and the character states use: an Animator, a Rigidbody, a CharacterMoveController, the head bone path
-/// and an empty skinned mesh named after the asset, bound to Root_M (the outfit takes a part by name).
+/// An asset load from AssetBundleManager: once the bundle and its dependencies are loaded it asks
+/// the bundle for the asset of the type asked; it is done when the bundle has handed it out, or at
+/// once when the bundle failed to download (the asset is then null).
 /// </summary>
 public class AssetBundleLoadAssetOperation : AssetBundleLoadOperation
 {
-    public string assetName;
+    protected string m_AssetBundleName;
+    protected string m_AssetName;
+    protected Type m_Type;
+    protected string m_DownloadingError;
+    protected UnityEngine.AssetBundleRequest m_Request;
 
+    public AssetBundleLoadAssetOperation(string bundleName, string assetName, Type type)
+    {
+        m_AssetBundleName = bundleName;
+        m_AssetName = assetName;
+        m_Type = type;
+    }
+
+    /// <summary>
+    /// Returns false once nothing is left for the manager to do.
+    /// </summary>
     public override bool Update()
     {
-        return false;
+        if (m_Request != null)
+        {
+            return false;
+        }
+        LoadedAssetBundle bundle = MonoSingleton<AssetBundleManager>.Instance.GetLoadedAssetBundle(m_AssetBundleName, out m_DownloadingError);
+        if (bundle != null)
+        {
+            m_Request = bundle.m_AssetBundle.LoadAssetAsync(m_AssetName, m_Type);
+            return false;
+        }
+        return m_DownloadingError == null;
     }
 
     public override bool IsDone()
     {
-        return true;
+        if (m_Request == null)
+        {
+            return m_DownloadingError != null;
+        }
+        return m_Request.isDone;
     }
 
     public T GetAsset<T>() where T : UnityEngine.Object
     {
-        var go = new UnityEngine.GameObject(assetName);
-        go.SetActive(false);
-        go.AddComponent<UnityEngine.Animator>();
-        go.AddComponent<UnityEngine.Rigidbody>();
-        go.AddComponent<CharacterMoveController>();
-        UnityEngine.Transform bone = go.transform;
-        foreach (string name in "DeformationSystem/Root_M/BackA_M/Chest_M/Neck_M/Head_M".Split('/'))
+        if (m_Request != null && m_Request.isDone)
         {
-            UnityEngine.Transform child = new UnityEngine.GameObject(name).transform;
-            child.parent = bone;
-            bone = child;
+            return m_Request.asset as T;
         }
-        var mesh = new UnityEngine.GameObject(assetName).AddComponent<UnityEngine.SkinnedMeshRenderer>();
-        mesh.transform.parent = go.transform;
-        mesh.rootBone = go.transform.Find("DeformationSystem/Root_M");
-        return go as T;
+        return null;
     }
 }

@@ -34,7 +34,7 @@ public class MapRole : ISMObject<MapRole>
         _PlanetController = GetComponent<ObjectPlanetController>();
 
         sCRole aCRole = MonoSingleton<RuntimeDataManager>.Instance.Get<RuntimePlayerData>().GetCurrentRoleConfig();
-        BaseLoader<CharacterLoader>.Instance.StartLoad(aCRole.gender, "minibody", OnLoadedRole, null);
+        BaseLoader<CharacterLoader>.Instance.StartLoad(string.Format("{0}/{0}_base", aCRole.gender), "minibody", OnLoadedRole, null);
 
         // The tap handler is registered here and removed in OnDestroy, so a destroyed avatar is
         // never called again.

@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine: device bridges (web cam, Android JNI, on-screen keyboard), asset bundles (none load) and Hash128.
+// Stand-in for the Unity engine: device bridges (web cam, Android JNI, on-screen keyboard) and Hash128.
 using System;
 using System.Collections.Generic;
 
@@ -95,18 +95,5 @@ namespace UnityEngine
         public override string ToString() { return m_U32_0.ToString("x8") + m_U32_1.ToString("x8") + m_U32_2.ToString("x8") + m_U32_3.ToString("x8"); }
         public override bool Equals(object obj) { return obj is Hash128 h && h.m_U32_0 == m_U32_0 && h.m_U32_1 == m_U32_1 && h.m_U32_2 == m_U32_2 && h.m_U32_3 == m_U32_3; }
         public override int GetHashCode() { return (int)(m_U32_0 ^ m_U32_1 ^ m_U32_2 ^ m_U32_3); }
-    }
-
-    /// <summary>An asset bundle; none can be loaded here (loads give null), so its assets are always missing.</summary>
-    public class AssetBundle : Object
-    {
-        public Object LoadAsset(string name) { return null; }
-        public string[] GetAllAssetNames() { return new string[0]; }
-    }
-
-    /// <summary>The list of bundles and their hashes and dependencies.</summary>
-    public class AssetBundleManifest : Object
-    {
-        public Hash128 GetAssetBundleHash(string assetBundleName) { return default(Hash128); }
     }
 }

@@ -18,6 +18,11 @@ namespace UnityEngine
 
         internal static void RaiseLevelLoaded(string name) { LevelLoaded?.Invoke(name); }
 
+        /// <summary>Raised when an asset bundle makes a blank GameObject asset, with the asset name; a host may fill it as the prefab holds it.</summary>
+        public static event Action<string, GameObject> AssetLoaded;
+
+        internal static void RaiseAssetLoaded(string name, GameObject asset) { AssetLoaded?.Invoke(name, asset); }
+
         /// <summary>Queues an action (from any thread) to run on the main thread at the start of the next Step.</summary>
         public static void Post(Action action)
         {

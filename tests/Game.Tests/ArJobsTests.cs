@@ -270,8 +270,6 @@ public class ArJobsTests
         var wait = new GameObject("Wait");
         wait.SetActive(false);
         MonoSingleton<UIWait>.Instance._Prefab = wait;
-        // The manifest loaded at sign-in (J4).
-        MonoSingleton<AssetBundleManager>.Instance.AssetBundleManifestObject = new AssetBundleManifest();
         string cached = AssetBundlePlatformPathManager.GetFullSaveZipStarPathOnDevice("star1/pkg1/");
         Directory.CreateDirectory(cached);
         File.WriteAllBytes(cached + "a.jpg", new byte[1048576]);
@@ -281,9 +279,9 @@ public class ArJobsTests
         Assert.Equal("1.00MB", Label("MB-label").text);
         GameObject.Find("Cache-BT").SendMessage("OnClick");
         GameObject.Find("OK").SendMessage("OnClick");
-        EngineLoop.RunFrames(3);
+        // The spinner stays until the bundle manifest is loaded.
+        Assert.True(EngineLoop.RunUntil(() => Label("MB-label").text == "0.00MB", 300));
         Assert.False(Directory.Exists(cached));
-        Assert.Equal("0.00MB", Label("MB-label").text);
         GameObject.Find("FAQ-BT").SendMessage("OnClick");
         Assert.Equal("FAQ", ui.GetFrameCollection().GetCurrentShowName());
     }

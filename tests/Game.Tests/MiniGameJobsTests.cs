@@ -50,9 +50,18 @@ public class MiniGameJobsTests
         return TestWorld.Child(parent, name).AddComponent<UILabel>();
     }
 
-    /// <summary>Flappy's scene: the fish, and guide and result frames with their labels.</summary>
+    /// <summary>
+    /// Flappy's scene: the fish, and guide and result frames with their labels; and its prefabs: the section
+    /// (20 wide, one obstacle) and the bucket, a box worth a point on contact.
+    /// </summary>
     static FlappyExercise Flappy(bool network)
     {
+        TestWorld.Prefabs["s1"] = go => go.AddComponent<FlappySceneSection>()._Size = 20;
+        TestWorld.Prefabs["bucket"] = go =>
+        {
+            go.AddComponent<BoxCollider>();
+            go.AddComponent<FlappyObstacleBucket>()._ImmediateScore = 1;
+        };
         return Scene<FlappyExercise>(network, root =>
         {
             TestWorld.Child(root, "fish").AddComponent<FlappyMainRole>()._BloodEffect = TestWorld.Child(root, "blood");
@@ -109,15 +118,18 @@ public class MiniGameJobsTests
         EngineLoop.Step();
         FlappyGuideFrameUI guide = (FlappyGuideFrameUI)Frames().Get("Guide");
         Assert.True(guide.gameObject.activeSelf);
-        EngineLoop.RunFrames(3);
+        // The fish's model and the first, empty sections load during the guide.
+        Assert.True(EngineLoop.RunUntil(() => ex._MainRole._Rigid != null && UnityEngine.Object.FindObjectsOfType<FlappySceneSection>().Length == 3, 100));
         ex.Play();
         FlappyInGameFrameUI game = (FlappyInGameFrameUI)Frames().Get("InGame");
         Assert.True(game.gameObject.activeSelf);
         EngineLoop.Step();
         Assert.InRange(game._BreathProgress.value, 0.9f, 1f);
         Assert.Equal(1f, game._BloodProgress.value);
-        // No tap and no obstacle (the scrolling sections are art, not shipped): the fish's breath (3 s in
-        // Flappy_Difficulty) runs out, it dies and the round ends.
+        // Sections scroll in, each with its bucket.
+        Assert.True(EngineLoop.RunUntil(() => GameObject.Find("bucket(Clone)") != null, 100));
+        Assert.Equal("s1(Clone)", GameObject.Find("bucket(Clone)").transform.parent.name);
+        // No tap: the fish's breath (3 s in Flappy_Difficulty) runs out, it dies and the round ends.
         FlappyResultFrameUI result = (FlappyResultFrameUI)Frames().Get("Result");
         Assert.True(EngineLoop.RunUntil(() => result.gameObject.activeSelf, 400));
         Assert.False(guide.gameObject.activeSelf);
@@ -476,7 +488,8 @@ public class MiniGameJobsTests
         ex._MainCharacter = girl;
         ex._MainAnimal = animal;
         girl.transform.position = new Vector3(0, 0, 50);
-        EngineLoop.RunFrames(2);
+        TestWorld.Prefabs["girl"] = TestWorld.Prefabs["rabbit"] = TestWorld.Model;
+        Assert.True(EngineLoop.RunUntil(() => girl.transform.childCount > 0, 100));
         Assert.Equal("girl(Clone)", girl.transform.GetChild(0).name);
         Assert.True(animal.mISM.ContainsState("Idle"));
         // After the AI's wait the animal chases the girl.

@@ -115,6 +115,9 @@ public class ModelJobsTests
         TestWorld.Begin();
         TestWorld.Tables("ProtoConfig");
         sCRole role = Singleton<RoleConfig>.Instance.GetAllAvalibleRoleConfig()[0];
+        // The outfit's prefabs hold each a skinned mesh named after it.
+        foreach (int part in new[] { role.hairid, role.topid, role.gloveid, role.pantsid, role.shoeid })
+            TestWorld.Prefabs[Singleton<EquipConfig>.Instance.Get(part).assetname] = TestWorld.Model;
         TrainCharacterBehavior character = TestWorld.Character<TrainCharacterBehavior>();
         GameObject loaded = null, done = null;
         character.OnLoadedEvent += (go, param) => loaded = go;
@@ -126,7 +129,7 @@ public class ModelJobsTests
         Assert.Same(character.transform, loaded.transform.parent);
         Assert.NotNull(character.AvatarBehavior.HeadTransform);
         Assert.True(character.mISM.ContainsState("Idle"));
-        Assert.True(EngineLoop.RunUntil(() => done != null, 10));
+        Assert.True(EngineLoop.RunUntil(() => done != null, 100));
         Assert.Same(character.gameObject, done);
         Assert.Contains(loaded.GetComponentsInChildren<SkinnedMeshRenderer>(true), r => r.name == Singleton<EquipConfig>.Instance.Get(role.hairid).objectname);
     }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
@@ -17,6 +18,19 @@ public static class TestWorld
 {
     public const int TcpPort = 9100, HttpPort = 9101;
     static Thread server;
+
+    /// <summary>What the host puts into a prefab that a bundle hands out, by asset name; Begin keeps the character models.</summary>
+    public static readonly Dictionary<string, Action<GameObject>> Prefabs = new Dictionary<string, Action<GameObject>>();
+
+    static TestWorld()
+    {
+        EngineLoop.AssetLoaded += (name, go) =>
+        {
+            Action<GameObject> fill;
+            if (Prefabs.TryGetValue(name, out fill))
+                fill(go);
+        };
+    }
 
     public static string Repo([CallerFilePath] string file = "")
     {
@@ -53,6 +67,9 @@ public static class TestWorld
         LuaWidget.ReadLua.frame = null;
         LuaWidget.ReadLua.L2C = null;
         AssetBundlePlatformPathManager.m_HttpServerIP = string.Empty;
+        Prefabs.Clear();
+        foreach (string model in new[] { "female", "male", "starsinger", "minibody" })
+            Prefabs[model] = Model;
         return dir;
     }
 
@@ -187,5 +204,22 @@ public static class TestWorld
         go.AddComponent<CharacterAvatarBehavior>().mDynamicLoad = true;
         go.AddComponent<CharacterControllerBehavior>();
         return go.AddComponent<T>();
+    }
+
+    /// <summary>
+    /// A character model as its prefab holds it: what the model loader and the character states use, an Animator,
+    /// a Rigidbody, a CharacterMoveController, the head bone path and a skinned mesh named after the model, bound
+    /// to Root_M (the outfit takes a part by name).
+    /// </summary>
+    public static void Model(GameObject go)
+    {
+        go.AddComponent<Animator>();
+        go.AddComponent<Rigidbody>();
+        go.AddComponent<CharacterMoveController>();
+        Transform bone = go.transform;
+        foreach (string name in "DeformationSystem/Root_M/BackA_M/Chest_M/Neck_M/Head_M".Split('/'))
+            bone = Child(bone.gameObject, name).transform;
+        var mesh = Child(go, go.name).AddComponent<SkinnedMeshRenderer>();
+        mesh.rootBone = go.transform.Find("DeformationSystem/Root_M");
     }
 }

@@ -10,7 +10,7 @@ using ICSharpCode.SharpZipLib.Zip;
 /// Usage: MakeData &lt;Data folder&gt; &lt;StreamingAssets/Zip/Config folder&gt;. Packs Data/XmlConfig/*.xml as they
 /// are into the zip "XmlConfig", and Data/ProtoConfig/*.xml, each turned into &lt;name&gt;.bin by the game's
 /// serializer, into the zip "ProtoConfig"; both with the password ZipLoader names. Writes version.xml
-/// with the md5 of each zip.
+/// with the md5 of each zip. With a third folder, also writes there the blank asset bundles of Data/AssetBundles.txt.
 /// </summary>
 static class MakeData
 {
@@ -34,6 +34,46 @@ static class MakeData
             root.AppendChild(versions.CreateElement("_" + zip + "_")).InnerText = Convert.ToHexString(MD5.HashData(File.ReadAllBytes(path))).ToLowerInvariant();
         }
         versions.Save(Path.Combine(args[1], "version.xml"));
+        if (args.Length > 2)
+        {
+            Bundles(Path.Combine(args[0], "AssetBundles.txt"), args[2]);
+        }
+    }
+
+    /// <summary>
+    /// Writes the blank asset bundles that the list names (a line: the bundle, then the assets it holds, each
+    /// one empty) as zips into the folder, and the manifest bundle "AssetBundles" that lists each with its md5.
+    /// </summary>
+    static void Bundles(string list, string folder)
+    {
+        StringWriter manifest = new StringWriter();
+        foreach (string line in File.ReadAllLines(list))
+        {
+            string[] words = line.Split(' ', StringSplitOptions.RemoveEmptyEntries);
+            if (words.Length == 0 || words[0].StartsWith("#"))
+            {
+                continue;
+            }
+            byte[] bundle = Archive(words[1..], new byte[0]);
+            Directory.CreateDirectory(Path.GetDirectoryName(Path.Combine(folder, words[0])));
+            File.WriteAllBytes(Path.Combine(folder, words[0]), bundle);
+            manifest.Write(words[0] + " " + Convert.ToHexString(MD5.HashData(bundle)).ToLowerInvariant() + "\n");
+        }
+        File.WriteAllBytes(Path.Combine(folder, "AssetBundles"), Archive(new[] { "AssetBundleManifest" }, System.Text.Encoding.UTF8.GetBytes(manifest.ToString())));
+    }
+
+    static byte[] Archive(string[] names, byte[] content)
+    {
+        MemoryStream ms = new MemoryStream();
+        using (ZipOutputStream s = new ZipOutputStream(ms))
+        {
+            foreach (string name in names)
+            {
+                s.PutNextEntry(new ZipEntry(name) { DateTime = new DateTime(2016, 1, 1) });
+                s.Write(content, 0, content.Length);
+            }
+        }
+        return ms.ToArray();
     }
 
     /// <summary>
