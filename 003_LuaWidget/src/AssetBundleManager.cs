@@ -34,7 +34,7 @@ public class AssetBundleManager : MonoSingleton<AssetBundleManager>
     }
 
     /// <summary>
-    /// Loads the manifest from the server's address, then calls back.
+    /// Loads the manifest from the server's address, then calls back; no call back when it fails.
     /// </summary>
     public void StartInitManifest(Action onInited)
     {
@@ -57,7 +57,12 @@ public class AssetBundleManager : MonoSingleton<AssetBundleManager>
         yield return StartCoroutine(request);
         AssetBundleManifest manifest = request.GetAsset<AssetBundleManifest>();
         UnloadAssetBundle(ManifestBundle, false);
-        if (manifest != null && (fromHttp || AssetBundleManifestObject == null))
+        if (manifest == null)
+        {
+            ATrace.LogError("AssetBundleManifest not loaded" + (fromHttp ? " from " + AssetBundlePlatformPathManager.m_HttpServerIP : string.Empty));
+            yield break;
+        }
+        if (fromHttp || AssetBundleManifestObject == null)
         {
             AssetBundleManifestObject = manifest;
         }

@@ -1,6 +1,5 @@
 // Stand-in for the Unity engine: device bridges (web cam, Android JNI, on-screen keyboard) and Hash128.
 using System;
-using System.Collections.Generic;
 
 namespace UnityEngine
 {

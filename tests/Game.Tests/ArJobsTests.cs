@@ -21,6 +21,7 @@ public class ArJobsTests
             data.RuntimeDataDic[t] = (RuntimeDataBase)data.gameObject.AddComponent(t);
         data.Get<RuntimePlayerData>()._SigninPlayerRsp = new sSigninPlayerResp { player = new sPlayer { id = 7, name = "tom" } };
         data.Get<RuntimePlayerData>()._SigninUserRsp = new sSigninUserResp { ip = "127.0.0.1", httpport = TestWorld.HttpPort };
+        AssetBundlePlatformPathManager.m_HttpServerIP = "http://127.0.0.1:" + TestWorld.HttpPort + "/";
     }
 
     /// <summary>Runs frames until the condition holds or 5 s have passed (replies come in real time).</summary>
@@ -331,6 +332,7 @@ public class ArJobsTests
     {
         TestWorld.Begin();
         Online();
+        TestWorld.Prefabs["greeting"] = go => go.AddComponent<TheaterBase>();
         string md5 = ServePackage();
         var frameGo = new GameObject("ARIndexPkgFrame");
         var frame = frameGo.AddComponent<ARIndexPkgFrame>();
@@ -463,6 +465,7 @@ public class ArJobsTests
     {
         TestWorld.Begin();
         Online();
+        TestWorld.Prefabs["greeting"] = go => go.AddComponent<TheaterBase>();
         string md5 = ServePackage();
         // The index package as the start-up update (J3) leaves it unpacked.
         string index = AssetBundlePlatformPathManager.GetFullSaveZipIndexPkgPathOnDevice();
@@ -485,6 +488,9 @@ public class ArJobsTests
         Assert.Equal(1, exercise.GetFoundCount());
         Assert.True(exercise._StopBtn.activeSelf);
         Assert.Equal("greeting", MonoSingleton<TheaterManager>.Instance.CurrentContainer._ItemInfo._Mode);
+        // Its bundle (theater/greeting) comes from the server; the theater shows with the package's item.
+        Assert.True(Wait(() => MonoSingleton<TheaterManager>.Instance.CurrentContainer.GetEntity() != null));
+        Assert.Equal("greeting", MonoSingleton<TheaterManager>.Instance.CurrentContainer.GetEntity()._Item._Mode);
     }
 
     [Fact]
@@ -559,11 +565,20 @@ public class ArJobsTests
     }
 
     [Fact]
-    public void J12_TemplateTheaterIsPlacedAndStartsLoading()
+    public void J12_TemplateTheaterLoadsFromItsBundleShowsAndSharesAGif()
     {
         TestWorld.Begin();
         Online();
+        Toasts();
         TheaterPrefab();
+        // The template's prefab holds its theater; the GIF share panel holds its picture and a wait sign.
+        TestWorld.Prefabs["greeting"] = go => go.AddComponent<TheaterBase>();
+        var panel = new GameObject("GifPanel");
+        panel.SetActive(false);
+        Child<ShareEvent>(panel, "Event")._ShareShotTexture = Child<UITexture>(panel, "Gif");
+        panel.transform.Find("Gif").gameObject.AddComponent<AnimatedGifDrawer>();
+        Child(panel, "Waitting");
+        MonoSingleton<ShareSDKHelper>.Instance._GifPrefab = panel;
         ARUploadUI ui = UploadScreen();
         ui.OnSelect(new SceneConfig(5, "greeting", "Greeting", "Hello", "", "", "", "", 0));
         EngineLoop.RunFrames(2);
@@ -573,8 +588,15 @@ public class ArJobsTests
         TheaterContainer theater = MonoSingleton<TheaterManager>.Instance.CurrentContainer;
         Assert.Equal("SceneNode", theater.transform.parent.name);
         Assert.True(theater._NoARCamera.gameObject.activeSelf);
-        // The template's bundle (theater/greeting) is being fetched: the loading bar shows.
-        Assert.True(theater._LoadingController.gameObject.activeSelf);
+        // The template's bundle (theater/greeting) is fetched from the server, then its theater shows.
+        Assert.True(Wait(() => theater.GetEntity() != null));
+        Assert.Same(theater.transform, theater.GetEntity().transform.parent);
+        Assert.Equal("greeting(Clone)", theater.GetEntity().name);
+        Assert.Same(theater.GetEntity(), MonoSingleton<TheaterManager>.Instance.CurrentContainer.GetEntity());
+
+        // The GIF share (J13) records the theater and hands the frames to the panel, which drops its wait sign.
+        ui.OnOpenShare();
+        Assert.True(Wait(() => GameObject.Find("GifPanel(Clone)") != null && GameObject.Find("Waitting") == null));
     }
 
     [Fact]

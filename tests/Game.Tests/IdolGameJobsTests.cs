@@ -30,6 +30,10 @@ public class IdolGameJobsTests
         Connect();
         new GameObject("Hall").AddComponent<HallLogic>();
         Assert.True(EngineLoop.RunUntil(() => Data<RuntimeActivityData>()._FeastList != null && Data<RuntimeMailData>()._MailList != null, 1000));
+        // The hall's music comes from the bundle audio/base.
+        AudioSource music = MonoSingleton<SoundManager>.Instance.GetComponent<AudioSource>();
+        Assert.True(EngineLoop.RunUntil(() => music.isPlaying, 100));
+        Assert.Equal("home", music.clip.name);
     }
 
     [Fact]
@@ -117,13 +121,26 @@ public class IdolGameJobsTests
     public void J31_SentTextFloatsAboveThePlayer()
     {
         TestWorld.Begin();
+        TestWorld.Tables("ProtoConfig");
+        TestWorld.Tables("XmlConfig");
+        MonoSingleton<RuntimeDataManager>.Instance.Initialize();
+        Data<RuntimePlayerData>().SetCurrentRole(new sRole { id = 1, cid = Singleton<RoleConfig>.Instance.GetAllAvalibleRoleConfig()[0].id });
+        // The chat scene as it holds them: the logic with both characters, and the screen with the player's HUD and the input.
+        ChatLogic logic = new GameObject("Chat").AddComponent<ChatLogic>();
+        logic.gameObject.AddComponent<SceneBehavior>();
+        TestWorld.Character<MainCharacterBehavior>(logic.transform);
+        TestWorld.Character<AICharacterBehavior>(logic.transform);
         GameObject hud = new GameObject("MainHud");
-        hud.AddComponent<UIFollowTarget>();
+        UIFollowTarget follow = hud.AddComponent<UIFollowTarget>();
         HUDText text = hud.AddComponent<HUDText>();
         ChatUI ui = new GameObject("ChatUI").AddComponent<ChatUI>();
         ui.MainHud = hud;
         ui.Input = new GameObject("Input").AddComponent<UIInput>();
-        ui.OnMainCharacterLoaded(new GameObject("Player"), null);
+        GameStateController.Instance.Logic_UI_Pair();
+
+        // The player's model loads from its bundle; the HUD then follows it.
+        Assert.True(EngineLoop.RunUntil(() => follow.target != null, 100));
+        Assert.Equal("female(Clone)", follow.target.name);
         ui.Input.value = "hi";
         ui.OnSendText();
         Assert.Equal("hi", text.GetComponentInChildren<UILabel>().text);

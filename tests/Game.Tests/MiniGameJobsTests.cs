@@ -227,16 +227,14 @@ public class MiniGameJobsTests
         r.paparazzo = TestWorld.Child(role, "paparazzo");
         r.ballonList.Add(TestWorld.Child(role, "base").AddComponent<MagicTouchBallonBase>());
         ex.paparazzo = role;
-        GameObject model = Prefab("paparazzo01");
-        model.AddComponent<Animator>();
-        GameObject balloon = Prefab("circle");
-        balloon.AddComponent<MagicTouchBallon>();
+        // The bundle's figure model and balloon (exercise_prefab/magictouch).
+        TestWorld.Prefabs["paparazzo01"] = go => go.AddComponent<Animator>();
+        TestWorld.Prefabs["circle"] = go => go.AddComponent<MagicTouchBallon>();
         EngineLoop.Step();
-        // The bundle's figure model and balloon, as their first load leaves them cached.
-        ex.roleTransformDict["paparazzo01"] = model.transform;
-        ex.roleTransformDict["circle"] = balloon.transform;
         Assert.True(EngineLoop.RunUntil(() => ex.mISM.ContainsState("Playing"), 600));
-        MagicTouchBallon popped = Array.Find(GameObject.FindObjectsOfType<MagicTouchBallon>(), b => b.owner != null);
+        // The figure comes in with its balloon, once both are loaded.
+        MagicTouchBallon popped = null;
+        Assert.True(EngineLoop.RunUntil(() => (popped = Array.Find(GameObject.FindObjectsOfType<MagicTouchBallon>(), b => b.owner != null)) != null, 100));
         EngineLoop.Step();
         PointCloudRecognizer shapes = GameObject.Find("logic").AddComponent<PointCloudRecognizer>();
         shapes.Raise(new PointCloudGesture { RecognizedTemplate = new PointCloudGestureTemplate { name = "square" } });

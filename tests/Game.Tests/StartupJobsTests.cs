@@ -256,8 +256,11 @@ public class StartupJobsTests : IDisposable
         ui.OnNetEnter(true);
         Assert.Equal("LoginFrame", ui.GetFrameCollection().GetCurrentShowName());
         Assert.True(EngineLoop.RunUntil(() => Reached<MiscSystemLogic>(), 3000));
+        // AR Upload's own scene comes from its bundle, listed in the manifest that the server serves.
+        Assert.True(EngineLoop.RunUntil(() => loaded.Count == 3, 100));
 
-        Assert.Equal(new[] { "Loading", "MiscSystem" }, loaded);
+        Assert.Equal(new[] { "Loading", "MiscSystem", "aruploads" }, loaded);
+        Assert.NotEqual(new Hash128(), MonoSingleton<AssetBundleManager>.Instance.AssetBundleManifestObject.GetAssetBundleHash("miscsystem_scene/aruploads"));
         Assert.Equal("aruploads", MonoSingleton<RuntimeDataManager>.Instance.Get<RuntimeSceneData>().SceneEventID);
         Assert.Equal("视视", Player().GetCurrentRole().name);
         Assert.Equal("http://127.0.0.1:9101/", AssetBundlePlatformPathManager.m_HttpServerIP);
