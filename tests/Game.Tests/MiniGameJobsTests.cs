@@ -12,21 +12,37 @@ public class MiniGameJobsTests
 {
     /// <summary>
     /// The Game logic scene (paired as LoadLogicScene does), then the exercise scene that
-    /// build fills under one root, activated at once as an additive load wakes it.
+    /// build fills under one root, activated at once as an additive load wakes it: at once, or
+    /// fromBundle when the logic has loaded the scene event's bundle and the engine the scene.
     /// </summary>
-    static T Scene<T>(bool network, Action<GameObject> build) where T : ExerciseBase
+    static T Scene<T>(bool network, Action<GameObject> build, bool fromBundle = false) where T : ExerciseBase
     {
         Data<RuntimeGameRankData>();
-        Data<RuntimeSceneData>();
+        RuntimeSceneData scene = Data<RuntimeSceneData>();
         GameStateController.Instance.IsNetWorkMode = network;
+        T ex = null;
+        Action<string> fill = name =>
+        {
+            if (name != scene.SceneEventID)
+                return;
+            GameObject root = new GameObject("exercise");
+            root.SetActive(false);
+            build(root);
+            ex = root.AddComponent<T>();
+            root.SetActive(true);
+        };
+        if (fromBundle)
+            EngineLoop.LevelLoaded += fill;
         GameLogic logic = new GameObject("logic").AddComponent<GameLogic>();
         GameStateController.Instance.Logic_UI_Pair();
-        GameObject root = new GameObject("exercise");
-        root.SetActive(false);
-        build(root);
-        T ex = root.AddComponent<T>();
-        logic.SetCurrentExercise(ex);
-        root.SetActive(true);
+        if (!fromBundle)
+        {
+            fill(scene.SceneEventID);
+            logic.SetCurrentExercise(ex);
+            return ex;
+        }
+        Assert.True(EngineLoop.RunUntil(() => logic.GetCurrentExercise<T>() != null, 100));
+        EngineLoop.LevelLoaded -= fill;
         return ex;
     }
 
@@ -79,7 +95,7 @@ public class MiniGameJobsTests
             game._BloodProgress = TestWorld.Child(game.gameObject, "blood").AddComponent<UISlider>();
             game._Score = Label(game.gameObject, "score");
             ui.AddComponent<FlappyUI>();
-        });
+        }, true);
     }
 
     static UIFrameCollection Frames()
@@ -220,7 +236,7 @@ public class MiniGameJobsTests
             ui.playComboLabe.gameObject.AddComponent<TweenScale>();
             ui.resultComboLabel = Label(result, "combo");
             ui.resultScoreLabel = Label(result, "score");
-        });
+        }, true);
         GameObject role = Prefab("role");
         MagicTouchRole r = role.AddComponent<MagicTouchRole>();
         r._Rigid = role.AddComponent<Rigidbody>();
