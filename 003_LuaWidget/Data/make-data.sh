@@ -5,4 +5,9 @@ set -euo pipefail
 here="$(cd "$(dirname "$0")" && pwd)"
 out="$here/../StreamingAssets/Zip/Config"
 mkdir -p "$out"
-dotnet run --project "$here/MakeData" --artifacts-path "${TMPDIR:-/tmp}/makedata-build" -- "$here" "$out" "$here/../../stubs/GameServer/files/Zip"
+# The blank asset bundles and their manifest: served by the server stand-in and shipped in StreamingAssets.
+bundles="$here/../../stubs/GameServer/files/AssetBundles"
+rm -rf "$bundles" "$here/../StreamingAssets/AssetBundles"
+mkdir -p "$bundles"
+dotnet run --project "$here/MakeData" --artifacts-path "${TMPDIR:-/tmp}/makedata-build" -- "$here" "$out" "$here/../../stubs/GameServer/files/Zip" "$bundles"
+cp -r "$bundles" "$here/../StreamingAssets/AssetBundles"

@@ -12,21 +12,37 @@ public class MiniGameJobsTests
 {
     /// <summary>
     /// The Game logic scene (paired as LoadLogicScene does), then the exercise scene that
-    /// build fills under one root, activated at once as an additive load wakes it.
+    /// build fills under one root, activated at once as an additive load wakes it: at once, or
+    /// fromBundle when the logic has loaded the scene event's bundle and the engine the scene.
     /// </summary>
-    static T Scene<T>(bool network, Action<GameObject> build) where T : ExerciseBase
+    static T Scene<T>(bool network, Action<GameObject> build, bool fromBundle = false) where T : ExerciseBase
     {
         Data<RuntimeGameRankData>();
-        Data<RuntimeSceneData>();
+        RuntimeSceneData scene = Data<RuntimeSceneData>();
         GameStateController.Instance.IsNetWorkMode = network;
+        T ex = null;
+        Action<string> fill = name =>
+        {
+            if (name != scene.SceneEventID)
+                return;
+            GameObject root = new GameObject("exercise");
+            root.SetActive(false);
+            build(root);
+            ex = root.AddComponent<T>();
+            root.SetActive(true);
+        };
+        if (fromBundle)
+            EngineLoop.LevelLoaded += fill;
         GameLogic logic = new GameObject("logic").AddComponent<GameLogic>();
         GameStateController.Instance.Logic_UI_Pair();
-        GameObject root = new GameObject("exercise");
-        root.SetActive(false);
-        build(root);
-        T ex = root.AddComponent<T>();
-        logic.SetCurrentExercise(ex);
-        root.SetActive(true);
+        if (!fromBundle)
+        {
+            fill(scene.SceneEventID);
+            logic.SetCurrentExercise(ex);
+            return ex;
+        }
+        Assert.True(EngineLoop.RunUntil(() => logic.GetCurrentExercise<T>() != null, 100));
+        EngineLoop.LevelLoaded -= fill;
         return ex;
     }
 
@@ -50,9 +66,18 @@ public class MiniGameJobsTests
         return TestWorld.Child(parent, name).AddComponent<UILabel>();
     }
 
-    /// <summary>Flappy's scene: the fish, and guide and result frames with their labels.</summary>
+    /// <summary>
+    /// Flappy's scene: the fish, and guide and result frames with their labels; and its prefabs: the section
+    /// (20 wide, one obstacle) and the bucket, a box worth a point on contact.
+    /// </summary>
     static FlappyExercise Flappy(bool network)
     {
+        TestWorld.Prefabs["s1"] = go => go.AddComponent<FlappySceneSection>()._Size = 20;
+        TestWorld.Prefabs["bucket"] = go =>
+        {
+            go.AddComponent<BoxCollider>();
+            go.AddComponent<FlappyObstacleBucket>()._ImmediateScore = 1;
+        };
         return Scene<FlappyExercise>(network, root =>
         {
             TestWorld.Child(root, "fish").AddComponent<FlappyMainRole>()._BloodEffect = TestWorld.Child(root, "blood");
@@ -70,7 +95,7 @@ public class MiniGameJobsTests
             game._BloodProgress = TestWorld.Child(game.gameObject, "blood").AddComponent<UISlider>();
             game._Score = Label(game.gameObject, "score");
             ui.AddComponent<FlappyUI>();
-        });
+        }, true);
     }
 
     static UIFrameCollection Frames()
@@ -109,15 +134,18 @@ public class MiniGameJobsTests
         EngineLoop.Step();
         FlappyGuideFrameUI guide = (FlappyGuideFrameUI)Frames().Get("Guide");
         Assert.True(guide.gameObject.activeSelf);
-        EngineLoop.RunFrames(3);
+        // The fish's model and the first, empty sections load during the guide.
+        Assert.True(EngineLoop.RunUntil(() => ex._MainRole._Rigid != null && UnityEngine.Object.FindObjectsOfType<FlappySceneSection>().Length == 3, 100));
         ex.Play();
         FlappyInGameFrameUI game = (FlappyInGameFrameUI)Frames().Get("InGame");
         Assert.True(game.gameObject.activeSelf);
         EngineLoop.Step();
         Assert.InRange(game._BreathProgress.value, 0.9f, 1f);
         Assert.Equal(1f, game._BloodProgress.value);
-        // No tap and no obstacle (the scrolling sections are art, not shipped): the fish's breath (3 s in
-        // Flappy_Difficulty) runs out, it dies and the round ends.
+        // Sections scroll in, each with its bucket.
+        Assert.True(EngineLoop.RunUntil(() => GameObject.Find("bucket(Clone)") != null, 100));
+        Assert.Equal("s1(Clone)", GameObject.Find("bucket(Clone)").transform.parent.name);
+        // No tap: the fish's breath (3 s in Flappy_Difficulty) runs out, it dies and the round ends.
         FlappyResultFrameUI result = (FlappyResultFrameUI)Frames().Get("Result");
         Assert.True(EngineLoop.RunUntil(() => result.gameObject.activeSelf, 400));
         Assert.False(guide.gameObject.activeSelf);
@@ -210,23 +238,21 @@ public class MiniGameJobsTests
             ui.playComboLabe.gameObject.AddComponent<TweenScale>();
             ui.resultComboLabel = Label(result, "combo");
             ui.resultScoreLabel = Label(result, "score");
-        });
+        }, true);
         GameObject role = Prefab("role");
         MagicTouchRole r = role.AddComponent<MagicTouchRole>();
         r._Rigid = role.AddComponent<Rigidbody>();
         r.paparazzo = TestWorld.Child(role, "paparazzo");
         r.ballonList.Add(TestWorld.Child(role, "base").AddComponent<MagicTouchBallonBase>());
         ex.paparazzo = role;
-        GameObject model = Prefab("paparazzo01");
-        model.AddComponent<Animator>();
-        GameObject balloon = Prefab("circle");
-        balloon.AddComponent<MagicTouchBallon>();
+        // The bundle's figure model and balloon (exercise_prefab/magictouch).
+        TestWorld.Prefabs["paparazzo01"] = go => go.AddComponent<Animator>();
+        TestWorld.Prefabs["circle"] = go => go.AddComponent<MagicTouchBallon>();
         EngineLoop.Step();
-        // The bundle's figure model and balloon, as their first load leaves them cached.
-        ex.roleTransformDict["paparazzo01"] = model.transform;
-        ex.roleTransformDict["circle"] = balloon.transform;
         Assert.True(EngineLoop.RunUntil(() => ex.mISM.ContainsState("Playing"), 600));
-        MagicTouchBallon popped = Array.Find(GameObject.FindObjectsOfType<MagicTouchBallon>(), b => b.owner != null);
+        // The figure comes in with its balloon, once both are loaded.
+        MagicTouchBallon popped = null;
+        Assert.True(EngineLoop.RunUntil(() => (popped = Array.Find(GameObject.FindObjectsOfType<MagicTouchBallon>(), b => b.owner != null)) != null, 100));
         EngineLoop.Step();
         PointCloudRecognizer shapes = GameObject.Find("logic").AddComponent<PointCloudRecognizer>();
         shapes.Raise(new PointCloudGesture { RecognizedTemplate = new PointCloudGestureTemplate { name = "square" } });
@@ -489,7 +515,8 @@ public class MiniGameJobsTests
         ex._MainCharacter = girl;
         ex._MainAnimal = animal;
         girl.transform.position = new Vector3(0, 0, 50);
-        EngineLoop.RunFrames(2);
+        TestWorld.Prefabs["girl"] = TestWorld.Prefabs["rabbit"] = TestWorld.Model;
+        Assert.True(EngineLoop.RunUntil(() => girl.transform.childCount > 0, 100));
         Assert.Equal("girl(Clone)", girl.transform.GetChild(0).name);
         Assert.True(animal.mISM.ContainsState("Idle"));
         // After the AI's wait the animal chases the girl.

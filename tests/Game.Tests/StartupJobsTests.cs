@@ -271,8 +271,11 @@ public class StartupJobsTests : IDisposable
         ui.OnNetEnter(true);
         Assert.Equal("LoginFrame", ui.GetFrameCollection().GetCurrentShowName());
         Assert.True(EngineLoop.RunUntil(() => Reached<MiscSystemLogic>(), 3000));
+        // AR Upload's own scene comes from its bundle, listed in the manifest that the server serves.
+        Assert.True(EngineLoop.RunUntil(() => loaded.Count == 3, 100));
 
-        Assert.Equal(new[] { "Loading", "MiscSystem" }, loaded);
+        Assert.Equal(new[] { "Loading", "MiscSystem", "aruploads" }, loaded);
+        Assert.NotEqual(new Hash128(), MonoSingleton<AssetBundleManager>.Instance.AssetBundleManifestObject.GetAssetBundleHash("miscsystem_scene/aruploads"));
         Assert.Equal("aruploads", MonoSingleton<RuntimeDataManager>.Instance.Get<RuntimeSceneData>().SceneEventID);
         Assert.Equal("视视", Player().GetCurrentRole().name);
         Assert.Equal("http://127.0.0.1:9101/", AssetBundlePlatformPathManager.m_HttpServerIP);
@@ -287,9 +290,9 @@ public class StartupJobsTests : IDisposable
         Upgrade(out upgrade);
 
         upgrade.OnPublicNetEnter();
-        Assert.True(EngineLoop.RunUntil(() => Reached<MiscSystemLogic>(), 3000));
+        Assert.True(EngineLoop.RunUntil(() => loaded.Contains("aruploads"), 3000));
 
-        Assert.Equal(new[] { "Loading", "MiscSystem" }, loaded);
+        Assert.Equal(new[] { "Loading", "MiscSystem", "aruploads" }, loaded);
         Assert.Equal("aruploads", MonoSingleton<RuntimeDataManager>.Instance.Get<RuntimeSceneData>().SceneEventID);
     }
 
@@ -350,7 +353,7 @@ public class StartupJobsTests : IDisposable
     {
         Begin();
         Upgrade().OnNetEnter(true);
-        Assert.True(EngineLoop.RunUntil(() => Reached<MiscSystemLogic>(), 3000));
+        Assert.True(EngineLoop.RunUntil(() => loaded.Contains("aruploads"), 3000));
         LoginUI ui = null;
         scenes["Login"] = () => ui = Login();
         GameStateController.Instance.SwitchToAccount();
@@ -360,7 +363,7 @@ public class StartupJobsTests : IDisposable
         Assert.True(EngineLoop.RunUntil(() => Reached<MiscSystemLogic>(), 3000));
         EngineLoop.RunFrames(30);
 
-        Assert.Equal(new[] { "Loading", "MiscSystem", "Loading", "Login", "Loading", "MiscSystem" }, loaded);
+        Assert.Equal(new[] { "Loading", "MiscSystem", "aruploads", "Loading", "Login", "Loading", "MiscSystem", "aruploads" }, loaded);
         Assert.Equal(Player().GetPlayerData().roles[0].id, Player().GetCurrentRole().id);
         Assert.Equal(SystemInfo.deviceUniqueIdentifier, PlayerPrefs.GetString("LastUserAccount"));
     }
@@ -449,7 +452,7 @@ public class StartupJobsTests : IDisposable
     {
         Begin();
         Upgrade().OnNetEnter(true);
-        Assert.True(EngineLoop.RunUntil(() => Reached<MiscSystemLogic>(), 3000));
+        Assert.True(EngineLoop.RunUntil(() => loaded.Contains("aruploads"), 3000));
         scenes["Login"] = () => Login();
 
         new GameObject("Setup").AddComponent<UIFrameSetup>().OnChangeRole();
@@ -457,6 +460,6 @@ public class StartupJobsTests : IDisposable
         EngineLoop.RunFrames(60);
 
         Assert.True(Reached<LoginLogic>());
-        Assert.Equal(new[] { "Loading", "MiscSystem", "Loading", "Login" }, loaded);
+        Assert.Equal(new[] { "Loading", "MiscSystem", "aruploads", "Loading", "Login" }, loaded);
     }
 }

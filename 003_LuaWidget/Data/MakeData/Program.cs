@@ -11,7 +11,7 @@ using ICSharpCode.SharpZipLib.Zip;
 /// are into the zip "XmlConfig", and Data/ProtoConfig/*.xml, each turned into &lt;name&gt;.bin by the game's
 /// serializer, into the zip "ProtoConfig"; both with the password ZipLoader names. Writes version.xml
 /// with the md5 of each zip. With a third folder (the server stand-in's files/Zip), copies them there and
-/// builds the index package beside them.
+/// builds the index package beside them; with a fourth, writes there the blank asset bundles of Data/AssetBundles.txt.
 /// </summary>
 static class MakeData
 {
@@ -44,6 +44,10 @@ static class MakeData
                 File.Copy(file, Path.Combine(args[2], "Config", Path.GetFileName(file)), true);
             }
             IndexPkg(Path.Combine(args[0], "IndexPkg"), Path.Combine(args[2], "IndexPkg"));
+        }
+        if (args.Length > 3)
+        {
+            Bundles(Path.Combine(args[0], "AssetBundles.txt"), args[3]);
         }
     }
 
@@ -80,6 +84,42 @@ static class MakeData
     {
         s.PutNextEntry(new ZipEntry(name));
         s.Write(bytes, 0, bytes.Length);
+    }
+
+    /// <summary>
+    /// Writes the blank asset bundles that the list names (a line: the bundle, then the assets it holds, each
+    /// one empty) as zips into the folder, and the manifest bundle "AssetBundles" that lists each with its md5.
+    /// </summary>
+    static void Bundles(string list, string folder)
+    {
+        StringWriter manifest = new StringWriter();
+        foreach (string line in File.ReadAllLines(list))
+        {
+            string[] words = line.Split(' ', StringSplitOptions.RemoveEmptyEntries);
+            if (words.Length == 0 || words[0].StartsWith("#"))
+            {
+                continue;
+            }
+            byte[] bundle = Archive(words[1..], new byte[0]);
+            Directory.CreateDirectory(Path.GetDirectoryName(Path.Combine(folder, words[0])));
+            File.WriteAllBytes(Path.Combine(folder, words[0]), bundle);
+            manifest.Write(words[0] + " " + Convert.ToHexString(MD5.HashData(bundle)).ToLowerInvariant() + "\n");
+        }
+        File.WriteAllBytes(Path.Combine(folder, "AssetBundles"), Archive(new[] { "AssetBundleManifest" }, System.Text.Encoding.UTF8.GetBytes(manifest.ToString())));
+    }
+
+    static byte[] Archive(string[] names, byte[] content)
+    {
+        MemoryStream ms = new MemoryStream();
+        using (ZipOutputStream s = new ZipOutputStream(ms))
+        {
+            foreach (string name in names)
+            {
+                s.PutNextEntry(new ZipEntry(name) { DateTime = new DateTime(2016, 1, 1) });
+                s.Write(content, 0, content.Length);
+            }
+        }
+        return ms.ToArray();
     }
 
     /// <summary>
