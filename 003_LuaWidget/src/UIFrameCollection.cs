@@ -167,8 +167,9 @@ public class UIFrameCollection : MonoBehaviour
         {
             ShowOne(_DefaultShowFrame);
         }
-        else
+        else if (GameStateController.Instance.GetLogicInstance<BaseLogic>() != null)
         {
+            // A screen wakes before its scene's logic is paired (and Loading has none), as ShowOne allows.
             GameStateController.Instance.GetLogicInstance<BaseLogic>().SetEventEnable(true);
         }
         

@@ -43,7 +43,15 @@ namespace UnityEngine
         public static event LogCallback logMessageReceived;
 
         static readonly Dictionary<string, string> s_Paths = new Dictionary<string, string>();
-        static readonly List<KeyValuePair<string, AsyncOperation>> s_Loads = new List<KeyValuePair<string, AsyncOperation>>();
+        static readonly List<Load> s_Loads = new List<Load>();
+
+        sealed class Load
+        {
+            public string name;
+            public bool additive;
+            public int frame;
+            public AsyncOperation op;
+        }
 
         internal static void RaiseLog(string condition, string trace, LogType type) { logMessageReceived?.Invoke(condition, trace, type); }
 
@@ -77,33 +85,38 @@ namespace UnityEngine
 
         public static bool HasUserAuthorization(UserAuthorization mode) { return true; }
 
-        public static void LoadLevel(string name) { Queue(name); }
+        public static void LoadLevel(string name) { Queue(name, false); }
 
-        public static AsyncOperation LoadLevelAdditiveAsync(string levelName) { return Queue("+" + levelName); }
+        public static AsyncOperation LoadLevelAdditiveAsync(string levelName) { return Queue(levelName, true); }
 
-        static AsyncOperation Queue(string name)
+        static AsyncOperation Queue(string name, bool additive)
         {
             AsyncOperation op = new AsyncOperation();
-            s_Loads.Add(new KeyValuePair<string, AsyncOperation>(name, op));
+            s_Loads.Add(new Load { name = name, additive = additive, frame = Time.frameCount, op = op });
             return op;
         }
 
+        /// <summary>
+        /// Runs at the end of each frame: a LoadLevel takes effect at the end of the frame it was asked in (the objects not kept
+        /// are destroyed), an additive async load at the end of a later frame; the host fills the scene (EngineLoop.LevelLoaded)
+        /// and its objects wake together, all Awakes before any Start; a coroutine that yielded the load resumes then.
+        /// </summary>
         internal static void RunPendingLoads()
         {
-            while (s_Loads.Count > 0)
+            foreach (Load load in s_Loads.ToArray())
             {
-                KeyValuePair<string, AsyncOperation> load = s_Loads[0];
-                s_Loads.RemoveAt(0);
-                string name = load.Key.StartsWith("+") ? load.Key.Substring(1) : load.Key;
-                if (name == load.Key)
+                if (load.additive && load.frame >= Time.frameCount) continue;
+                s_Loads.Remove(load);
+                if (!load.additive)
                 {
                     foreach (GameObject go in Lifecycle.s_GameObjects.ToArray())
                         if (!go.m_Destroyed && go.m_Transform.m_Parent == null && !go.m_Keep) Lifecycle.DestroyNow(go);
-                    loadedLevelName = name;
+                    loadedLevelName = load.name;
                     Time.LevelLoaded();
                 }
-                EngineLoop.RaiseLevelLoaded(name);
-                load.Value.isDone = true;
+                Lifecycle.FillScene(() => EngineLoop.RaiseLevelLoaded(load.name));
+                load.op.isDone = true;
+                Coroutines.Resume(load.op);
             }
         }
 

@@ -34,7 +34,6 @@ namespace UnityEngine
                 try { a(); }
                 catch (Exception e) { Debug.LogException(e); }
             }
-            Application.RunPendingLoads();
             Time.Advance();
             Lifecycle.ProcessDestroys();
             Lifecycle.RunStarts();
@@ -47,6 +46,7 @@ namespace UnityEngine
             Lifecycle.RunMessage("OnGUI");
             Coroutines.Run(true);
             Lifecycle.ProcessDestroys();
+            Application.RunPendingLoads();
             Input.EndFrame();
             GUI.EndFrame();
             Time.frameCount++;
@@ -168,6 +168,13 @@ namespace UnityEngine
                 }
                 else if (Ready(c, endOfFrame)) Advance(c);
             }
+        }
+
+        /// <summary>Resumes the coroutines that wait for an operation, when it completes.</summary>
+        internal static void Resume(AsyncOperation op)
+        {
+            foreach (Coroutine c in s_Running.ToArray())
+                if (!c.m_Done && c.m_Wait == op && !c.m_Owner.m_Destroyed && c.m_Owner.m_GameObject.activeInHierarchy) Advance(c);
         }
 
         internal static void Stop(MonoBehaviour owner, Predicate<Coroutine> match)

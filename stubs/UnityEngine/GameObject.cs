@@ -25,7 +25,8 @@ namespace UnityEngine
         internal GameObject(string name, bool building)
         {
             m_Name = name;
-            m_Building = building;
+            m_Building = building || Lifecycle.s_Filling != null;
+            Lifecycle.s_Filling?.Add(this);
             m_Transform = new Transform();
             m_Transform.m_GameObject = this;
             m_Components.Add(m_Transform);

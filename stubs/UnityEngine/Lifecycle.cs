@@ -15,6 +15,23 @@ namespace UnityEngine
         static readonly List<KeyValuePair<Object, float>> s_DestroyQueue = new List<KeyValuePair<Object, float>>();
         static readonly Dictionary<KeyValuePair<Type, string>, MethodInfo[]> s_Methods = new Dictionary<KeyValuePair<Type, string>, MethodInfo[]>();
         const BindingFlags AnyInstance = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly;
+        /// <summary>The objects made while a host fills a loaded scene; null when no scene is being filled.</summary>
+        internal static List<GameObject> s_Filling;
+
+        /// <summary>Runs the host's fill of a loaded scene, then wakes what it made as a loaded scene wakes: Awake and OnEnable of all, Starts later.</summary>
+        internal static void FillScene(Action fill)
+        {
+            List<GameObject> made = s_Filling = new List<GameObject>();
+            try { fill(); }
+            catch (Exception e) { Debug.LogException(e); }
+            finally { s_Filling = null; }
+            foreach (GameObject go in made) go.m_Building = false;
+            foreach (GameObject go in made)
+            {
+                Transform parent = go.m_Transform.m_Parent;
+                if ((parent == null || !made.Contains(parent.m_GameObject)) && go.activeInHierarchy) Activate(go);
+            }
+        }
 
         internal static void Clear()
         {
