@@ -400,21 +400,49 @@ public class ArJobsTests
     [Fact]
     public void J18_GuideShowsStepsInOrderAndRemembersThem()
     {
-        TestWorld.Begin();
-        var root = new GameObject("UIRoot");
-        root.AddComponent<UIRoot>();
-        GameObject panel = Child(root, "Panel");
         var steps = new ARGuideStep[3];
-        for (int i = 1; i <= 2; i++)
+        // The scenes of a switch to AR Upload as the host fills them: Loading, then the logic scene with its screen
+        // holding the guide's steps; the upload system, which a bundle scene holds in the game, sits there too.
+        Action<string> fill = name =>
         {
-            GameObject step = Child(panel, "Step" + i);
-            step.SetActive(false);
-            steps[i] = step.AddComponent<ARGuideStep>();
-            steps[i]._Index = steps[i]._ReturnIndex = i;
+            if (name == "Loading")
+                Screen<LoadingUI>().transform.root.gameObject.SetActive(true);
+            if (name != "MiscSystem")
+                return;
+            new GameObject("Logic").AddComponent<MiscSystemLogic>();
+            MiscSystemUI ui = Screen<MiscSystemUI>();
+            for (int i = 1; i <= 2; i++)
+            {
+                GameObject step = Child(ui.gameObject, "Step" + i);
+                step.SetActive(false);
+                steps[i] = step.AddComponent<ARGuideStep>();
+                steps[i]._Index = steps[i]._ReturnIndex = i;
+            }
+            ui.transform.root.gameObject.SetActive(true);
+            new GameObject("aruploads").AddComponent<ARUploadSystem>();
+        };
+        var errors = new List<string>();
+        Application.LogCallback log = (text, trace, type) => { if (type == LogType.Exception) errors.Add(text); };
+        EngineLoop.LevelLoaded += fill;
+        Application.logMessageReceived += log;
+        try
+        {
+            TestWorld.Begin();
+            Online();
+            SetupScreen();
+            GlobalNavigation bar = UnityEngine.Object.FindObjectsOfType<GlobalNavigation>().Single(b => b.transform.parent != null);
+            bar._UploadBtn.onClick.Add(new EventDelegate(bar, "OnUpload"));
+            bar._UploadBtn.SendMessage("OnClick");
+            Assert.True(Wait(() => steps[1] != null && steps[1].gameObject.activeSelf));
         }
-        MonoSingleton<ARGuideSystem>.Instance.ReloadStep();
+        finally
+        {
+            EngineLoop.LevelLoaded -= fill;
+            Application.logMessageReceived -= log;
+        }
 
-        Assert.True(Wait(() => steps[1].gameObject.activeSelf));
+        Assert.Empty(errors);
+        Assert.Null(UnityEngine.Object.FindObjectOfType<LoadingUI>());
         Assert.False(steps[2].gameObject.activeSelf);
         Assert.Equal(1, PlayerPrefs.GetInt("ARGuideSystem"));
         steps[1].NextStep();
