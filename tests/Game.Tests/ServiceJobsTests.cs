@@ -11,11 +11,6 @@ using Xunit;
 /// <summary>The service jobs J47-J62: network, HTTP, statistics, configs, zips, text, Lua, devices, data store, UI, debug aids.</summary>
 public class ServiceJobsTests
 {
-    static void Set(object target, string field, object value)
-    {
-        target.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).SetValue(target, value);
-    }
-
     /// <summary>Writes the role table the data store and the role screens read.</summary>
     static void Roles()
     {
@@ -308,10 +303,10 @@ public class ServiceJobsTests
         TestWorld.StartServer();
         Roles();
         var harness = new GameObject("MultiplyTest").AddComponent<MultiplyTest>();
-        Set(harness, "_Url", "127.0.0.1");
-        Set(harness, "_Port", TestWorld.TcpPort.ToString());
-        Set(harness, "_Num", "1");
-        Set(harness, "name", "61");
+        GUI.Type("ip", "127.0.0.1");
+        GUI.Type("端口号", TestWorld.TcpPort.ToString());
+        GUI.Type("测试人次", "1");
+        GUI.Type("测试账号段", "61");
         string log = Path.Combine(Application.dataPath, "log");
         GUI.pressedButton = "开始";
         bool done = EngineLoop.RunUntil(() =>
