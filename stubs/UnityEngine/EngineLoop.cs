@@ -38,6 +38,7 @@ namespace UnityEngine
             Lifecycle.ProcessDestroys();
             Lifecycle.RunStarts();
             Lifecycle.RunMessage("FixedUpdate");
+            Physics.Step(Time.deltaTime);
             Lifecycle.RunMessage("Update");
             Coroutines.RunInvokes();
             Coroutines.Run(false);
@@ -81,6 +82,7 @@ namespace UnityEngine
             Resources.ResetState();
             Input.ResetState();
             GUI.ResetState();
+            Physics.ResetState();
         }
     }
 

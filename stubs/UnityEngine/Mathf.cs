@@ -122,7 +122,7 @@ namespace UnityEngine
     /// <summary>A ray: origin and normalized direction.</summary>
     public struct Ray
     {
-        Vector3 m_Origin, m_Direction;
+        internal Vector3 m_Origin, m_Direction;
 
         public Ray(Vector3 origin, Vector3 direction) { m_Origin = origin; m_Direction = direction.normalized; }
 
