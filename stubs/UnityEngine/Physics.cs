@@ -15,7 +15,7 @@ namespace UnityEngine
     {
         public const int DefaultRaycastLayers = -5;
         public static Vector3 gravity { get; set; } = new Vector3(0f, -9.81f, 0f);
-        static readonly HashSet<KeyValuePair<Collider, Collider>> s_Touching = new HashSet<KeyValuePair<Collider, Collider>>();
+        static readonly HashSet<(Collider, Collider)> s_Touching = new HashSet<(Collider, Collider)>();
 
         public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hitInfo, float maxDistance = Mathf.Infinity, int layerMask = DefaultRaycastLayers)
         {
@@ -44,38 +44,40 @@ namespace UnityEngine
         /// <summary>One fixed step (one per frame, scaled time): bodies move; a body's collider that starts or stops overlapping another sends the messages.</summary>
         internal static void Step(float dt)
         {
-            List<Collider> all = Colliders();
             foreach (Object o in Lifecycle.FindAll(typeof(Rigidbody))) ((Rigidbody)o).Move(dt);
-            HashSet<KeyValuePair<Collider, Collider>> now = new HashSet<KeyValuePair<Collider, Collider>>();
-            foreach (Collider a in all)
+            List<Collider> all = Colliders();
+            int n = all.Count;
+            Rigidbody[] bodies = new Rigidbody[n];
+            Vector3[] min = new Vector3[n], max = new Vector3[n];
+            for (int i = 0; i < n; i++)
             {
-                Rigidbody body = a.attachedRigidbody;
-                if (body == null) continue;
-                foreach (Collider b in all)
-                    if (b != a && b.attachedRigidbody != body && !now.Contains(Pair(b, a)) && Overlap(a, b))
-                        now.Add(Pair(a, b));
+                bodies[i] = all[i].attachedRigidbody;
+                all[i].WorldBox(out min[i], out max[i]);
             }
-            foreach (KeyValuePair<Collider, Collider> p in now)
-                if (!s_Touching.Contains(p) && !s_Touching.Contains(Pair(p.Value, p.Key))) Tell(p, "Enter");
-            foreach (KeyValuePair<Collider, Collider> p in new List<KeyValuePair<Collider, Collider>>(s_Touching))
-                if (!now.Contains(p) && !now.Contains(Pair(p.Value, p.Key)) && p.Key != null && p.Value != null) Tell(p, "Exit");
+            HashSet<(Collider, Collider)> now = new HashSet<(Collider, Collider)>();
+            for (int i = 0; i < n; i++)
+                for (int j = 0; j < n; j++)
+                    if (bodies[i] != null && bodies[j] != bodies[i] && (bodies[j] == null || j > i) && Overlap(min[i], max[i], min[j], max[j]))
+                        now.Add(Pair(all[i], all[j]));
+            foreach ((Collider, Collider) p in now)
+                if (!s_Touching.Contains(p) && !s_Touching.Contains(Pair(p.Item2, p.Item1))) Tell(p, "Enter");
+            foreach ((Collider, Collider) p in new List<(Collider, Collider)>(s_Touching))
+                if (!now.Contains(p) && !now.Contains(Pair(p.Item2, p.Item1)) && p.Item1 != null && p.Item2 != null) Tell(p, "Exit");
             s_Touching.Clear();
             s_Touching.UnionWith(now);
         }
 
-        static KeyValuePair<Collider, Collider> Pair(Collider a, Collider b) { return new KeyValuePair<Collider, Collider>(a, b); }
+        static (Collider, Collider) Pair(Collider a, Collider b) { return (a, b); }
 
-        static bool Overlap(Collider a, Collider b)
+        static bool Overlap(Vector3 amin, Vector3 amax, Vector3 bmin, Vector3 bmax)
         {
-            a.WorldBox(out Vector3 amin, out Vector3 amax);
-            b.WorldBox(out Vector3 bmin, out Vector3 bmax);
             return amin.x <= bmax.x && bmin.x <= amax.x && amin.y <= bmax.y && bmin.y <= amax.y && amin.z <= bmax.z && bmin.z <= amax.z;
         }
 
-        static void Tell(KeyValuePair<Collider, Collider> p, string phase)
+        static void Tell((Collider, Collider) p, string phase)
         {
-            bool trigger = p.Key.isTrigger || p.Value.isTrigger;
-            foreach (Collider[] side in new[] { new[] { p.Key, p.Value }, new[] { p.Value, p.Key } })
+            bool trigger = p.Item1.isTrigger || p.Item2.isTrigger;
+            foreach (Collider[] side in new[] { new[] { p.Item1, p.Item2 }, new[] { p.Item2, p.Item1 } })
             {
                 if (side[0] == null || side[0].gameObject == null) continue;
                 object arg = trigger ? side[1] : (object)new Collision { collider = side[1], contacts = new[] { new ContactPoint { point = side[1].transform.position, normal = (side[0].transform.position - side[1].transform.position).normalized } } };
