@@ -1,5 +1,7 @@
-// Stand-in for the Unity engine: Texture, Texture2D (pixels kept in memory, PNG/JPG encoding gives a blank image) and RenderTexture.
+// Stand-in for the Unity engine: Texture, Texture2D (pixels kept in memory; PNG read and written through the BigGustave package) and RenderTexture.
 using System;
+using System.IO;
+using BigGustave;
 
 namespace UnityEngine
 {
@@ -17,9 +19,7 @@ namespace UnityEngine
     /// <summary>A texture whose pixels live in memory.</summary>
     public sealed class Texture2D : Texture
     {
-        static readonly byte[] s_BlankPng = { 137, 80, 78, 71, 13, 10, 26, 10, 0, 0, 0, 13, 73, 72, 68, 82, 0, 0, 0, 1, 0, 0, 0, 1, 8, 6, 0, 0, 0, 31, 21, 196, 137, 0, 0, 0, 11, 73, 68, 65, 84, 120, 156, 99, 96, 0, 2, 0, 0, 5, 0, 1, 122, 94, 171, 63, 0, 0, 0, 0, 73, 69, 78, 68, 174, 66, 96, 130 };
         Color[] m_Pixels;
-        byte[] m_Image;
 
         public Texture2D(int width, int height) : this(width, height, TextureFormat.RGBA32, true) { }
 
@@ -74,17 +74,40 @@ namespace UnityEngine
 
         public Rect[] PackTextures(Texture2D[] textures, int padding) { return new Rect[textures.Length]; }
 
-        /// <summary>Keeps the bytes; a PNG header sets the size.</summary>
+        /// <summary>Decodes a PNG into the pixels (row 0 at the bottom, as the engine keeps them); false and unchanged for other data.</summary>
         public bool LoadImage(byte[] data)
         {
-            m_Image = data;
-            if (data != null && data.Length > 24 && data[0] == 137 && data[1] == 80)
-                Resize(data[16] << 24 | data[17] << 16 | data[18] << 8 | data[19], data[20] << 24 | data[21] << 16 | data[22] << 8 | data[23]);
+            Png png;
+            try { png = Png.Open(data); }
+            catch (Exception) { return false; }
+            Resize(png.Width, png.Height);
+            for (int y = 0; y < m_Height; y++)
+                for (int x = 0; x < m_Width; x++)
+                {
+                    Pixel p = png.GetPixel(x, m_Height - 1 - y);
+                    m_Pixels[y * m_Width + x] = new Color(p.R / 255f, p.G / 255f, p.B / 255f, p.A / 255f);
+                }
             return true;
         }
 
-        public byte[] EncodeToPNG() { return (byte[])s_BlankPng.Clone(); }
+        /// <summary>The pixels as a PNG.</summary>
+        public byte[] EncodeToPNG()
+        {
+            PngBuilder png = PngBuilder.Create(Math.Max(1, m_Width), Math.Max(1, m_Height), true);
+            for (int y = 0; y < m_Height; y++)
+                for (int x = 0; x < m_Width; x++)
+                {
+                    Color c = m_Pixels[y * m_Width + x];
+                    png.SetPixel(new Pixel(Byte(c.r), Byte(c.g), Byte(c.b), Byte(c.a), false), x, m_Height - 1 - y);
+                }
+            MemoryStream ms = new MemoryStream();
+            png.Save(ms);
+            return ms.ToArray();
+        }
 
+        static byte Byte(float v) { return (byte)Math.Round(Mathf.Clamp01(v) * 255f); }
+
+        /// <summary>No JPEG encoder here: the pixels are written as PNG, which LoadImage reads back alike.</summary>
         public byte[] EncodeToJPG() { return EncodeToPNG(); }
 
         public byte[] EncodeToJPG(int quality) { return EncodeToPNG(); }
