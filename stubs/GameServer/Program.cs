@@ -1,20 +1,29 @@
 // Stand-in for the game's login server, game server and HTTP servers, on 127.0.0.1.
 // TCP: reads the client's frames ([int32 total length][byte header length][MsgHead][body]) and
-// answers each request sXxxReq with sXxxResp in the same framing. HTTP: serves files from a
-// folder (with Range) and stores uploads there.
+// answers each request sXxxReq with sXxxResp in the same framing, computed from what it keeps
+// (accounts, roles, bags, bought equipment, claimed awards, round scores) and from the data file
+// GameData.xml in its root (mails, equipment for sale, notices, albums, trips, feasts, the star
+// catalogue, the newest client). A refused request gets its reply with an error code in the head.
+// HTTP: serves files from a folder (with Range), stores uploads there (a template upload becomes a
+// package under its code) and answers getStarPackageInfo.
 // Usage: GameServer [--tcp 9100] [--http 9101] [--root ServerFiles] [--seconds N]
 using System;
+using System.Collections;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
 using System.Runtime.InteropServices;
+using System.Security.Cryptography;
 using System.Text;
+using System.Text.Json;
 using System.Text.RegularExpressions;
 using System.Threading;
 using System.Threading.Tasks;
+using System.Xml.Linq;
 using AllStarProto;
 using com.BL;
 
@@ -25,6 +34,7 @@ public static class GameServer
     static int tcpPort = 9100;
     static int httpPort = 9101;
     static string root = "ServerFiles";
+    const string DataFile = "GameData.xml";
     static int uploadCount;
     static readonly AllStarProtoSerializer serializer = new AllStarProtoSerializer();
     static readonly Dictionary<string, Type> messages = typeof(MsgHead).Assembly.GetTypes()
@@ -34,8 +44,17 @@ public static class GameServer
     static readonly Dictionary<long, List<sRole>> roles = new Dictionary<long, List<sRole>>();
     // Saved AR bag slots by order, per user id.
     static readonly Dictionary<long, SortedDictionary<int, sRoleArInfo>> bags = new Dictionary<long, SortedDictionary<int, sRoleArInfo>>();
-    // Mini-game last begun and best score, per user id.
-    static readonly Dictionary<long, sGame> games = new Dictionary<long, sGame>();
+    // Accounts and the password hash each was first signed in or registered with.
+    static readonly Dictionary<string, string> accounts = new Dictionary<string, string>();
+    // The game of the round begun and not yet scored, per user id.
+    static readonly Dictionary<long, int> rounds = new Dictionary<long, int>();
+    // Each game's board: the best score of each player.
+    static readonly Dictionary<int, List<sRank>> scores = new Dictionary<int, List<sRank>>();
+    // Mail awards claimed ("user/mail"), feasts' days done and awarded ("user/kind"), notices taken, equipment bought.
+    static readonly HashSet<string> claimed = new HashSet<string>();
+    static readonly Dictionary<string, sFeast> feasts = new Dictionary<string, sFeast>();
+    static readonly Dictionary<long, List<sNotice>> notices = new Dictionary<long, List<sNotice>>();
+    static readonly Dictionary<long, List<sEquip>> equips = new Dictionary<long, List<sEquip>>();
 
     public static void Main(string[] args)
     {
@@ -87,10 +106,20 @@ public static class GameServer
         }
     }
 
-    /// <summary>Answers one connection's frames until it closes; remembers the signed-in user.</summary>
+    /// <summary>Who is signed in on one connection.</summary>
+    class Session
+    {
+        public long userid;
+        public sRole role;
+    }
+
+    /// <summary>
+    /// Answers one connection's frames until it closes: each request with its reply (the head's errcode set
+    /// when it is refused), then any push that follows it.
+    /// </summary>
     static void Serve(TcpClient client)
     {
-        long userid = 0;
+        var session = new Session();
         using (client)
         {
             var stream = client.GetStream();
@@ -107,13 +136,18 @@ public static class GameServer
                     int headLen = frame[0];
                     var head = (MsgHead)serializer.Deserialize(new MemoryStream(frame, 1, headLen), null, typeof(MsgHead));
                     var body = new MemoryStream(frame, 1 + headLen, frame.Length - 1 - headLen);
-                    object reply = Answer(head.cmdname, body, ref userid);
-                    Console.WriteLine("tcp {0} -> {1}", head.cmdname, reply == null ? "(none)" : reply.GetType().Name);
-                    if (reply != null)
-                        Send(writer, reply);
+                    foreach (Reply reply in Answer(head.cmdname, body, session))
+                    {
+                        Console.WriteLine("tcp {0} -> {1}{2}", head.cmdname, reply.msg.GetType().Name, reply.errcode == 0 ? "" : " refused " + reply.errcode);
+                        Send(writer, reply.msg, reply.errcode);
+                    }
                 }
             }
             catch (EndOfStreamException) { }
+            catch (IOException e) when (e.InnerException is SocketException s && (s.SocketErrorCode == SocketError.ConnectionReset || s.SocketErrorCode == SocketError.ConnectionAborted))
+            {
+                // The client closed the link: a normal end.
+            }
             catch (Exception e)
             {
                 Console.WriteLine("tcp error: " + e.Message);
@@ -121,128 +155,385 @@ public static class GameServer
         }
     }
 
-    /// <summary>Builds the reply to a request, or null when the request has no reply type.</summary>
-    static object Answer(string cmdname, Stream body, ref long userid)
+    /// <summary>A message to send, and the error code its head carries (0: not refused).</summary>
+    struct Reply
     {
+        public object msg;
+        public int errcode;
+        public Reply(object msg, int errcode = 0) { this.msg = msg; this.errcode = errcode; }
+    }
+
+    /// <summary>A request refused with a code of the client's error table (errorcode.bin).</summary>
+    class Refused : Exception
+    {
+        public readonly int code;
+        public Refused(int code, string why) : base(why) { this.code = code; }
+    }
+
+    // Codes of the client's error table.
+    const int UnknownError = 1, WrongAccountOrPassword = 2;
+
+    /// <summary>
+    /// The replies to a request: its sXxxResp (refused with an error code in the head when it cannot be
+    /// granted), then any push; a request without a reply type gets sErrorResp when it fails.
+    /// </summary>
+    static List<Reply> Answer(string cmdname, Stream body, Session session)
+    {
+        var replies = new List<Reply>();
         string name = cmdname.EndsWith("Req") ? cmdname.Substring(0, cmdname.Length - 3) : cmdname;
         Type reqType, respType;
-        if (!messages.TryGetValue(name + "Resp", out respType))
-            return null;
-        object req = messages.TryGetValue(cmdname, out reqType) ? serializer.Deserialize(body, null, reqType) : null;
-        object resp = NewMessage(respType);
-        lock (roles)
+        messages.TryGetValue(name + "Resp", out respType);
+        try
         {
-            switch (req)
-            {
-                case sSigninUserReq r:
-                    var user = (sSigninUserResp)resp;
-                    user.userid = UserId(r.account);
-                    user.ip = Host;
-                    user.port = tcpPort;
-                    user.httpport = httpPort;
-                    user.token = "token" + user.userid;
-                    user.due = r.due;
-                    break;
-                case sRegisterUserReq r:
-                    var reg = (sRegisterUserResp)resp;
-                    reg.userid = UserId(r.account);
-                    reg.ip = Host;
-                    reg.port = tcpPort;
-                    reg.token = "token" + reg.userid;
-                    reg.due = r.due;
-                    break;
-                case sSigninPlayerReq r:
-                    userid = r.userid;
-                    var player = (sSigninPlayerResp)resp;
-                    player.player = new sPlayer { id = userid, name = r.account };
-                    player.roles.AddRange(RolesOf(userid));
-                    break;
-                case sNewRoleReq r:
-                    var list = RolesOf(userid);
-                    var role = new sRole { id = userid * 100 + list.Count + 1, cid = r.cid, name = r.name, lv = 1 };
-                    list.Add(role);
-                    ((sNewRoleResp)resp).role = role;
-                    break;
-                case sSigninRoleReq r:
-                    ((sSigninRoleResp)resp).role = roles.Values.SelectMany(l => l).FirstOrDefault(x => x.id == r.roleid);
-                    break;
-                case sBeginGameReq r:
-                    if (!games.ContainsKey(userid) || games[userid].cid != r.cid)
-                        games[userid] = new sGame { cid = r.cid };
-                    break;
-                case sAwardGameReq r:
-                    sGame game = games[userid];
-                    game.score9 = Math.Max(game.score9, r.score);
-                    ((sAwardGameResp)resp).game = game;
-                    break;
-                case sCheckVersionReq r:
-                    ((sCheckVersionResp)resp).isUpdate = false;
-                    break;
-                case sUpLoadTitleReq r:
-                    var info = new sRoleArInfo { order = r.order, templateid = r.templateid, pass = r.pass, name = r.name };
-                    BagsOf(userid)[r.order] = info;
-                    ((sUpLoadTitleResp)resp).info = info;
-                    break;
-                case sGetTitleReq r:
-                    ((sGetTitleResp)resp).infos.AddRange(BagsOf(userid).Values);
-                    break;
-                case sRemoveTitleReq r:
-                    BagsOf(userid).Remove(r.order);
-                    ((sRemoveTitleResp)resp).order = r.order;
-                    break;
-                case sGetAllStarTagReq r:
-                    ((sGetAllStarTagResp)resp).tags.Add("idol");
-                    break;
-                case sGetAllStarReq r:
-                    // 20 stars in all; the client asks for them a page at a time.
-                    var stars = (sGetAllStarResp)resp;
-                    stars.num = 20;
-                    for (int i = r.begin; i < Math.Min(r.begin + r.num, stars.num); i++)
-                        stars.infos.Add(new sAllStarInfo { id = i + 1, name = "star" + (i + 1), tag = r.tag });
-                    break;
-                case sGetStarTitleReq r:
-                    var title = (sGetStarTitleResp)resp;
-                    title.id = r.id;
-                    title.isStar = r.isStar;
-                    title.zips.Add(new sAllStarArZip { id = r.id * 10, starid = r.id, name = "pkg.zip", path = "star" + r.id, fileName = "pkg", url = "http://" + Host + ":" + httpPort + "/pkgs/star" + r.id + ".zip", isStar = r.isStar });
-                    break;
-                case sGetHttpUploadUrlReq r:
-                    var urls = (sGetHttpUploadUrlResp)resp;
-                    string baseUrl = "http://" + Host + ":" + httpPort + "/";
-                    urls.shareVideoUpLoad = baseUrl + "upload/video";
-                    urls.packageVideo = baseUrl;
-                    urls.upLoadTemplate = baseUrl + "upload/template";
-                    urls.assetBundle = baseUrl;
-                    break;
-                case sDoFeastReq r:
-                    ((sDoFeastResp)resp).feast = new sFeast { id = r.kind, kind = r.kind, done = 1 << (DateTime.Now.Day - 1) };
-                    break;
-                case sAwardFeastReq r:
-                    ((sAwardFeastResp)resp).feast = new sFeast { id = r.kind, kind = r.kind, done = 1 << (DateTime.Now.Day - 1), awarded = 1 << (DateTime.Now.Day - 1) };
-                    break;
-                case sAwardMailReq r:
-                    ((sAwardMailResp)resp).name = r.name;
-                    break;
-                case sGetRanksReq r:
-                    ((sGetRanksResp)resp).gamecid = r.gamecid;
-                    break;
-                case sGetMyRankReq r:
-                    ((sGetMyRankResp)resp).rank = new sRank { gamecid = r.gamecid };
-                    break;
-                case sGetEquipsReq r:
-                    ((sGetEquipsResp)resp).part = r.part;
-                    ((sGetEquipsResp)resp).isSuit = r.isSuit;
-                    break;
-                case sBuyEquipReq r:
-                    ((sBuyEquipResp)resp).equip = new sEquip { cid = r.cid, isSuit = r.isSuit };
-                    break;
-                case sSkillUpReq r:
-                    // A begun training is due at once (upTime 1); a finished one has upTime 0.
-                    ((sSkillUpResp)resp).skill = new sSkill { id = r.cid, cid = r.cid, upTime = r.begin ? 1 : 0 };
-                    break;
-            }
+            object req = messages.TryGetValue(cmdname, out reqType) ? serializer.Deserialize(body, null, reqType) : null;
+            if (respType == null)
+                return replies;
+            object resp = NewMessage(respType);
+            replies.Add(new Reply(resp));
+            lock (roles)
+                Fill(req, resp, session, replies);
         }
-        return resp;
+        catch (Exception e)
+        {
+            int code = e is Refused r ? r.code : UnknownError;
+            Console.WriteLine("tcp {0} refused: {1}", cmdname, e.Message);
+            replies.Clear();
+            replies.Add(respType != null ? new Reply(NewMessage(respType), code) : new Reply(new sErrorResp { errcode = code }));
+        }
+        return replies;
+    }
+
+    /// <summary>Fills the reply to a request from what the server keeps and from its data file; may add pushes.</summary>
+    static void Fill(object req, object resp, Session session, List<Reply> replies)
+    {
+        long userid = session.userid;
+        XElement data = Data();
+        switch (req)
+        {
+            case sSigninUserReq r:
+                SignIn(r.account, r.pass, false);
+                var user = (sSigninUserResp)resp;
+                user.userid = UserId(r.account);
+                user.ip = Host;
+                user.port = tcpPort;
+                user.httpport = httpPort;
+                user.token = "token" + user.userid;
+                user.due = r.due;
+                break;
+            case sRegisterUserReq r:
+                SignIn(r.account, r.pass, true);
+                var reg = (sRegisterUserResp)resp;
+                reg.userid = UserId(r.account);
+                reg.ip = Host;
+                reg.port = tcpPort;
+                reg.token = "token" + reg.userid;
+                reg.due = r.due;
+                break;
+            case sSigninPlayerReq r:
+                session.userid = userid = r.userid;
+                var player = (sSigninPlayerResp)resp;
+                player.player = new sPlayer { id = userid, name = r.account };
+                player.roles.AddRange(RolesOf(userid));
+                break;
+            case sNewRoleReq r:
+                var list = RolesOf(userid);
+                var role = new sRole { id = userid * 100 + list.Count + 1, cid = r.cid, name = r.name, lv = 1 };
+                list.Add(role);
+                ((sNewRoleResp)resp).role = role;
+                break;
+            case sSigninRoleReq r:
+                session.role = roles.Values.SelectMany(l => l).FirstOrDefault(x => x.id == r.roleid);
+                if (session.role == null)
+                    throw new Refused(UnknownError, "no role " + r.roleid);
+                ((sSigninRoleResp)resp).role = session.role;
+                break;
+            case sCheckVersionReq r:
+                // The newest client in the data file: a client that sends an older version is offered its URL.
+                XElement client = data.Element("Client");
+                var version = (sCheckVersionResp)resp;
+                version.isUpdate = client != null && (long)client.Attribute("version") > r.version;
+                version.url = version.isUpdate ? (string)client.Attribute("url") : "";
+                break;
+            case sBeginGameReq r:
+                rounds[userid] = r.cid;
+                ((sBeginGameResp)resp).cid = r.cid;
+                break;
+            case sAwardGameReq r:
+                int cid;
+                if (!rounds.Remove(userid, out cid))
+                    throw new Refused(UnknownError, "no round begun");
+                sRank best = Board(cid).FirstOrDefault(x => x.roleid == RoleId(session));
+                if (best == null)
+                    scores[cid].Add(best = new sRank { roleid = RoleId(session), name = session.role == null ? "" : session.role.name, gamecid = cid });
+                best.score = Math.Max(best.score, r.score);
+                ((sAwardGameResp)resp).game = new sGame { id = cid, cid = cid, score9 = best.score };
+                // Then the round's record: the player's place on the board.
+                replies.Add(new Reply(new sGameScroe9Resp { rank = MyRank(cid, session) }));
+                break;
+            case sGetGamesReq r:
+                foreach (int gamecid in scores.Keys)
+                {
+                    sRank mine = MyRank(gamecid, session);
+                    if (mine.score > 0)
+                        ((sGetGamesResp)resp).games.Add(new sGame { id = gamecid, cid = gamecid, score9 = mine.score });
+                }
+                break;
+            case sGetRanksReq r:
+                ((sGetRanksResp)resp).gamecid = r.gamecid;
+                ((sGetRanksResp)resp).ranks.AddRange(Board(r.gamecid));
+                break;
+            case sGetMyRankReq r:
+                ((sGetMyRankResp)resp).gamecid = r.gamecid;
+                ((sGetMyRankResp)resp).rank = MyRank(r.gamecid, session);
+                break;
+            case sUpLoadTitleReq r:
+                var info = new sRoleArInfo { order = r.order, templateid = r.templateid, pass = r.pass, name = r.name };
+                BagsOf(userid)[r.order] = info;
+                ((sUpLoadTitleResp)resp).info = info;
+                break;
+            case sGetTitleReq r:
+                ((sGetTitleResp)resp).infos.AddRange(BagsOf(userid).Values);
+                break;
+            case sRemoveTitleReq r:
+                if (!BagsOf(userid).Remove(r.order))
+                    throw new Refused(UnknownError, "no bag slot " + r.order);
+                ((sRemoveTitleResp)resp).order = r.order;
+                break;
+            case sGetAllStarTagReq r:
+                ((sGetAllStarTagResp)resp).tags.AddRange(data.Elements("Star").Select(s => (string)s.Attribute("tag")).Distinct());
+                break;
+            case sGetAllStarReq r:
+                // The stars of the tag asked for whose name holds the search text, a page at a time (all for a search by name).
+                var stars = (sGetAllStarResp)resp;
+                var found = data.Elements("Star").Select(s => Read<sAllStarInfo>(s))
+                    .Where(s => string.IsNullOrEmpty(r.tag) || s.tag == r.tag)
+                    .Where(s => string.IsNullOrEmpty(r.name) || s.name.Contains(r.name)).ToList();
+                stars.name = r.name;
+                stars.num = found.Count;
+                stars.infos.AddRange(found.Skip(r.begin).Take(r.num > 0 ? r.num : found.Count));
+                break;
+            case sGetStarTitleReq r:
+                var title = (sGetStarTitleResp)resp;
+                title.id = r.id;
+                title.isStar = r.isStar;
+                foreach (XElement z in data.Elements("Star").Where(s => (long)s.Attribute("id") == r.id).Elements("sAllStarArZip"))
+                {
+                    sAllStarArZip zip = Read<sAllStarArZip>(z);
+                    zip.starid = r.id;
+                    zip.isStar = r.isStar;
+                    zip.url = HttpBase() + "pkgs/" + zip.path + "/" + zip.fileName + ".zip";
+                    title.zips.Add(zip);
+                }
+                break;
+            case sGetHttpUploadUrlReq r:
+                var urls = (sGetHttpUploadUrlResp)resp;
+                urls.shareVideoUpLoad = HttpBase() + "upload/video";
+                urls.packageVideo = HttpBase();
+                urls.upLoadTemplate = HttpBase() + "upload/template";
+                urls.assetBundle = HttpBase();
+                break;
+            case sGetMailReq r:
+                // The data file's mails; a claimed mail no longer carries its award.
+                foreach (sMail mail in Items<sMail>(data, "sMail"))
+                {
+                    if (claimed.Contains(userid + "/" + mail.name))
+                        mail.award = null;
+                    ((sGetMailResp)resp).mails.Add(mail);
+                }
+                break;
+            case sAwardMailReq r:
+                sMail award = Items<sMail>(data, "sMail").FirstOrDefault(m => m.name == r.name);
+                if (award == null || award.award == null || !claimed.Add(userid + "/" + r.name))
+                    throw new Refused(UnknownError, "no award in mail " + r.name);
+                ((sAwardMailResp)resp).name = r.name;
+                break;
+            case sGetFeastsReq r:
+                ((sGetFeastsResp)resp).feasts.AddRange(Items<sFeast>(data, "sFeast").Select(f => FeastOf(userid, f)));
+                break;
+            case sDoFeastReq r:
+                sFeast feast = FeastOf(userid, Items<sFeast>(data, "sFeast").FirstOrDefault(f => f.kind == r.kind));
+                feast.done |= Today();
+                ((sDoFeastResp)resp).feast = feast;
+                break;
+            case sAwardFeastReq r:
+                sFeast done = FeastOf(userid, Items<sFeast>(data, "sFeast").FirstOrDefault(f => f.kind == r.kind));
+                if ((done.done & Today()) == 0 || (done.awarded & Today()) != 0)
+                    throw new Refused(UnknownError, "feast " + r.kind + " not done today or already awarded");
+                done.awarded |= Today();
+                ((sAwardFeastResp)resp).feast = done;
+                break;
+            case sGetAlbumReq r:
+                ((sGetAlbumResp)resp).albums.AddRange(Items<sAlbum>(data, "sAlbum"));
+                break;
+            case sTripReq r:
+                // The awards the data file gives a trip to this destination (or to any), once per day away.
+                XElement trip = data.Elements("Trip").FirstOrDefault(t => (int?)t.Attribute("cid") == r.cid)
+                    ?? data.Elements("Trip").FirstOrDefault(t => t.Attribute("cid") == null);
+                if (trip == null)
+                    throw new Refused(UnknownError, "no trip to " + r.cid);
+                for (int day = 0; day < Math.Max(1, r.num); day++)
+                    ((sTripResp)resp).award.AddRange(Items<sProbStuffs>(trip, "sProbStuffs"));
+                break;
+            case sGetNoticesReq r:
+                ((sGetNoticesResp)resp).notices.AddRange(NoticesOf(userid));
+                break;
+            case sGetSearchReq r:
+                // New offers: the data file's notices that the player has not taken.
+                ((sGetSearchResp)resp).notice.AddRange(Items<sNotice>(data, "sNotice").Where(n => NoticesOf(userid).All(x => x.cid != n.cid)));
+                break;
+            case sAcceptNoticeReq r:
+                sNotice offer = Items<sNotice>(data, "sNotice").FirstOrDefault(n => n.cid == r.cid);
+                if (offer == null || NoticesOf(userid).Any(x => x.cid == r.cid))
+                    throw new Refused(UnknownError, "no notice " + r.cid + " to accept");
+                offer.accepted = true;
+                NoticesOf(userid).Add(offer);
+                ((sAcceptNoticeResp)resp).notice = offer;
+                break;
+            case sGetEquipsReq r:
+                // What the player bought of this part (or its suits).
+                ((sGetEquipsResp)resp).part = r.part;
+                ((sGetEquipsResp)resp).isSuit = r.isSuit;
+                ((sGetEquipsResp)resp).equips.AddRange(EquipsOf(userid).Where(e => e.isSuit == r.isSuit
+                    && (r.isSuit || Sale(data).Any(s => (int)s.Attribute("cid") == e.cid && (int?)s.Attribute("part") == r.part))));
+                break;
+            case sBuyEquipReq r:
+                // Only what the data file has for sale; the price is not charged (a purchase stays unpaid).
+                if (!Sale(data).Any(s => (int)s.Attribute("cid") == r.cid && ((bool?)s.Attribute("isSuit") ?? false) == r.isSuit)
+                    || EquipsOf(userid).Any(e => e.cid == r.cid && e.isSuit == r.isSuit))
+                    throw new Refused(UnknownError, "equipment " + r.cid + " not for sale");
+                var bought = new sEquip { cid = r.cid, isSuit = r.isSuit };
+                EquipsOf(userid).Add(bought);
+                ((sBuyEquipResp)resp).equip = bought;
+                break;
+            case sSkillUpReq r:
+                // A begun training is due at once (upTime 1); a finished one has upTime 0.
+                ((sSkillUpResp)resp).skill = new sSkill { id = r.cid, cid = r.cid, upTime = r.begin ? 1 : 0 };
+                break;
+        }
+    }
+
+    /// <summary>
+    /// Checks an account's password (the client's hash) against the one it was first signed in or registered
+    /// with; an account met for the first time is kept with this password, and a second registration is refused.
+    /// </summary>
+    static void SignIn(string account, string pass, bool register)
+    {
+        string kept;
+        if (accounts.TryGetValue(account ?? "", out kept))
+        {
+            if (register)
+                throw new Refused(UnknownError, "account " + account + " exists");
+            if (kept != pass)
+                throw new Refused(WrongAccountOrPassword, "wrong password for " + account);
+        }
+        else
+            accounts[account ?? ""] = pass;
+    }
+
+    /// <summary>The data file, read at each request so that an edit takes effect at once; empty when there is none.</summary>
+    static XElement Data()
+    {
+        string path = Path.Combine(root, DataFile);
+        return File.Exists(path) ? XDocument.Load(path).Root : new XElement("GameData");
+    }
+
+    static List<T> Items<T>(XElement parent, string element)
+    {
+        return parent.Elements(element).Select(e => Read<T>(e)).ToList();
+    }
+
+    static IEnumerable<XElement> Sale(XElement data)
+    {
+        return data.Elements("Sale");
+    }
+
+    /// <summary>A message from an element: attributes set the fields of the same name, child elements the sub-messages.</summary>
+    static T Read<T>(XElement e)
+    {
+        return (T)Read(typeof(T), e);
+    }
+
+    static object Read(Type type, XElement e)
+    {
+        object msg = NewMessage(type);
+        foreach (XAttribute a in e.Attributes())
+        {
+            PropertyInfo p = type.GetProperty(a.Name.LocalName);
+            if (p != null && p.CanWrite)
+                p.SetValue(msg, Convert.ChangeType(a.Value, p.PropertyType, CultureInfo.InvariantCulture));
+        }
+        foreach (XElement c in e.Elements())
+        {
+            PropertyInfo p = type.GetProperty(c.Name.LocalName);
+            if (p == null)
+                continue;
+            if (typeof(IList).IsAssignableFrom(p.PropertyType))
+                ((IList)p.GetValue(msg)).Add(Read(p.PropertyType.GetGenericArguments()[0], c));
+            else
+                p.SetValue(msg, Read(p.PropertyType, c));
+        }
+        return msg;
+    }
+
+    static string HttpBase()
+    {
+        return "http://" + Host + ":" + httpPort + "/";
+    }
+
+    /// <summary>Today's bit in a feast's month of days.</summary>
+    static int Today()
+    {
+        return 1 << (DateTime.Now.Day - 1);
+    }
+
+    static sFeast FeastOf(long userid, sFeast listed)
+    {
+        if (listed == null)
+            throw new Refused(UnknownError, "no such feast");
+        sFeast feast;
+        if (!feasts.TryGetValue(userid + "/" + listed.kind, out feast))
+            feasts[userid + "/" + listed.kind] = feast = listed;
+        return feast;
+    }
+
+    static List<sNotice> NoticesOf(long userid)
+    {
+        List<sNotice> list;
+        if (!notices.TryGetValue(userid, out list))
+            notices[userid] = list = new List<sNotice>();
+        return list;
+    }
+
+    static List<sEquip> EquipsOf(long userid)
+    {
+        List<sEquip> list;
+        if (!equips.TryGetValue(userid, out list))
+            equips[userid] = list = new List<sEquip>();
+        return list;
+    }
+
+    /// <summary>The player's id on the boards: the role signed in, else the user.</summary>
+    static long RoleId(Session session)
+    {
+        return session.role != null ? session.role.id : session.userid;
+    }
+
+    /// <summary>A game's best scores, highest first, each with its place.</summary>
+    static List<sRank> Board(int gamecid)
+    {
+        List<sRank> board;
+        if (!scores.TryGetValue(gamecid, out board))
+            scores[gamecid] = board = new List<sRank>();
+        board.Sort((a, b) => b.score.CompareTo(a.score));
+        for (int i = 0; i < board.Count; i++)
+            board[i].rank = i + 1;
+        return board;
+    }
+
+    /// <summary>The player's place on a game's board; place 0 and score 0 before a first round.</summary>
+    static sRank MyRank(int gamecid, Session session)
+    {
+        return Board(gamecid).FirstOrDefault(x => x.roleid == RoleId(session)) ?? new sRank { roleid = RoleId(session), gamecid = gamecid };
     }
 
     static SortedDictionary<int, sRoleArInfo> BagsOf(long userid)
@@ -293,12 +584,12 @@ public static class GameServer
     }
 
     /// <summary>Writes a reply framed as the client's NetworkCommandParser.PackHeader does.</summary>
-    static void Send(BinaryWriter writer, object msg)
+    static void Send(BinaryWriter writer, object msg, int errcode)
     {
         var body = new MemoryStream();
         serializer.Serialize(body, msg);
         var head = new MemoryStream();
-        serializer.Serialize(head, new MsgHead { cmdname = msg.GetType().Name, len = (uint)body.Length });
+        serializer.Serialize(head, new MsgHead { cmdname = msg.GetType().Name, len = (uint)body.Length, errcode = (uint)errcode });
         writer.Write((int)(4 + 1 + head.Length + body.Length));
         writer.Write((byte)head.Length);
         writer.Write(head.ToArray());
@@ -317,7 +608,7 @@ public static class GameServer
         }
     }
 
-    /// <summary>GET serves a file under the root (206 for a Range); POST stores an upload.</summary>
+    /// <summary>GET serves a file under the root (206 for a Range) or answers getStarPackageInfo; POST stores an upload.</summary>
     static void ServeHttp(HttpListenerContext ctx)
     {
         var request = ctx.Request;
@@ -328,6 +619,11 @@ public static class GameServer
             if (request.HttpMethod == "POST")
             {
                 Upload(request, response);
+                return;
+            }
+            if (request.Url.AbsolutePath == "/getStarPackageInfo")
+            {
+                PackageInfo(request, response);
                 return;
             }
             string path = Path.GetFullPath(Path.Combine(root, Uri.UnescapeDataString(request.Url.AbsolutePath).TrimStart('/')));
@@ -362,8 +658,55 @@ public static class GameServer
     }
 
     /// <summary>
+    /// Answers a package's info as ARIndexPkgFrame reads it: by its code (?title=N, the search) or by its
+    /// folder and file (?starpath=user_P&amp;pkgfile=uN, a scanned index marker); 404 for a package that was
+    /// never uploaded.
+    /// </summary>
+    static void PackageInfo(HttpListenerRequest request, HttpListenerResponse response)
+    {
+        string code = request.QueryString["title"];
+        string file = request.QueryString["pkgfile"];
+        if (code == null && file != null && file.StartsWith("u"))
+            code = file.Substring(1);
+        int id;
+        string dir = Path.Combine(root, "uploads", code ?? "");
+        string zip = Path.Combine(root, "pkgs", "u" + code + ".zip");
+        if (!int.TryParse(code, out id) || id.ToString() != code || !File.Exists(zip)
+            || (file != null && request.QueryString["starpath"] != Folder(dir)))
+        {
+            Console.WriteLine("http no package " + request.Url.Query);
+            response.StatusCode = 404;
+            return;
+        }
+        string url = HttpBase() + "pkgs/u" + id;
+        byte[] reply = JsonSerializer.SerializeToUtf8Bytes(new Dictionary<string, object>
+        {
+            { "package_url", url + ".zip" },
+            { "package_pic", HttpBase() + "uploads/" + id + "/image.jpg" },
+            { "package_md5", Convert.ToHexStringLower(MD5.HashData(File.ReadAllBytes(zip))) },
+            { "package_id", code },
+            { "package_title", File.ReadAllText(Path.Combine(dir, "pkgname")) },
+            { "package_description", "" },
+            { "folder_path", Folder(dir) },
+            { "file_name", "u" + id },
+            { "IsStar", false },
+        });
+        response.ContentType = "application/json";
+        response.ContentLength64 = reply.Length;
+        response.OutputStream.Write(reply, 0, reply.Length);
+    }
+
+    /// <summary>The device folder of an uploaded package: its player's.</summary>
+    static string Folder(string uploadDir)
+    {
+        string playid = Path.Combine(uploadDir, "playid");
+        return "user_" + (File.Exists(playid) ? File.ReadAllText(playid) : "");
+    }
+
+    /// <summary>
     /// Stores the parts of a multipart body (or a raw body as "body") under uploads/N/ and answers
-    /// the JSON the client reads: "package_id" for templates, "Url" for videos.
+    /// the JSON the client reads: "package_id" for templates, "Url" for videos. A template's files
+    /// become the package pkgs/uN.zip, whose code is N.
     /// </summary>
     static void Upload(HttpListenerRequest request, HttpListenerResponse response)
     {
@@ -374,6 +717,7 @@ public static class GameServer
         request.InputStream.CopyTo(input);
         byte[] data = input.ToArray();
         string first = null;
+        var files = new List<string>();
         Match boundary = Regex.Match(request.ContentType ?? "", "boundary=\"?([^\";]+)");
         if (!boundary.Success)
         {
@@ -396,11 +740,22 @@ public static class GameServer
                 if (name.Length == 0)
                     name = "part" + n;
                 File.WriteAllBytes(Path.Combine(dir, name), data.AsSpan(headEnd + 4, next - 2 - headEnd - 4).ToArray());
+                if (headers.Contains("filename="))
+                    files.Add(name);
                 first = first ?? name;
                 pos = next;
             }
         }
-        string url = "http://" + Host + ":" + httpPort + "/uploads/" + id + "/" + first;
+        if (request.Url.AbsolutePath == "/upload/template")
+        {
+            Directory.CreateDirectory(Path.Combine(root, "pkgs"));
+            string package = Path.Combine(root, "pkgs", "u" + id + ".zip");
+            File.Delete(package);
+            using (var zip = System.IO.Compression.ZipFile.Open(package, System.IO.Compression.ZipArchiveMode.Create))
+                foreach (string file in files)
+                    System.IO.Compression.ZipFileExtensions.CreateEntryFromFile(zip, Path.Combine(dir, file), file);
+        }
+        string url = HttpBase() + "uploads/" + id + "/" + first;
         byte[] reply = Encoding.UTF8.GetBytes("{\"package_id\":" + id + ",\"Url\":\"" + url + "\"}");
         response.ContentType = "application/json";
         response.ContentLength64 = reply.Length;

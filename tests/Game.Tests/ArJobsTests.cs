@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
@@ -308,24 +309,28 @@ public class ArJobsTests
     }
 
     /// <summary>
-    /// Puts a package on the server as an upload leaves it (ARShow.xml, tracking data, image), and
-    /// the package info the server answers for any getStarPackageInfo query; returns its MD5.
+    /// Uploads a package to the server stand-in as UploadDataTool's form sends it (player 7 "tom": ARShow.xml,
+    /// tracking data, image); returns its code.
     /// </summary>
-    static string ServePackage()
+    internal static string UploadPackage()
     {
-        string root = TestWorld.StartServer();
-        string zip = Path.Combine(root, "pkgs", "u123.zip");
-        Directory.CreateDirectory(Path.GetDirectoryName(zip));
-        File.Delete(zip);
-        using (var archive = System.IO.Compression.ZipFile.Open(zip, System.IO.Compression.ZipArchiveMode.Create))
-            foreach (string name in new[] { "ARShow.xml", "TrackingData_MarkerlessFast.xml", "image.jpg" })
-                using (var w = new StreamWriter(archive.CreateEntry(name).Open()))
-                    w.Write(name == "ARShow.xml" ? "<ARShow_starlistexs><ARShow_starlistex ID=\"1\" Index=\"1\" Name=\"Hello\" Image=\"image\" Mode=\"greeting\" IsUser=\"1\"/></ARShow_starlistexs>" : name);
-        string md5 = "5d41402abc4b2a76b9719d911017c592";
-        string url = "http://127.0.0.1:" + TestWorld.HttpPort + "/pkgs/u123";
-        File.WriteAllText(Path.Combine(root, "getStarPackageInfo"), "{\"package_url\":\"" + url + ".zip\",\"package_pic\":\"" + url + ".jpg\",\"package_md5\":\"" + md5
-            + "\",\"package_id\":\"123\",\"package_title\":\"Hello.zip\",\"package_description\":\"\",\"folder_path\":\"user_tom\",\"file_name\":\"u123\",\"IsStar\":false}");
-        return md5;
+        TestWorld.StartServer();
+        var form = new WWWForm();
+        form.AddField("playname", "tom");
+        form.AddField("playid", "7");
+        form.AddField("pkgname", "tomA0.zip");
+        foreach (string name in new[] { "ARShow.xml", "TrackingData_MarkerlessFast.xml", "image.jpg" })
+            form.AddBinaryData(name, System.Text.Encoding.UTF8.GetBytes(name == "ARShow.xml" ? "<ARShow_starlistexs><ARShow_starlistex ID=\"1\" Index=\"1\" Name=\"Hello\" Image=\"image\" Mode=\"greeting\" IsUser=\"1\"/></ARShow_starlistexs>" : name));
+        var upload = new WWW("http://127.0.0.1:" + TestWorld.HttpPort + "/upload/template", form);
+        Assert.True(EngineLoop.RunUntil(() => upload.isDone, 1000));
+        return ((Hashtable)MiniJSON.jsonDecode(upload.text))["package_id"].ToString();
+    }
+
+    /// <summary>The MD5 of the package zip that the server stand-in made of an upload.</summary>
+    static string PackageMd5(string code)
+    {
+        byte[] zip = File.ReadAllBytes(Path.Combine(TestWorld.StartServer(), "pkgs", "u" + code + ".zip"));
+        return Convert.ToHexStringLower(System.Security.Cryptography.MD5.HashData(zip));
     }
 
     [Fact]
@@ -333,20 +338,26 @@ public class ArJobsTests
     {
         TestWorld.Begin();
         Online();
-        string md5 = ServePackage();
+        string code = UploadPackage();
         var frameGo = new GameObject("ARIndexPkgFrame");
         var frame = frameGo.AddComponent<ARIndexPkgFrame>();
         frame._SearchInput = Child<UIInput>(frameGo, "Search");
         frame._PkgItem = Child<ARListItem>(frameGo, "Item");
         EngineLoop.Step();
 
-        frame._SearchInput.value = "123";
+        frame._SearchInput.value = code;
         frame.OnSearch();
         RuntimeARPackageData packages = MonoSingleton<RuntimeDataManager>.Instance.Get<RuntimeARPackageData>();
-        Assert.True(Wait(() => packages.GetCurrentLocalVersionFile("user_tom").GetFileMd5("u123") == md5));
-        Assert.Equal("123", Singleton<ARBagsMgr>.Instance._CurSearchID);
-        Assert.Equal("Hello.zip", ((sAllStarArZip)frame._PkgItem.GetData()).name);
-        Assert.True(File.Exists(AssetBundlePlatformPathManager.GetFullSaveZipStarPathOnDevice("user_tom/u123/ARShow.xml")));
+        Assert.True(Wait(() => packages.GetCurrentLocalVersionFile("user_7").GetFileMd5("u" + code) == PackageMd5(code)));
+        Assert.Equal(code, Singleton<ARBagsMgr>.Instance._CurSearchID);
+        Assert.Equal("tomA0.zip", ((sAllStarArZip)frame._PkgItem.GetData()).name);
+        Assert.True(File.Exists(AssetBundlePlatformPathManager.GetFullSaveZipStarPathOnDevice("user_7/u" + code + "/ARShow.xml")));
+
+        // A code that no upload has is refused.
+        Toasts();
+        frame._SearchInput.value = "9" + code;
+        frame.OnSearch();
+        Assert.True(Wait(() => Toast() == "NO_PACKAGE_EXSIT"));
     }
 
     [Fact]
@@ -465,11 +476,11 @@ public class ArJobsTests
     {
         TestWorld.Begin();
         Online();
-        string md5 = ServePackage();
+        string code = UploadPackage();
         // The index package as the start-up update (J3) leaves it unpacked.
         string index = AssetBundlePlatformPathManager.GetFullSaveZipIndexPkgPathOnDevice();
         Directory.CreateDirectory(index);
-        File.WriteAllText(index + "indexpkg.xml", "<IndexPkgs><IndexPkg ID=\"1\" Index=\"1\" Name=\"Card\" Image=\"card\" Star=\"user_tom\" Pkg=\"u123\"/></IndexPkgs>");
+        File.WriteAllText(index + "indexpkg.xml", "<IndexPkgs><IndexPkg ID=\"1\" Index=\"1\" Name=\"Card\" Image=\"card\" Star=\"user_7\" Pkg=\"u" + code + "\"/></IndexPkgs>");
         ARShowExercise exercise = ShowScreen();
         ARShowUI ui = GameStateController.Instance.GetCurrentUI<ARShowUI>();
         Assert.Equal("ARIndexPkgFrame", ui.GetFrameCollection().GetCurrentShowName());
@@ -478,8 +489,8 @@ public class ArJobsTests
         // The camera sees the first index marker.
         exercise.GetTrackerByCosID(1).Raise(true);
         Assert.True(Wait(() => ui.GetFrameCollection().GetCurrentShowName() == "AR"));
-        Assert.Equal(md5, MonoSingleton<RuntimeDataManager>.Instance.Get<RuntimeARPackageData>().GetCurrentLocalVersionFile("user_tom").GetFileMd5("u123"));
-        Assert.Equal("user_tom/u123/", exercise.GetFullPath().Substring(exercise.GetFullPath().Length - 14));
+        Assert.Equal(PackageMd5(code), MonoSingleton<RuntimeDataManager>.Instance.Get<RuntimeARPackageData>().GetCurrentLocalVersionFile("user_7").GetFileMd5("u" + code));
+        Assert.EndsWith("user_7/u" + code + "/", exercise.GetFullPath());
 
         // Then the camera sees the package's own image: its theater is started on that tracker.
         EngineLoop.RunFrames(60);
@@ -546,14 +557,17 @@ public class ArJobsTests
         Online();
         RuntimeARPackageData catalogue = MonoSingleton<RuntimeDataManager>.Instance.Get<RuntimeARPackageData>();
         catalogue.GetTagFromServer();
-        Assert.True(Wait(() => catalogue._Tags.Contains("idol")));
+        Assert.True(Wait(() => catalogue._Tags.Contains("idol") && catalogue._Tags.Contains("band")));
 
+        // The server's data file has 17 idols and one band.
         catalogue.RequestStarFromServerByTag("idol");
         Assert.True(Wait(() => catalogue.GetStarCount() == 16));
         Assert.False(catalogue.RequestNextPage("idol"));
-        Assert.True(Wait(() => catalogue.GetStarCount() == 4));
-        Assert.Equal("star17", catalogue.GetStarInfoFromIndex(0).name);
+        Assert.True(Wait(() => catalogue.GetStarCount() == 1));
+        Assert.Equal("Luna", catalogue.GetStarInfoFromIndex(0).name);
         Assert.True(catalogue.IsTail());
+        catalogue.RequestStarFromServerByCondition("Ech");
+        Assert.True(Wait(() => catalogue.GetStarCount() == 1 && catalogue.GetStarInfoFromIndex(0).name == "Echo"));
 
         catalogue.GetStarPackageFromServer(17, true);
         Assert.True(Wait(() => catalogue.GetStarZipDataList(17).Count == 1));

@@ -94,15 +94,14 @@ public class ServiceJobsTests
     public void J48_HttpCommandGetsPackageInfoFromTheServer()
     {
         TestWorld.Begin();
-        string root = TestWorld.StartServer();
+        string code = ArJobsTests.UploadPackage();
         Data();
-        File.WriteAllText(Path.Combine(root, "getStarPackageInfo"), "{\"package_id\":48}");
         HttpCommandUtility http = MonoSingleton<HttpCommandUtility>.Instance;
         http.SetIPPort("127.0.0.1", TestWorld.HttpPort.ToString());
         string got = null;
-        http.ReqGetStarPkgByTitle("", "48", (text, param) => got = text as string);
+        http.ReqGetStarPkgByTitle("", code, (text, param) => got = text as string);
         Assert.True(EngineLoop.RunUntil(() => got != null, 300));
-        Assert.Equal("{\"package_id\":48}", got);
+        Assert.Contains("\"package_id\":\"" + code + "\"", got);
 
         got = null;
         http.SendCommand("noSuchFunction", new string[0], new string[0], (text, param) => got = text as string);
