@@ -43,17 +43,68 @@ public class IdolGameJobsTests
         Assert.True(EngineLoop.RunUntil(() => Data<RuntimeActivityData>().GetFeastKind(1) != null && Data<RuntimeActivityData>().GetFeastKind(1).awarded != 0, 1000));
     }
 
+    /// <summary>A scroll list in a frame as its prefab holds it: panel, grid and item collection, with a row template of type T.</summary>
+    static T ScrollList<T>(UIFrameBase frame) where T : UIItemBase
+    {
+        GameObject panel = TestWorld.Child(frame.gameObject, "Panel");
+        panel.AddComponent<UIPanel>();
+        GameObject grid = TestWorld.Child(panel, "Grid");
+        grid.AddComponent<UIGrid>();
+        UIItemCollection list = grid.AddComponent<UIItemCollection>();
+        list._Items = new System.Collections.Generic.List<UIItemBase>();
+        list._ItemsTemplate = new GameObject("Row").AddComponent<T>();
+        return (T)list._ItemsTemplate;
+    }
+
+    static T Child<T>(Component parent, string name) where T : Component
+    {
+        return TestWorld.Child(parent.gameObject, name).AddComponent<T>();
+    }
+
     [Fact]
-    public void J22_MailAwardButtonClaimsTheCurrentMail()
+    public void J22_MailListShowsTheServersMailAndItsAwardIsClaimedOnce()
     {
         TestWorld.Begin();
+        TestWorld.Tables("XmlConfig");
         Connect();
+        // The hall's frames "MailList" and "MailDetail".
+        GameObject hall = new GameObject("HallUI");
+        hall.SetActive(false);
+        UIFrameCollection frames = hall.AddComponent<UIFrameCollection>();
+        UIFrameMail list = TestWorld.Child(hall, "MailList").AddComponent<UIFrameMail>();
+        UIMailItem row = ScrollList<UIMailItem>(list);
+        row._Title = Child<UILabel>(row, "Title");
+        row._From = Child<UILabel>(row, "From");
+        row._Date = Child<UILabel>(row, "Date");
+        row._StateSprite = Child<UISpriteKVHelper>(row, "State");
+        UIFrameMailDetail detail = TestWorld.Child(hall, "MailDetail").AddComponent<UIFrameMailDetail>();
+        detail._Title = Child<UILabel>(detail, "Title");
+        detail._Body = Child<UILabel>(detail, "Body");
+        UIMailAwardItem award = ScrollList<UIMailAwardItem>(detail);
+        award._Name = Child<UILabel>(award, "Name");
+        award._Amount = Child<UILabel>(award, "Amount");
+        award._IconSprite = Child<UISpriteKVHelper>(award, "Icon");
+        hall.SetActive(true);
+
+        frames.Show("MailList");
+        Data<RuntimeMailData>().DoAllRequestFromServer();
+        UIItemCollection rows = list.GetComponentInChildren<UIItemCollection>();
+        Assert.True(EngineLoop.RunUntil(() => rows.GetCount() == 2, 1000));
+        Assert.Equal("Welcome", ((UIMailItem)rows.GetItem(0))._Title.text);
+        rows.GetItem(0).OnClickItem(null);
+        Assert.True(EngineLoop.RunUntil(() => detail._Title.text == "Welcome", 100));
+        Assert.True(EngineLoop.RunUntil(() => detail.GetComponentInChildren<UIItemCollection>().GetCount() == 2, 100));
+
         sAwardMailResp got = null;
         Singleton<NetworkUtility>.Instance.GetCmd<GetMailAwardCmd>().RegisterListen((r, c) => got = r as sAwardMailResp);
-        Data<RuntimeMailData>()._CurrentMail = new sMail { name = "welcome" };
-        new GameObject("MailDetail").AddComponent<UIFrameMailDetail>().OnGetAward();
+        detail.OnGetAward();
         Assert.True(EngineLoop.RunUntil(() => got != null, 1000));
         Assert.Equal("welcome", got.name);
+        // Asked again, the server's list has the mail without its award.
+        Data<RuntimeMailData>()._MailList = null;
+        Data<RuntimeMailData>().GetMailFromServer();
+        Assert.True(EngineLoop.RunUntil(() => Data<RuntimeMailData>()._MailList != null, 1000));
+        Assert.Null(Data<RuntimeMailData>()._MailList[0].award);
     }
 
     [Fact]

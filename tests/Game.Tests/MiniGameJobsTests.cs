@@ -79,20 +79,27 @@ public class MiniGameJobsTests
     }
 
     [Fact]
-    public void J34_RoundStartsAndEndsWithTheServer()
+    public void J34_RoundStartsAndEndsWithTheServerAndItsRecord()
     {
         TestWorld.Begin();
         TestWorld.Connect();
+        Role();
+        TestWorld.Tables("XmlConfig");
+        new GameObject("camera").AddComponent<Camera>().tag = "MainCamera";
         FlappyExercise ex = Flappy(true);
+        ex._TopBoundary = TestWorld.Child(ex.gameObject, "top").AddComponent<BoxCollider>();
+        ex._BottomBoundary = TestWorld.Child(ex.gameObject, "bottom").AddComponent<BoxCollider>();
+        ex._TopBoundary.transform.position = new Vector3(0, 100, 0);
         EngineLoop.Step();
         Assert.True(EngineLoop.RunUntil(() => Frames().Get("Guide").gameObject.activeSelf, 1000));
-        ex._CurrentScore = 7;
-        ex.Stop();
+        EngineLoop.RunFrames(3);
+        ex.Play();
+        // The fish runs out of breath (J35); the server scores the round, then pushes its record: the place on the board.
         FlappyResultFrameUI result = (FlappyResultFrameUI)Frames().Get("Result");
-        Assert.True(EngineLoop.RunUntil(() => result.gameObject.activeSelf, 1000));
-        Assert.Equal("7", result._curScoreNum.text);
-        Assert.Equal("7", result._HighestScoreNum.text);
-        Assert.Equal(7, MonoSingleton<RuntimeDataManager>.Instance.Get<RuntimeGameRankData>().GetGameInfoData(ex.gameID).score9);
+        Assert.True(EngineLoop.RunUntil(() => result._curRank.text == "1", 1000));
+        Assert.True(result.gameObject.activeSelf);
+        Assert.Equal("0", result._HighestScoreNum.text);
+        Assert.Equal(1, MonoSingleton<RuntimeDataManager>.Instance.Get<RuntimeGameRankData>().GetOwnRank(ex.gameID).rank);
     }
 
     [Fact]
