@@ -182,10 +182,15 @@ public class IdolGameJobsTests
     }
 
     [Fact]
-    public void J33_LeaderboardTapFetchesRanksThenUsesTheCache()
+    public void J33_LeaderboardTapShowsTheSubmittedScoresThenUsesTheCache()
     {
         TestWorld.Begin();
         Connect();
+        // A round of game 7 that scored 12, sent as the round protocol (J34) sends it.
+        bool scored = false;
+        Singleton<NetworkUtility>.Instance.GetCmd<ExerciseStartCmd>().Send(7, (r, c) => { });
+        Singleton<NetworkUtility>.Instance.GetCmd<ExerciseCmd>().Send(12, (r, c) => scored = true);
+        Assert.True(EngineLoop.RunUntil(() => scored, 1000));
         new GameObject("Logic").AddComponent<MiscSystemLogic>();
         GameStateController.Instance.Logic_UI_Pair();
         GameObject root = new GameObject("GameEntryUI");
@@ -194,13 +199,22 @@ public class IdolGameJobsTests
         bill.transform.parent = root.transform;
         bill.myItem = new GameObject("Mine").AddComponent<GameEntryBillItem>();
         bill.myItem.scoreLabel = bill.myItem.gameObject.AddComponent<UILabel>();
+        foreach (string name in new[] { "First", "Second" })
+        {
+            GameEntryBillItem row = Child<GameEntryBillItem>(bill, name);
+            row.nameLabel = Child<UILabel>(row, "Name");
+            row.scoreLabel = Child<UILabel>(row, "Score");
+            bill.items.Add(row);
+        }
         GameEntryUI ui = root.AddComponent<GameEntryUI>();
         ui.Menu = new GameObject("Menu");
         root.SetActive(true);
         EntryBillButton button = new GameObject("Board").AddComponent<EntryBillButton>();
         button.gameID = 7;
         ui.Bill(button.gameObject);
-        Assert.True(EngineLoop.RunUntil(() => bill.myItem.scoreLabel.text == "0", 1000));
+        Assert.True(EngineLoop.RunUntil(() => bill.myItem.scoreLabel.text == "12", 1000));
+        Assert.True(EngineLoop.RunUntil(() => bill.items[0].scoreLabel.text == "12", 1000));
+        Assert.False(bill.items[1].gameObject.activeSelf);
         Assert.True(bill.gameObject.activeSelf);
         Assert.False(button.GetFlushFlag());
     }

@@ -265,36 +265,30 @@ public class StartupJobsTests : IDisposable
     }
 
     [Fact]
-    public void J4_OfferedUpdateWaitsForThePlayerAndCancelInAVersion0BuildLogsIn()
+    public void J4_NewerClientOnTheServerIsOfferedAndCancelInAVersion0BuildLogsIn()
     {
         Begin();
-        var server = new TcpListener(IPAddress.Loopback, 0);
-        server.Start();
+        string data = Path.Combine(TestWorld.StartServer(), "GameData.xml");
+        string kept = File.ReadAllText(data);
+        // The server's data file names a newer client than this build's version 0.
+        File.WriteAllText(data, kept.Replace("<Client version=\"0\"", "<Client version=\"1\""));
         try
         {
             ARUpgradeUI ui = Upgrade();
             MonoSingleton<UIMessageChoose>.Instance._Prefab = Dialog("Choose");
             UICamera2D();
-            Singleton<ServerListConfig>.Instance.GetServer(1).port = ((IPEndPoint)server.LocalEndpoint).Port;
-            ui.OnNetEnter(false);
-            Assert.True(EngineLoop.RunUntil(() => server.Pending(), 1000));
-            using (TcpClient client = server.AcceptTcpClient())
-            {
-                NetworkStream wire = client.GetStream();
-                Assert.Equal("sCheckVersionReq", TestWorld.NextCmdName(wire));
-                byte[] reply = TestWorld.Frame("sCheckVersionResp", new sCheckVersionResp { isUpdate = true, url = "http://127.0.0.1/new" });
-                wire.Write(reply, 0, reply.Length);
-                Assert.True(EngineLoop.RunUntil(() => GameObject.Find("Choose(Clone)") != null, 1000));
-                Assert.Equal("有新版本可供下载!", Shown("Choose"));
-                Assert.False(wire.DataAvailable);
+            ui.OnNetEnter(true);
+            Assert.True(EngineLoop.RunUntil(() => GameObject.Find("Choose(Clone)") != null, 1000));
+            Assert.Equal("有新版本可供下载!", Shown("Choose"));
+            EngineLoop.RunFrames(10);
+            Assert.Equal("", PlayerPrefs.GetString("LastUserAccount"));
 
-                GameObject.Find("Choose(Clone)").transform.Find("Cancel").gameObject.SendMessage("OnClick");
-                Assert.Equal("sSigninUserReq", TestWorld.NextCmdName(wire));
-            }
+            GameObject.Find("Choose(Clone)").transform.Find("Cancel").gameObject.SendMessage("OnClick");
+            Assert.True(EngineLoop.RunUntil(() => Reached<MiscSystemLogic>(), 3000));
         }
         finally
         {
-            server.Stop();
+            File.WriteAllText(data, kept);
         }
     }
 
@@ -355,6 +349,35 @@ public class StartupJobsTests : IDisposable
         Assert.Equal("视视", Player().GetCurrentRole().name);
         Assert.Equal(Singleton<RoleConfig>.Instance.GetAllAvalibleRoleConfig()[0].id, Player().GetCurrentRole().cid);
         Assert.Equal(ui._RegisterAccount.value, PlayerPrefs.GetString("LastUserAccount"));
+    }
+
+    [Fact]
+    public void J5_WrongPasswordIsRefusedWithTheServerErrorToast()
+    {
+        Begin();
+        TestWorld.StartServer();
+        Upgrade();
+        MonoSingleton<UIMessage>.Instance._Prefab = Dialog("Toast");
+        LoginUI ui = null;
+        scenes["Login"] = () => ui = Login();
+        GameStateController.Instance.SwitchToAccount();
+        Assert.True(EngineLoop.RunUntil(() => Reached<LoginLogic>() && MonoSingleton<GameConnector>.Instance.mISM.GetCurrentFirstState() == "LoginConnected", 1000));
+        UICamera2D();
+        var logs = new List<string>();
+        Application.LogCallback log = (text, trace, type) => logs.Add(text);
+        Application.logMessageReceived += log;
+
+        // An account registered with one password, then signed in with another, answered as LoginUI answers its sign-in.
+        string account = "new" + Guid.NewGuid().ToString("N");
+        int registered = -1;
+        Singleton<NetworkUtility>.Instance.GetCmd<RegisterCmd>().Send(account, "secret", (rsp, error) => registered = error);
+        Assert.True(EngineLoop.RunUntil(() => registered == 0, 1000));
+        Singleton<NetworkUtility>.Instance.GetCmd<LoginCmd>().Send(account, "wrong", ui.OnLoginReceive);
+        Assert.True(EngineLoop.RunUntil(() => GameObject.Find("Toast(Clone)") != null, 1000));
+        Assert.Equal(Singleton<ASLocalization>.Instance.GetString("SERVER_RETURN_ERROR"), Shown("Toast"));
+        Application.logMessageReceived -= log;
+        Assert.Contains("账号或密码错误", logs);
+        Assert.Null(Player()._SigninUserRsp);
     }
 
     [Fact]
