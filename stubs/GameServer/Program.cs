@@ -233,10 +233,10 @@ public static class GameServer
                 session.userid = userid = r.userid;
                 var player = (sSigninPlayerResp)resp;
                 player.player = new sPlayer { id = userid, name = r.account };
-                player.roles.AddRange(RolesOf(userid));
+                player.roles.AddRange(Of(roles, userid));
                 break;
             case sNewRoleReq r:
-                var list = RolesOf(userid);
+                var list = Of(roles, userid);
                 var role = new sRole { id = userid * 100 + list.Count + 1, cid = r.cid, name = r.name, lv = 1 };
                 list.Add(role);
                 ((sNewRoleResp)resp).role = role;
@@ -288,14 +288,14 @@ public static class GameServer
                 break;
             case sUpLoadTitleReq r:
                 var info = new sRoleArInfo { order = r.order, templateid = r.templateid, pass = r.pass, name = r.name };
-                BagsOf(userid)[r.order] = info;
+                Of(bags, userid)[r.order] = info;
                 ((sUpLoadTitleResp)resp).info = info;
                 break;
             case sGetTitleReq r:
-                ((sGetTitleResp)resp).infos.AddRange(BagsOf(userid).Values);
+                ((sGetTitleResp)resp).infos.AddRange(Of(bags, userid).Values);
                 break;
             case sRemoveTitleReq r:
-                if (!BagsOf(userid).Remove(r.order))
+                if (!Of(bags, userid).Remove(r.order))
                     throw new Refused(UnknownError, "no bag slot " + r.order);
                 ((sRemoveTitleResp)resp).order = r.order;
                 break;
@@ -366,43 +366,50 @@ public static class GameServer
                 ((sGetAlbumResp)resp).albums.AddRange(Items<sAlbum>(data, "sAlbum"));
                 break;
             case sTripReq r:
-                // The awards the data file gives a trip to this destination (or to any), once per day away.
+                // Each day away draws one of the awards that the data file gives a trip to this destination (or to any),
+                // by their weights (prob); weight9 is the sum of the weights the day drew from.
                 XElement trip = data.Elements("Trip").FirstOrDefault(t => (int?)t.Attribute("cid") == r.cid)
                     ?? data.Elements("Trip").FirstOrDefault(t => t.Attribute("cid") == null);
-                if (trip == null)
+                List<sProbStuffs> awards = trip == null ? new List<sProbStuffs>() : Items<sProbStuffs>(trip, "sProbStuffs");
+                int weight = awards.Sum(a => a.prob);
+                if (weight <= 0)
                     throw new Refused(UnknownError, "no trip to " + r.cid);
                 for (int day = 0; day < Math.Max(1, r.num); day++)
-                    ((sTripResp)resp).award.AddRange(Items<sProbStuffs>(trip, "sProbStuffs"));
+                {
+                    int draw = Random.Shared.Next(weight);
+                    ((sTripResp)resp).award.Add(awards.First(a => (draw -= a.prob) < 0));
+                    ((sTripResp)resp).weight9.Add(weight);
+                }
                 break;
             case sGetNoticesReq r:
-                ((sGetNoticesResp)resp).notices.AddRange(NoticesOf(userid));
+                ((sGetNoticesResp)resp).notices.AddRange(Of(notices, userid));
                 break;
             case sGetSearchReq r:
                 // New offers: the data file's notices that the player has not taken.
-                ((sGetSearchResp)resp).notice.AddRange(Items<sNotice>(data, "sNotice").Where(n => NoticesOf(userid).All(x => x.cid != n.cid)));
+                ((sGetSearchResp)resp).notice.AddRange(Items<sNotice>(data, "sNotice").Where(n => Of(notices, userid).All(x => x.cid != n.cid)));
                 break;
             case sAcceptNoticeReq r:
                 sNotice offer = Items<sNotice>(data, "sNotice").FirstOrDefault(n => n.cid == r.cid);
-                if (offer == null || NoticesOf(userid).Any(x => x.cid == r.cid))
+                if (offer == null || Of(notices, userid).Any(x => x.cid == r.cid))
                     throw new Refused(UnknownError, "no notice " + r.cid + " to accept");
                 offer.accepted = true;
-                NoticesOf(userid).Add(offer);
+                Of(notices, userid).Add(offer);
                 ((sAcceptNoticeResp)resp).notice = offer;
                 break;
             case sGetEquipsReq r:
                 // What the player bought of this part (or its suits).
                 ((sGetEquipsResp)resp).part = r.part;
                 ((sGetEquipsResp)resp).isSuit = r.isSuit;
-                ((sGetEquipsResp)resp).equips.AddRange(EquipsOf(userid).Where(e => e.isSuit == r.isSuit
+                ((sGetEquipsResp)resp).equips.AddRange(Of(equips, userid).Where(e => e.isSuit == r.isSuit
                     && (r.isSuit || Sale(data).Any(s => (int)s.Attribute("cid") == e.cid && (int?)s.Attribute("part") == r.part))));
                 break;
             case sBuyEquipReq r:
                 // Only what the data file has for sale; the price is not charged (a purchase stays unpaid).
                 if (!Sale(data).Any(s => (int)s.Attribute("cid") == r.cid && ((bool?)s.Attribute("isSuit") ?? false) == r.isSuit)
-                    || EquipsOf(userid).Any(e => e.cid == r.cid && e.isSuit == r.isSuit))
+                    || Of(equips, userid).Any(e => e.cid == r.cid && e.isSuit == r.isSuit))
                     throw new Refused(UnknownError, "equipment " + r.cid + " not for sale");
                 var bought = new sEquip { cid = r.cid, isSuit = r.isSuit };
-                EquipsOf(userid).Add(bought);
+                Of(equips, userid).Add(bought);
                 ((sBuyEquipResp)resp).equip = bought;
                 break;
             case sSkillUpReq r:
@@ -496,22 +503,6 @@ public static class GameServer
         return feast;
     }
 
-    static List<sNotice> NoticesOf(long userid)
-    {
-        List<sNotice> list;
-        if (!notices.TryGetValue(userid, out list))
-            notices[userid] = list = new List<sNotice>();
-        return list;
-    }
-
-    static List<sEquip> EquipsOf(long userid)
-    {
-        List<sEquip> list;
-        if (!equips.TryGetValue(userid, out list))
-            equips[userid] = list = new List<sEquip>();
-        return list;
-    }
-
     /// <summary>The player's id on the boards: the role signed in, else the user.</summary>
     static long RoleId(Session session)
     {
@@ -521,9 +512,7 @@ public static class GameServer
     /// <summary>A game's best scores, highest first, each with its place.</summary>
     static List<sRank> Board(int gamecid)
     {
-        List<sRank> board;
-        if (!scores.TryGetValue(gamecid, out board))
-            scores[gamecid] = board = new List<sRank>();
+        List<sRank> board = Of(scores, gamecid);
         board.Sort((a, b) => b.score.CompareTo(a.score));
         for (int i = 0; i < board.Count; i++)
             board[i].rank = i + 1;
@@ -536,20 +525,13 @@ public static class GameServer
         return Board(gamecid).FirstOrDefault(x => x.roleid == RoleId(session)) ?? new sRank { roleid = RoleId(session), gamecid = gamecid };
     }
 
-    static SortedDictionary<int, sRoleArInfo> BagsOf(long userid)
+    /// <summary>What the map keeps under a key, made empty on first use.</summary>
+    static V Of<K, V>(Dictionary<K, V> map, K key) where V : new()
     {
-        SortedDictionary<int, sRoleArInfo> bag;
-        if (!bags.TryGetValue(userid, out bag))
-            bags[userid] = bag = new SortedDictionary<int, sRoleArInfo>();
-        return bag;
-    }
-
-    static List<sRole> RolesOf(long userid)
-    {
-        List<sRole> list;
-        if (!roles.TryGetValue(userid, out list))
-            roles[userid] = list = new List<sRole>();
-        return list;
+        V value;
+        if (!map.TryGetValue(key, out value))
+            map[key] = value = new V();
+        return value;
     }
 
     /// <summary>A stable positive user id derived from the account (FNV-1a).</summary>

@@ -18,7 +18,7 @@ public class ModelJobsTests
     }
 
     [Fact]
-    public void J27_ShopListsPartsPreviewsOneAndBuysIt()
+    public void J27_ShopListsPartsPreviewsOneBuysItAndListsItAsOwned()
     {
         TestWorld.Begin();
         SignIn();
@@ -54,6 +54,12 @@ public class ModelJobsTests
         ui.OnOperation();
         Assert.True(EngineLoop.RunUntil(() => bought != null, 1000));
         Assert.Equal(hair.id, bought.equip.cid);
+
+        // The server keeps what was bought: the owned tab lists it.
+        UIToggle haveTab = new GameObject("Have").AddComponent<UIToggle>();
+        haveTab.onChange.Add(new EventDelegate(ui.OnSwitchHaveMode));
+        haveTab.gameObject.SendMessage("OnClick");
+        Assert.True(EngineLoop.RunUntil(() => ui._Collection.GetCount() == 1 && ((sCEquip)ui._Collection.GetItem(0).GetData()).id == hair.id, 1000));
     }
 
     [Fact]
