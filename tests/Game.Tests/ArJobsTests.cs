@@ -169,6 +169,9 @@ public class ArJobsTests
             Array.ConvertAll(Directory.GetFiles(dir), Path.GetFileName).OrderBy(n => n, StringComparer.Ordinal));
         Assert.Equal("tomA0.zip", File.ReadAllText(Path.Combine(dir, "pkgname")));
         Assert.Contains("Mode=\"greeting\"", File.ReadAllText(Path.Combine(dir, "ARShow.xml")));
+        // Its files are the package that its code opens (J10).
+        using (var package = System.IO.Compression.ZipFile.OpenRead(Path.Combine(TestWorld.StartServer(), "pkgs", "u" + ui._PasswdNum.text + ".zip")))
+            Assert.Equal(new[] { "ARShow.xml", "TrackingData_MarkerlessFast.xml", "image.jpg" }, package.Entries.Select(e => e.FullName).OrderBy(n => n, StringComparer.Ordinal));
         sRoleArInfo slot = MonoSingleton<RuntimeDataManager>.Instance.Get<RuntimeBagsData>()._CurrentBagsInfoDict[0];
         Assert.Equal(long.Parse(ui._PasswdNum.text), slot.pass);
         Assert.Equal("my card", slot.name);

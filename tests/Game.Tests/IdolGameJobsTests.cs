@@ -66,8 +66,10 @@ public class IdolGameJobsTests
     {
         TestWorld.Begin();
         TestWorld.Tables("XmlConfig");
+        TestWorld.Tables("ProtoConfig");
         Connect();
-        // The hall's frames "MailList" and "MailDetail".
+        // The hall, which asks for the mail as it starts (J20), and its frames "MailList" and "MailDetail".
+        new GameObject("Hall").AddComponent<HallLogic>();
         GameObject hall = new GameObject("HallUI");
         hall.SetActive(false);
         UIFrameCollection frames = hall.AddComponent<UIFrameCollection>();
@@ -87,7 +89,6 @@ public class IdolGameJobsTests
         hall.SetActive(true);
 
         frames.Show("MailList");
-        Data<RuntimeMailData>().DoAllRequestFromServer();
         UIItemCollection rows = list.GetComponentInChildren<UIItemCollection>();
         Assert.True(EngineLoop.RunUntil(() => rows.GetCount() == 2, 1000));
         Assert.Equal("Welcome", ((UIMailItem)rows.GetItem(0))._Title.text);
@@ -96,14 +97,20 @@ public class IdolGameJobsTests
         Assert.True(EngineLoop.RunUntil(() => detail.GetComponentInChildren<UIItemCollection>().GetCount() == 2, 100));
 
         sAwardMailResp got = null;
-        Singleton<NetworkUtility>.Instance.GetCmd<GetMailAwardCmd>().RegisterListen((r, c) => got = r as sAwardMailResp);
+        int error = -1;
+        Singleton<NetworkUtility>.Instance.GetCmd<GetMailAwardCmd>().RegisterListen((r, c) => { got = r as sAwardMailResp; error = c; });
         detail.OnGetAward();
         Assert.True(EngineLoop.RunUntil(() => got != null, 1000));
         Assert.Equal("welcome", got.name);
-        // Asked again, the server's list has the mail without its award.
-        Data<RuntimeMailData>()._MailList = null;
+        Assert.Equal(0, error);
+        // Claimed again, it is refused; asked again, the server's list has the mail without its award.
+        got = null;
+        detail.OnGetAward();
+        Assert.True(EngineLoop.RunUntil(() => got != null, 1000));
+        Assert.NotEqual(0, error);
+        var claimed = Data<RuntimeMailData>()._MailList;
         Data<RuntimeMailData>().GetMailFromServer();
-        Assert.True(EngineLoop.RunUntil(() => Data<RuntimeMailData>()._MailList != null, 1000));
+        Assert.True(EngineLoop.RunUntil(() => Data<RuntimeMailData>()._MailList != claimed, 1000));
         Assert.Null(Data<RuntimeMailData>()._MailList[0].award);
     }
 
@@ -193,6 +200,7 @@ public class IdolGameJobsTests
         Assert.True(EngineLoop.RunUntil(() => scored, 1000));
         new GameObject("Logic").AddComponent<MiscSystemLogic>();
         GameStateController.Instance.Logic_UI_Pair();
+        new GameObject("Camera").AddComponent<Camera>().tag = "MainCamera";
         GameObject root = new GameObject("GameEntryUI");
         root.SetActive(false);
         EntryBillFrame bill = new GameObject("Bill").AddComponent<EntryBillFrame>();

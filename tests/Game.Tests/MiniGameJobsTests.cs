@@ -100,6 +100,13 @@ public class MiniGameJobsTests
         Assert.True(result.gameObject.activeSelf);
         Assert.Equal("0", result._HighestScoreNum.text);
         Assert.Equal(1, MonoSingleton<RuntimeDataManager>.Instance.Get<RuntimeGameRankData>().GetOwnRank(ex.gameID).rank);
+
+        // Quitting from the result screen scores no round: the server refuses it and keeps the link.
+        int refused = 0;
+        Singleton<NetworkUtility>.Instance.GetCmd<ExerciseCmd>().RegisterListen((r, c) => refused = c);
+        ex.RequestEndGameHalfway();
+        Assert.True(EngineLoop.RunUntil(() => refused != 0, 1000));
+        Assert.True(TNManager.isConnected);
     }
 
     [Fact]
