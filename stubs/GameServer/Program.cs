@@ -401,11 +401,11 @@ public static class GameServer
                 ((sGetEquipsResp)resp).part = r.part;
                 ((sGetEquipsResp)resp).isSuit = r.isSuit;
                 ((sGetEquipsResp)resp).equips.AddRange(Of(equips, userid).Where(e => e.isSuit == r.isSuit
-                    && (r.isSuit || Sale(data).Any(s => (int)s.Attribute("cid") == e.cid && (int?)s.Attribute("part") == r.part))));
+                    && (r.isSuit || data.Elements("Sale").Any(s => (int)s.Attribute("cid") == e.cid && (int?)s.Attribute("part") == r.part))));
                 break;
             case sBuyEquipReq r:
                 // Only what the data file has for sale; the price is not charged (a purchase stays unpaid).
-                if (!Sale(data).Any(s => (int)s.Attribute("cid") == r.cid && ((bool?)s.Attribute("isSuit") ?? false) == r.isSuit)
+                if (!data.Elements("Sale").Any(s => (int)s.Attribute("cid") == r.cid && ((bool?)s.Attribute("isSuit") ?? false) == r.isSuit)
                     || Of(equips, userid).Any(e => e.cid == r.cid && e.isSuit == r.isSuit))
                     throw new Refused(UnknownError, "equipment " + r.cid + " not for sale");
                 var bought = new sEquip { cid = r.cid, isSuit = r.isSuit };
@@ -447,11 +447,6 @@ public static class GameServer
     static List<T> Items<T>(XElement parent, string element)
     {
         return parent.Elements(element).Select(e => Read<T>(e)).ToList();
-    }
-
-    static IEnumerable<XElement> Sale(XElement data)
-    {
-        return data.Elements("Sale");
     }
 
     /// <summary>A message from an element: attributes set the fields of the same name, child elements the sub-messages.</summary>
