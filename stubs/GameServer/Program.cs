@@ -635,38 +635,53 @@ public static class GameServer
     }
 
     /// <summary>
-    /// Answers a package's info as ARIndexPkgFrame reads it: by its code (?title=N, the search) or by its
-    /// folder and file (?starpath=user_P&amp;pkgfile=uN, a scanned index marker); 404 for a package that was
-    /// never uploaded.
+    /// Answers a package's info as ARIndexPkgFrame reads it: by its code (?title=N, the search: the upload N) or
+    /// by its folder and file (?starpath=F&amp;pkgfile=P, a scanned index marker: a star package of the data file,
+    /// or an upload, whose folder is its player's and whose file is uN); 404 for any other. The package itself
+    /// is pkgs/F/P.zip.
     /// </summary>
     static void PackageInfo(HttpListenerRequest request, HttpListenerResponse response)
     {
         string code = request.QueryString["title"];
-        string file = request.QueryString["pkgfile"];
-        if (code == null && file != null && file.StartsWith("u"))
-            code = file.Substring(1);
+        string folder = request.QueryString["starpath"], file = request.QueryString["pkgfile"];
+        sAllStarArZip package = null;
+        if (code == null)
+        {
+            XElement zip = Data().Elements("Star").Elements("sAllStarArZip")
+                .FirstOrDefault(z => (string)z.Attribute("path") == folder && (string)z.Attribute("fileName") == file);
+            if (zip != null)
+            {
+                package = Read<sAllStarArZip>(zip);
+                package.starid = (long)zip.Parent.Attribute("id");
+                package.isStar = true;
+            }
+            else if (file != null && file.StartsWith("u"))
+                code = file.Substring(1);
+        }
         int id;
         string dir = Path.Combine(root, "uploads", code ?? "");
-        string zip = Path.Combine(root, "pkgs", "u" + code + ".zip");
-        if (!int.TryParse(code, out id) || id.ToString() != code || !File.Exists(zip)
-            || (file != null && request.QueryString["starpath"] != Folder(dir)))
+        if (package == null && int.TryParse(code, out id) && id.ToString() == code && File.Exists(Path.Combine(dir, "pkgname"))
+            && (folder == null || folder == Folder(dir)))
+            package = new sAllStarArZip { id = id, name = File.ReadAllText(Path.Combine(dir, "pkgname")), desc = "", path = Folder(dir),
+                fileName = "u" + id, zipIcon = HttpBase() + "uploads/" + id + "/image.jpg" };
+        string path = package == null ? "" : Path.GetFullPath(Path.Combine(root, "pkgs", package.path, package.fileName + ".zip"));
+        if (package == null || !path.StartsWith(root) || !File.Exists(path))
         {
             Console.WriteLine("http no package " + request.Url.Query);
             response.StatusCode = 404;
             return;
         }
-        string url = HttpBase() + "pkgs/u" + id;
         byte[] reply = JsonSerializer.SerializeToUtf8Bytes(new Dictionary<string, object>
         {
-            { "package_url", url + ".zip" },
-            { "package_pic", HttpBase() + "uploads/" + id + "/image.jpg" },
-            { "package_md5", Convert.ToHexStringLower(MD5.HashData(File.ReadAllBytes(zip))) },
-            { "package_id", code },
-            { "package_title", File.ReadAllText(Path.Combine(dir, "pkgname")) },
-            { "package_description", "" },
-            { "folder_path", Folder(dir) },
-            { "file_name", "u" + id },
-            { "IsStar", false },
+            { "package_url", HttpBase() + "pkgs/" + package.path + "/" + package.fileName + ".zip" },
+            { "package_pic", package.zipIcon },
+            { "package_md5", Convert.ToHexStringLower(MD5.HashData(File.ReadAllBytes(path))) },
+            { "package_id", package.id.ToString() },
+            { "package_title", package.name },
+            { "package_description", package.desc },
+            { "folder_path", package.path },
+            { "file_name", package.fileName },
+            { "IsStar", package.isStar },
         });
         response.ContentType = "application/json";
         response.ContentLength64 = reply.Length;
@@ -683,7 +698,7 @@ public static class GameServer
     /// <summary>
     /// Stores the parts of a multipart body (or a raw body as "body") under uploads/N/ and answers
     /// the JSON the client reads: "package_id" for templates, "Url" for videos. A template's files
-    /// become the package pkgs/uN.zip, whose code is N.
+    /// become the package pkgs/user_P/uN.zip (P its player), whose code is N.
     /// </summary>
     static void Upload(HttpListenerRequest request, HttpListenerResponse response)
     {
@@ -725,8 +740,8 @@ public static class GameServer
         }
         if (request.Url.AbsolutePath == "/upload/template")
         {
-            Directory.CreateDirectory(Path.Combine(root, "pkgs"));
-            string package = Path.Combine(root, "pkgs", "u" + id + ".zip");
+            string package = Path.Combine(root, "pkgs", Folder(dir), "u" + id + ".zip");
+            Directory.CreateDirectory(Path.GetDirectoryName(package));
             File.Delete(package);
             using (var zip = System.IO.Compression.ZipFile.Open(package, System.IO.Compression.ZipArchiveMode.Create))
                 foreach (string file in files)

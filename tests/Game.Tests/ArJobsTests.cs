@@ -170,7 +170,7 @@ public class ArJobsTests
         Assert.Equal("tomA0.zip", File.ReadAllText(Path.Combine(dir, "pkgname")));
         Assert.Contains("Mode=\"greeting\"", File.ReadAllText(Path.Combine(dir, "ARShow.xml")));
         // Its files are the package that its code opens (J10).
-        using (var package = System.IO.Compression.ZipFile.OpenRead(Path.Combine(TestWorld.StartServer(), "pkgs", "u" + ui._PasswdNum.text + ".zip")))
+        using (var package = System.IO.Compression.ZipFile.OpenRead(Path.Combine(TestWorld.StartServer(), "pkgs", "user_7", "u" + ui._PasswdNum.text + ".zip")))
             Assert.Equal(new[] { "ARShow.xml", "TrackingData_MarkerlessFast.xml", "image.jpg" }, package.Entries.Select(e => e.FullName).OrderBy(n => n, StringComparer.Ordinal));
         sRoleArInfo slot = MonoSingleton<RuntimeDataManager>.Instance.Get<RuntimeBagsData>()._CurrentBagsInfoDict[0];
         Assert.Equal(long.Parse(ui._PasswdNum.text), slot.pass);
@@ -332,7 +332,7 @@ public class ArJobsTests
     /// <summary>The MD5 of the package zip that the server stand-in made of an upload.</summary>
     static string PackageMd5(string code)
     {
-        byte[] zip = File.ReadAllBytes(Path.Combine(TestWorld.StartServer(), "pkgs", "u" + code + ".zip"));
+        byte[] zip = File.ReadAllBytes(Path.Combine(TestWorld.StartServer(), "pkgs", "user_7", "u" + code + ".zip"));
         return Convert.ToHexStringLower(System.Security.Cryptography.MD5.HashData(zip));
     }
 
