@@ -98,13 +98,15 @@ public class IdolGameJobsTests
 
         sAwardMailResp got = null;
         int error = -1;
-        Singleton<NetworkUtility>.Instance.GetCmd<GetMailAwardCmd>().RegisterListen((r, c) => { got = r as sAwardMailResp; error = c; });
+        NetworkCommandBase.OnReceiveDelegate claim = (r, c) => { got = r as sAwardMailResp; error = c; };
+        Singleton<NetworkUtility>.Instance.GetCmd<GetMailAwardCmd>().RegisterListen(claim);
         detail.OnGetAward();
         Assert.True(EngineLoop.RunUntil(() => got != null, 1000));
         Assert.Equal("welcome", got.name);
         Assert.Equal(0, error);
         // Claimed again, it is refused; asked again, the server's list has the mail without its award.
         got = null;
+        Singleton<NetworkUtility>.Instance.GetCmd<GetMailAwardCmd>().RegisterListen(claim);
         detail.OnGetAward();
         Assert.True(EngineLoop.RunUntil(() => got != null, 1000));
         Assert.NotEqual(0, error);
