@@ -78,17 +78,77 @@ public class IdolGameJobsTests
         return items;
     }
 
+    /// <summary>A scroll list in a frame as its prefab holds it: panel, grid and item collection, with a row template of type T.</summary>
+    static T ScrollList<T>(UIFrameBase frame) where T : UIItemBase
+    {
+        GameObject panel = TestWorld.Child(frame.gameObject, "Panel");
+        panel.AddComponent<UIPanel>();
+        GameObject grid = TestWorld.Child(panel, "Grid");
+        grid.AddComponent<UIGrid>();
+        UIItemCollection list = grid.AddComponent<UIItemCollection>();
+        list._Items = new System.Collections.Generic.List<UIItemBase>();
+        list._ItemsTemplate = new GameObject("Row").AddComponent<T>();
+        return (T)list._ItemsTemplate;
+    }
+
+    static T Child<T>(Component parent, string name) where T : Component
+    {
+        return TestWorld.Child(parent.gameObject, name).AddComponent<T>();
+    }
+
     [Fact]
-    public void J22_MailAwardButtonClaimsTheCurrentMail()
+    public void J22_MailListShowsTheServersMailAndItsAwardIsClaimedOnce()
     {
         TestWorld.Begin();
+        TestWorld.Tables("XmlConfig");
+        TestWorld.Tables("ProtoConfig");
         Connect();
+        // The hall, which asks for the mail as it starts (J20), and its frames "MailList" and "MailDetail".
+        new GameObject("Hall").AddComponent<HallLogic>();
+        GameObject hall = new GameObject("HallUI");
+        hall.SetActive(false);
+        UIFrameCollection frames = hall.AddComponent<UIFrameCollection>();
+        UIFrameMail list = TestWorld.Child(hall, "MailList").AddComponent<UIFrameMail>();
+        UIMailItem row = ScrollList<UIMailItem>(list);
+        row._Title = Child<UILabel>(row, "Title");
+        row._From = Child<UILabel>(row, "From");
+        row._Date = Child<UILabel>(row, "Date");
+        row._StateSprite = Child<UISpriteKVHelper>(row, "State");
+        UIFrameMailDetail detail = TestWorld.Child(hall, "MailDetail").AddComponent<UIFrameMailDetail>();
+        detail._Title = Child<UILabel>(detail, "Title");
+        detail._Body = Child<UILabel>(detail, "Body");
+        UIMailAwardItem award = ScrollList<UIMailAwardItem>(detail);
+        award._Name = Child<UILabel>(award, "Name");
+        award._Amount = Child<UILabel>(award, "Amount");
+        award._IconSprite = Child<UISpriteKVHelper>(award, "Icon");
+        hall.SetActive(true);
+
+        frames.Show("MailList");
+        UIItemCollection rows = list.GetComponentInChildren<UIItemCollection>();
+        Assert.True(EngineLoop.RunUntil(() => rows.GetCount() == 2, 1000));
+        Assert.Equal("Welcome", ((UIMailItem)rows.GetItem(0))._Title.text);
+        rows.GetItem(0).OnClickItem(null);
+        Assert.True(EngineLoop.RunUntil(() => detail._Title.text == "Welcome", 100));
+        Assert.True(EngineLoop.RunUntil(() => detail.GetComponentInChildren<UIItemCollection>().GetCount() == 2, 100));
+
         sAwardMailResp got = null;
-        Singleton<NetworkUtility>.Instance.GetCmd<GetMailAwardCmd>().RegisterListen((r, c) => got = r as sAwardMailResp);
-        Data<RuntimeMailData>()._CurrentMail = new sMail { name = "welcome" };
-        new GameObject("MailDetail").AddComponent<UIFrameMailDetail>().OnGetAward();
+        int error = -1;
+        NetworkCommandBase.OnReceiveDelegate claim = (r, c) => { got = r as sAwardMailResp; error = c; };
+        Singleton<NetworkUtility>.Instance.GetCmd<GetMailAwardCmd>().RegisterListen(claim);
+        detail.OnGetAward();
         Assert.True(EngineLoop.RunUntil(() => got != null, 1000));
         Assert.Equal("welcome", got.name);
+        Assert.Equal(0, error);
+        // Claimed again, it is refused; asked again, the server's list has the mail without its award.
+        got = null;
+        Singleton<NetworkUtility>.Instance.GetCmd<GetMailAwardCmd>().RegisterListen(claim);
+        detail.OnGetAward();
+        Assert.True(EngineLoop.RunUntil(() => got != null, 1000));
+        Assert.NotEqual(0, error);
+        var claimed = Data<RuntimeMailData>()._MailList;
+        Data<RuntimeMailData>().GetMailFromServer();
+        Assert.True(EngineLoop.RunUntil(() => Data<RuntimeMailData>()._MailList != claimed, 1000));
+        Assert.Null(Data<RuntimeMailData>()._MailList[0].award);
     }
 
     [Fact]
@@ -215,25 +275,40 @@ public class IdolGameJobsTests
     }
 
     [Fact]
-    public void J33_LeaderboardTapFetchesRanksThenUsesTheCache()
+    public void J33_LeaderboardTapShowsTheSubmittedScoresThenUsesTheCache()
     {
         TestWorld.Begin();
         Connect();
+        // A round of game 7 that scored 12, sent as the round protocol (J34) sends it.
+        bool scored = false;
+        Singleton<NetworkUtility>.Instance.GetCmd<ExerciseStartCmd>().Send(7, (r, c) => { });
+        Singleton<NetworkUtility>.Instance.GetCmd<ExerciseCmd>().Send(12, (r, c) => scored = true);
+        Assert.True(EngineLoop.RunUntil(() => scored, 1000));
         new GameObject("Logic").AddComponent<MiscSystemLogic>();
         GameStateController.Instance.Logic_UI_Pair();
+        new GameObject("Camera").AddComponent<Camera>().tag = "MainCamera";
         GameObject root = new GameObject("GameEntryUI");
         root.SetActive(false);
         EntryBillFrame bill = new GameObject("Bill").AddComponent<EntryBillFrame>();
         bill.transform.parent = root.transform;
         bill.myItem = new GameObject("Mine").AddComponent<GameEntryBillItem>();
         bill.myItem.scoreLabel = bill.myItem.gameObject.AddComponent<UILabel>();
+        foreach (string name in new[] { "First", "Second" })
+        {
+            GameEntryBillItem row = Child<GameEntryBillItem>(bill, name);
+            row.nameLabel = Child<UILabel>(row, "Name");
+            row.scoreLabel = Child<UILabel>(row, "Score");
+            bill.items.Add(row);
+        }
         GameEntryUI ui = root.AddComponent<GameEntryUI>();
         ui.Menu = new GameObject("Menu");
         root.SetActive(true);
         EntryBillButton button = new GameObject("Board").AddComponent<EntryBillButton>();
         button.gameID = 7;
         ui.Bill(button.gameObject);
-        Assert.True(EngineLoop.RunUntil(() => bill.myItem.scoreLabel.text == "0", 1000));
+        Assert.True(EngineLoop.RunUntil(() => bill.myItem.scoreLabel.text == "12", 1000));
+        Assert.True(EngineLoop.RunUntil(() => bill.items[0].scoreLabel.text == "12", 1000));
+        Assert.False(bill.items[1].gameObject.activeSelf);
         Assert.True(bill.gameObject.activeSelf);
         Assert.False(button.GetFlushFlag());
     }

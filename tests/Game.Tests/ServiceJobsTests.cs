@@ -89,15 +89,14 @@ public class ServiceJobsTests
     public void J48_HttpCommandGetsPackageInfoFromTheServer()
     {
         TestWorld.Begin();
-        string root = TestWorld.StartServer();
+        string code = ArJobsTests.UploadPackage();
         Data();
-        File.WriteAllText(Path.Combine(root, "getStarPackageInfo"), "{\"package_id\":48}");
         HttpCommandUtility http = MonoSingleton<HttpCommandUtility>.Instance;
         http.SetIPPort("127.0.0.1", TestWorld.HttpPort.ToString());
         string got = null;
-        http.ReqGetStarPkgByTitle("", "48", (text, param) => got = text as string);
+        http.ReqGetStarPkgByTitle("", code, (text, param) => got = text as string);
         Assert.True(EngineLoop.RunUntil(() => got != null, 300));
-        Assert.Equal("{\"package_id\":48}", got);
+        Assert.Contains("\"package_id\":\"" + code + "\"", got);
 
         got = null;
         http.SendCommand("noSuchFunction", new string[0], new string[0], (text, param) => got = text as string);
@@ -321,7 +320,7 @@ public class ServiceJobsTests
         {
             GUI.pressedButton = GUI.pressedButton ?? "保存日志";
             // A player that asked for the star tags logs the server's list item by item.
-            return File.Exists(log) && File.ReadAllText(log).Contains("[61001] Select role success!") && Array.IndexOf(File.ReadAllLines(log), "idol") >= 0;
+            return File.Exists(log) && File.ReadAllText(log).Contains("[61001] Select role success!") && Array.IndexOf(File.ReadAllLines(log), "idol, band") >= 0;
         }, 600);
         GUI.pressedButton = "断开连接";
         EngineLoop.Step();
