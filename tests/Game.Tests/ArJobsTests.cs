@@ -458,12 +458,14 @@ public class ArJobsTests
     public void J18_GuideShowsStepsInOrderAndRemembersThem()
     {
         var steps = new ARGuideStep[3];
-        // The scenes of a switch to AR Upload as the host fills them: Loading, then the logic scene with its screen
-        // holding the guide's steps; the upload system, which a bundle scene holds in the game, sits there too.
+        // The scenes of a switch to AR Upload as the host fills them: Loading, the logic scene with its screen
+        // holding the guide's steps, then the bundle scene with the upload system.
         Action<string> fill = name =>
         {
             if (name == "Loading")
                 Screen<LoadingUI>().transform.root.gameObject.SetActive(true);
+            if (name == "aruploads")
+                new GameObject("aruploads").AddComponent<ARUploadSystem>();
             if (name != "MiscSystem")
                 return;
             new GameObject("Logic").AddComponent<MiscSystemLogic>();
@@ -476,7 +478,6 @@ public class ArJobsTests
                 steps[i]._Index = steps[i]._ReturnIndex = i;
             }
             ui.transform.root.gameObject.SetActive(true);
-            new GameObject("aruploads").AddComponent<ARUploadSystem>();
         };
         var errors = new List<string>();
         Application.LogCallback log = (text, trace, type) => { if (type == LogType.Exception) errors.Add(text); };
