@@ -18,6 +18,7 @@ public static class TestWorld
 {
     public const int TcpPort = 9100, HttpPort = 9101;
     static Thread server;
+    static readonly string root = Path.Combine(Path.GetTempPath(), "gameserver-test-" + Guid.NewGuid().ToString("N"));
 
     /// <summary>What the host puts into a prefab that a bundle hands out, by asset name; Begin keeps the character models.</summary>
     public static readonly Dictionary<string, Action<GameObject>> Prefabs = new Dictionary<string, Action<GameObject>>();
@@ -74,21 +75,19 @@ public static class TestWorld
     }
 
     /// <summary>
-    /// Starts the server stand-in once for the whole run, serving a copy of stubs/GameServer/files from a temp folder.
+    /// Starts the server stand-in once for the whole run, serving a copy of stubs/GameServer/files from a new temp folder.
     /// </summary>
     public static string StartServer()
     {
-        string root = Path.Combine(Path.GetTempPath(), "gameserver-test");
         if (server == null)
         {
             string files = Path.Combine(Repo(), "stubs", "GameServer", "files");
-            foreach (string file in Directory.Exists(files) ? Directory.GetFiles(files, "*", SearchOption.AllDirectories) : new string[0])
+            foreach (string file in Directory.GetFiles(files, "*", SearchOption.AllDirectories))
             {
                 string to = Path.Combine(root, Path.GetRelativePath(files, file));
                 Directory.CreateDirectory(Path.GetDirectoryName(to));
                 File.Copy(file, to, true);
             }
-            Directory.CreateDirectory(root);
             server = new Thread(() => GameServer.Main(new[] { "--tcp", TcpPort.ToString(), "--http", HttpPort.ToString(), "--root", root }));
             server.IsBackground = true;
             server.Start();
