@@ -55,6 +55,9 @@ public static class GameServer
     static readonly Dictionary<string, sFeast> feasts = new Dictionary<string, sFeast>();
     static readonly Dictionary<long, List<sNotice>> notices = new Dictionary<long, List<sNotice>>();
     static readonly Dictionary<long, List<sEquip>> equips = new Dictionary<long, List<sEquip>>();
+    // What each role wears, per role id; each player's albums (from the data file on first use).
+    static readonly Dictionary<long, List<sEquip>> worn = new Dictionary<long, List<sEquip>>();
+    static readonly Dictionary<long, List<sAlbum>> albums = new Dictionary<long, List<sAlbum>>();
 
     public static void Main(string[] args)
     {
@@ -266,7 +269,7 @@ public static class GameServer
                 if (best == null)
                     scores[cid].Add(best = new sRank { roleid = RoleId(session), name = session.role == null ? "" : session.role.name, gamecid = cid });
                 best.score = Math.Max(best.score, r.score);
-                ((sAwardGameResp)resp).game = new sGame { id = cid, cid = cid, score9 = best.score };
+                ((sAwardGameResp)resp).game = Game(cid, best.score);
                 // Then the round's record: the player's place on the board.
                 replies.Add(new Reply(new sGameScroe9Resp { rank = MyRank(cid, session) }));
                 break;
@@ -275,7 +278,7 @@ public static class GameServer
                 {
                     sRank mine = MyRank(gamecid, session);
                     if (mine.score > 0)
-                        ((sGetGamesResp)resp).games.Add(new sGame { id = gamecid, cid = gamecid, score9 = mine.score });
+                        ((sGetGamesResp)resp).games.Add(Game(gamecid, mine.score));
                 }
                 break;
             case sGetRanksReq r:
@@ -363,7 +366,22 @@ public static class GameServer
                 ((sAwardFeastResp)resp).feast = done;
                 break;
             case sGetAlbumReq r:
-                ((sGetAlbumResp)resp).albums.AddRange(Items<sAlbum>(data, "sAlbum"));
+                ((sGetAlbumResp)resp).albums.AddRange(AlbumsOf(userid, data));
+                break;
+            case sRepairAlbumReq r:
+                sAlbum repaired = AlbumsOf(userid, data).FirstOrDefault(a => a.id == r.id && !a.repaired)
+                    ?? throw new Refused(UnknownError, "no album " + r.id + " to repair");
+                repaired.repaired = true;
+                ((sRepairAlbumResp)resp).album = repaired;
+                replies.Add(new Reply(new sSetAlbumResp { album = repaired }));
+                break;
+            case sAwardAlbumReq r:
+                // An album's award once it is repaired, once.
+                sAlbum awarded = AlbumsOf(userid, data).FirstOrDefault(a => a.id == r.id && a.repaired && !a.awarded)
+                    ?? throw new Refused(UnknownError, "no repaired album " + r.id + " to award");
+                awarded.awarded = true;
+                ((sAwardAlbumResp)resp).album = awarded;
+                replies.Add(new Reply(new sSetAlbumResp { album = awarded }));
                 break;
             case sTripReq r:
                 // Each day away draws one of the awards that the data file gives a trip to this destination (or to any),
@@ -396,6 +414,24 @@ public static class GameServer
                 Of(notices, userid).Add(offer);
                 ((sAcceptNoticeResp)resp).notice = offer;
                 break;
+            case sDoNoticeReq r:
+                // Recording a taken notice: begun, it is due after the data file's recordtime (seconds, the client's
+                // clock); asked again when due, or sped up (fast, not charged), it is done and dropped (isDel).
+                sNotice taken = Of(notices, userid).FirstOrDefault(n => n.cid == r.cid && (n.finishTime == 0) == r.begin)
+                    ?? throw new Refused(UnknownError, "notice " + r.cid + " not taken or " + (r.begin ? "already" : "not") + " recording");
+                var progress = (sDoNoticeResp)resp;
+                progress.notice = taken;
+                if (r.begin)
+                    taken.finishTime = Now() + ((int?)data.Elements("sNotice").FirstOrDefault(n => (int)n.Attribute("cid") == r.cid)?.Attribute("recordtime") ?? 0);
+                else if (r.fast || Now() >= taken.finishTime)
+                    progress.isDel = Of(notices, userid).Remove(taken);
+                break;
+            case sGetHotsReq r:
+                // The market as the data file has it; a paid investigation is not charged.
+                XElement hots = data.Element("sGetHotsResp");
+                if (hots != null)
+                    replies[0] = new Reply(Read<sGetHotsResp>(hots));
+                break;
             case sGetEquipsReq r:
                 // What the player bought of this part (or its suits).
                 ((sGetEquipsResp)resp).part = r.part;
@@ -411,6 +447,31 @@ public static class GameServer
                 var bought = new sEquip { cid = r.cid, isSuit = r.isSuit };
                 Of(equips, userid).Add(bought);
                 ((sBuyEquipResp)resp).equip = bought;
+                break;
+            case sLoadEquipReq r:
+                // The role puts on what the player bought, in place of what it wore of the same part (its suit).
+                if (!Of(equips, userid).Any(e => e.cid == r.cid && e.isSuit == r.isSuit))
+                    throw new Refused(UnknownError, "equipment " + r.cid + " not bought");
+                List<sEquip> wearing = Of(worn, RoleId(session));
+                int part = PartOf(data, r.cid, r.isSuit);
+                foreach (sEquip off in wearing.Where(e => e.isSuit == r.isSuit && PartOf(data, e.cid, e.isSuit) == part).ToList())
+                {
+                    wearing.Remove(off);
+                    ((sLoadEquipResp)resp).equips.Add(new sEquip { cid = off.cid, isSuit = off.isSuit });
+                }
+                var on = new sEquip { cid = r.cid, isSuit = r.isSuit, isLoad = true };
+                wearing.Add(on);
+                ((sLoadEquipResp)resp).equips.Add(on);
+                break;
+            case sUnLoadEquipReq r:
+                sEquip shed = Of(worn, RoleId(session)).FirstOrDefault(e => e.cid == r.cid && e.isSuit == r.isSuit)
+                    ?? throw new Refused(UnknownError, "equipment " + r.cid + " not worn");
+                Of(worn, RoleId(session)).Remove(shed);
+                ((sUnLoadEquipResp)resp).equip = new sEquip { cid = r.cid, isSuit = r.isSuit };
+                break;
+            case sGetRoleEquipReq r:
+                ((sGetRoleEquipResp)resp).roleid = r.roleid;
+                ((sGetRoleEquipResp)resp).equips.AddRange(Of(worn, r.roleid));
                 break;
             case sSkillUpReq r:
                 // A begun training is due at once (upTime 1); a finished one has upTime 0.
@@ -496,6 +557,34 @@ public static class GameServer
         if (!feasts.TryGetValue(userid + "/" + listed.kind, out feast))
             feasts[userid + "/" + listed.kind] = feast = listed;
         return feast;
+    }
+
+    /// <summary>A game's row for the player: level 1 (the first row of the client's cgames) and the best score.</summary>
+    static sGame Game(int cid, int score)
+    {
+        return new sGame { id = cid, cid = cid, lv = 1, score9 = score };
+    }
+
+    /// <summary>The player's albums: the data file's as first met, then kept with their repairs and awards.</summary>
+    static List<sAlbum> AlbumsOf(long userid, XElement data)
+    {
+        List<sAlbum> list;
+        if (!albums.TryGetValue(userid, out list))
+            albums[userid] = list = Items<sAlbum>(data, "sAlbum");
+        return list;
+    }
+
+    /// <summary>The part bit that the data file's sale gives an equipment (0 when it gives none).</summary>
+    static int PartOf(XElement data, int cid, bool isSuit)
+    {
+        XElement sale = data.Elements("Sale").FirstOrDefault(s => (int)s.Attribute("cid") == cid && ((bool?)s.Attribute("isSuit") ?? false) == isSuit);
+        return (int?)sale?.Attribute("part") ?? 0;
+    }
+
+    /// <summary>Seconds since 1970 on the local clock, as the client's MiscUtility.GetTimeLong counts its timers.</summary>
+    static long Now()
+    {
+        return (DateTime.Now.Ticks - new DateTime(1970, 1, 1).Ticks) / TimeSpan.TicksPerSecond;
     }
 
     /// <summary>The player's id on the boards: the role signed in, else the user.</summary>

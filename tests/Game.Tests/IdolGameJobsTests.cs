@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Net.Sockets;
 using System.Reflection;
 using AllStarProto;
@@ -223,25 +224,67 @@ public class IdolGameJobsTests
     }
 
     [Fact]
-    public void J25_AlbumServerDataReplacesTheSampleAlbums()
+    public void J25_ServerAlbumsReplaceTheSampleAlbumsAndARepairedOneGivesItsAward()
     {
         TestWorld.Begin();
+        TestWorld.Tables("ProtoConfig");
         Connect();
         new GameObject("Logic").AddComponent<MiscSystemLogic>();
         new GameObject("Album").AddComponent<AlbumSystem>();
-        Assert.NotEmpty(Data<RuntimeAlbumData>()._LvAlbumDic);
-        Assert.True(EngineLoop.RunUntil(() => Data<RuntimeAlbumData>()._LvAlbumDic.Count == 0, 1000));
+        RuntimeAlbumData album = Data<RuntimeAlbumData>();
+        Assert.Equal(4, album._LvAlbumDic[AlbumPiece.ENUM_ALBUMPIECE_LV.EAPLV_4].Count);
+        // The server's albums, one book each by the pieces their calbums row needs.
+        Assert.True(EngineLoop.RunUntil(() => album._CurrentAlbumsDic.Count == 3, 1000));
+        Assert.Equal(new long[] { 1 }, album._LvAlbumDic[AlbumPiece.ENUM_ALBUMPIECE_LV.EAPLV_4].Keys);
+        Assert.Equal(new long[] { 2 }, album._LvAlbumDic[AlbumPiece.ENUM_ALBUMPIECE_LV.EAPLV_9].Keys);
+        Assert.Equal(new long[] { 3 }, album._LvAlbumDic[AlbumPiece.ENUM_ALBUMPIECE_LV.EAPLV_16].Keys);
+
+        // The award is refused before the repair; each change comes back as the sSetAlbumResp push.
+        int refused = 0;
+        album.GetAwardFromServer(1);
+        Singleton<NetworkUtility>.Instance.GetCmd<AwardFromAlbumCmd>().RegisterListen((r, c) => refused = c);
+        Assert.True(EngineLoop.RunUntil(() => refused != 0, 1000));
+        album.StartRepairAlbum(1);
+        Assert.True(EngineLoop.RunUntil(() => album._CurrentAlbumsDic[1].repaired, 1000));
+        album.GetAwardFromServer(1);
+        Assert.True(EngineLoop.RunUntil(() => album._CurrentAlbumsDic[1].awarded, 1000));
+        Assert.Same(album._CurrentAlbumsDic[1], album._LvAlbumDic[AlbumPiece.ENUM_ALBUMPIECE_LV.EAPLV_4][1]);
     }
 
     [Fact]
-    public void J29_EmptyNoticeListStartsAFreeRefresh()
+    public void J29_FreeRefreshListsTheNoticesAndATakenOneRecordsUntilSpedUp()
     {
         TestWorld.Begin();
+        TestWorld.Tables("ProtoConfig");
         Connect();
-        bool refreshed = false;
-        Singleton<NetworkUtility>.Instance.GetCmd<UpdateNotifyListCmd>().RegisterListen((r, c) => refreshed = true);
+        RuntimeNotifyData notify = Data<RuntimeNotifyData>();
         new GameObject("Notification").AddComponent<NotificationLogic>();
-        Assert.True(EngineLoop.RunUntil(() => refreshed, 1000));
+        // The list starts empty, so the free refresh brings the server's offers.
+        Assert.True(EngineLoop.RunUntil(() => notify.OtherNotices.Count == 2, 1000));
+        Assert.Equal(new[] { 1, 2 }, notify.OtherNotices.ConvertAll(n => n.cid).OrderBy(c => c));
+
+        // Signed as UINotifySignItem.ReqSign sends it, then recorded: due after the notice's recording time.
+        bool signed = false;
+        Singleton<NetworkUtility>.Instance.GetCmd<DoAcceptNotifyCmd>().Send(1, (r, c) => signed = c == 0);
+        Assert.True(EngineLoop.RunUntil(() => signed, 1000));
+        bool started = false;
+        notify.ReqStartRecordNotice(1, (r, c) => started = true);
+        Assert.True(EngineLoop.RunUntil(() => started, 1000));
+        Assert.InRange(notify.CurRecordingNotice.finishTime - MiscUtility.GetTimeLong(), 55, 60);
+
+        // The recording frame shows the notice and the time left; speeding it up finishes it.
+        var frame = new GameObject("Recording");
+        frame.SetActive(false);
+        UIFrameRecording recording = frame.AddComponent<UIFrameRecording>();
+        recording.NoticeNameLabel = TestWorld.Child(frame, "Name").AddComponent<UILabel>();
+        recording.TimerLabel = TestWorld.Child(frame, "Timer").AddComponent<UILabel>();
+        frame.SetActive(true);
+        Assert.Equal("电影试镜", recording.NoticeNameLabel.text);
+        Assert.NotEmpty(recording.TimerLabel.text);
+        recording.OnAccelerationRecord();
+        Assert.True(EngineLoop.RunUntil(() => notify.CurFinishNotice != null, 1000));
+        Assert.Equal(1, notify.CurFinishNotice.cid);
+        Assert.Null(notify.CurRecordingNotice);
     }
 
     [Fact]
