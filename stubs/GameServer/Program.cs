@@ -58,6 +58,9 @@ public static class GameServer
     // What each role wears, per role id; each player's albums (from the data file on first use).
     static readonly Dictionary<long, List<sEquip>> worn = new Dictionary<long, List<sEquip>>();
     static readonly Dictionary<long, List<sAlbum>> albums = new Dictionary<long, List<sAlbum>>();
+    // Each player's works (opuses) published by finished notices; each role's trained skills by cid.
+    static readonly Dictionary<long, List<sOpus>> opuses = new Dictionary<long, List<sOpus>>();
+    static readonly Dictionary<long, Dictionary<int, sSkill>> skills = new Dictionary<long, Dictionary<int, sSkill>>();
 
     public static void Main(string[] args)
     {
@@ -416,15 +419,40 @@ public static class GameServer
                 break;
             case sDoNoticeReq r:
                 // Recording a taken notice: begun, it is due after the data file's recordtime (seconds, the client's
-                // clock); asked again when due, or sped up (fast, not charged), it is done and dropped (isDel).
+                // clock); asked again when due, or sped up (fast, not charged), it is done and dropped (isDel), and the
+                // work that the data file names (opus, a copus cid) is the player's, pushed as sSetOpusResp.
+                XElement listed = data.Elements("sNotice").FirstOrDefault(n => (int)n.Attribute("cid") == r.cid);
                 sNotice taken = Of(notices, userid).FirstOrDefault(n => n.cid == r.cid && (n.finishTime == 0) == r.begin)
                     ?? throw new Refused(UnknownError, "notice " + r.cid + " not taken or " + (r.begin ? "already" : "not") + " recording");
                 var progress = (sDoNoticeResp)resp;
                 progress.notice = taken;
                 if (r.begin)
-                    taken.finishTime = Now() + ((int?)data.Elements("sNotice").FirstOrDefault(n => (int)n.Attribute("cid") == r.cid)?.Attribute("recordtime") ?? 0);
+                    taken.finishTime = Now() + ((int?)listed?.Attribute("recordtime") ?? 0);
                 else if (r.fast || Now() >= taken.finishTime)
+                {
                     progress.isDel = Of(notices, userid).Remove(taken);
+                    if (listed?.Attribute("opus") != null)
+                    {
+                        List<sOpus> works = Of(opuses, userid);
+                        var work = new sOpus { id = works.Select(o => o.id).DefaultIfEmpty().Max() + 1, cid = (int)listed.Attribute("opus") };
+                        works.Add(work);
+                        replies.Add(new Reply(new sSetOpusResp { opus = work }));
+                    }
+                }
+                break;
+            case sGetOpusesReq r:
+                ((sGetOpusesResp)resp).opus.AddRange(Of(opuses, userid));
+                break;
+            case sOpusReq r:
+                // Publishing a work: begun, it is due after the publishtime of the data file's notice that names it;
+                // asked again when due, it is done and dropped (isDel).
+                sOpus opus = Of(opuses, userid).FirstOrDefault(o => o.id == r.id && (o.finishTime == 0) == r.begin)
+                    ?? throw new Refused(UnknownError, "work " + r.id + " not held or " + (r.begin ? "already" : "not") + " publishing");
+                ((sOpusResp)resp).opus = opus;
+                if (r.begin)
+                    opus.finishTime = Now() + ((int?)data.Elements("sNotice").FirstOrDefault(n => (int?)n.Attribute("opus") == opus.cid)?.Attribute("publishtime") ?? 0);
+                else if (Now() >= opus.finishTime)
+                    ((sOpusResp)resp).isDel = Of(opuses, userid).Remove(opus);
                 break;
             case sGetHotsReq r:
                 // The market as the data file has it; a paid investigation is not charged.
@@ -473,9 +501,15 @@ public static class GameServer
                 ((sGetRoleEquipResp)resp).roleid = r.roleid;
                 ((sGetRoleEquipResp)resp).equips.AddRange(Of(worn, r.roleid));
                 break;
+            case sGetSkillReq r:
+                ((sGetSkillResp)resp).skills.AddRange(Of(skills, RoleId(session)).Values);
+                break;
             case sSkillUpReq r:
                 // A begun training is due at once (upTime 1); a finished one has upTime 0.
-                ((sSkillUpResp)resp).skill = new sSkill { id = r.cid, cid = r.cid, upTime = r.begin ? 1 : 0 };
+                sSkill skill = Of(skills, RoleId(session)).GetValueOrDefault(r.cid) ?? new sSkill { id = r.cid, cid = r.cid };
+                skill.upTime = r.begin ? 1 : 0;
+                Of(skills, RoleId(session))[r.cid] = skill;
+                ((sSkillUpResp)resp).skill = skill;
                 break;
         }
     }

@@ -252,7 +252,7 @@ public class IdolGameJobsTests
     }
 
     [Fact]
-    public void J29_FreeRefreshListsTheNoticesAndATakenOneRecordsUntilSpedUp()
+    public void J29_FreeRefreshListsNoticesAndATakenOneRecordsUntilSpedUpThenPublishesItsWork()
     {
         TestWorld.Begin();
         TestWorld.Tables("ProtoConfig");
@@ -262,6 +262,8 @@ public class IdolGameJobsTests
         // The list starts empty, so the free refresh brings the server's offers.
         Assert.True(EngineLoop.RunUntil(() => notify.OtherNotices.Count == 2, 1000));
         Assert.Equal(new[] { 1, 2 }, notify.OtherNotices.ConvertAll(n => n.cid).OrderBy(c => c));
+        Assert.True(EngineLoop.RunUntil(() => notify._HotRsp != null && notify._OpusList != null, 1000));
+        Assert.Equal(3, notify._HotRsp.sing);
 
         // Signed as UINotifySignItem.ReqSign sends it, then recorded: due after the notice's recording time.
         bool signed = false;
@@ -285,6 +287,14 @@ public class IdolGameJobsTests
         Assert.True(EngineLoop.RunUntil(() => notify.CurFinishNotice != null, 1000));
         Assert.Equal(1, notify.CurFinishNotice.cid);
         Assert.Null(notify.CurRecordingNotice);
+
+        // The finished notice gives its work (opus 1), whose publishing then runs until it is due.
+        Assert.True(EngineLoop.RunUntil(() => notify._OpusList.Count == 1, 1000));
+        Assert.Equal(1, notify._OpusList[0].cid);
+        bool publishing = false;
+        notify.StartOpus(notify._OpusList[0].id, true, (r, c) => publishing = c == 0);
+        Assert.True(EngineLoop.RunUntil(() => publishing, 1000));
+        Assert.InRange(notify._CurrentPublishingOpus.finishTime - MiscUtility.GetTimeLong(), 55, 60);
     }
 
     [Fact]
@@ -351,6 +361,8 @@ public class IdolGameJobsTests
         ui.Bill(button.gameObject);
         Assert.True(EngineLoop.RunUntil(() => bill.myItem.scoreLabel.text == "12", 1000));
         Assert.True(EngineLoop.RunUntil(() => bill.items[0].scoreLabel.text == "12", 1000));
+        // The game's row is at level 1, the first of the client's cgames rows.
+        Assert.True(EngineLoop.RunUntil(() => Data<RuntimeGameRankData>().GetGameInfoData(7).lv == 1, 1000));
         Assert.False(bill.items[1].gameObject.activeSelf);
         Assert.True(bill.gameObject.activeSelf);
         Assert.False(button.GetFlushFlag());

@@ -18,10 +18,18 @@ public class ModelJobsTests
     }
 
     [Fact]
-    public void J27_ShopListsPartsPreviewsOneBuysItAndListsItAsOwned()
+    public void J27_ShopListsPartsPreviewsOneBuysItAndListsItAsOwnedAndTheRoleWearsIt()
     {
         TestWorld.Begin();
         SignIn();
+        // The role signed in on the server as LoginLogic sends it (CreateRole, then SelectAndEnterGame), and made
+        // current as its OnSelectRoleResp does.
+        RuntimePlayerData player = MonoSingleton<RuntimeDataManager>.Instance.Get<RuntimePlayerData>();
+        sRole role = null;
+        Singleton<NetworkUtility>.Instance.GetCmd<CreateRoleCmd>().Send(player.GetCurrentRole().cid, "idol", (r, c) =>
+            Singleton<NetworkUtility>.Instance.GetCmd<SelectRoleCmd>().Send(((sNewRoleResp)r).role.id, (s, e) => role = ((sSigninRoleResp)s).role));
+        Assert.True(EngineLoop.RunUntil(() => role != null, 1000));
+        player.SetCurrentRole(role);
         AvatarLogic logic = new GameObject("Avatar").AddComponent<AvatarLogic>();
         CharacterBehavior idol = TestWorld.Character<CharacterBehavior>(logic.transform);
         AvatarUI ui = new GameObject("AvatarUI").AddComponent<AvatarUI>();
@@ -60,6 +68,15 @@ public class ModelJobsTests
         haveTab.onChange.Add(new EventDelegate(ui.OnSwitchHaveMode));
         haveTab.gameObject.SendMessage("OnClick");
         Assert.True(EngineLoop.RunUntil(() => ui._Collection.GetCount() == 1 && ((sCEquip)ui._Collection.GetItem(0).GetData()).id == hair.id, 1000));
+
+        // Clicked there, it is put on; leaving asks the server what the role wears.
+        ui._Collection.GetItem(0).OnClickItem(null);
+        Assert.True(EngineLoop.RunUntil(() => player.GetCurrentEquips().Exists(e => e.cid == hair.id), 1000));
+        sGetRoleEquipResp wearing = null;
+        Singleton<NetworkUtility>.Instance.GetCmd<GetRoleEquipCmd>().RegisterListen((r, c) => wearing = r as sGetRoleEquipResp);
+        ui.OnQuit();
+        Assert.True(EngineLoop.RunUntil(() => wearing != null, 1000));
+        Assert.Equal(new[] { hair.id }, wearing.equips.ConvertAll(e => e.cid));
     }
 
     [Fact]
