@@ -1,9 +1,10 @@
 // Stand-in for the game's login server, game server and HTTP servers, on 127.0.0.1.
 // TCP: reads the client's frames ([int32 total length][byte header length][MsgHead][body]) and
 // answers each request sXxxReq with sXxxResp in the same framing, computed from what it keeps
-// (accounts, roles, bags, bought equipment, claimed awards, round scores) and from the data file
-// GameData.xml in its root (mails, equipment for sale, notices, albums, trips, feasts, the star
-// catalogue, the newest client). A refused request gets its reply with an error code in the head.
+// (accounts, roles, bags, bought and worn equipment, claimed awards, taken notices and works, albums,
+// skills, round scores) and from the data file GameData.xml in its root (mails, equipment for sale,
+// notices, albums, the market, trips, feasts, the star catalogue, the newest client). A refused
+// request gets its reply with an error code in the head.
 // HTTP: serves files from a folder (with Range), stores uploads there (a template upload becomes a
 // package under its code) and answers getStarPackageInfo.
 // Usage: GameServer [--tcp 9100] [--http 9101] [--root ServerFiles] [--seconds N]
