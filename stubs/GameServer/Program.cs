@@ -1,9 +1,10 @@
 // Stand-in for the game's login server, game server and HTTP servers, on 127.0.0.1.
 // TCP: reads the client's frames ([int32 total length][byte header length][MsgHead][body]) and
 // answers each request sXxxReq with sXxxResp in the same framing, computed from what it keeps
-// (accounts, roles, bags, bought equipment, claimed awards, round scores) and from the data file
-// GameData.xml in its root (mails, equipment for sale, notices, albums, trips, feasts, the star
-// catalogue, the newest client). A refused request gets its reply with an error code in the head.
+// (accounts, roles, bags, bought and worn equipment, claimed awards, taken notices and works, albums,
+// skills, round scores) and from the data file GameData.xml in its root (mails, equipment for sale,
+// notices, albums, the market, trips, feasts, the star catalogue, the newest client). A refused
+// request gets its reply with an error code in the head.
 // HTTP: serves files from a folder (with Range), stores uploads there (a template upload becomes a
 // package under its code) and answers getStarPackageInfo.
 // Usage: GameServer [--tcp 9100] [--http 9101] [--root ServerFiles] [--seconds N]
@@ -55,6 +56,12 @@ public static class GameServer
     static readonly Dictionary<string, sFeast> feasts = new Dictionary<string, sFeast>();
     static readonly Dictionary<long, List<sNotice>> notices = new Dictionary<long, List<sNotice>>();
     static readonly Dictionary<long, List<sEquip>> equips = new Dictionary<long, List<sEquip>>();
+    // What each role wears, per role id; each player's albums (from the data file on first use).
+    static readonly Dictionary<long, List<sEquip>> worn = new Dictionary<long, List<sEquip>>();
+    static readonly Dictionary<long, List<sAlbum>> albums = new Dictionary<long, List<sAlbum>>();
+    // Each player's works (opuses) published by finished notices; each role's trained skills by cid.
+    static readonly Dictionary<long, List<sOpus>> opuses = new Dictionary<long, List<sOpus>>();
+    static readonly Dictionary<long, Dictionary<int, sSkill>> skills = new Dictionary<long, Dictionary<int, sSkill>>();
 
     public static void Main(string[] args)
     {
@@ -266,7 +273,7 @@ public static class GameServer
                 if (best == null)
                     scores[cid].Add(best = new sRank { roleid = RoleId(session), name = session.role == null ? "" : session.role.name, gamecid = cid });
                 best.score = Math.Max(best.score, r.score);
-                ((sAwardGameResp)resp).game = new sGame { id = cid, cid = cid, score9 = best.score };
+                ((sAwardGameResp)resp).game = Game(cid, best.score);
                 // Then the round's record: the player's place on the board.
                 replies.Add(new Reply(new sGameScroe9Resp { rank = MyRank(cid, session) }));
                 break;
@@ -275,7 +282,7 @@ public static class GameServer
                 {
                     sRank mine = MyRank(gamecid, session);
                     if (mine.score > 0)
-                        ((sGetGamesResp)resp).games.Add(new sGame { id = gamecid, cid = gamecid, score9 = mine.score });
+                        ((sGetGamesResp)resp).games.Add(Game(gamecid, mine.score));
                 }
                 break;
             case sGetRanksReq r:
@@ -363,7 +370,22 @@ public static class GameServer
                 ((sAwardFeastResp)resp).feast = done;
                 break;
             case sGetAlbumReq r:
-                ((sGetAlbumResp)resp).albums.AddRange(Items<sAlbum>(data, "sAlbum"));
+                ((sGetAlbumResp)resp).albums.AddRange(AlbumsOf(userid, data));
+                break;
+            case sRepairAlbumReq r:
+                sAlbum repaired = AlbumsOf(userid, data).FirstOrDefault(a => a.id == r.id && !a.repaired)
+                    ?? throw new Refused(UnknownError, "no album " + r.id + " to repair");
+                repaired.repaired = true;
+                ((sRepairAlbumResp)resp).album = repaired;
+                replies.Add(new Reply(new sSetAlbumResp { album = repaired }));
+                break;
+            case sAwardAlbumReq r:
+                // An album's award once it is repaired, once.
+                sAlbum awarded = AlbumsOf(userid, data).FirstOrDefault(a => a.id == r.id && a.repaired && !a.awarded)
+                    ?? throw new Refused(UnknownError, "no repaired album " + r.id + " to award");
+                awarded.awarded = true;
+                ((sAwardAlbumResp)resp).album = awarded;
+                replies.Add(new Reply(new sSetAlbumResp { album = awarded }));
                 break;
             case sTripReq r:
                 // Each day away draws one of the awards that the data file gives a trip to this destination (or to any),
@@ -396,6 +418,49 @@ public static class GameServer
                 Of(notices, userid).Add(offer);
                 ((sAcceptNoticeResp)resp).notice = offer;
                 break;
+            case sDoNoticeReq r:
+                // Recording a taken notice: begun, it is due after the data file's recordtime (seconds, the client's
+                // clock); asked again when due, or sped up (fast, not charged), it is done and dropped (isDel), and the
+                // work that the data file names (opus, a copus cid) is the player's, pushed as sSetOpusResp.
+                XElement listed = data.Elements("sNotice").FirstOrDefault(n => (int)n.Attribute("cid") == r.cid);
+                sNotice taken = Of(notices, userid).FirstOrDefault(n => n.cid == r.cid && (n.finishTime == 0) == r.begin)
+                    ?? throw new Refused(UnknownError, "notice " + r.cid + " not taken or " + (r.begin ? "already" : "not") + " recording");
+                var progress = (sDoNoticeResp)resp;
+                progress.notice = taken;
+                if (r.begin)
+                    taken.finishTime = Now() + ((int?)listed?.Attribute("recordtime") ?? 0);
+                else if (r.fast || Now() >= taken.finishTime)
+                {
+                    progress.isDel = Of(notices, userid).Remove(taken);
+                    if (listed?.Attribute("opus") != null)
+                    {
+                        List<sOpus> works = Of(opuses, userid);
+                        var work = new sOpus { id = works.Select(o => o.id).DefaultIfEmpty().Max() + 1, cid = (int)listed.Attribute("opus") };
+                        works.Add(work);
+                        replies.Add(new Reply(new sSetOpusResp { opus = work }));
+                    }
+                }
+                break;
+            case sGetOpusesReq r:
+                ((sGetOpusesResp)resp).opus.AddRange(Of(opuses, userid));
+                break;
+            case sOpusReq r:
+                // Publishing a work: begun, it is due after the publishtime of the data file's notice that names it;
+                // asked again when due, it is done and dropped (isDel).
+                sOpus opus = Of(opuses, userid).FirstOrDefault(o => o.id == r.id && (o.finishTime == 0) == r.begin)
+                    ?? throw new Refused(UnknownError, "work " + r.id + " not held or " + (r.begin ? "already" : "not") + " publishing");
+                ((sOpusResp)resp).opus = opus;
+                if (r.begin)
+                    opus.finishTime = Now() + ((int?)data.Elements("sNotice").FirstOrDefault(n => (int?)n.Attribute("opus") == opus.cid)?.Attribute("publishtime") ?? 0);
+                else if (Now() >= opus.finishTime)
+                    ((sOpusResp)resp).isDel = Of(opuses, userid).Remove(opus);
+                break;
+            case sGetHotsReq r:
+                // The market as the data file has it; a paid investigation is not charged.
+                XElement hots = data.Element("sGetHotsResp");
+                if (hots != null)
+                    replies[0] = new Reply(Read<sGetHotsResp>(hots));
+                break;
             case sGetEquipsReq r:
                 // What the player bought of this part (or its suits).
                 ((sGetEquipsResp)resp).part = r.part;
@@ -412,9 +477,40 @@ public static class GameServer
                 Of(equips, userid).Add(bought);
                 ((sBuyEquipResp)resp).equip = bought;
                 break;
+            case sLoadEquipReq r:
+                // The role puts on what the player bought, in place of what it wore of the same part (its suit).
+                if (!Of(equips, userid).Any(e => e.cid == r.cid && e.isSuit == r.isSuit))
+                    throw new Refused(UnknownError, "equipment " + r.cid + " not bought");
+                List<sEquip> wearing = Of(worn, RoleId(session));
+                int part = PartOf(data, r.cid, r.isSuit);
+                foreach (sEquip off in wearing.Where(e => e.isSuit == r.isSuit && PartOf(data, e.cid, e.isSuit) == part).ToList())
+                {
+                    wearing.Remove(off);
+                    ((sLoadEquipResp)resp).equips.Add(new sEquip { cid = off.cid, isSuit = off.isSuit });
+                }
+                var on = new sEquip { cid = r.cid, isSuit = r.isSuit, isLoad = true };
+                wearing.Add(on);
+                ((sLoadEquipResp)resp).equips.Add(on);
+                break;
+            case sUnLoadEquipReq r:
+                sEquip shed = Of(worn, RoleId(session)).FirstOrDefault(e => e.cid == r.cid && e.isSuit == r.isSuit)
+                    ?? throw new Refused(UnknownError, "equipment " + r.cid + " not worn");
+                Of(worn, RoleId(session)).Remove(shed);
+                ((sUnLoadEquipResp)resp).equip = new sEquip { cid = r.cid, isSuit = r.isSuit };
+                break;
+            case sGetRoleEquipReq r:
+                ((sGetRoleEquipResp)resp).roleid = r.roleid;
+                ((sGetRoleEquipResp)resp).equips.AddRange(Of(worn, r.roleid));
+                break;
+            case sGetSkillReq r:
+                ((sGetSkillResp)resp).skills.AddRange(Of(skills, RoleId(session)).Values);
+                break;
             case sSkillUpReq r:
                 // A begun training is due at once (upTime 1); a finished one has upTime 0.
-                ((sSkillUpResp)resp).skill = new sSkill { id = r.cid, cid = r.cid, upTime = r.begin ? 1 : 0 };
+                sSkill skill = Of(skills, RoleId(session)).GetValueOrDefault(r.cid) ?? new sSkill { id = r.cid, cid = r.cid };
+                skill.upTime = r.begin ? 1 : 0;
+                Of(skills, RoleId(session))[r.cid] = skill;
+                ((sSkillUpResp)resp).skill = skill;
                 break;
         }
     }
@@ -496,6 +592,34 @@ public static class GameServer
         if (!feasts.TryGetValue(userid + "/" + listed.kind, out feast))
             feasts[userid + "/" + listed.kind] = feast = listed;
         return feast;
+    }
+
+    /// <summary>A game's row for the player: level 1 (the first row of the client's cgames) and the best score.</summary>
+    static sGame Game(int cid, int score)
+    {
+        return new sGame { id = cid, cid = cid, lv = 1, score9 = score };
+    }
+
+    /// <summary>The player's albums: the data file's as first met, then kept with their repairs and awards.</summary>
+    static List<sAlbum> AlbumsOf(long userid, XElement data)
+    {
+        List<sAlbum> list;
+        if (!albums.TryGetValue(userid, out list))
+            albums[userid] = list = Items<sAlbum>(data, "sAlbum");
+        return list;
+    }
+
+    /// <summary>The part bit that the data file's sale gives an equipment (0 when it gives none).</summary>
+    static int PartOf(XElement data, int cid, bool isSuit)
+    {
+        XElement sale = data.Elements("Sale").FirstOrDefault(s => (int)s.Attribute("cid") == cid && ((bool?)s.Attribute("isSuit") ?? false) == isSuit);
+        return (int?)sale?.Attribute("part") ?? 0;
+    }
+
+    /// <summary>Seconds since 1970 on the local clock, as the client's MiscUtility.GetTimeLong counts its timers.</summary>
+    static long Now()
+    {
+        return (DateTime.Now.Ticks - new DateTime(1970, 1, 1).Ticks) / TimeSpan.TicksPerSecond;
     }
 
     /// <summary>The player's id on the boards: the role signed in, else the user.</summary>
