@@ -8,89 +8,28 @@ using UnityEngine;
 using Xunit;
 
 /// <summary>The start and sign-in jobs J1-J7: launcher, screen switch, config update, logins, offline mode, leaving.</summary>
-public class StartupJobsTests : IDisposable
+public class StartupJobsTests
 {
-    // What the host puts into a scene when it loads, by scene name; and the scenes loaded so far.
-    readonly Dictionary<string, Action> scenes = new Dictionary<string, Action>();
-    readonly List<string> loaded = new List<string>();
-
-    public StartupJobsTests()
-    {
-        EngineLoop.LevelLoaded += OnLevel;
-    }
-
-    public void Dispose()
-    {
-        EngineLoop.LevelLoaded -= OnLevel;
-    }
-
-    void OnLevel(string name)
-    {
-        loaded.Add(name);
-        Action fill;
-        if (scenes.TryGetValue(name, out fill))
-            fill();
-    }
-
-    /// <summary>
-    /// A new start of the app (TestWorld.Begin); the Loading and MiscSystem scenes hold what
-    /// they hold in the game, and the prefabs the screens instantiate are set.
-    /// </summary>
-    void Begin()
+    /// <summary>A new start of the app with the game's first scenes as the host fills them.</summary>
+    static void Begin()
     {
         TestWorld.Begin();
-        scenes["Loading"] = () => Screen<LoadingUI>("LoadingUI")._Tips = new GameObject("Tips").AddComponent<UILabel>();
-        scenes["MiscSystem"] = () =>
-        {
-            new GameObject("Logic").AddComponent<MiscSystemLogic>();
-            Screen<MiscSystemUI>("MiscSystemUI");
-        };
-        var bar = new GameObject("GlobalNavigation");
-        bar.SetActive(false);
-        bar.AddComponent<GlobalNavigation>();
-        bar.AddComponent<UIPanel>();
-        MonoSingleton<GlobalPrefabs>.Instance._GlobalNavigation = bar;
-        MonoSingleton<UIWait>.Instance._Prefab = new GameObject("WaitPanel");
-        // Prefabs are assets: not running, and a scene load does not remove them.
-        UnityEngine.Object.DontDestroyOnLoad(bar);
-        UnityEngine.Object.DontDestroyOnLoad(MonoSingleton<UIWait>.Instance._Prefab);
+        TestWorld.GameScenes();
     }
 
-    /// <summary>A screen of type T under a UI root and panel, with the named frames, awake.</summary>
     static T Screen<T>(string name, params string[] frames) where T : UIBase
     {
-        var root = new GameObject("UIRoot");
-        root.SetActive(false);
-        root.AddComponent<UIRoot>();
-        root.AddComponent<UIPanel>();
-        var go = new GameObject(name);
-        go.transform.parent = root.transform;
-        foreach (string f in frames)
-        {
-            var frame = new GameObject(f);
-            frame.transform.parent = go.transform;
-            if (f == "LoginFrame") frame.AddComponent<ARLoginFrame>();
-            else frame.AddComponent<UIFrameBase>();
-        }
-        T ui = go.AddComponent<T>();
-        root.SetActive(true);
-        return ui;
+        return TestWorld.Screen<T>(name, frames);
     }
 
-    /// <summary>The Upgrade scene as the example opens it, with the AR login screen; waits for the update from the server stand-in.</summary>
     static ARUpgradeUI Upgrade()
     {
-        return Upgrade(out _);
+        return TestWorld.Upgrade(out _);
     }
 
     static ARUpgradeUI Upgrade(out UpgradeUI upgrade)
     {
-        TestWorld.StartServer();
-        Program.LoadUpgradeScene();
-        upgrade = UnityEngine.Object.FindObjectOfType<UpgradeUI>();
-        ARUpgradeUI ui = Screen<ARUpgradeUI>("ARUpgradeUI", "LoginFrame");
-        Assert.True(EngineLoop.RunUntil(() => AppMain.FilePrepareReady && Player() != null, 3000));
-        return ui;
+        return TestWorld.Upgrade(out upgrade);
     }
 
     static T Child<T>(Component parent, string name) where T : Component
@@ -173,7 +112,7 @@ public class StartupJobsTests : IDisposable
         go.SendMessage("OnClick");
         EngineLoop.Step();
 
-        Assert.Equal(new[] { "Upgrade" }, loaded);
+        Assert.Equal(new[] { "Upgrade" }, TestWorld.Loaded);
         Assert.False(GameStateController.IS_OUT_NET);
         Assert.True(AppMain.IsLocal);
         Assert.False(other.enabled);
@@ -187,12 +126,12 @@ public class StartupJobsTests : IDisposable
         Begin();
         Upgrade();
         UILabel tip = null;
-        scenes["Loading"] += () => tip = GameObject.FindObjectOfType<LoadingUI>()._Tips;
+        TestWorld.Scenes["Loading"] += () => tip = GameObject.FindObjectOfType<LoadingUI>()._Tips;
 
         GameStateController.Instance.SwitchToARUploadScene();
         Assert.True(EngineLoop.RunUntil(() => Reached<MiscSystemLogic>(), 10));
 
-        Assert.Equal(new[] { "Loading", "MiscSystem" }, loaded);
+        Assert.Equal(new[] { "Loading", "MiscSystem" }, TestWorld.Loaded);
         Assert.Equal("加载中……", tip.text);
         Assert.Equal("aruploads", MonoSingleton<RuntimeDataManager>.Instance.Get<RuntimeSceneData>().SceneEventID);
         Assert.IsType<MiscSystemUI>(GameStateController.Instance.GetLogicInstance<MiscSystemLogic>().GetUI<UIBase>());
@@ -272,9 +211,9 @@ public class StartupJobsTests : IDisposable
         Assert.Equal("LoginFrame", ui.GetFrameCollection().GetCurrentShowName());
         Assert.True(EngineLoop.RunUntil(() => Reached<MiscSystemLogic>(), 3000));
         // AR Upload's own scene comes from its bundle, listed in the manifest that the server serves.
-        Assert.True(EngineLoop.RunUntil(() => loaded.Count == 3, 100));
+        Assert.True(EngineLoop.RunUntil(() => TestWorld.Loaded.Count == 3, 100));
 
-        Assert.Equal(new[] { "Loading", "MiscSystem", "aruploads" }, loaded);
+        Assert.Equal(new[] { "Loading", "MiscSystem", "aruploads" }, TestWorld.Loaded);
         Assert.NotEqual(new Hash128(), MonoSingleton<AssetBundleManager>.Instance.AssetBundleManifestObject.GetAssetBundleHash("miscsystem_scene/aruploads"));
         Assert.Equal("aruploads", MonoSingleton<RuntimeDataManager>.Instance.Get<RuntimeSceneData>().SceneEventID);
         Assert.Equal("视视", Player().GetCurrentRole().name);
@@ -290,9 +229,9 @@ public class StartupJobsTests : IDisposable
         Upgrade(out upgrade);
 
         upgrade.OnPublicNetEnter();
-        Assert.True(EngineLoop.RunUntil(() => loaded.Contains("aruploads"), 3000));
+        Assert.True(EngineLoop.RunUntil(() => TestWorld.Loaded.Contains("aruploads"), 3000));
 
-        Assert.Equal(new[] { "Loading", "MiscSystem", "aruploads" }, loaded);
+        Assert.Equal(new[] { "Loading", "MiscSystem", "aruploads" }, TestWorld.Loaded);
         Assert.Equal("aruploads", MonoSingleton<RuntimeDataManager>.Instance.Get<RuntimeSceneData>().SceneEventID);
     }
 
@@ -338,7 +277,7 @@ public class StartupJobsTests : IDisposable
         Assert.Equal("HTTP INIT ERROR:02", Shown("Toast"));
         EngineLoop.RunFrames(3);
 
-        Assert.Empty(loaded);
+        Assert.Empty(TestWorld.Loaded);
         Assert.Equal("http://127.0.0.1:9101/", AssetBundlePlatformPathManager.m_HttpServerIP);
     }
 
@@ -347,9 +286,9 @@ public class StartupJobsTests : IDisposable
     {
         Begin();
         Upgrade().OnNetEnter(true);
-        Assert.True(EngineLoop.RunUntil(() => loaded.Contains("aruploads"), 3000));
+        Assert.True(EngineLoop.RunUntil(() => TestWorld.Loaded.Contains("aruploads"), 3000));
         LoginUI ui = null;
-        scenes["Login"] = () => ui = Login();
+        TestWorld.Scenes["Login"] = () => ui = Login();
         GameStateController.Instance.SwitchToAccount();
         Assert.True(EngineLoop.RunUntil(() => Reached<LoginLogic>() && MonoSingleton<GameConnector>.Instance.mISM.GetCurrentFirstState() == "LoginConnected", 1000));
 
@@ -357,7 +296,7 @@ public class StartupJobsTests : IDisposable
         Assert.True(EngineLoop.RunUntil(() => Reached<MiscSystemLogic>(), 3000));
         EngineLoop.RunFrames(30);
 
-        Assert.Equal(new[] { "Loading", "MiscSystem", "aruploads", "Loading", "Login", "Loading", "MiscSystem", "aruploads" }, loaded);
+        Assert.Equal(new[] { "Loading", "MiscSystem", "aruploads", "Loading", "Login", "Loading", "MiscSystem", "aruploads" }, TestWorld.Loaded);
         Assert.Equal(Player().GetPlayerData().roles[0].id, Player().GetCurrentRole().id);
         Assert.Equal(SystemInfo.deviceUniqueIdentifier, PlayerPrefs.GetString("LastUserAccount"));
     }
@@ -369,7 +308,7 @@ public class StartupJobsTests : IDisposable
         TestWorld.StartServer();
         Upgrade();
         LoginUI ui = null;
-        scenes["Login"] = () => ui = Login();
+        TestWorld.Scenes["Login"] = () => ui = Login();
         GameStateController.Instance.SwitchToAccount();
         Assert.True(EngineLoop.RunUntil(() => Reached<LoginLogic>(), 100));
         ui.OnShowRegisterPanel();
@@ -392,7 +331,7 @@ public class StartupJobsTests : IDisposable
         Upgrade();
         MonoSingleton<UIMessage>.Instance._Prefab = Dialog("Toast");
         LoginUI ui = null;
-        scenes["Login"] = () => ui = Login();
+        TestWorld.Scenes["Login"] = () => ui = Login();
         GameStateController.Instance.SwitchToAccount();
         Assert.True(EngineLoop.RunUntil(() => Reached<LoginLogic>() && MonoSingleton<GameConnector>.Instance.mISM.GetCurrentFirstState() == "LoginConnected", 1000));
         UICamera2D();
@@ -420,7 +359,7 @@ public class StartupJobsTests : IDisposable
         UpgradeUI upgrade;
         Upgrade(out upgrade);
         LoginUI ui = null;
-        scenes["Login"] = () => ui = Login();
+        TestWorld.Scenes["Login"] = () => ui = Login();
 
         upgrade.OnLocalEnter();
         Assert.True(EngineLoop.RunUntil(() => Reached<LoginLogic>(), 100));
@@ -431,7 +370,7 @@ public class StartupJobsTests : IDisposable
         ui.OnEnterGame();
         Assert.True(EngineLoop.RunUntil(() => Reached<MiscSystemLogic>(), 100));
 
-        Assert.Equal(new[] { "Loading", "Login", "Loading", "MiscSystem" }, loaded);
+        Assert.Equal(new[] { "Loading", "Login", "Loading", "MiscSystem" }, TestWorld.Loaded);
         Assert.Equal(Singleton<RoleConfig>.Instance.GetAllAvalibleRoleConfig().Count, Player().GetPlayerData().roles.Count);
         Assert.Equal(Singleton<RoleConfig>.Instance.GetAllAvalibleRoleConfig()[0].id, Player().GetCurrentRole().cid);
         Assert.Equal(999999, Player().GetCurrentRole().gold);
@@ -445,12 +384,12 @@ public class StartupJobsTests : IDisposable
         Upgrade();
         MonoSingleton<UIMessageChoose>.Instance._Prefab = Dialog("Choose");
         MapUI map = null;
-        scenes["Map"] = () =>
+        TestWorld.Scenes["Map"] = () =>
         {
             new GameObject("Logic").AddComponent<MapLogic>();
             map = Screen<MapUI>("MapUI");
         };
-        scenes["Login"] = () => Login();
+        TestWorld.Scenes["Login"] = () => Login();
         GameStateController.Instance.SwitchToMap();
         Assert.True(EngineLoop.RunUntil(() => Reached<MapLogic>(), 100));
         UICamera2D();
@@ -465,7 +404,7 @@ public class StartupJobsTests : IDisposable
         GameObject.Find("Choose(Clone)").transform.Find("OK").gameObject.SendMessage("OnClick");
         Assert.True(EngineLoop.RunUntil(() => Reached<LoginLogic>(), 100));
 
-        Assert.Equal(new[] { "Loading", "Map", "Loading", "Login" }, loaded);
+        Assert.Equal(new[] { "Loading", "Map", "Loading", "Login" }, TestWorld.Loaded);
         Assert.Null(Player().GetCurrentRole());
         Assert.Null(GameObject.Find("Choose(Clone)"));
     }
@@ -475,14 +414,14 @@ public class StartupJobsTests : IDisposable
     {
         Begin();
         Upgrade().OnNetEnter(true);
-        Assert.True(EngineLoop.RunUntil(() => loaded.Contains("aruploads"), 3000));
-        scenes["Login"] = () => Login();
+        Assert.True(EngineLoop.RunUntil(() => TestWorld.Loaded.Contains("aruploads"), 3000));
+        TestWorld.Scenes["Login"] = () => Login();
 
         new GameObject("Setup").AddComponent<UIFrameSetup>().OnChangeRole();
         Assert.True(EngineLoop.RunUntil(() => Reached<LoginLogic>(), 100));
         EngineLoop.RunFrames(60);
 
         Assert.True(Reached<LoginLogic>());
-        Assert.Equal(new[] { "Loading", "MiscSystem", "aruploads", "Loading", "Login" }, loaded);
+        Assert.Equal(new[] { "Loading", "MiscSystem", "aruploads", "Loading", "Login" }, TestWorld.Loaded);
     }
 }

@@ -23,8 +23,19 @@ public static class TestWorld
     /// <summary>What the host puts into a prefab that a bundle hands out, by asset name; Begin keeps the character models.</summary>
     public static readonly Dictionary<string, Action<GameObject>> Prefabs = new Dictionary<string, Action<GameObject>>();
 
+    /// <summary>What the host puts into a scene when it loads, by scene name; and the scenes loaded so far (Begin clears both).</summary>
+    public static readonly Dictionary<string, Action> Scenes = new Dictionary<string, Action>();
+    public static readonly List<string> Loaded = new List<string>();
+
     static TestWorld()
     {
+        EngineLoop.LevelLoaded += name =>
+        {
+            Loaded.Add(name);
+            Action fill;
+            if (Scenes.TryGetValue(name, out fill))
+                fill();
+        };
         EngineLoop.AssetLoaded += (name, go) =>
         {
             Action<GameObject> fill;
@@ -69,9 +80,78 @@ public static class TestWorld
         LuaWidget.ReadLua.L2C = null;
         AssetBundlePlatformPathManager.m_HttpServerIP = string.Empty;
         Prefabs.Clear();
+        Scenes.Clear();
+        Loaded.Clear();
         foreach (string model in new[] { "female", "male", "starsinger", "minibody" })
             Prefabs[model] = Model;
         return dir;
+    }
+
+    /// <summary>
+    /// The Loading and MiscSystem scenes as the host fills them with what they hold in the game, and the
+    /// prefabs their screens instantiate.
+    /// </summary>
+    public static void GameScenes()
+    {
+        Scenes["Loading"] = () => Screen<LoadingUI>("LoadingUI")._Tips = new GameObject("Tips").AddComponent<UILabel>();
+        Scenes["MiscSystem"] = () =>
+        {
+            new GameObject("Logic").AddComponent<MiscSystemLogic>();
+            Screen<MiscSystemUI>("MiscSystemUI");
+        };
+        var bar = new GameObject("GlobalNavigation");
+        bar.SetActive(false);
+        bar.AddComponent<GlobalNavigation>();
+        bar.AddComponent<UIPanel>();
+        MonoSingleton<GlobalPrefabs>.Instance._GlobalNavigation = bar;
+        MonoSingleton<UIWait>.Instance._Prefab = new GameObject("WaitPanel");
+        // Prefabs are assets: not running, and a scene load does not remove them.
+        UnityEngine.Object.DontDestroyOnLoad(bar);
+        UnityEngine.Object.DontDestroyOnLoad(MonoSingleton<UIWait>.Instance._Prefab);
+    }
+
+    /// <summary>A screen of type T under a UI root and panel, with the named frames, awake.</summary>
+    public static T Screen<T>(string name, params string[] frames) where T : UIBase
+    {
+        var root = new GameObject("UIRoot");
+        root.SetActive(false);
+        root.AddComponent<UIRoot>();
+        root.AddComponent<UIPanel>();
+        var go = new GameObject(name);
+        go.transform.parent = root.transform;
+        foreach (string f in frames)
+        {
+            var frame = new GameObject(f);
+            frame.transform.parent = go.transform;
+            if (f == "LoginFrame") frame.AddComponent<ARLoginFrame>();
+            else frame.AddComponent<UIFrameBase>();
+        }
+        T ui = go.AddComponent<T>();
+        root.SetActive(true);
+        return ui;
+    }
+
+    /// <summary>The Upgrade scene as the example opens it, with the AR login screen; waits for the update from the server stand-in.</summary>
+    public static ARUpgradeUI Upgrade(out UpgradeUI upgrade)
+    {
+        StartServer();
+        Program.LoadUpgradeScene();
+        upgrade = UnityEngine.Object.FindObjectOfType<UpgradeUI>();
+        ARUpgradeUI ui = Screen<ARUpgradeUI>("ARUpgradeUI", "LoginFrame");
+        Assert.True(EngineLoop.RunUntil(() => AppMain.FilePrepareReady && MonoSingleton<RuntimeDataManager>.Instance.Get<RuntimePlayerData>() != null, 3000));
+        return ui;
+    }
+
+    /// <summary>
+    /// The start as a user goes through it (GameScenes filled unless a test set its own): the Upgrade scene,
+    /// the AR net button and the auto login against the server stand-in, up to AR Upload with its bundle scene.
+    /// </summary>
+    public static void LogIn()
+    {
+        if (!Scenes.ContainsKey("MiscSystem"))
+            GameScenes();
+        Upgrade(out _).OnNetEnter(true);
+        Assert.True(EngineLoop.RunUntil(() => Loaded.Contains("aruploads"), 3000));
     }
 
     /// <summary>
