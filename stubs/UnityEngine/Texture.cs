@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine: Texture, Texture2D (pixels kept in memory; PNG read and written through the BigGustave package) and RenderTexture.
+// Stand-in for the Unity engine: Texture, Texture2D (pixels kept in memory; PNG read and written through the BigGustave package, JPEG through Jpeg.cs) and RenderTexture.
 using System;
 using System.IO;
 using BigGustave;
@@ -74,12 +74,23 @@ namespace UnityEngine
 
         public Rect[] PackTextures(Texture2D[] textures, int padding) { return new Rect[textures.Length]; }
 
-        /// <summary>Decodes a PNG into the pixels (row 0 at the bottom, as the engine keeps them); false and unchanged for other data.</summary>
+        /// <summary>Decodes a PNG or JPEG into the pixels (row 0 at the bottom, as the engine keeps them); false and unchanged for other data.</summary>
         public bool LoadImage(byte[] data)
         {
             Png png;
             try { png = Png.Open(data); }
-            catch (Exception) { return false; }
+            catch (Exception)
+            {
+                if (!Jpeg.TryDecode(data, out int w, out int h, out byte[] rgb)) return false;
+                Resize(w, h);
+                for (int y = 0; y < h; y++)
+                    for (int x = 0; x < w; x++)
+                    {
+                        int i = ((h - 1 - y) * w + x) * 3;
+                        m_Pixels[y * w + x] = new Color(rgb[i] / 255f, rgb[i + 1] / 255f, rgb[i + 2] / 255f, 1f);
+                    }
+                return true;
+            }
             Resize(png.Width, png.Height);
             for (int y = 0; y < m_Height; y++)
                 for (int x = 0; x < m_Width; x++)
@@ -107,10 +118,24 @@ namespace UnityEngine
 
         static byte Byte(float v) { return (byte)Math.Round(Mathf.Clamp01(v) * 255f); }
 
-        /// <summary>No JPEG encoder here: the pixels are written as PNG, which LoadImage reads back alike.</summary>
-        public byte[] EncodeToJPG() { return EncodeToPNG(); }
+        /// <summary>The pixels as a JPEG of quality 75 (alpha dropped).</summary>
+        public byte[] EncodeToJPG() { return EncodeToJPG(75); }
 
-        public byte[] EncodeToJPG(int quality) { return EncodeToPNG(); }
+        public byte[] EncodeToJPG(int quality)
+        {
+            int w = Math.Max(1, m_Width), h = Math.Max(1, m_Height);
+            byte[] rgb = new byte[w * h * 3];
+            for (int y = 0; y < m_Height; y++)
+                for (int x = 0; x < m_Width; x++)
+                {
+                    Color c = m_Pixels[y * m_Width + x];
+                    int i = ((m_Height - 1 - y) * w + x) * 3;
+                    rgb[i] = Byte(c.r);
+                    rgb[i + 1] = Byte(c.g);
+                    rgb[i + 2] = Byte(c.b);
+                }
+            return Jpeg.Encode(w, h, rgb, quality);
+        }
     }
 
     /// <summary>A render target; holds its size.</summary>

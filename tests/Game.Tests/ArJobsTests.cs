@@ -157,7 +157,11 @@ public class ArJobsTests
         // The camera activity writes the picture and tells the game, as the Android host does.
         string temp = AssetBundlePlatformPathManager.GetFullSaveZipStarPathOnDevice("temp/temp/");
         Directory.CreateDirectory(temp);
-        File.WriteAllBytes(temp + "image.jpg", new Texture2D(2, 2).EncodeToPNG());
+        var photo = new Texture2D(24, 16);
+        for (int y = 0; y < 16; y++)
+            for (int x = 0; x < 24; x++)
+                photo.SetPixel(x, y, new Color(x / 24f, y / 16f, 0.5f));
+        File.WriteAllBytes(temp + "image.jpg", photo.EncodeToJPG());
         MonoSingleton<AndroidPluginController>.Instance.SendMessage("OnChoosePhotoMessgae", "image.jpg");
         Assert.True(Wait(() => ui.GetFrameCollection().GetCurrentShowName() == "Name"));
         ui._UINameInput.value = "my card";
@@ -170,6 +174,13 @@ public class ArJobsTests
             Array.ConvertAll(Directory.GetFiles(dir), Path.GetFileName).OrderBy(n => n, StringComparer.Ordinal));
         Assert.Equal("tomA0.zip", File.ReadAllText(Path.Combine(dir, "pkgname")));
         Assert.Contains("Mode=\"greeting\"", File.ReadAllText(Path.Combine(dir, "ARShow.xml")));
+        // Its image is the picked photo, as JPEG: its size and (within the loss of JPEG) its pixels.
+        var image = new Texture2D(2, 2);
+        Assert.True(image.LoadImage(File.ReadAllBytes(Path.Combine(dir, "image.jpg"))));
+        Assert.Equal((24, 16), (image.width, image.height));
+        Color[] sent = photo.GetPixels(), got = image.GetPixels();
+        for (int i = 0; i < sent.Length; i++)
+            Assert.InRange(Math.Abs(got[i].r - sent[i].r) + Math.Abs(got[i].g - sent[i].g) + Math.Abs(got[i].b - sent[i].b), 0f, 0.15f);
         // Its files are the package that its code opens (J10).
         using (var package = System.IO.Compression.ZipFile.OpenRead(Path.Combine(TestWorld.StartServer(), "pkgs", "user_7", "u" + ui._PasswdNum.text + ".zip")))
             Assert.Equal(new[] { "ARShow.xml", "TrackingData_MarkerlessFast.xml", "image.jpg" }, package.Entries.Select(e => e.FullName).OrderBy(n => n, StringComparer.Ordinal));
