@@ -67,18 +67,30 @@ public class MiniGameJobsTests
     }
 
     /// <summary>
-    /// Flappy's scene: the fish, and guide and result frames with their labels; and its prefabs: the section
-    /// (20 wide, one obstacle) and the bucket, a box worth a point on contact.
+    /// Flappy's scene for the signed-in player: the main camera, the fish, its bounds (bottom at 0, top at 100),
+    /// and guide and result frames with their labels; and its prefabs: the fish's light model with a box, the
+    /// section (20 wide, one obstacle) and the bucket at the bottom, a box worth a point on contact.
     /// </summary>
     static FlappyExercise Flappy(bool network)
     {
+        Role();
+        TestWorld.Tables("XmlConfig");
+        new GameObject("camera").AddComponent<Camera>().tag = "MainCamera";
+        TestWorld.Prefabs["minibody"] = go =>
+        {
+            go.AddComponent<Animator>();
+            go.AddComponent<Rigidbody>().mass = 0.05f;
+            go.AddComponent<BoxCollider>();
+        };
         TestWorld.Prefabs["s1"] = go => go.AddComponent<FlappySceneSection>()._Size = 20;
         TestWorld.Prefabs["bucket"] = go =>
         {
-            go.AddComponent<BoxCollider>();
-            go.AddComponent<FlappyObstacleBucket>()._ImmediateScore = 1;
+            go.AddComponent<BoxCollider>().size = new Vector3(5, 5, 5);
+            FlappyObstacleBucket bucket = go.AddComponent<FlappyObstacleBucket>();
+            bucket._ImmediateScore = 1;
+            bucket._PosType = FlappyObstacleBase.ENUMPOSITIONTYPE.EPT_BOTTOM;
         };
-        return Scene<FlappyExercise>(network, root =>
+        FlappyExercise ex = Scene<FlappyExercise>(network, root =>
         {
             TestWorld.Child(root, "fish").AddComponent<FlappyMainRole>()._BloodEffect = TestWorld.Child(root, "blood");
             GameObject ui = TestWorld.Child(root, "ui");
@@ -96,6 +108,10 @@ public class MiniGameJobsTests
             game._Score = Label(game.gameObject, "score");
             ui.AddComponent<FlappyUI>();
         }, true);
+        ex._TopBoundary = TestWorld.Child(ex.gameObject, "top").AddComponent<BoxCollider>();
+        ex._BottomBoundary = TestWorld.Child(ex.gameObject, "bottom").AddComponent<BoxCollider>();
+        ex._TopBoundary.transform.position = new Vector3(0, 100, 0);
+        return ex;
     }
 
     static UIFrameCollection Frames()
@@ -108,13 +124,7 @@ public class MiniGameJobsTests
     {
         TestWorld.Begin();
         TestWorld.Connect();
-        Role();
-        TestWorld.Tables("XmlConfig");
-        new GameObject("camera").AddComponent<Camera>().tag = "MainCamera";
         FlappyExercise ex = Flappy(true);
-        ex._TopBoundary = TestWorld.Child(ex.gameObject, "top").AddComponent<BoxCollider>();
-        ex._BottomBoundary = TestWorld.Child(ex.gameObject, "bottom").AddComponent<BoxCollider>();
-        ex._TopBoundary.transform.position = new Vector3(0, 100, 0);
         EngineLoop.Step();
         Assert.True(EngineLoop.RunUntil(() => Frames().Get("Guide").gameObject.activeSelf, 1000));
         EngineLoop.RunFrames(3);
@@ -123,7 +133,9 @@ public class MiniGameJobsTests
         FlappyResultFrameUI result = (FlappyResultFrameUI)Frames().Get("Result");
         Assert.True(EngineLoop.RunUntil(() => result._curRank.text == "1", 1000));
         Assert.True(result.gameObject.activeSelf);
-        Assert.Equal("0", result._HighestScoreNum.text);
+        // The server's best is this first round's score, the buckets that the fish met.
+        Assert.NotEqual("0", result._HighestScoreNum.text);
+        Assert.Equal(result._curScoreNum.text, result._HighestScoreNum.text);
         Assert.Equal(1, MonoSingleton<RuntimeDataManager>.Instance.Get<RuntimeGameRankData>().GetOwnRank(ex.gameID).rank);
 
         // Quitting from the result screen scores no round: the server refuses it and keeps the link.
@@ -135,16 +147,10 @@ public class MiniGameJobsTests
     }
 
     [Fact]
-    public void J35_FlappyOfflineFishRunsOutOfBreathAndTheResultShows()
+    public void J35_FlappyTapLiftsTheFishAndBucketsScoreTheRound()
     {
         TestWorld.Begin();
-        Role();
-        TestWorld.Tables("XmlConfig");
-        new GameObject("camera").AddComponent<Camera>().tag = "MainCamera";
         FlappyExercise ex = Flappy(false);
-        ex._TopBoundary = TestWorld.Child(ex.gameObject, "top").AddComponent<BoxCollider>();
-        ex._BottomBoundary = TestWorld.Child(ex.gameObject, "bottom").AddComponent<BoxCollider>();
-        ex._TopBoundary.transform.position = new Vector3(0, 100, 0);
         EngineLoop.Step();
         FlappyGuideFrameUI guide = (FlappyGuideFrameUI)Frames().Get("Guide");
         Assert.True(guide.gameObject.activeSelf);
@@ -156,6 +162,13 @@ public class MiniGameJobsTests
         EngineLoop.Step();
         Assert.InRange(game._BreathProgress.value, 0.9f, 1f);
         Assert.Equal(1f, game._BloodProgress.value);
+        // The fish sinks; a tap lifts it.
+        Transform fish = ex._MainRole._Rigid.transform;
+        Assert.True(ex._MainRole._Rigid.velocity.y < 0f);
+        float low = fish.position.y;
+        GameObject.Find("logic").SendMessage("OnTap", new TapGesture { Taps = 1 });
+        EngineLoop.RunFrames(3);
+        Assert.True(fish.position.y > low);
         // Sections scroll in, each with its bucket.
         Assert.True(EngineLoop.RunUntil(() => GameObject.Find("bucket(Clone)") != null, 100));
         Assert.Equal("s1(Clone)", GameObject.Find("bucket(Clone)").transform.parent.name);
@@ -163,7 +176,9 @@ public class MiniGameJobsTests
         FlappyResultFrameUI result = (FlappyResultFrameUI)Frames().Get("Result");
         Assert.True(EngineLoop.RunUntil(() => result.gameObject.activeSelf, 400));
         Assert.False(guide.gameObject.activeSelf);
-        Assert.Equal("0", result._curScoreNum.text);
+        // Each bucket that met the fish on its way down gave a point.
+        Assert.True(int.Parse(result._curScoreNum.text) > 0);
+        Assert.Equal(result._curScoreNum.text, game._Score.text);
     }
 
     /// <summary>The metaio SDK object as the AR scenes hold it: mono camera and tracker 1.</summary>
