@@ -294,7 +294,7 @@ public class MiniGameJobsTests
     }
 
     [Fact]
-    public void J39_FruitFallsFromAboveTheTrackedSurfaceDuringTheRound()
+    public void J39_FruitFallsFromAboveTheTrackedSurfaceAndBurstsOnIt()
     {
         TestWorld.Begin();
         ARFruitInstantCallback callback = Sdk().gameObject.AddComponent<ARFruitInstantCallback>();
@@ -302,8 +302,17 @@ public class MiniGameJobsTests
         ARFruitExercise ex = Scene<ARFruitExercise>(false, root =>
         {
             generator = TestWorld.Child(root, "generator").AddComponent<FruitGenerator>();
-            TestWorld.Child(generator.gameObject, "Plane");
-            generator._Prefab = new GameObject("fruit");
+            TestWorld.Child(generator.gameObject, "Plane").AddComponent<BoxCollider>().size = new Vector3(1000, 1, 1000);
+            // The fruit prefab: a falling body whose trail and burst are particle prefabs.
+            GameObject prefabs = TestWorld.Child(root, "prefabs");
+            prefabs.SetActive(false);
+            generator._Prefab = TestWorld.Child(prefabs, "fruit");
+            generator._Prefab.AddComponent<Rigidbody>();
+            generator._Prefab.AddComponent<BoxCollider>();
+            FruitEntity fruitEntity = generator._Prefab.AddComponent<FruitEntity>();
+            fruitEntity.projectileParticle = TestWorld.Child(prefabs, "trail");
+            fruitEntity.impactParticle = TestWorld.Child(prefabs, "burst");
+            fruitEntity.trailParticles = new GameObject[0];
             GameObject ui = TestWorld.Child(root, "ui");
             Frame<UIFrameBase>(ui, "Idle");
             Frame<UIFrameBase>(ui, "InGame");
@@ -316,9 +325,15 @@ public class MiniGameJobsTests
         Assert.True(Frames().Get("InGame").gameObject.activeSelf);
         callback.RaiseTrackingEvent(new List<metaio.TrackingValues> { new metaio.TrackingValues { state = metaio.TrackingState.Found, translation = new Vector3(10, 0, 0), rotation = Quaternion.identity } });
         Assert.True(EngineLoop.RunUntil(() => GameObject.Find("fruit(Clone)") != null, 600));
-        Vector3 fruit = GameObject.Find("fruit(Clone)").transform.position;
+        GameObject fruitGo = GameObject.Find("fruit(Clone)");
+        Vector3 fruit = fruitGo.transform.position;
         Assert.Equal(300f, fruit.y, 3);
         Assert.InRange(fruit.x, 10f - generator.Radius, 10f + generator.Radius);
+        // It falls to the surface, where it bursts and is gone.
+        EngineLoop.RunFrames(30);
+        Assert.True(fruitGo.transform.position.y < 300f);
+        Assert.True(EngineLoop.RunUntil(() => fruitGo == null, 600));
+        Assert.InRange(GameObject.Find("burst(Clone)").transform.position.y, -5f, 5f);
         // A lost surface leaves the spawner where it was last tracked.
         callback.RaiseTrackingEvent(new List<metaio.TrackingValues> { new metaio.TrackingValues { state = metaio.TrackingState.Lost, translation = new Vector3(-90, 0, 0), rotation = Quaternion.identity } });
         Assert.Equal(10f, generator.transform.position.x, 3);
