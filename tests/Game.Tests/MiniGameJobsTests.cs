@@ -409,11 +409,27 @@ public class MiniGameJobsTests
         trigger.Toggle();
         EngineLoop.RunFrames(10);
         Assert.True(cam.position.z > 0f);
-        Meteor meteor = new GameObject("meteor").AddComponent<Meteor>();
-        meteor.Explosion(true);
-        EngineLoop.RunFrames(2);
+        // A meteor shower ahead of the view drops a meteor (a body on the ScenePhysics layer) where the viewer looks.
+        GameObject prefabs = new GameObject("prefabs");
+        prefabs.SetActive(false);
+        GameObject meteorPrefab = TestWorld.Child(prefabs, "meteor");
+        meteorPrefab.layer = LayerMask.NameToLayer("ScenePhysics");
+        meteorPrefab.AddComponent<Rigidbody>();
+        meteorPrefab.AddComponent<BoxCollider>().size = new Vector3(10, 10, 10);
+        meteorPrefab.AddComponent<Meteor>();
+        GameObject showerGo = new GameObject("shower");
+        showerGo.SetActive(false);
+        showerGo.transform.position = cam.position + cam.forward * 30f;
+        MeteorShower shower = showerGo.AddComponent<MeteorShower>();
+        shower._MeteorShowerEffectPrefab = meteorPrefab;
+        shower._Radius = 0f;
+        showerGo.SetActive(true);
+        Assert.True(EngineLoop.RunUntil(() => GameObject.Find("meteor(Clone)") != null, 100));
+        GameObject meteor = GameObject.Find("meteor(Clone)");
+        // Gazed at, it explodes and scores.
+        Assert.True(EngineLoop.RunUntil(() => meteor == null, 5));
         Assert.Equal(100, ex._CurrentScore);
-        Assert.True(meteor == null);
+        UnityEngine.Object.Destroy(showerGo);
 
         // The result frame shows the score; its return button leaves the round for the game hall.
         GameObject resultGo = TestWorld.Child(ex.gameObject, "Result");
