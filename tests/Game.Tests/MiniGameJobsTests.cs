@@ -471,7 +471,7 @@ public class MiniGameJobsTests
     }
 
     [Fact]
-    public void J37_CharacterShotPutsTheLoadedIdolOnTheMarker()
+    public void J37_CharacterShotTapOnThePoseInViewScores()
     {
         TestWorld.Begin();
         Role();
@@ -479,27 +479,47 @@ public class MiniGameJobsTests
         metaioTracker tracker = Sdk();
         ARCharacterShotCharacterBehavior idol = null;
         ARCharacterShotShotManager shots = null;
+        ARCharacterShotInGameFrameUI game = null;
         ARCharacterShotExercise ex = Scene<ARCharacterShotExercise>(false, root =>
         {
             idol = TestWorld.Character<ARCharacterShotCharacterBehavior>(root.transform);
             GameObject ui = TestWorld.Child(root, "ui");
             Frame<UIFrameBase>(ui, "Idle");
             Frame<UIFrameBase>(ui, "Guide");
-            Frame<UIFrameBase>(ui, "InGame");
+            game = Frame<ARCharacterShotInGameFrameUI>(ui, "InGame");
+            game._FinishCount = Label(game.gameObject, "score");
+            game._LostAlert = Label(game.gameObject, "lost");
+            game._ReadyShow = Label(game.gameObject, "ready");
+            game._TimeProgress = TestWorld.Child(game.gameObject, "time").AddComponent<UISlider>();
+            game._AngProgress = TestWorld.Child(game.gameObject, "angle").AddComponent<UISlider>();
             Frame<UIFrameBase>(ui, "Result");
             ui.AddComponent<ARCharacterShotUI>();
             shots = TestWorld.Child(root, "shots").AddComponent<ARCharacterShotShotManager>();
+            shots._TargetCamera = TestWorld.Child(root, "target").AddComponent<Camera>();
+            // A viewpoint marker: a box that the aim ray picks on the CharacterPhysics layer.
             shots._PrefabShotHead = new GameObject("ShotsHead");
             shots._PrefabShotHead.SetActive(false);
+            shots._PrefabShotHead.layer = LayerMask.NameToLayer("CharacterPhysics");
+            shots._PrefabShotHead.AddComponent<BoxCollider>().size = new Vector3(40, 40, 40);
         });
         ex._Game = idol.gameObject;
+        ex._Flicker = TestWorld.Child(ex.gameObject, "flicker").AddComponent<Animator>();
         Assert.True(EngineLoop.RunUntil(() => idol.mISM != null, 10));
         Assert.Same(tracker.transform, idol.transform.parent);
         Assert.True(idol.mISM.ContainsState("ARCharacterShot"));
         ex.Play();
         Assert.True(Frames().Get("InGame").gameObject.activeSelf);
         Assert.Equal(1, shots.transform.childCount);
-        // No photo is taken (a shot needs a physics pick): the one-second turn runs out and the game ends.
+        // The device is held just behind the pose's viewpoint (C1: 300 before the idol, 100 up, looking down at it),
+        // turned a little; a tap takes the photo: its score and the bonus of the cleared pose, and the game ends.
+        EngineLoop.RunFrames(2);
+        Transform view = ex.mMonoCamera.transform;
+        view.position = new Vector3(0, 100, -320);
+        view.rotation = Quaternion.Euler(18, -5, 0);
+        EngineLoop.Step();
+        Assert.True(game._ReadyShow.gameObject.activeSelf);
+        GameObject.Find("logic").SendMessage("OnTap", new TapGesture { Taps = 1 });
+        Assert.Equal(200, ex._CurrentScore);
         Assert.True(EngineLoop.RunUntil(() => Frames().Get("Result").gameObject.activeSelf, 300));
         Assert.Equal(0, shots.transform.childCount);
     }
