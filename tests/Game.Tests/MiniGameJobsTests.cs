@@ -67,18 +67,30 @@ public class MiniGameJobsTests
     }
 
     /// <summary>
-    /// Flappy's scene: the fish, and guide and result frames with their labels; and its prefabs: the section
-    /// (20 wide, one obstacle) and the bucket, a box worth a point on contact.
+    /// Flappy's scene for the signed-in player: the main camera, the fish, its bounds (bottom at 0, top at 100),
+    /// and guide and result frames with their labels; and its prefabs: the fish's light model with a box, the
+    /// section (20 wide, one obstacle) and the bucket at the bottom, a box worth a point on contact.
     /// </summary>
     static FlappyExercise Flappy(bool network)
     {
+        Role();
+        TestWorld.Tables("XmlConfig");
+        new GameObject("camera").AddComponent<Camera>().tag = "MainCamera";
+        TestWorld.Prefabs["minibody"] = go =>
+        {
+            go.AddComponent<Animator>();
+            go.AddComponent<Rigidbody>().mass = 0.05f;
+            go.AddComponent<BoxCollider>();
+        };
         TestWorld.Prefabs["s1"] = go => go.AddComponent<FlappySceneSection>()._Size = 20;
         TestWorld.Prefabs["bucket"] = go =>
         {
-            go.AddComponent<BoxCollider>();
-            go.AddComponent<FlappyObstacleBucket>()._ImmediateScore = 1;
+            go.AddComponent<BoxCollider>().size = new Vector3(5, 5, 5);
+            FlappyObstacleBucket bucket = go.AddComponent<FlappyObstacleBucket>();
+            bucket._ImmediateScore = 1;
+            bucket._PosType = FlappyObstacleBase.ENUMPOSITIONTYPE.EPT_BOTTOM;
         };
-        return Scene<FlappyExercise>(network, root =>
+        FlappyExercise ex = Scene<FlappyExercise>(network, root =>
         {
             TestWorld.Child(root, "fish").AddComponent<FlappyMainRole>()._BloodEffect = TestWorld.Child(root, "blood");
             GameObject ui = TestWorld.Child(root, "ui");
@@ -96,6 +108,10 @@ public class MiniGameJobsTests
             game._Score = Label(game.gameObject, "score");
             ui.AddComponent<FlappyUI>();
         }, true);
+        ex._TopBoundary = TestWorld.Child(ex.gameObject, "top").AddComponent<BoxCollider>();
+        ex._BottomBoundary = TestWorld.Child(ex.gameObject, "bottom").AddComponent<BoxCollider>();
+        ex._TopBoundary.transform.position = new Vector3(0, 100, 0);
+        return ex;
     }
 
     static UIFrameCollection Frames()
@@ -108,13 +124,7 @@ public class MiniGameJobsTests
     {
         TestWorld.Begin();
         TestWorld.Connect();
-        Role();
-        TestWorld.Tables("XmlConfig");
-        new GameObject("camera").AddComponent<Camera>().tag = "MainCamera";
         FlappyExercise ex = Flappy(true);
-        ex._TopBoundary = TestWorld.Child(ex.gameObject, "top").AddComponent<BoxCollider>();
-        ex._BottomBoundary = TestWorld.Child(ex.gameObject, "bottom").AddComponent<BoxCollider>();
-        ex._TopBoundary.transform.position = new Vector3(0, 100, 0);
         EngineLoop.Step();
         Assert.True(EngineLoop.RunUntil(() => Frames().Get("Guide").gameObject.activeSelf, 1000));
         EngineLoop.RunFrames(3);
@@ -123,7 +133,9 @@ public class MiniGameJobsTests
         FlappyResultFrameUI result = (FlappyResultFrameUI)Frames().Get("Result");
         Assert.True(EngineLoop.RunUntil(() => result._curRank.text == "1", 1000));
         Assert.True(result.gameObject.activeSelf);
-        Assert.Equal("0", result._HighestScoreNum.text);
+        // The server's best is this first round's score, the buckets that the fish met.
+        Assert.NotEqual("0", result._HighestScoreNum.text);
+        Assert.Equal(result._curScoreNum.text, result._HighestScoreNum.text);
         Assert.Equal(1, MonoSingleton<RuntimeDataManager>.Instance.Get<RuntimeGameRankData>().GetOwnRank(ex.gameID).rank);
 
         // Quitting from the result screen scores no round: the server refuses it and keeps the link.
@@ -135,16 +147,10 @@ public class MiniGameJobsTests
     }
 
     [Fact]
-    public void J35_FlappyOfflineFishRunsOutOfBreathAndTheResultShows()
+    public void J35_FlappyTapLiftsTheFishAndBucketsScoreTheRound()
     {
         TestWorld.Begin();
-        Role();
-        TestWorld.Tables("XmlConfig");
-        new GameObject("camera").AddComponent<Camera>().tag = "MainCamera";
         FlappyExercise ex = Flappy(false);
-        ex._TopBoundary = TestWorld.Child(ex.gameObject, "top").AddComponent<BoxCollider>();
-        ex._BottomBoundary = TestWorld.Child(ex.gameObject, "bottom").AddComponent<BoxCollider>();
-        ex._TopBoundary.transform.position = new Vector3(0, 100, 0);
         EngineLoop.Step();
         FlappyGuideFrameUI guide = (FlappyGuideFrameUI)Frames().Get("Guide");
         Assert.True(guide.gameObject.activeSelf);
@@ -156,6 +162,13 @@ public class MiniGameJobsTests
         EngineLoop.Step();
         Assert.InRange(game._BreathProgress.value, 0.9f, 1f);
         Assert.Equal(1f, game._BloodProgress.value);
+        // The fish sinks; a tap lifts it.
+        Transform fish = ex._MainRole._Rigid.transform;
+        Assert.True(ex._MainRole._Rigid.velocity.y < 0f);
+        float low = fish.position.y;
+        GameObject.Find("logic").SendMessage("OnTap", new TapGesture { Taps = 1 });
+        EngineLoop.RunFrames(3);
+        Assert.True(fish.position.y > low);
         // Sections scroll in, each with its bucket.
         Assert.True(EngineLoop.RunUntil(() => GameObject.Find("bucket(Clone)") != null, 100));
         Assert.Equal("s1(Clone)", GameObject.Find("bucket(Clone)").transform.parent.name);
@@ -163,7 +176,9 @@ public class MiniGameJobsTests
         FlappyResultFrameUI result = (FlappyResultFrameUI)Frames().Get("Result");
         Assert.True(EngineLoop.RunUntil(() => result.gameObject.activeSelf, 400));
         Assert.False(guide.gameObject.activeSelf);
-        Assert.Equal("0", result._curScoreNum.text);
+        // Each bucket that met the fish on its way down gave a point.
+        Assert.True(int.Parse(result._curScoreNum.text) > 0);
+        Assert.Equal(result._curScoreNum.text, game._Score.text);
     }
 
     /// <summary>The metaio SDK object as the AR scenes hold it: mono camera and tracker 1.</summary>
@@ -279,7 +294,7 @@ public class MiniGameJobsTests
     }
 
     [Fact]
-    public void J39_FruitFallsFromAboveTheTrackedSurfaceDuringTheRound()
+    public void J39_FruitFallsFromAboveTheTrackedSurfaceAndBurstsOnIt()
     {
         TestWorld.Begin();
         ARFruitInstantCallback callback = Sdk().gameObject.AddComponent<ARFruitInstantCallback>();
@@ -287,8 +302,17 @@ public class MiniGameJobsTests
         ARFruitExercise ex = Scene<ARFruitExercise>(false, root =>
         {
             generator = TestWorld.Child(root, "generator").AddComponent<FruitGenerator>();
-            TestWorld.Child(generator.gameObject, "Plane");
-            generator._Prefab = new GameObject("fruit");
+            TestWorld.Child(generator.gameObject, "Plane").AddComponent<BoxCollider>().size = new Vector3(1000, 1, 1000);
+            // The fruit prefab: a falling body whose trail and burst are particle prefabs.
+            GameObject prefabs = TestWorld.Child(root, "prefabs");
+            prefabs.SetActive(false);
+            generator._Prefab = TestWorld.Child(prefabs, "fruit");
+            generator._Prefab.AddComponent<Rigidbody>();
+            generator._Prefab.AddComponent<BoxCollider>();
+            FruitEntity fruitEntity = generator._Prefab.AddComponent<FruitEntity>();
+            fruitEntity.projectileParticle = TestWorld.Child(prefabs, "trail");
+            fruitEntity.impactParticle = TestWorld.Child(prefabs, "burst");
+            fruitEntity.trailParticles = new GameObject[0];
             GameObject ui = TestWorld.Child(root, "ui");
             Frame<UIFrameBase>(ui, "Idle");
             Frame<UIFrameBase>(ui, "InGame");
@@ -301,9 +325,15 @@ public class MiniGameJobsTests
         Assert.True(Frames().Get("InGame").gameObject.activeSelf);
         callback.RaiseTrackingEvent(new List<metaio.TrackingValues> { new metaio.TrackingValues { state = metaio.TrackingState.Found, translation = new Vector3(10, 0, 0), rotation = Quaternion.identity } });
         Assert.True(EngineLoop.RunUntil(() => GameObject.Find("fruit(Clone)") != null, 600));
-        Vector3 fruit = GameObject.Find("fruit(Clone)").transform.position;
+        GameObject fruitGo = GameObject.Find("fruit(Clone)");
+        Vector3 fruit = fruitGo.transform.position;
         Assert.Equal(300f, fruit.y, 3);
         Assert.InRange(fruit.x, 10f - generator.Radius, 10f + generator.Radius);
+        // It falls to the surface, where it bursts and is gone.
+        EngineLoop.RunFrames(30);
+        Assert.True(fruitGo.transform.position.y < 300f);
+        Assert.True(EngineLoop.RunUntil(() => fruitGo == null, 600));
+        Assert.InRange(GameObject.Find("burst(Clone)").transform.position.y, -5f, 5f);
         // A lost surface leaves the spawner where it was last tracked.
         callback.RaiseTrackingEvent(new List<metaio.TrackingValues> { new metaio.TrackingValues { state = metaio.TrackingState.Lost, translation = new Vector3(-90, 0, 0), rotation = Quaternion.identity } });
         Assert.Equal(10f, generator.transform.position.x, 3);
@@ -379,11 +409,27 @@ public class MiniGameJobsTests
         trigger.Toggle();
         EngineLoop.RunFrames(10);
         Assert.True(cam.position.z > 0f);
-        Meteor meteor = new GameObject("meteor").AddComponent<Meteor>();
-        meteor.Explosion(true);
-        EngineLoop.RunFrames(2);
+        // A meteor shower ahead of the view drops a meteor (a body on the ScenePhysics layer) where the viewer looks.
+        GameObject prefabs = new GameObject("prefabs");
+        prefabs.SetActive(false);
+        GameObject meteorPrefab = TestWorld.Child(prefabs, "meteor");
+        meteorPrefab.layer = LayerMask.NameToLayer("ScenePhysics");
+        meteorPrefab.AddComponent<Rigidbody>();
+        meteorPrefab.AddComponent<BoxCollider>().size = new Vector3(10, 10, 10);
+        meteorPrefab.AddComponent<Meteor>();
+        GameObject showerGo = new GameObject("shower");
+        showerGo.SetActive(false);
+        showerGo.transform.position = cam.position + cam.forward * 30f;
+        MeteorShower shower = showerGo.AddComponent<MeteorShower>();
+        shower._MeteorShowerEffectPrefab = meteorPrefab;
+        shower._Radius = 0f;
+        showerGo.SetActive(true);
+        Assert.True(EngineLoop.RunUntil(() => GameObject.Find("meteor(Clone)") != null, 100));
+        GameObject meteor = GameObject.Find("meteor(Clone)");
+        // Gazed at, it explodes and scores.
+        Assert.True(EngineLoop.RunUntil(() => meteor == null, 5));
         Assert.Equal(100, ex._CurrentScore);
-        Assert.True(meteor == null);
+        UnityEngine.Object.Destroy(showerGo);
 
         // The result frame shows the score; its return button leaves the round for the game hall.
         GameObject resultGo = TestWorld.Child(ex.gameObject, "Result");
@@ -425,7 +471,7 @@ public class MiniGameJobsTests
     }
 
     [Fact]
-    public void J37_CharacterShotPutsTheLoadedIdolOnTheMarker()
+    public void J37_CharacterShotTapOnThePoseInViewScores()
     {
         TestWorld.Begin();
         Role();
@@ -433,27 +479,47 @@ public class MiniGameJobsTests
         metaioTracker tracker = Sdk();
         ARCharacterShotCharacterBehavior idol = null;
         ARCharacterShotShotManager shots = null;
+        ARCharacterShotInGameFrameUI game = null;
         ARCharacterShotExercise ex = Scene<ARCharacterShotExercise>(false, root =>
         {
             idol = TestWorld.Character<ARCharacterShotCharacterBehavior>(root.transform);
             GameObject ui = TestWorld.Child(root, "ui");
             Frame<UIFrameBase>(ui, "Idle");
             Frame<UIFrameBase>(ui, "Guide");
-            Frame<UIFrameBase>(ui, "InGame");
+            game = Frame<ARCharacterShotInGameFrameUI>(ui, "InGame");
+            game._FinishCount = Label(game.gameObject, "score");
+            game._LostAlert = Label(game.gameObject, "lost");
+            game._ReadyShow = Label(game.gameObject, "ready");
+            game._TimeProgress = TestWorld.Child(game.gameObject, "time").AddComponent<UISlider>();
+            game._AngProgress = TestWorld.Child(game.gameObject, "angle").AddComponent<UISlider>();
             Frame<UIFrameBase>(ui, "Result");
             ui.AddComponent<ARCharacterShotUI>();
             shots = TestWorld.Child(root, "shots").AddComponent<ARCharacterShotShotManager>();
+            shots._TargetCamera = TestWorld.Child(root, "target").AddComponent<Camera>();
+            // A viewpoint marker: a box that the aim ray picks on the CharacterPhysics layer.
             shots._PrefabShotHead = new GameObject("ShotsHead");
             shots._PrefabShotHead.SetActive(false);
+            shots._PrefabShotHead.layer = LayerMask.NameToLayer("CharacterPhysics");
+            shots._PrefabShotHead.AddComponent<BoxCollider>().size = new Vector3(40, 40, 40);
         });
         ex._Game = idol.gameObject;
+        ex._Flicker = TestWorld.Child(ex.gameObject, "flicker").AddComponent<Animator>();
         Assert.True(EngineLoop.RunUntil(() => idol.mISM != null, 10));
         Assert.Same(tracker.transform, idol.transform.parent);
         Assert.True(idol.mISM.ContainsState("ARCharacterShot"));
         ex.Play();
         Assert.True(Frames().Get("InGame").gameObject.activeSelf);
         Assert.Equal(1, shots.transform.childCount);
-        // No photo is taken (a shot needs a physics pick): the one-second turn runs out and the game ends.
+        // The device is held just behind the pose's viewpoint (C1: 300 before the idol, 100 up, looking down at it),
+        // turned a little; a tap takes the photo: its score and the bonus of the cleared pose, and the game ends.
+        EngineLoop.RunFrames(2);
+        Transform view = ex.mMonoCamera.transform;
+        view.position = new Vector3(0, 100, -320);
+        view.rotation = Quaternion.Euler(18, -5, 0);
+        EngineLoop.Step();
+        Assert.True(game._ReadyShow.gameObject.activeSelf);
+        GameObject.Find("logic").SendMessage("OnTap", new TapGesture { Taps = 1 });
+        Assert.Equal(200, ex._CurrentScore);
         Assert.True(EngineLoop.RunUntil(() => Frames().Get("Result").gameObject.activeSelf, 300));
         Assert.Equal(0, shots.transform.childCount);
     }
