@@ -1,6 +1,7 @@
 #!/usr/bin/env bash
 # Rebuilds StreamingAssets/Zip/Config (XmlConfig, ProtoConfig, version.xml) from the sources in this folder,
-# and the server stand-in's files/Zip: the same Config, and IndexPkg (indexpkg zip of IndexPkg/, version.xml).
+# and the server stand-in's files/Zip: the same Config, and IndexPkg (indexpkg zip of IndexPkg/, version.xml);
+# and its files/pkgs: the star packages of Pkgs/ (the index marker's sample package).
 set -euo pipefail
 here="$(cd "$(dirname "$0")" && pwd)"
 out="$here/../StreamingAssets/Zip/Config"

@@ -12,17 +12,68 @@ using Xunit;
 /// <summary>The AR product jobs J8-J19: upload, scan, search, catalogue, theater, share, setup, bag, guide, tabs.</summary>
 public class ArJobsTests
 {
-    /// <summary>Connects the command channel to the server stand-in and makes the runtime data.</summary>
-    static void Online()
+    /// <summary>
+    /// The start as a user goes through it (TestWorld.LogIn), up to AR Upload, with the AR scenes filled as their
+    /// files hold them: the navigation bar's tabs, the MiscSystem and Game logic scenes, and the bundle scenes
+    /// "aruploads", "arsetup" and "arshows" with their screens and systems; more adds to those fills.
+    /// </summary>
+    static ARUploadUI LogIn(Action more = null)
     {
-        TestWorld.Connect();
-        // The data the AR screens read; the others load config tables this file does not need.
-        RuntimeDataManager data = MonoSingleton<RuntimeDataManager>.Instance;
-        foreach (Type t in new[] { typeof(RuntimePlayerData), typeof(RuntimeBagsData), typeof(RuntimeSceneData), typeof(RuntimeARPackageData) })
-            data.RuntimeDataDic[t] = (RuntimeDataBase)data.gameObject.AddComponent(t);
-        data.Get<RuntimePlayerData>()._SigninPlayerRsp = new sSigninPlayerResp { player = new sPlayer { id = 7, name = "tom" } };
-        data.Get<RuntimePlayerData>()._SigninUserRsp = new sSigninUserResp { ip = "127.0.0.1", httpport = TestWorld.HttpPort };
-        AssetBundlePlatformPathManager.m_HttpServerIP = "http://127.0.0.1:" + TestWorld.HttpPort + "/";
+        TestWorld.Begin();
+        TestWorld.GameScenes();
+        assets = new GameObject("Assets");
+        assets.SetActive(false);
+        UnityEngine.Object.DontDestroyOnLoad(assets);
+        GameObject bar = MonoSingleton<GlobalPrefabs>.Instance._GlobalNavigation;
+        bar.transform.parent = assets.transform;
+        bar.SetActive(true);
+        GlobalNavigation nav = bar.GetComponent<GlobalNavigation>();
+        nav._DownloadBtn = Tab(nav, "Download", "OnDownload");
+        nav._UploadBtn = Tab(nav, "Upload", "OnUpload");
+        nav._SetupBtn = Tab(nav, "Setup", "OnSetup");
+        TestWorld.Scenes["MiscSystem"] = () => new GameObject("Logic").AddComponent<MiscSystemLogic>();
+        TestWorld.Scenes["Game"] = () => new GameObject("Logic").AddComponent<GameLogic>();
+        TestWorld.Scenes["aruploads"] = UploadScene;
+        TestWorld.Scenes["arsetup"] = SetupScene;
+        TestWorld.Scenes["arshows"] = ShowScene;
+        if (more != null)
+            more();
+        TestWorld.LogIn();
+        Toasts();
+        EngineLoop.RunFrames(2);
+        return GameStateController.Instance.GetCurrentUI<ARUploadUI>();
+    }
+
+    static GameObject assets;
+
+    /// <summary>A prefab as an asset is: active itself, not running (under an inactive holder kept over loads), so its copies run.</summary>
+    static GameObject Prefab(string name)
+    {
+        return Child(assets, name);
+    }
+
+    static UIButton Tab(GlobalNavigation nav, string name, string click)
+    {
+        UIButton button = Child<UIButton>(nav.gameObject, name);
+        button.gameObject.AddComponent<UIToggle>();
+        button.onClick.Add(new EventDelegate(nav, click));
+        return button;
+    }
+
+    /// <summary>The navigation bar on screen.</summary>
+    static GlobalNavigation Bar()
+    {
+        return UnityEngine.Object.FindObjectsOfType<GlobalNavigation>().Single();
+    }
+
+    /// <summary>Clicks a tab of the bar and waits until the scene it opens is loaded and awake; returns its screen.</summary>
+    static T Go<T>(Func<GlobalNavigation, UIButton> tab, string scene) where T : UIBase
+    {
+        int loaded = TestWorld.Loaded.Count;
+        tab(Bar()).SendMessage("OnClick");
+        Assert.True(EngineLoop.RunUntil(() => TestWorld.Loaded.Count > loaded && TestWorld.Loaded.Last() == scene, 3000));
+        EngineLoop.RunFrames(2);
+        return UnityEngine.Object.FindObjectOfType<T>();
     }
 
     /// <summary>Runs frames until the condition holds or 5 s have passed (replies come in real time).</summary>
@@ -53,45 +104,38 @@ public class ArJobsTests
         return UnityEngine.Object.FindObjectsOfType<UILabel>().Where(l => l.name == "MessageLabel").Select(l => l.text).LastOrDefault(t => !string.IsNullOrEmpty(t));
     }
 
-    /// <summary>Toast and confirm panel prefabs like the ones the 2D UI camera shows.</summary>
+    /// <summary>What the game shows for a text key: its text in the shipped table.</summary>
+    static string Text(string key)
+    {
+        return Singleton<ASLocalization>.Instance.GetString(key);
+    }
+
+    /// <summary>Toast and confirm panel prefabs like the ones the 2D UI camera shows, and the theater container prefab.</summary>
     static void Toasts()
     {
-        var choose = new GameObject("Choose");
-        choose.SetActive(false);
+        var choose = Prefab("Choose");
         Child<UIButton>(choose, "OK");
         Child<UIButton>(choose, "Cancel");
         Child<UILabel>(choose, "MessageLabel");
         MonoSingleton<UIMessageChoose>.Instance._Prefab = choose;
-        var prefab = new GameObject("Message");
-        prefab.SetActive(false);
+        var prefab = Prefab("Message");
         Child<UILabel>(prefab, "MessageLabel");
         MonoSingleton<UIMessage>.Instance._Prefab = prefab;
         var camera = new GameObject("UICamera").AddComponent<Camera>();
         camera.orthographic = true;
         camera.gameObject.AddComponent<UICamera>();
-        MonoSingleton<CameraManager>.Instance.mCurrent2DUICamera = camera;
-        // The texts table comes with the config zip; without it every text shows as its key.
-        var texts = (ASLocalization)RuntimeHelpers.GetUninitializedObject(typeof(ASLocalization));
-        typeof(ASLocalization).GetField("_Key2StringDic", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(texts, new Dictionary<string, string>());
-        typeof(Singleton<ASLocalization>).GetField("instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, texts);
+        UnityEngine.Object.DontDestroyOnLoad(camera.gameObject);
+        // The share helper's object holds the ShareSDK plug-in, kept over loads with the 2D UI camera.
+        var share = new GameObject("ShareSDK");
+        share.AddComponent<cn.sharesdk.unity3d.ShareSDK>();
+        share.AddComponent<ShareSDKHelper>();
+        UnityEngine.Object.DontDestroyOnLoad(share);
+        TheaterPrefab();
     }
 
-    /// <summary>
-    /// An inactive screen root (UIRoot, UIPanel) holding a UI of type T with the named frames, and
-    /// the shared navigation bar prefab; activate the returned root's object to wake it.
-    /// </summary>
+    /// <summary>An inactive screen root (UIRoot, UIPanel) holding a UI of type T with the named frames; activate the root's object to wake it.</summary>
     static T Screen<T>(params string[] frames) where T : UIBase
     {
-        var bar = new GameObject("GlobalNavigation");
-        GlobalNavigation nav = bar.AddComponent<GlobalNavigation>();
-        bar.AddComponent<UIPanel>();
-        nav._DownloadBtn = Child<UIButton>(bar, "Download");
-        nav._UploadBtn = Child<UIButton>(bar, "Upload");
-        nav._SetupBtn = Child<UIButton>(bar, "Setup");
-        foreach (UIButton b in new[] { nav._DownloadBtn, nav._UploadBtn, nav._SetupBtn })
-            b.gameObject.AddComponent<UIToggle>();
-        MonoSingleton<GlobalPrefabs>.Instance._GlobalNavigation = bar;
-
         var root = new GameObject("UIRoot");
         root.SetActive(false);
         root.AddComponent<UIRoot>();
@@ -106,19 +150,16 @@ public class ArJobsTests
     /// <summary>The theater container prefab the AR scenes hold (a free camera and a loading bar).</summary>
     static void TheaterPrefab()
     {
-        var container = new GameObject("TheaterContainer");
-        container.SetActive(false);
+        var container = Prefab("TheaterContainer");
         var theater = container.AddComponent<TheaterContainer>();
         theater._NoARCamera = Child<Camera>(container, "NoARCamera");
         theater._LoadingController = Child<LoadingProgressController>(container, "Loading");
         MonoSingleton<TheaterManager>.Instance._ContainerPrefab = container;
     }
 
-    /// <summary>The AR Upload screen as the "aruploads" scenes hold it, woken and paired.</summary>
-    static ARUploadUI UploadScreen()
+    /// <summary>The "aruploads" bundle scene: the AR Upload screen with its template list, the upload system and the metaio SDK.</summary>
+    static void UploadScene()
     {
-        var logic = new GameObject("Logic").AddComponent<MiscSystemLogic>();
-        GameStateController.Instance.Logic_UI_Pair();
         ARUploadUI ui = Screen<ARUploadUI>("Scene", "WaitingPreview", "Context", "Name", "UploadProgress", "Result");
         GameObject go = ui.gameObject;
         Child<UIFrameARScene>(go, "Preview");
@@ -131,28 +172,40 @@ public class ArJobsTests
         ui.mMicroPhone = Child<MicroPhoneUI>(go, "MicroPhone");
         ui.mMicroPhone._TakeRecord = Child(go, "TakeRecord");
         ui.mMicroPhone._UIRecord = Child<UIButton>(go, "Record");
-        new GameObject("metaioSDK").AddComponent<metaioSDK>();
+        var row = new GameObject("SceneRow").AddComponent<ARSceneListItem>();
+        row.gameObject.SetActive(false);
+        row._Grid = Child<UIGrid>(row.gameObject, "Grid");
+        row._ItemTemplate = new GameObject("Scene");
+        row._ItemTemplate.SetActive(false);
+        Child<UILabel>(row._ItemTemplate, "Title");
+        ARSceneList list = Child<ARSceneList>(go, "SceneList");
+        list._Collection = Child<UIItemCollection>(list.gameObject, "Rows");
+        list._Collection._Items = new List<UIItemBase>();
+        list._Collection._ItemsTemplate = row;
         ui.transform.root.gameObject.SetActive(true);
-        var system = new GameObject("aruploads");
-        system.SetActive(false);
-        logic.SetCurrentExercise(system.AddComponent<ARUploadSystem>());
-        system.GetComponent<ARUploadSystem>().sceneNode = Child(system, "SceneNode").transform;
-        system.SetActive(true);
-        EngineLoop.Step();
-        return ui;
+        new GameObject("metaioSDK").AddComponent<metaioSDK>();
+        new GameObject("BG").AddComponent<MeshRenderer>();
+        var system = new GameObject("aruploads").AddComponent<ARUploadSystem>();
+        system.sceneNode = Child(system.gameObject, "SceneNode").transform;
     }
 
-    [Fact]
-    public void J8_UploadSendsThePackage()
+    /// <summary>The templates of the AR Upload list, row by row.</summary>
+    static GameObject[] Templates(int row)
     {
-        TestWorld.Begin();
-        Online();
-        AssetBundlePlatformPathManager._UploadUrl = "http://127.0.0.1:" + TestWorld.HttpPort + "/upload/template";
-        ARUploadUI ui = UploadScreen();
-        ui.OnSelect(new SceneConfig(5, "greeting", "Greeting", "Hello", "", "", "", "", 0));
+        var list = UnityEngine.Object.FindObjectOfType<ARSceneList>();
+        Transform grid = ((ARSceneListItem)list._Collection.GetItem(row))._Grid.transform;
+        return Enumerable.Range(0, grid.childCount).Select(i => grid.GetChild(i).gameObject).ToArray();
+    }
+
+    /// <summary>
+    /// Makes a package on AR Upload as the user does: the greeting template, a photo the camera activity
+    /// writes, a name, upload; returns the picked photo once the result shows.
+    /// </summary>
+    static Texture2D Upload(ARUploadUI ui, string name)
+    {
+        Templates(0)[1].SendMessage("OnClick");
         EngineLoop.RunFrames(2);
         Assert.Equal("Preview", ui.GetFrameCollection().GetCurrentShowName());
-
         ui.OnTakePhotoBtn();
         // The camera activity writes the picture and tells the game, as the Android host does.
         string temp = AssetBundlePlatformPathManager.GetFullSaveZipStarPathOnDevice("temp/temp/");
@@ -164,15 +217,27 @@ public class ArJobsTests
         File.WriteAllBytes(temp + "image.jpg", photo.EncodeToJPG());
         MonoSingleton<AndroidPluginController>.Instance.SendMessage("OnChoosePhotoMessgae", "image.jpg");
         Assert.True(Wait(() => ui.GetFrameCollection().GetCurrentShowName() == "Name"));
-        ui._UINameInput.value = "my card";
+        ui._UINameInput.value = name;
         ui.OnNameChange();
         ui.OnUpload();
-
         Assert.True(Wait(() => ui.GetFrameCollection().GetCurrentShowName() == "Result"));
+        return photo;
+    }
+
+    [Fact]
+    public void J8_UploadSendsThePackage()
+    {
+        ARUploadUI ui = LogIn();
+        Assert.Equal("Scene", ui.GetFrameCollection().GetCurrentShowName());
+        RuntimeBagsData bags = MonoSingleton<RuntimeDataManager>.Instance.Get<RuntimeBagsData>();
+        int order = bags.GetEmptyOrder();
+        Texture2D photo = Upload(ui, "my card");
+
+        sPlayer player = MonoSingleton<RuntimeDataManager>.Instance.Get<RuntimePlayerData>()._SigninPlayerRsp.player;
         string dir = Path.Combine(TestWorld.StartServer(), "uploads", ui._PasswdNum.text);
         Assert.Equal(new[] { "ARShow.xml", "TrackingData_MarkerlessFast.xml", "image.jpg", "pkgname", "playid", "playname" },
             Array.ConvertAll(Directory.GetFiles(dir), Path.GetFileName).OrderBy(n => n, StringComparer.Ordinal));
-        Assert.Equal("tomA0.zip", File.ReadAllText(Path.Combine(dir, "pkgname")));
+        Assert.Equal(player.name + "A" + order + ".zip", File.ReadAllText(Path.Combine(dir, "pkgname")));
         Assert.Contains("Mode=\"greeting\"", File.ReadAllText(Path.Combine(dir, "ARShow.xml")));
         // Its image is the picked photo, as JPEG: its size and (within the loss of JPEG) its pixels.
         var image = new Texture2D(2, 2);
@@ -182,9 +247,9 @@ public class ArJobsTests
         for (int i = 0; i < sent.Length; i++)
             Assert.InRange(Math.Abs(got[i].r - sent[i].r) + Math.Abs(got[i].g - sent[i].g) + Math.Abs(got[i].b - sent[i].b), 0f, 0.15f);
         // Its files are the package that its code opens (J10).
-        using (var package = System.IO.Compression.ZipFile.OpenRead(Path.Combine(TestWorld.StartServer(), "pkgs", "user_7", "u" + ui._PasswdNum.text + ".zip")))
+        using (var package = System.IO.Compression.ZipFile.OpenRead(Path.Combine(TestWorld.StartServer(), "pkgs", "user_" + player.id, "u" + ui._PasswdNum.text + ".zip")))
             Assert.Equal(new[] { "ARShow.xml", "TrackingData_MarkerlessFast.xml", "image.jpg" }, package.Entries.Select(e => e.FullName).OrderBy(n => n, StringComparer.Ordinal));
-        sRoleArInfo slot = MonoSingleton<RuntimeDataManager>.Instance.Get<RuntimeBagsData>()._CurrentBagsInfoDict[0];
+        sRoleArInfo slot = bags._CurrentBagsInfoDict[order];
         Assert.Equal(long.Parse(ui._PasswdNum.text), slot.pass);
         Assert.Equal("my card", slot.name);
     }
@@ -192,32 +257,11 @@ public class ArJobsTests
     [Fact]
     public void J8_TemplateListShowsTheScenesHotFirstAndAPickPreviewsIt()
     {
-        TestWorld.Begin();
-        Online();
-        TestWorld.Tables("XmlConfig");
-        ARUploadUI ui = UploadScreen();
-        var row = new GameObject("SceneRow").AddComponent<ARSceneListItem>();
-        row._Grid = Child<UIGrid>(row.gameObject, "Grid");
-        row._ItemTemplate = new GameObject("Scene");
-        Child<UILabel>(row._ItemTemplate, "Title");
-        GameObject listGo = Child(ui.gameObject, "SceneList");
-        listGo.SetActive(false);
-        ARSceneList list = listGo.AddComponent<ARSceneList>();
-        list._Collection = Child<UIItemCollection>(listGo, "Rows");
-        list._Collection._Items = new List<UIItemBase>();
-        list._Collection._ItemsTemplate = row;
-        listGo.SetActive(true);
-        EngineLoop.Step();
-
-        Func<int, GameObject[]> scenes = r =>
-        {
-            Transform grid = ((ARSceneListItem)list._Collection.GetItem(r))._Grid.transform;
-            return Enumerable.Range(0, grid.childCount).Select(i => grid.GetChild(i).gameObject).ToArray();
-        };
-        Assert.Equal(2, list._Collection.GetCount());
-        Assert.Equal(new[] { "生日", "问候" }, scenes(0).Select(s => s.GetComponentInChildren<UILabel>().text));
-        Assert.Equal(new[] { "唱歌" }, scenes(1).Select(s => s.GetComponentInChildren<UILabel>().text));
-        scenes(1)[0].SendMessage("OnClick");
+        ARUploadUI ui = LogIn();
+        Assert.Equal(2, UnityEngine.Object.FindObjectOfType<ARSceneList>()._Collection.GetCount());
+        Assert.Equal(new[] { "生日", "问候" }, Templates(0).Select(s => s.GetComponentInChildren<UILabel>().text));
+        Assert.Equal(new[] { "唱歌" }, Templates(1).Select(s => s.GetComponentInChildren<UILabel>().text));
+        Templates(1)[0].SendMessage("OnClick");
         EngineLoop.RunFrames(2);
         Assert.Equal("singing", ui._currentConfig.name);
         Assert.Equal("Preview", ui.GetFrameCollection().GetCurrentShowName());
@@ -226,93 +270,103 @@ public class ArJobsTests
     [Fact]
     public void J15_FeedbackIsSentAndInputsCleared()
     {
-        TestWorld.Begin();
-        Online();
-        Toasts();
-        var frame = new GameObject("Opinion");
-        frame.SetActive(false);
-        var send = Child<UIButton>(frame, "Upload-BT");
-        Child<UIButton>(frame, "Back-BT");
-        var text = Child<UIInput>(Child(frame, "OpinionInput-Bg"), "Input");
-        var contact = Child<UIInput>(Child(frame, "Contact-Bg"), "Input");
-        frame.AddComponent<ArOpinionFrame>();
-        frame.SetActive(true);
+        LogIn();
+        ArSetupUi ui = Go<ArSetupUi>(b => b._SetupBtn, "arsetup");
+        GameObject.Find("Opinion-BT").SendMessage("OnClick");
         EngineLoop.Step();
+        Assert.Equal("Opinion", ui.GetFrameCollection().GetCurrentShowName());
+        GameObject send = GameObject.Find("Upload-BT");
+        UIInput text = GameObject.Find("OpinionInput-Bg").GetComponentInChildren<UIInput>(), contact = GameObject.Find("Contact-Bg").GetComponentInChildren<UIInput>();
 
         send.SendMessage("OnClick");
-        Assert.Equal("INPUT_FEEDBACK", Toast());
+        Assert.Equal(Text("INPUT_FEEDBACK"), Toast());
         text.value = "the camera is slow";
         contact.value = "tom@example.com";
         send.SendMessage("OnClick");
         Assert.True(Wait(() => text.value == ""));
         Assert.Equal("", contact.value);
-        Assert.Equal("SEND_SUCCESS", Toast());
+        Assert.Equal(Text("SEND_SUCCESS"), Toast());
     }
 
     [Fact]
     public void J16_BagShowsSavedSlotsAndDeleteEmptiesOne()
     {
-        TestWorld.Begin();
-        Online();
-        RuntimeBagsData bags = MonoSingleton<RuntimeDataManager>.Instance.Get<RuntimeBagsData>();
-        int uploaded = 0;
-        bags.UploadTitle(11, 5, 1, "one", () => uploaded++);
-        Assert.True(Wait(() => uploaded == 1));
-        bags.UploadTitle(22, 5, 2, "two", () => uploaded++);
-        Assert.True(Wait(() => uploaded == 2));
-        bags._CurrentBagsInfoDict.Clear();
-
-        var template = new GameObject("BagItem").AddComponent<ARBagItem>();
-        template._NameLabel = Child<UILabel>(template.gameObject, "Name");
-        template._PassLabel = Child<UILabel>(template.gameObject, "Pass");
-        template._Button = template.gameObject.AddComponent<UIButton>();
-        template._DeleteBtn = Child<UIButton>(template.gameObject, "Delete");
-        template._NewBtn = Child(template.gameObject, "New");
-        template._NewBtn.AddComponent<UIButton>();
-        template._NewBtn.AddComponent<OpenArUpload>().item = template;
-        var frameGo = new GameObject("Bag");
-        frameGo.SetActive(false);
-        var frame = frameGo.AddComponent<UIFrameARBag>();
-        frame._Table = frameGo.AddComponent<UITable>();
-        frame._Collection = Child<UIItemCollection>(frameGo, "Items");
-        frame._Collection._Items = new List<UIItemBase>();
-        frame._Collection._ItemsTemplate = template;
-        frameGo.SetActive(true);
+        ARUploadUI upload = LogIn();
+        int order = MonoSingleton<RuntimeDataManager>.Instance.Get<RuntimeBagsData>().GetEmptyOrder();
+        Upload(upload, "one");
+        string code = upload._PasswdNum.text;
+        upload.OnScene();
+        ArSetupUi ui = Go<ArSetupUi>(b => b._SetupBtn, "arsetup");
+        GameObject.Find("Bag-BT").SendMessage("OnClick");
         EngineLoop.Step();
-        bags.GetBagsInfoFormServer();
-        Assert.True(Wait(() => ((ARBagItem)frame._Collection.GetItem(2))._NameLabel.text == "two"));
-        Assert.Equal("11", ((ARBagItem)frame._Collection.GetItem(1))._PassLabel.text);
-
-        ARBagItem one = (ARBagItem)frame._Collection.GetItem(1);
+        var frame = (UIFrameARBag)ui.GetFrameCollection().Get("Bag");
+        ARBagItem one = (ARBagItem)frame._Collection.GetItem(order);
+        Assert.True(Wait(() => one._NameLabel.text == "one"));
+        Assert.Equal(code, one._PassLabel.text);
         Assert.False(one._NewBtn.activeSelf);
+
         one._DeleteBtn.SendMessage("OnClick");
         Assert.True(Wait(() => one._NameLabel.text == ""));
-        Assert.False(bags._CurrentBagsInfoDict.ContainsKey(1));
         Assert.False(one._DeleteBtn.gameObject.activeSelf);
-        Assert.Equal("two", ((ARBagItem)frame._Collection.GetItem(2))._NameLabel.text);
         one._NewBtn.SendMessage("OnClick");
-        Assert.Equal(1, OpenArUpload.order);
+        Assert.Equal(order, OpenArUpload.order);
     }
 
-    /// <summary>The AR Setup screen as the "arsetup" scenes hold it, woken and paired.</summary>
-    static ArSetupUi SetupScreen(Action<GameObject> frames = null)
+    /// <summary>
+    /// The "arsetup" bundle scene: the AR Setup screen with its main frame (labels and buttons, and buttons that open
+    /// the bag and the coupons), FAQ, feedback, bag, coupon list and coupon view frames.
+    /// </summary>
+    static void SetupScene()
     {
-        var logic = new GameObject("Logic").AddComponent<MiscSystemLogic>();
-        GameStateController.Instance.Logic_UI_Pair();
-        ArSetupUi ui = Screen<ArSetupUi>("FAQ", "Opinion");
+        ArSetupUi ui = Screen<ArSetupUi>("FAQ");
+        ui.GetComponent<UIFrameCollection>()._DefaultShowFrame = "Main";
         GameObject main = Child(ui.gameObject, "Main");
         foreach (string label in new[] { "UID-label", "Version-label", "MB-label" })
             Child<UILabel>(main, label);
         foreach (string button in new[] { "Cache-BT", "FAQ-BT", "Opinion-BT" })
             Child<UIButton>(main, button);
+        foreach (string frame in new[] { "Bag", "Discount" })
+            Child<UIButton>(main, frame + "-BT").gameObject.AddComponent<OpenArSetupFrame>().panleanme = frame;
         main.AddComponent<ArSetupMainFrame>();
-        if (frames != null)
-            frames(ui.gameObject);
-        ui.GetComponent<UIFrameCollection>()._DefaultShowFrame = "Main";
+
+        GameObject opinion = Child(ui.gameObject, "Opinion");
+        Child<UIButton>(opinion, "Upload-BT");
+        Child<UIButton>(opinion, "Back-BT");
+        Child<UIInput>(Child(opinion, "OpinionInput-Bg"), "Input");
+        Child<UIInput>(Child(opinion, "Contact-Bg"), "Input");
+        opinion.AddComponent<ArOpinionFrame>();
+
+        var slot = new GameObject("BagItem").AddComponent<ARBagItem>();
+        slot.gameObject.SetActive(false);
+        slot._NameLabel = Child<UILabel>(slot.gameObject, "Name");
+        slot._PassLabel = Child<UILabel>(slot.gameObject, "Pass");
+        slot._Button = slot.gameObject.AddComponent<UIButton>();
+        slot._DeleteBtn = Child<UIButton>(slot.gameObject, "Delete");
+        slot._NewBtn = Child(slot.gameObject, "New");
+        slot._NewBtn.AddComponent<UIButton>();
+        slot._NewBtn.AddComponent<OpenArUpload>().item = slot;
+        var bag = Child<UIFrameARBag>(ui.gameObject, "Bag");
+        bag._Table = bag.gameObject.AddComponent<UITable>();
+        bag._BagCount = 5;
+        bag._Collection = Child<UIItemCollection>(bag.gameObject, "Items");
+        bag._Collection._Items = new List<UIItemBase>();
+        bag._Collection._ItemsTemplate = slot;
+
+        var coupon = new GameObject("Coupon").AddComponent<ArDiscountItem>();
+        coupon.gameObject.SetActive(false);
+        coupon._DisTex = Child<UITexture>(coupon.gameObject, "Tex");
+        var list = Child<ArDiscountFrame>(ui.gameObject, "Discount");
+        list._Collection = Child<UIItemCollection>(list.gameObject, "Items");
+        list._Collection._Items = new List<UIItemBase>();
+        list._Collection._ItemsTemplate = coupon;
+        list._NODiscountShowObj = Child(list.gameObject, "None");
+        var view = Child<ArDiscountViewFrame>(ui.gameObject, "DiscountView");
+        Child<UIButton>(view.gameObject, "BtnUse");
+        view._DisTex = Child<UITexture>(view.gameObject, "Tex");
+        view._DisTex.mainTexture = new Texture2D(4, 4);
         ui.transform.root.gameObject.SetActive(true);
-        GameStateController.Instance.Logic_UI_Pair();
-        EngineLoop.Step();
-        return ui;
+        // No system of its own: the base pairs the screen with the logic.
+        new GameObject("arsetup").AddComponent<MiscSystemBase>();
     }
 
     static UILabel Label(string name)
@@ -323,18 +377,13 @@ public class ArJobsTests
     [Fact]
     public void J14_SetupShowsAccountAndClearsTheCache()
     {
-        TestWorld.Begin();
-        Online();
-        Toasts();
-        var wait = new GameObject("Wait");
-        wait.SetActive(false);
-        MonoSingleton<UIWait>.Instance._Prefab = wait;
+        LogIn();
         string cached = AssetBundlePlatformPathManager.GetFullSaveZipStarPathOnDevice("star1/pkg1/");
         Directory.CreateDirectory(cached);
         File.WriteAllBytes(cached + "a.jpg", new byte[1048576]);
-        ArSetupUi ui = SetupScreen();
+        ArSetupUi ui = Go<ArSetupUi>(b => b._SetupBtn, "arsetup");
 
-        Assert.Equal("7", Label("UID-label").text);
+        Assert.Equal(MonoSingleton<RuntimeDataManager>.Instance.Get<RuntimePlayerData>().GetRoid().ToString(), Label("UID-label").text);
         Assert.Equal("1.00MB", Label("MB-label").text);
         GameObject.Find("Cache-BT").SendMessage("OnClick");
         GameObject.Find("OK").SendMessage("OnClick");
@@ -348,20 +397,19 @@ public class ArJobsTests
     [Fact]
     public void J19_TabsMarkTheScreenAndSwitch()
     {
-        TestWorld.Begin();
-        Online();
-        SetupScreen();
-        GlobalNavigation bar = UnityEngine.Object.FindObjectsOfType<GlobalNavigation>().Single(b => b.transform.parent != null);
-        UIButton setup = bar._SetupBtn, download = bar._DownloadBtn;
-        download.onClick.Add(new EventDelegate(bar, "OnDownload"));
-        Assert.True(setup.GetComponent<UIToggle>().value);
-        Assert.False(setup.enabled);
-        Assert.False(download.GetComponent<UIToggle>().value);
-
-        download.SendMessage("OnClick");
+        LogIn();
+        Assert.True(Bar()._UploadBtn.GetComponent<UIToggle>().value);
+        Assert.False(Bar()._UploadBtn.enabled);
+        Go<ArSetupUi>(b => b._SetupBtn, "arsetup");
+        Assert.True(Bar()._SetupBtn.GetComponent<UIToggle>().value);
+        Assert.False(Bar()._SetupBtn.enabled);
+        Assert.False(Bar()._DownloadBtn.GetComponent<UIToggle>().value);
+        Assert.NotNull(Go<ARShowUI>(b => b._DownloadBtn, "arshows"));
         Assert.Equal("arshows", MonoSingleton<RuntimeDataManager>.Instance.Get<RuntimeSceneData>().SceneEventID);
-        EngineLoop.Step();
-        Assert.Equal("Loading", Application.loadedLevelName);
+        Assert.True(Bar()._DownloadBtn.GetComponent<UIToggle>().value);
+        Assert.False(Bar()._DownloadBtn.enabled);
+        Assert.NotNull(Go<ARUploadUI>(b => b._UploadBtn, "aruploads"));
+        Assert.Equal(new[] { "Loading", "MiscSystem", "aruploads", "Loading", "MiscSystem", "arsetup", "Loading", "Game", "arshows", "Loading", "MiscSystem", "aruploads" }, TestWorld.Loaded);
     }
 
     /// <summary>
@@ -382,47 +430,42 @@ public class ArJobsTests
         return ((Hashtable)MiniJSON.jsonDecode(upload.text))["package_id"].ToString();
     }
 
-    /// <summary>The MD5 of the package zip that the server stand-in made of an upload.</summary>
-    static string PackageMd5(string code)
+    /// <summary>The MD5 of a package zip that the server stand-in serves.</summary>
+    static string PackageMd5(string folder, string file)
     {
-        byte[] zip = File.ReadAllBytes(Path.Combine(TestWorld.StartServer(), "pkgs", "user_7", "u" + code + ".zip"));
+        byte[] zip = File.ReadAllBytes(Path.Combine(TestWorld.StartServer(), "pkgs", folder, file + ".zip"));
         return Convert.ToHexStringLower(System.Security.Cryptography.MD5.HashData(zip));
     }
 
     [Fact]
     public void J10_SearchByCodeDownloadsAndUnpacksThePackage()
     {
-        TestWorld.Begin();
-        Online();
-        TestWorld.Prefabs["greeting"] = go => go.AddComponent<TheaterBase>();
-        string code = UploadPackage();
-        var frameGo = new GameObject("ARIndexPkgFrame");
-        var frame = frameGo.AddComponent<ARIndexPkgFrame>();
-        frame._SearchInput = Child<UIInput>(frameGo, "Search");
-        frame._PkgItem = Child<ARListItem>(frameGo, "Item");
-        EngineLoop.Step();
+        ARUploadUI upload = LogIn();
+        Upload(upload, "my card");
+        string code = upload._PasswdNum.text;
+        upload.OnScene();
+        string folder = "user_" + MonoSingleton<RuntimeDataManager>.Instance.Get<RuntimePlayerData>()._SigninPlayerRsp.player.id;
+        ARShowUI ui = Go<ARShowUI>(b => b._DownloadBtn, "arshows");
+        var frame = (ARIndexPkgFrame)ui.GetFrameCollection().Get("ARIndexPkgFrame");
 
         frame._SearchInput.value = code;
         frame.OnSearch();
         RuntimeARPackageData packages = MonoSingleton<RuntimeDataManager>.Instance.Get<RuntimeARPackageData>();
-        Assert.True(Wait(() => packages.GetCurrentLocalVersionFile("user_7").GetFileMd5("u" + code) == PackageMd5(code)));
+        Assert.True(Wait(() => packages.GetCurrentLocalVersionFile(folder).GetFileMd5("u" + code) == PackageMd5(folder, "u" + code)));
         Assert.Equal(code, Singleton<ARBagsMgr>.Instance._CurSearchID);
-        Assert.Equal("tomA0.zip", ((sAllStarArZip)frame._PkgItem.GetData()).name);
-        Assert.True(File.Exists(AssetBundlePlatformPathManager.GetFullSaveZipStarPathOnDevice("user_7/u" + code + "/ARShow.xml")));
+        Assert.Equal(File.ReadAllText(Path.Combine(TestWorld.StartServer(), "uploads", code, "pkgname")), ((sAllStarArZip)frame._PkgItem.GetData()).name);
+        Assert.True(File.Exists(AssetBundlePlatformPathManager.GetFullSaveZipStarPathOnDevice(folder + "/u" + code + "/ARShow.xml")));
 
         // A code that no upload has is refused.
-        Toasts();
         frame._SearchInput.value = "9" + code;
         frame.OnSearch();
-        Assert.True(Wait(() => Toast() == "NO_PACKAGE_EXSIT"));
+        Assert.True(Wait(() => Toast() == Text("NO_PACKAGE_EXSIT")));
     }
 
     [Fact]
     public void J17_WonCouponIsListedAndUsedUp()
     {
-        TestWorld.Begin();
-        Online();
-        Toasts();
+        LogIn();
         var award = new GameObject("Award");
         award.SetActive(false);
         var node = award.AddComponent<ReactionTNodeDoSaveRendererTexture>();
@@ -434,34 +477,20 @@ public class ArJobsTests
         award.SetActive(true);
         node.DoReaction();
         EngineLoop.Step();
-        Assert.Equal("SAVE_AWARD_TO_LOCAL_SUCC", Toast());
+        Assert.Equal(Text("SAVE_AWARD_TO_LOCAL_SUCC"), Toast());
 
-        ArDiscountFrame list = null;
-        GameObject none = null;
-        ArSetupUi ui = SetupScreen(screen =>
-        {
-            var template = new GameObject("Coupon").AddComponent<ArDiscountItem>();
-            template._DisTex = Child<UITexture>(template.gameObject, "Tex");
-            list = Child<ArDiscountFrame>(screen, "Discount");
-            list._Collection = Child<UIItemCollection>(list.gameObject, "Items");
-            list._Collection._Items = new List<UIItemBase>();
-            list._Collection._ItemsTemplate = template;
-            none = list._NODiscountShowObj = Child(list.gameObject, "None");
-            var view = Child<ArDiscountViewFrame>(screen, "DiscountView");
-            Child<UIButton>(view.gameObject, "BtnUse");
-            view._DisTex = Child<UITexture>(view.gameObject, "Tex");
-            view._DisTex.mainTexture = new Texture2D(4, 4);
-        });
-        ui.GetFrameCollection().Show("Discount");
+        ArSetupUi ui = Go<ArSetupUi>(b => b._SetupBtn, "arsetup");
+        GameObject.Find("Discount-BT").SendMessage("OnClick");
+        var list = (ArDiscountFrame)ui.GetFrameCollection().Get("Discount");
         Assert.True(Wait(() => list.dataSource.Count == 1));
-        Assert.False(none.activeSelf);
+        Assert.False(list._NODiscountShowObj.activeSelf);
 
         list.GetComponentsInChildren<ArDiscountItem>().Single().OnClickItem(null);
         EngineLoop.Step();
         GameObject.Find("BtnUse").SendMessage("OnClick");
         GameObject.Find("OK").SendMessage("OnClick");
-        Assert.True(Wait(() => Toast() == "DISCOUNT_SUCCESS"));
-        Assert.True(Wait(() => none.activeSelf));
+        Assert.True(Wait(() => Toast() == Text("DISCOUNT_SUCCESS")));
+        Assert.True(Wait(() => list._NODiscountShowObj.activeSelf));
         Assert.Empty(list.dataSource);
     }
 
@@ -469,44 +498,27 @@ public class ArJobsTests
     public void J18_GuideShowsStepsInOrderAndRemembersThem()
     {
         var steps = new ARGuideStep[3];
-        // The scenes of a switch to AR Upload as the host fills them: Loading, the logic scene with its screen
-        // holding the guide's steps, then the bundle scene with the upload system.
-        Action<string> fill = name =>
-        {
-            if (name == "Loading")
-                Screen<LoadingUI>().transform.root.gameObject.SetActive(true);
-            if (name == "aruploads")
-                new GameObject("aruploads").AddComponent<ARUploadSystem>();
-            if (name != "MiscSystem")
-                return;
-            new GameObject("Logic").AddComponent<MiscSystemLogic>();
-            MiscSystemUI ui = Screen<MiscSystemUI>();
-            for (int i = 1; i <= 2; i++)
-            {
-                GameObject step = Child(ui.gameObject, "Step" + i);
-                step.SetActive(false);
-                steps[i] = step.AddComponent<ARGuideStep>();
-                steps[i]._Index = steps[i]._ReturnIndex = i;
-            }
-            ui.transform.root.gameObject.SetActive(true);
-        };
         var errors = new List<string>();
         Application.LogCallback log = (text, trace, type) => { if (type == LogType.Exception) errors.Add(text); };
-        EngineLoop.LevelLoaded += fill;
         Application.logMessageReceived += log;
         try
         {
-            TestWorld.Begin();
-            Online();
-            SetupScreen();
-            GlobalNavigation bar = UnityEngine.Object.FindObjectsOfType<GlobalNavigation>().Single(b => b.transform.parent != null);
-            bar._UploadBtn.onClick.Add(new EventDelegate(bar, "OnUpload"));
-            bar._UploadBtn.SendMessage("OnClick");
-            Assert.True(Wait(() => steps[1] != null && steps[1].gameObject.activeSelf));
+            // The AR Upload screen holds the guide's steps.
+            LogIn(() => TestWorld.Scenes["aruploads"] += () =>
+            {
+                GameObject screen = UnityEngine.Object.FindObjectOfType<ARUploadUI>().gameObject;
+                for (int i = 1; i <= 2; i++)
+                {
+                    GameObject step = Child(screen, "Step" + i);
+                    step.SetActive(false);
+                    steps[i] = step.AddComponent<ARGuideStep>();
+                    steps[i]._Index = steps[i]._ReturnIndex = i;
+                }
+            });
+            Assert.True(Wait(() => steps[1].gameObject.activeSelf));
         }
         finally
         {
-            EngineLoop.LevelLoaded -= fill;
             Application.logMessageReceived -= log;
         }
 
@@ -520,12 +532,11 @@ public class ArJobsTests
         Assert.Equal(2, PlayerPrefs.GetInt("ARGuideSystem"));
     }
 
-    /// <summary>The AR Show screen and exercise as the "arshows" scenes hold them, woken and paired.</summary>
-    static ARShowExercise ShowScreen()
+    /// <summary>The "arshows" bundle scene: the AR Show screen (index scan and AR frames), the metaio SDK and the show exercise.</summary>
+    static void ShowScene()
     {
-        var logic = new GameObject("Logic").AddComponent<GameLogic>();
-        GameStateController.Instance.Logic_UI_Pair();
         ARShowUI ui = Screen<ARShowUI>();
+        ui._LoadingCover = Child(ui.gameObject, "LoadingCover");
         var index = Child<ARIndexPkgFrame>(ui.gameObject, "ARIndexPkgFrame");
         index._SearchInput = Child<UIInput>(index.gameObject, "Search");
         index._PkgItem = Child<ARListItem>(index.gameObject, "Item");
@@ -533,51 +544,41 @@ public class ArJobsTests
         ar._TargetTexture = Child<UITexture>(ar.gameObject, "Target");
         ar._PkgName = Child<UILabel>(ar.gameObject, "PkgName");
         ar._TargetLabel = Child<UILabel>(ar.gameObject, "TargetLabel");
+        ar._LoadingCover = Child(ar.gameObject, "LoadingCover");
         GameObject save = Child(ar.gameObject, "Save");
         Child(save, "Close");
         Child(save, "SaveLocal");
         Child<BoxCollider>(save, "Pic");
         ui.transform.root.gameObject.SetActive(true);
 
-        var sdk = new GameObject("metaioSDK").AddComponent<metaioSDK>();
+        new GameObject("metaioSDK").AddComponent<metaioSDK>();
         var tracker = new GameObject("Tracker");
         tracker.SetActive(false);
         tracker.AddComponent<metaioTracker>();
-        var scene = new GameObject("arshows");
-        scene.SetActive(false);
-        var exercise = scene.AddComponent<ARShowExercise>();
+        var exercise = new GameObject("arshows").AddComponent<ARShowExercise>();
         exercise._TrackerPrefab = tracker;
-        exercise._StopBtn = Child(scene, "Stop");
-        exercise._FullScreenHelper = Child<FullScreenMeshHelper>(scene, "FullScreen");
+        exercise._StopBtn = Child(exercise.gameObject, "Stop");
+        exercise._FullScreenHelper = Child<FullScreenMeshHelper>(exercise.gameObject, "FullScreen");
         Child<Camera>(exercise._FullScreenHelper.gameObject, "Camera");
-        TheaterPrefab();
-        logic.SetCurrentExercise(exercise);
-        scene.SetActive(true);
-        EngineLoop.Step();
-        return exercise;
     }
 
     [Fact]
     public void J9_ScannedMarkerFetchesUnpacksAndTracksThePackage()
     {
-        TestWorld.Begin();
-        Online();
+        LogIn();
         TestWorld.Prefabs["greeting"] = go => go.AddComponent<TheaterBase>();
-        string code = UploadPackage();
-        // The index package as the start-up update (J3) leaves it unpacked.
-        string index = AssetBundlePlatformPathManager.GetFullSaveZipIndexPkgPathOnDevice();
-        Directory.CreateDirectory(index);
-        File.WriteAllText(index + "indexpkg.xml", "<IndexPkgs><IndexPkg ID=\"1\" Index=\"1\" Name=\"Card\" Image=\"card\" Star=\"user_7\" Pkg=\"u" + code + "\"/></IndexPkgs>");
-        ARShowExercise exercise = ShowScreen();
-        ARShowUI ui = GameStateController.Instance.GetCurrentUI<ARShowUI>();
+        var panel = Prefab("SharePanel");
+        Child<ShareEvent>(panel, "Event")._ShareShotTexture = Child<UITexture>(panel, "Shot");
+        MonoSingleton<ShareSDKHelper>.Instance._Prefab = panel;
+        ARShowUI ui = Go<ARShowUI>(b => b._DownloadBtn, "arshows");
+        ARShowExercise exercise = GameStateController.Instance.GetCurrentExercise<ARShowExercise>();
         Assert.Equal("ARIndexPkgFrame", ui.GetFrameCollection().GetCurrentShowName());
-        Assert.False(UnityEngine.Object.FindObjectsOfType<GlobalNavigation>().Single(b => b.transform.parent != null)._DownloadBtn.enabled);
 
-        // The camera sees the first index marker.
+        // The camera sees the first marker of the index package that the start fetched: the sample package.
         exercise.GetTrackerByCosID(1).Raise(true);
         Assert.True(Wait(() => ui.GetFrameCollection().GetCurrentShowName() == "AR"));
-        Assert.Equal(PackageMd5(code), MonoSingleton<RuntimeDataManager>.Instance.Get<RuntimeARPackageData>().GetCurrentLocalVersionFile("user_7").GetFileMd5("u" + code));
-        Assert.EndsWith("user_7/u" + code + "/", exercise.GetFullPath());
+        Assert.Equal(PackageMd5("sample", "sample1"), MonoSingleton<RuntimeDataManager>.Instance.Get<RuntimeARPackageData>().GetCurrentLocalVersionFile("sample").GetFileMd5("sample1"));
+        Assert.EndsWith("sample/sample1/", exercise.GetFullPath());
 
         // Then the camera sees the package's own image: its theater is started on that tracker.
         EngineLoop.RunFrames(60);
@@ -588,28 +589,9 @@ public class ArJobsTests
         // Its bundle (theater/greeting) comes from the server; the theater shows with the package's item.
         Assert.True(Wait(() => MonoSingleton<TheaterManager>.Instance.CurrentContainer.GetEntity() != null));
         Assert.Equal("greeting", MonoSingleton<TheaterManager>.Instance.CurrentContainer.GetEntity()._Item._Mode);
-    }
 
-    [Fact]
-    public void J13_ScreenshotIsSavedAndShownInTheSharePanel()
-    {
-        TestWorld.Begin();
-        Toasts();
-        var panel = new GameObject("SharePanel");
-        panel.SetActive(false);
-        Child<ShareEvent>(panel, "Event")._ShareShotTexture = Child<UITexture>(panel, "Shot");
-        MonoSingleton<ShareSDKHelper>.Instance._Prefab = panel;
-        var frame = new GameObject("AR");
-        frame.SetActive(false);
-        GameObject save = Child(frame, "Save");
-        Child(save, "Close");
-        Child(save, "SaveLocal");
-        Child<BoxCollider>(save, "Pic");
-        frame.AddComponent<ARShowARFrame>();
-        frame.SetActive(true);
-        EngineLoop.Step();
-
-        frame.GetComponent<ARShowARFrame>().OnOpenShare();
+        // The share button (J13) saves a screenshot and shows it in the share panel.
+        ui.GetFrameCollection().Get<ARShowARFrame>("AR").OnOpenShare();
         Assert.True(Wait(() => UnityEngine.Object.FindObjectsOfType<ShareEvent>().Length == 1));
         Assert.Single(Directory.GetFiles(Application.persistentDataPath, "allstar_*.png"));
         Assert.NotNull(UnityEngine.Object.FindObjectOfType<ShareEvent>()._ShareShotTexture.mainTexture);
@@ -618,10 +600,8 @@ public class ArJobsTests
     [Fact]
     public void J13_VideoShareWithoutRecordingSaysSo()
     {
-        TestWorld.Begin();
-        Toasts();
-        var panel = new GameObject("VideoPanel");
-        panel.SetActive(false);
+        LogIn();
+        var panel = Prefab("VideoPanel");
         Child<MediaPlayerCtrl>(panel, "Media");
         var player = Child<UIButton>(panel, "Player");
         Child(player.gameObject, "Cover");
@@ -637,14 +617,13 @@ public class ArJobsTests
         // The recorder stand-in made no video, so the panel opens without a path.
         MonoSingleton<UIVideoView>.Instance.Show(MonoSingleton<ShareRecManager>.Instance.GetLastVideoPath());
         MonoSingleton<UIVideoView>.Instance.Share();
-        Assert.Equal("GET_VIDEOPATH_FAIL", Toast());
+        Assert.Equal(Text("GET_VIDEOPATH_FAIL"), Toast());
     }
 
     [Fact]
     public void J11_CatalogueListsTagsStarPagesAndPackages()
     {
-        TestWorld.Begin();
-        Online();
+        LogIn();
         RuntimeARPackageData catalogue = MonoSingleton<RuntimeDataManager>.Instance.Get<RuntimeARPackageData>();
         catalogue.GetTagFromServer();
         Assert.True(Wait(() => catalogue._Tags.Contains("idol") && catalogue._Tags.Contains("band")));
@@ -667,20 +646,15 @@ public class ArJobsTests
     [Fact]
     public void J12_TemplateTheaterLoadsFromItsBundleShowsAndSharesAGif()
     {
-        TestWorld.Begin();
-        Online();
-        Toasts();
-        TheaterPrefab();
+        ARUploadUI ui = LogIn();
         // The template's prefab holds its theater; the GIF share panel holds its picture and a wait sign.
         TestWorld.Prefabs["greeting"] = go => go.AddComponent<TheaterBase>();
-        var panel = new GameObject("GifPanel");
-        panel.SetActive(false);
+        var panel = Prefab("GifPanel");
         Child<ShareEvent>(panel, "Event")._ShareShotTexture = Child<UITexture>(panel, "Gif");
         panel.transform.Find("Gif").gameObject.AddComponent<AnimatedGifDrawer>();
         Child(panel, "Waitting");
         MonoSingleton<ShareSDKHelper>.Instance._GifPrefab = panel;
-        ARUploadUI ui = UploadScreen();
-        ui.OnSelect(new SceneConfig(5, "greeting", "Greeting", "Hello", "", "", "", "", 0));
+        Templates(0)[1].SendMessage("OnClick");
         EngineLoop.RunFrames(2);
 
         ui.GetFrameCollection().Get<UIFrameARScene>("Preview").OnChangePic();
@@ -700,21 +674,29 @@ public class ArJobsTests
     }
 
     [Fact]
-    public void FullBagOffersTheSetupScreenInsteadOfANewPackage()
+    public void FullBagOffersTheSetupScreenWhereItsSlotsAreDeleted()
     {
-        TestWorld.Begin();
-        Online();
-        Toasts();
-        ARUploadUI ui = UploadScreen();
+        ARUploadUI ui = LogIn();
         RuntimeBagsData bags = MonoSingleton<RuntimeDataManager>.Instance.Get<RuntimeBagsData>();
-        for (int order = 0; order < 5; order++)
-            bags._CurrentBagsInfoDict[order] = new sRoleArInfo { order = order };
-        ui.GetFrameCollection().Show("Preview");
+        while (bags.GetEmptyOrder() >= 0)
+            Upload(ui, "card");
+        Templates(0)[1].SendMessage("OnClick");
+        EngineLoop.RunFrames(2);
 
         ui.GetFrameCollection().Get<UIFrameARScene>("Preview").OnShowContext();
         Assert.Equal("Preview", ui.GetFrameCollection().GetCurrentShowName());
-        Assert.Equal("PACKAGE_NO_EMPTY", Toast());
+        Assert.Equal(Text("PACKAGE_NO_EMPTY"), Toast());
         GameObject.Find("OK").SendMessage("OnClick");
-        Assert.Equal("arsetup", MonoSingleton<RuntimeDataManager>.Instance.Get<RuntimeSceneData>().SceneEventID);
+        Assert.True(EngineLoop.RunUntil(() => TestWorld.Loaded.Last() == "arsetup", 3000));
+        EngineLoop.RunFrames(2);
+        GameObject.Find("Bag-BT").SendMessage("OnClick");
+        EngineLoop.Step();
+        foreach (ARBagItem slot in UnityEngine.Object.FindObjectsOfType<ARBagItem>().Where(s => s.transform.parent != null))
+        {
+            Assert.True(Wait(() => slot._DeleteBtn.gameObject.activeSelf));
+            slot._DeleteBtn.SendMessage("OnClick");
+            Assert.True(Wait(() => slot._NewBtn.activeSelf));
+        }
+        Assert.Equal(0, bags.GetEmptyOrder());
     }
 }

@@ -44,6 +44,7 @@ static class MakeData
                 File.Copy(file, Path.Combine(args[2], "Config", Path.GetFileName(file)), true);
             }
             IndexPkg(Path.Combine(args[0], "IndexPkg"), Path.Combine(args[2], "IndexPkg"));
+            Packages(Path.Combine(args[0], "Pkgs"), Path.Combine(args[2], "..", "pkgs"));
         }
         if (args.Length > 3)
         {
@@ -78,6 +79,31 @@ static class MakeData
         }
         File.WriteAllText(Path.Combine(output, "version.xml"), "<Versions><_indexpkg_>"
             + Convert.ToHexString(MD5.HashData(File.ReadAllBytes(path))).ToLowerInvariant() + "</_indexpkg_></Versions>");
+    }
+
+    /// <summary>
+    /// Packs each star package of Data/Pkgs/&lt;star&gt;/&lt;package&gt;/ (its ARShow.xml and tracking data) with a blank
+    /// image (&lt;Image&gt;.jpg) for each of its rows into the zip &lt;star&gt;/&lt;package&gt;.zip that the server stand-in serves.
+    /// </summary>
+    static void Packages(string source, string output)
+    {
+        foreach (string package in Directory.GetDirectories(source, "*", SearchOption.AllDirectories))
+        {
+            if (!File.Exists(Path.Combine(package, "ARShow.xml")))
+                continue;
+            string path = Path.Combine(output, Path.GetRelativePath(source, package) + ".zip");
+            Directory.CreateDirectory(Path.GetDirectoryName(path));
+            XmlDocument show = new XmlDocument();
+            show.Load(Path.Combine(package, "ARShow.xml"));
+            using (ZipOutputStream s = new ZipOutputStream(File.Create(path)))
+            {
+                foreach (string file in Directory.GetFiles(package))
+                    Put(s, Path.GetFileName(file), File.ReadAllBytes(file));
+                foreach (XmlNode row in show.DocumentElement.ChildNodes)
+                    if (row is XmlElement e)
+                        Put(s, e.GetAttribute("Image") + ".jpg", new UnityEngine.Texture2D(64, 64).EncodeToJPG());
+            }
+        }
     }
 
     static void Put(ZipOutputStream s, string name, byte[] bytes)
