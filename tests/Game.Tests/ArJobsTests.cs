@@ -545,6 +545,7 @@ public class ArJobsTests
         ar._PkgName = Child<UILabel>(ar.gameObject, "PkgName");
         ar._TargetLabel = Child<UILabel>(ar.gameObject, "TargetLabel");
         ar._LoadingCover = Child(ar.gameObject, "LoadingCover");
+        ar._PkgIcon = Child<UITexture>(ar.gameObject, "PkgIcon");
         GameObject save = Child(ar.gameObject, "Save");
         Child(save, "Close");
         Child(save, "SaveLocal");
