@@ -69,8 +69,14 @@ public class ArJobsTests
     /// <summary>Clicks a tab of the bar and waits until the scene it opens is loaded and awake; returns its screen.</summary>
     static T Go<T>(Func<GlobalNavigation, UIButton> tab, string scene) where T : UIBase
     {
+        return Open<T>(() => tab(Bar()).SendMessage("OnClick"), scene);
+    }
+
+    /// <summary>Clicks and waits until the scene that the click opens is loaded and awake; returns its screen.</summary>
+    static T Open<T>(Action click, string scene) where T : UIBase
+    {
         int loaded = TestWorld.Loaded.Count;
-        tab(Bar()).SendMessage("OnClick");
+        click();
         Assert.True(EngineLoop.RunUntil(() => TestWorld.Loaded.Count > loaded && TestWorld.Loaded.Last() == scene, 3000));
         EngineLoop.RunFrames(2);
         return UnityEngine.Object.FindObjectOfType<T>();
@@ -289,22 +295,34 @@ public class ArJobsTests
     }
 
     [Fact]
-    public void J16_BagShowsSavedSlotsAndDeleteEmptiesOne()
+    public void J16_BagShowsSavedSlotsPreviewsAndDeletesOne()
     {
         ARUploadUI upload = LogIn();
         int order = MonoSingleton<RuntimeDataManager>.Instance.Get<RuntimeBagsData>().GetEmptyOrder();
         Upload(upload, "one");
         string code = upload._PasswdNum.text;
         upload.OnScene();
-        ArSetupUi ui = Go<ArSetupUi>(b => b._SetupBtn, "arsetup");
-        GameObject.Find("Bag-BT").SendMessage("OnClick");
-        EngineLoop.Step();
-        var frame = (UIFrameARBag)ui.GetFrameCollection().Get("Bag");
-        ARBagItem one = (ARBagItem)frame._Collection.GetItem(order);
+        Func<ARBagItem> slot = () =>
+        {
+            Go<ArSetupUi>(b => b._SetupBtn, "arsetup");
+            GameObject.Find("Bag-BT").SendMessage("OnClick");
+            EngineLoop.Step();
+            return (ARBagItem)UnityEngine.Object.FindObjectOfType<UIFrameARBag>()._Collection.GetItem(order);
+        };
+        ARBagItem one = slot();
         Assert.True(Wait(() => one._NameLabel.text == "one"));
         Assert.Equal(code, one._PassLabel.text);
         Assert.False(one._NewBtn.activeSelf);
 
+        // A click on the slot previews its package in AR Show: its code is searched.
+        ARShowUI show = Open<ARShowUI>(() => one._Button.SendMessage("OnClick"), "arshows");
+        Assert.Equal(code, Singleton<ARBagsMgr>.Instance._CurSearchID);
+        Assert.True(Wait(() => show.GetFrameCollection().GetCurrentShowName() == "AR"));
+        show.GetFrameCollection().Get<ARShowARFrame>("AR").OnBack();
+        Assert.Equal("ARIndexPkgFrame", show.GetFrameCollection().GetCurrentShowName());
+
+        one = slot();
+        Assert.True(Wait(() => one._DeleteBtn.gameObject.activeSelf));
         one._DeleteBtn.SendMessage("OnClick");
         Assert.True(Wait(() => one._NameLabel.text == ""));
         Assert.False(one._DeleteBtn.gameObject.activeSelf);
@@ -687,9 +705,7 @@ public class ArJobsTests
         ui.GetFrameCollection().Get<UIFrameARScene>("Preview").OnShowContext();
         Assert.Equal("Preview", ui.GetFrameCollection().GetCurrentShowName());
         Assert.Equal(Text("PACKAGE_NO_EMPTY"), Toast());
-        GameObject.Find("OK").SendMessage("OnClick");
-        Assert.True(EngineLoop.RunUntil(() => TestWorld.Loaded.Last() == "arsetup", 3000));
-        EngineLoop.RunFrames(2);
+        Open<ArSetupUi>(() => GameObject.Find("OK").SendMessage("OnClick"), "arsetup");
         GameObject.Find("Bag-BT").SendMessage("OnClick");
         EngineLoop.Step();
         foreach (ARBagItem slot in UnityEngine.Object.FindObjectsOfType<ARBagItem>().Where(s => s.transform.parent != null))
