@@ -645,7 +645,7 @@ public class ArJobsTests
         catalogue.GetTagFromServer();
         Assert.True(Wait(() => catalogue._Tags.Contains("idol") && catalogue._Tags.Contains("band")));
 
-        // The server's data file has 17 idols and one band.
+        // The server's data file has 17 idols and two bands.
         catalogue.RequestStarFromServerByTag("idol");
         Assert.True(Wait(() => catalogue.GetStarCount() == 16));
         Assert.False(catalogue.RequestNextPage("idol"));
