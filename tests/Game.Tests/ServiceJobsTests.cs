@@ -72,17 +72,14 @@ public class ServiceJobsTests
     }
 
     [Fact]
-    public void J47_GameConnectorSignsThePlayerInAtTheServer()
+    public void J47_GameConnectorSignsThePlayerInAtTheGameServerThatTheLoginNames()
     {
         TestWorld.Begin();
-        TestWorld.StartServer();
-        PlayerPrefs.SetString("LastUserAccount", "tester47");
-        RuntimePlayerData player = Data().Get<RuntimePlayerData>();
-        player._SigninUserRsp = new sSigninUserResp { userid = 47, ip = "127.0.0.1", port = TestWorld.TcpPort, token = "t", due = 0 };
-        MonoSingleton<GameConnector>.Instance.ConnectToGameServer("127.0.0.1", TestWorld.TcpPort);
-        Assert.True(EngineLoop.RunUntil(() => player.GetPlayerData() != null, 300));
+        TestWorld.LogIn();
+        RuntimePlayerData player = MonoSingleton<RuntimeDataManager>.Instance.Get<RuntimePlayerData>();
         Assert.True(MonoSingleton<GameConnector>.Instance.mISM.ContainsState("GamingConnected"));
-        Assert.Equal("tester47", player.GetPlayerData().player.name);
+        Assert.Equal(player._SigninUserRsp.userid, player.GetPlayerData().player.id);
+        Assert.Equal(SystemInfo.deviceUniqueIdentifier, player.GetPlayerData().player.name);
     }
 
     [Fact]
@@ -166,26 +163,26 @@ public class ServiceJobsTests
     public void J51_BadZipShowsTheDecompressErrorToast()
     {
         string dir = TestWorld.Begin();
-        XmlTable("Localization_List", "<R ID=\"1\" Key=\"ZIPLOAD_DECOMPRESS_ERROR\" Chinese=\"bad zip\"/>");
+        TestWorld.Tables("XmlConfig");
         Toast();
         bool called = false;
         ZipLoader loader = ZipLoader.Instance;
         loader.StartCoroutine(loader.DoingUnzip(dir + "/bad/", new byte[] { 1, 2, 3 }, z => called = true, null));
         EngineLoop.RunFrames(3);
         Assert.False(called);
-        Assert.Equal("bad zip", ToastText());
+        Assert.Equal("解压失败", ToastText());
     }
 
     [Fact]
     public void J52_LocalizationSetterLabelsItsObjectAndMissingKeyShowsItself()
     {
         TestWorld.Begin();
-        XmlTable("Localization_List", "<R ID=\"1\" Key=\"OK\" Chinese=\"好\"/>");
+        TestWorld.Tables("XmlConfig");
         var go = new GameObject("Label");
         UILabel label = go.AddComponent<UILabel>();
-        go.AddComponent<LocalizationSetter>().Key = "OK";
+        go.AddComponent<LocalizationSetter>().Key = "SEND_SUCCESS";
         EngineLoop.RunFrames(1);
-        Assert.Equal("好", label.text);
+        Assert.Equal("发送成功", label.text);
         Assert.Equal("NO_SUCH_KEY", Singleton<ASLocalization>.Instance.GetString("NO_SUCH_KEY"));
     }
 

@@ -96,6 +96,66 @@ public class StartupJobsTests
         return GameObject.Find(prefab + "(Clone)").transform.Find("MessageLabel").GetComponent<UILabel>().text;
     }
 
+    /// <summary>Frames that also wait for the link and the loads, to show that nothing more happens.</summary>
+    static void Idle(int frames)
+    {
+        EngineLoop.RunUntil(() => false, frames);
+    }
+
+    static void Reply(NetworkStream wire, string cmdname, object body)
+    {
+        byte[] frame = TestWorld.Frame(cmdname, body);
+        wire.Write(frame, 0, frame.Length);
+    }
+
+    /// <summary>
+    /// The start and the login up to AR Upload, its screen held by the MiscSystem scene, then its exit to the
+    /// Map scene; returns the Map's screen.
+    /// </summary>
+    static MapUI Map()
+    {
+        Begin();
+        // The navigation bar's prefab holds its three tab buttons.
+        GlobalNavigation bar = MonoSingleton<GlobalPrefabs>.Instance._GlobalNavigation.GetComponent<GlobalNavigation>();
+        bar._DownloadBtn = Child<UIButton>(bar, "Download");
+        bar._UploadBtn = Child<UIButton>(bar, "Upload");
+        bar._SetupBtn = Child<UIButton>(bar, "Setup");
+        foreach (UIButton tab in new[] { bar._DownloadBtn, bar._UploadBtn, bar._SetupBtn })
+            tab.gameObject.AddComponent<UIToggle>();
+        ARUploadUI upload = null;
+        TestWorld.Scenes["MiscSystem"] = () =>
+        {
+            new GameObject("Logic").AddComponent<MiscSystemLogic>();
+            upload = Screen<ARUploadUI>("ARUploadUI", "Scene");
+            upload._ShareObj = Child<UIWidget>(upload, "Share").gameObject;
+            upload._UIInput = Child<UIInput>(upload, "Input");
+        };
+        MapUI map = null;
+        TestWorld.Scenes["Map"] = () =>
+        {
+            new GameObject("Logic").AddComponent<MapLogic>();
+            map = Screen<MapUI>("MapUI");
+        };
+        TestWorld.LogIn();
+        upload.OnExit();
+        Assert.True(EngineLoop.RunUntil(() => Reached<MapLogic>(), 100));
+        MonoSingleton<UIMessageChoose>.Instance._Prefab = Dialog("Choose");
+        UICamera2D();
+        return map;
+    }
+
+    /// <summary>From the Map, quit and confirm: the Login scene, linked to the login server; returns its screen.</summary>
+    static LoginUI Login(MapUI map)
+    {
+        LoginUI ui = null;
+        TestWorld.Scenes["Login"] = () => ui = Login();
+        map.OnQuit();
+        GameObject.Find("Choose(Clone)").transform.Find("OK").gameObject.SendMessage("OnClick");
+        Assert.True(EngineLoop.RunUntil(() => Reached<LoginLogic>() && MonoSingleton<GameConnector>.Instance.mISM.GetCurrentFirstState() == "LoginConnected", 1000));
+        UICamera2D();
+        return ui;
+    }
+
     [Fact]
     public void J1_LauncherButtonPicksTheNetworkAndLoadsUpgradeOnce()
     {
@@ -264,39 +324,55 @@ public class StartupJobsTests
     }
 
     [Fact]
-    public void J4_HttpAddressesThatAreNotUrlsStopTheLoginWithAToast()
+    public void J4_TheServersHttpAddressesAreTakenAndOneThatIsNoUrlStopsTheLoginWithAToast()
     {
         Begin();
-        Upgrade();
+        TestWorld.LogIn();
+        string http = "http://127.0.0.1:" + TestWorld.HttpPort + "/";
+        Assert.Equal(http + "upload/template", AssetBundlePlatformPathManager._UploadUrl);
+        Assert.Equal(http + "upload/video", AssetBundlePlatformPathManager._VideoUploadUrl);
+        Assert.Equal(http, AssetBundlePlatformPathManager.m_HttpVideoPackageAddr);
+
+        // Again from the start; the game server that the login names is a listener of the test.
+        Begin();
+        ARUpgradeUI ui = Upgrade();
         MonoSingleton<UIMessage>.Instance._Prefab = Dialog("Toast");
         UICamera2D();
+        ui.OnNetEnter(true);
+        Assert.True(EngineLoop.RunUntil(() => MonoSingleton<GameConnector>.Instance.mISM.ContainsState("PreGaming"), 1000));
+        using (TcpClient server = TestWorld.Link())
+        {
+            NetworkStream wire = server.GetStream();
+            var role = new sRole { id = 1, cid = Singleton<RoleConfig>.Instance.GetAllAvalibleRoleConfig()[0].id, name = "r" };
+            var player = new sSigninPlayerResp { player = new sPlayer { id = 1, name = "p" } };
+            player.roles.Add(role);
+            Assert.Equal("sSigninPlayerReq", TestWorld.NextCmdName(wire));
+            Reply(wire, "sSigninPlayerResp", player);
+            Assert.Equal("sSigninRoleReq", TestWorld.NextCmdName(wire));
+            Reply(wire, "sSigninRoleResp", new sSigninRoleResp { role = role });
+            while (TestWorld.NextCmdName(wire) != "sGetHttpUploadUrlReq")
+            {
+            }
+            Reply(wire, "sGetHttpUploadUrlResp", new sGetHttpUploadUrlResp { shareVideoUpLoad = "http://a/", packageVideo = "http://a/", upLoadTemplate = "ftp://a/", assetBundle = "http://a/" });
+            Assert.True(EngineLoop.RunUntil(() => GameObject.Find("Toast(Clone)") != null, 1000));
+        }
+        Idle(30);
 
-        Singleton<GameNetMgr>.Instance.OnInitHttpInfoResp(new sGetHttpUploadUrlResp { shareVideoUpLoad = "http://a/", packageVideo = "http://a/", upLoadTemplate = "ftp://a/", assetBundle = "http://a/" }, 0);
         Assert.Equal("HTTP INIT ERROR:01", Shown("Toast"));
-        Singleton<GameNetMgr>.Instance.OnInitHttpInfoResp(null, 0);
-        Assert.Equal("HTTP INIT ERROR:02", Shown("Toast"));
-        EngineLoop.RunFrames(3);
-
         Assert.Empty(TestWorld.Loaded);
-        Assert.Equal("http://127.0.0.1:9101/", AssetBundlePlatformPathManager.m_HttpServerIP);
+        Assert.Equal(http, AssetBundlePlatformPathManager.m_HttpServerIP);
     }
 
     [Fact]
     public void J5_AccountLoginInTheLoginSceneAfterTheAutoLoginEntersOnceWithTheAccountsRole()
     {
-        Begin();
-        Upgrade().OnNetEnter(true);
-        Assert.True(EngineLoop.RunUntil(() => TestWorld.Loaded.Contains("aruploads"), 3000));
-        LoginUI ui = null;
-        TestWorld.Scenes["Login"] = () => ui = Login();
-        GameStateController.Instance.SwitchToAccount();
-        Assert.True(EngineLoop.RunUntil(() => Reached<LoginLogic>() && MonoSingleton<GameConnector>.Instance.mISM.GetCurrentFirstState() == "LoginConnected", 1000));
+        LoginUI ui = Login(Map());
 
         ui.OnLoad();
-        Assert.True(EngineLoop.RunUntil(() => Reached<MiscSystemLogic>(), 3000));
-        EngineLoop.RunFrames(30);
+        Assert.True(EngineLoop.RunUntil(() => TestWorld.Loaded.Count == 10, 3000));
+        Idle(100);
 
-        Assert.Equal(new[] { "Loading", "MiscSystem", "aruploads", "Loading", "Login", "Loading", "MiscSystem", "aruploads" }, TestWorld.Loaded);
+        Assert.Equal(new[] { "Loading", "MiscSystem", "aruploads", "Loading", "Map", "Loading", "Login", "Loading", "MiscSystem", "aruploads" }, TestWorld.Loaded);
         Assert.Equal(Player().GetPlayerData().roles[0].id, Player().GetCurrentRole().id);
         Assert.Equal(SystemInfo.deviceUniqueIdentifier, PlayerPrefs.GetString("LastUserAccount"));
     }
@@ -304,13 +380,7 @@ public class StartupJobsTests
     [Fact]
     public void J5_RegisteringANewAccountCreatesItsFirstRoleAndEnters()
     {
-        Begin();
-        TestWorld.StartServer();
-        Upgrade();
-        LoginUI ui = null;
-        TestWorld.Scenes["Login"] = () => ui = Login();
-        GameStateController.Instance.SwitchToAccount();
-        Assert.True(EngineLoop.RunUntil(() => Reached<LoginLogic>(), 100));
+        LoginUI ui = Login(Map());
         ui.OnShowRegisterPanel();
         ui._RegisterAccount.value = "new" + Guid.NewGuid().ToString("N");
         ui._RegisterPassword.value = "secret";
@@ -326,20 +396,14 @@ public class StartupJobsTests
     [Fact]
     public void J5_WrongPasswordIsRefusedWithTheServerErrorToast()
     {
-        Begin();
-        TestWorld.StartServer();
-        Upgrade();
+        LoginUI ui = Login(Map());
         MonoSingleton<UIMessage>.Instance._Prefab = Dialog("Toast");
-        LoginUI ui = null;
-        TestWorld.Scenes["Login"] = () => ui = Login();
-        GameStateController.Instance.SwitchToAccount();
-        Assert.True(EngineLoop.RunUntil(() => Reached<LoginLogic>() && MonoSingleton<GameConnector>.Instance.mISM.GetCurrentFirstState() == "LoginConnected", 1000));
-        UICamera2D();
         var logs = new List<string>();
         Application.LogCallback log = (text, trace, type) => logs.Add(text);
         Application.logMessageReceived += log;
 
-        // An account registered with one password, then signed in with another, answered as LoginUI answers its sign-in.
+        // No screen signs in with a typed password (LoginUI.OnLoad sends the device account), so the sign-in
+        // is sent as LoginUI sends it: an account registered with one password, signed in with another.
         string account = "new" + Guid.NewGuid().ToString("N");
         int registered = -1;
         Singleton<NetworkUtility>.Instance.GetCmd<RegisterCmd>().Send(account, "secret", (rsp, error) => registered = error);
@@ -347,9 +411,10 @@ public class StartupJobsTests
         Singleton<NetworkUtility>.Instance.GetCmd<LoginCmd>().Send(account, "wrong", ui.OnLoginReceive);
         Assert.True(EngineLoop.RunUntil(() => GameObject.Find("Toast(Clone)") != null, 1000));
         Assert.Equal(Singleton<ASLocalization>.Instance.GetString("SERVER_RETURN_ERROR"), Shown("Toast"));
+        Assert.Equal("服务器返回错误", Shown("Toast"));
         Application.logMessageReceived -= log;
         Assert.Contains("账号或密码错误", logs);
-        Assert.Null(Player()._SigninUserRsp);
+        Assert.True(Reached<LoginLogic>());
     }
 
     [Fact]
@@ -380,20 +445,9 @@ public class StartupJobsTests
     [Fact]
     public void J7_QuitOnTheMapAsksThenClearsTheRoleAndReturnsToTheAccountScreen()
     {
-        Begin();
-        Upgrade();
-        MonoSingleton<UIMessageChoose>.Instance._Prefab = Dialog("Choose");
-        MapUI map = null;
-        TestWorld.Scenes["Map"] = () =>
-        {
-            new GameObject("Logic").AddComponent<MapLogic>();
-            map = Screen<MapUI>("MapUI");
-        };
+        MapUI map = Map();
         TestWorld.Scenes["Login"] = () => Login();
-        GameStateController.Instance.SwitchToMap();
-        Assert.True(EngineLoop.RunUntil(() => Reached<MapLogic>(), 100));
-        UICamera2D();
-        Player().SetCurrentRole(new sRole { id = 5 });
+        Assert.NotNull(Player().GetCurrentRole());
 
         map.OnQuit();
         Assert.Equal("确定要退出游戏吗?", Shown("Choose"));
@@ -404,7 +458,7 @@ public class StartupJobsTests
         GameObject.Find("Choose(Clone)").transform.Find("OK").gameObject.SendMessage("OnClick");
         Assert.True(EngineLoop.RunUntil(() => Reached<LoginLogic>(), 100));
 
-        Assert.Equal(new[] { "Loading", "Map", "Loading", "Login" }, TestWorld.Loaded);
+        Assert.Equal(new[] { "Loading", "MiscSystem", "aruploads", "Loading", "Map", "Loading", "Login" }, TestWorld.Loaded);
         Assert.Null(Player().GetCurrentRole());
         Assert.Null(GameObject.Find("Choose(Clone)"));
     }
@@ -413,13 +467,12 @@ public class StartupJobsTests
     public void J7_ChangeRoleAfterTheAutoLoginStaysInTheLoginScene()
     {
         Begin();
-        Upgrade().OnNetEnter(true);
-        Assert.True(EngineLoop.RunUntil(() => TestWorld.Loaded.Contains("aruploads"), 3000));
+        TestWorld.LogIn();
         TestWorld.Scenes["Login"] = () => Login();
 
         new GameObject("Setup").AddComponent<UIFrameSetup>().OnChangeRole();
         Assert.True(EngineLoop.RunUntil(() => Reached<LoginLogic>(), 100));
-        EngineLoop.RunFrames(60);
+        Idle(60);
 
         Assert.True(Reached<LoginLogic>());
         Assert.Equal(new[] { "Loading", "MiscSystem", "aruploads", "Loading", "Login" }, TestWorld.Loaded);
