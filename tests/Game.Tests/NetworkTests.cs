@@ -1,8 +1,6 @@
 using System.Collections.Generic;
 using System.IO;
 using System.Net.Sockets;
-using System.Reflection;
-using System.Runtime.CompilerServices;
 using AllStarProto;
 using UnityEngine;
 using Xunit;
@@ -36,21 +34,21 @@ public class NetworkTests
     }
 
     [Fact]
-    public void ErrorReplyGoesToNetErrorCodeConfig()
+    public void ErrorReplyIsLoggedWithItsTextFromTheErrorTable()
     {
-        // The error table normally comes from the config zip; here it holds one code.
-        var config = (NetErrorCodeConfig)RuntimeHelpers.GetUninitializedObject(typeof(NetErrorCodeConfig));
-        typeof(NetErrorCodeConfig).GetField("codeDic", BindingFlags.NonPublic | BindingFlags.Instance)
-            .SetValue(config, new Dictionary<int, sErrorCode> { { 7, new sErrorCode { code = 7, desc = "error seven" } } });
-        typeof(Singleton<NetErrorCodeConfig>).GetField("instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, config);
+        TestWorld.Begin();
+        TestWorld.Tables("ProtoConfig");
         var logs = new List<string>();
         Application.LogCallback log = (text, trace, type) => logs.Add(text);
         Application.logMessageReceived += log;
         try
         {
-            byte[] frame = TestWorld.Frame("sErrorResp", new sErrorResp { errcode = 7 });
-            Singleton<NetworkUtility>.Instance.NetworkCallbackAction(new BinaryReader(new MemoryStream(frame)));
-            Assert.Contains(logs, l => l.Contains("error seven"));
+            using (TcpClient server = TestWorld.Link())
+            {
+                byte[] frame = TestWorld.Frame("sErrorResp", new sErrorResp { errcode = 1 });
+                server.GetStream().Write(frame, 0, frame.Length);
+                Assert.True(EngineLoop.RunUntil(() => logs.Exists(l => l.Contains("未知错误")), 1000));
+            }
         }
         finally
         {

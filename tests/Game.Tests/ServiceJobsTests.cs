@@ -87,9 +87,9 @@ public class ServiceJobsTests
     {
         TestWorld.Begin();
         string code = ArJobsTests.UploadPackage();
-        Data();
+        // The HTTP commands go to the address that the sign-in reply names.
+        TestWorld.LogIn();
         HttpCommandUtility http = MonoSingleton<HttpCommandUtility>.Instance;
-        http.SetIPPort("127.0.0.1", TestWorld.HttpPort.ToString());
         string got = null;
         http.ReqGetStarPkgByTitle("", code, (text, param) => got = text as string);
         Assert.True(EngineLoop.RunUntil(() => got != null, 300));
