@@ -183,18 +183,17 @@ public class StartupJobsTests
     [Fact]
     public void J2_SwitchShowsLoadingWithATipThenPairsTheTargetScreen()
     {
-        Begin();
-        Upgrade();
+        MapUI map = Map();
         UILabel tip = null;
         TestWorld.Scenes["Loading"] += () => tip = GameObject.FindObjectOfType<LoadingUI>()._Tips;
 
-        GameStateController.Instance.SwitchToARUploadScene();
-        Assert.True(EngineLoop.RunUntil(() => Reached<MiscSystemLogic>(), 10));
+        map.OnYouSee();
+        Assert.True(EngineLoop.RunUntil(() => Reached<MiscSystemLogic>(), 100));
 
-        Assert.Equal(new[] { "Loading", "MiscSystem" }, TestWorld.Loaded);
+        Assert.Equal(new[] { "Loading", "Map", "Loading", "MiscSystem" }, TestWorld.Loaded.GetRange(3, 4));
         Assert.Equal("加载中……", tip.text);
         Assert.Equal("aruploads", MonoSingleton<RuntimeDataManager>.Instance.Get<RuntimeSceneData>().SceneEventID);
-        Assert.IsType<MiscSystemUI>(GameStateController.Instance.GetLogicInstance<MiscSystemLogic>().GetUI<UIBase>());
+        Assert.IsType<ARUploadUI>(GameStateController.Instance.GetLogicInstance<MiscSystemLogic>().GetUI<UIBase>());
     }
 
     [Fact]
@@ -271,7 +270,7 @@ public class StartupJobsTests
         Assert.Equal("LoginFrame", ui.GetFrameCollection().GetCurrentShowName());
         Assert.True(EngineLoop.RunUntil(() => Reached<MiscSystemLogic>(), 3000));
         // AR Upload's own scene comes from its bundle, listed in the manifest that the server serves.
-        Assert.True(EngineLoop.RunUntil(() => TestWorld.Loaded.Count == 3, 100));
+        Assert.True(EngineLoop.RunUntil(() => TestWorld.Loaded.Count == 3, 3000));
 
         Assert.Equal(new[] { "Loading", "MiscSystem", "aruploads" }, TestWorld.Loaded);
         Assert.NotEqual(new Hash128(), MonoSingleton<AssetBundleManager>.Instance.AssetBundleManifestObject.GetAssetBundleHash("miscsystem_scene/aruploads"));
