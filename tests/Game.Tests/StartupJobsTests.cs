@@ -397,6 +397,7 @@ public class StartupJobsTests
     {
         LoginUI ui = Login(Map());
         MonoSingleton<UIMessage>.Instance._Prefab = Dialog("Toast");
+        sSigninUserResp signedIn = Player()._SigninUserRsp;
         var logs = new List<string>();
         Application.LogCallback log = (text, trace, type) => logs.Add(text);
         Application.logMessageReceived += log;
@@ -413,6 +414,7 @@ public class StartupJobsTests
         Assert.Equal("服务器返回错误", Shown("Toast"));
         Application.logMessageReceived -= log;
         Assert.Contains("账号或密码错误", logs);
+        Assert.Same(signedIn, Player()._SigninUserRsp);
         Assert.True(Reached<LoginLogic>());
     }
 
