@@ -11,9 +11,10 @@ namespace UnityEngine
     {
     }
 
-    /// <summary>A controller asset for an Animator.</summary>
+    /// <summary>A controller asset for an Animator. Host hook (the asset's transitions): the state each state goes on to when its clip ends.</summary>
     public class RuntimeAnimatorController : Object
     {
+        public readonly Dictionary<string, string> next = new Dictionary<string, string>();
     }
 
     /// <summary>The state an Animator is in.</summary>
@@ -70,6 +71,8 @@ namespace UnityEngine
 
         public AnimatorStateInfo GetCurrentAnimatorStateInfo(int layerIndex)
         {
+            if (m_State != null && runtimeAnimatorController != null && (Time.time - m_StateStart) * speed >= 1f && runtimeAnimatorController.next.TryGetValue(m_State, out string to))
+                Play(to);
             return new AnimatorStateInfo { m_Name = m_State ?? "", m_Normalized = (Time.time - m_StateStart) * speed, m_Speed = speed };
         }
 

@@ -1,5 +1,6 @@
 // Stand-in for the Unity engine: plain physics: colliders as boxes, raycasts against them, rigid bodies moved by velocity, forces and
-// gravity each fixed step, trigger and collision messages when a body's collider starts or stops overlapping another (no contact response).
+// gravity each fixed step, trigger and collision messages when a body's collider starts or stops overlapping another (no contact response,
+// except that a body's solid collider sunk into the top of a still solid collider rests on it: ground holds what stands on it).
 using System;
 using System.Collections.Generic;
 
@@ -46,6 +47,18 @@ namespace UnityEngine
         {
             foreach (Object o in Lifecycle.FindAll(typeof(Rigidbody))) ((Rigidbody)o).Move(dt);
             List<Collider> all = Colliders();
+            foreach (Collider c in all)
+                foreach (Collider g in all)
+                    if (!c.isTrigger && !g.isTrigger && g.attachedRigidbody == null && c.attachedRigidbody is Rigidbody b && !b.isKinematic)
+                    {
+                        c.WorldBox(out Vector3 cmin, out Vector3 cmax);
+                        g.WorldBox(out Vector3 gmin, out Vector3 gmax);
+                        if (Overlap(cmin, cmax, gmin, gmax) && (cmin.y + cmax.y) * 0.5f >= gmax.y)
+                        {
+                            b.transform.position += new Vector3(0f, gmax.y - cmin.y, 0f);
+                            if (b.velocity.y < 0f) b.velocity = new Vector3(b.velocity.x, 0f, b.velocity.z);
+                        }
+                    }
             int n = all.Count;
             Rigidbody[] bodies = new Rigidbody[n];
             Vector3[] min = new Vector3[n], max = new Vector3[n];

@@ -32,16 +32,35 @@ public class IdolGameJobsTests
     }
 
     [Fact]
-    public void J20_HallStartRequestsActivitiesAndMail()
+    public void J20_HallRequestsActivitiesAndMailAndTheIdolWalksToATapAndReactsToATapOnHerHead()
     {
         TestWorld.Begin();
-        Connect();
-        new GameObject("Hall").AddComponent<HallLogic>();
+        Idol.ToHall(null, "Systems");
         Assert.True(EngineLoop.RunUntil(() => Data<RuntimeActivityData>()._FeastList != null && Data<RuntimeMailData>()._MailList != null, 1000));
         // The hall's music comes from the bundle audio/base.
         AudioSource music = MonoSingleton<SoundManager>.Instance.GetComponent<AudioSource>();
         Assert.True(EngineLoop.RunUntil(() => music.isPlaying, 100));
         Assert.Equal("home", music.clip.name);
+
+        // A tap on the floor walks her there.
+        var idol = (MainCharacterBehavior)GameStateController.Instance.GetLogicInstance<BaseLogic>().GetMainCharacter();
+        Assert.True(EngineLoop.RunUntil(() => idol.mISM != null && idol.mISM.ContainsState("Common"), 100));
+        ISMStateMachine<CharacterBehavior> common = idol.mISM.GetFromDic<CharacterCommonState>("Common").GetISM();
+        Idol.Tap(new Vector3(640, 60, 0));
+        Assert.True(common.ContainsState("MoveTo"));
+        Assert.True(EngineLoop.RunUntil(() => common.ContainsState("Idle"), 600));
+        Assert.True(idol.mCharacterObject.transform.position.z < -0.5f);
+
+        // A double tap on her switches to the reaction mode; a tap on her head then plays its row of
+        // Character_ReactionMainScene, the action Shy.
+        Idol.Tap(new Vector3(640, 360, 0), 2);
+        Assert.True(EngineLoop.RunUntil(() => idol.mISM.ContainsState("ReactionMainScene"), 10));
+        EngineLoop.RunFrames(70);
+        Idol.Tap(new Vector3(640, 360, 0));
+        ISMStateMachine<CharacterBehavior> reaction = idol.mISM.GetFromDic<CharacterReactionMainSceneState>("ReactionMainScene").GetISM();
+        Assert.True(EngineLoop.RunUntil(() => reaction.ContainsState("ActionOnce"), 10));
+        Assert.True(idol.ControllerBehavior.GetCurrentBodyState().IsName("Base Layer.Actions.Shy"));
+        Assert.Empty(Idol.Thrown);
     }
 
     [Fact]
@@ -381,5 +400,145 @@ public class IdolGameJobsTests
         EngineLoop.RunFrames(2);
         ui.OnTakePhoto();
         Assert.Single(Directory.GetFiles(Path.Combine(dir, "Persistent", "Photo"), "AllStarPhoto_*.png"));
+    }
+}
+
+/// <summary>
+/// The way into the idol game as a user goes: the login from the start, up to AR Upload, its exit button to the
+/// world map, and on from there; the scenes on the way filled as the game's scene files hold them.
+/// </summary>
+static class Idol
+{
+    /// <summary>The AR Upload screen as its bundle scene holds it, only as far as its Start and exit button need.</summary>
+    static void Upload()
+    {
+        var bar = MonoSingleton<GlobalPrefabs>.Instance._GlobalNavigation.GetComponent<GlobalNavigation>();
+        bar._DownloadBtn = Tab(bar, "Download");
+        bar._UploadBtn = Tab(bar, "Upload");
+        bar._SetupBtn = Tab(bar, "Setup");
+        ARUploadUI ui = TestWorld.Screen<ARUploadUI>("ARUploadUI", "Scene");
+        ui._ShareObj = TestWorld.Child(ui.gameObject, "Share");
+        ui._UIInput = TestWorld.Child(ui.gameObject, "Input").AddComponent<UIInput>();
+    }
+
+    static UIButton Tab(GlobalNavigation bar, string name)
+    {
+        GameObject go = TestWorld.Child(bar.gameObject, name);
+        go.AddComponent<UIToggle>();
+        return go.AddComponent<UIButton>();
+    }
+
+    /// <summary>
+    /// Logs in, presses AR Upload's exit and waits for the world map: its logic scene holds a MapLogic (filled further
+    /// by fill), the map's camera looking down on the ground (layer ScenePhysics) and the map's screen.
+    /// </summary>
+    public static MapLogic ToMap(System.Action<MapLogic> fill = null)
+    {
+        MapLogic logic = null;
+        TestWorld.GameScenes();
+        TestWorld.Scenes["aruploads"] = Upload;
+        TestWorld.Scenes["Map"] = () =>
+        {
+            logic = new GameObject("Map").AddComponent<MapLogic>();
+            GameObject cam = new GameObject("MapCamera");
+            cam.AddComponent<Camera>();
+            cam.tag = "MainCamera";
+            cam.transform.position = new Vector3(0, 10, 0);
+            cam.transform.rotation = Quaternion.Euler(90, 0, 0);
+            GameObject ground = new GameObject("Ground");
+            ground.layer = LayerMask.NameToLayer("ScenePhysics");
+            ground.AddComponent<BoxCollider>().size = new Vector3(100, 0.1f, 100);
+            TestWorld.Screen<MapUI>("MapUI");
+            if (fill != null)
+                fill(logic);
+        };
+        TestWorld.LogIn();
+        Thrown.Clear();
+        Application.logMessageReceived -= Log;
+        Application.logMessageReceived += Log;
+        Object.FindObjectOfType<ARUploadUI>().OnExit();
+        Assert.True(EngineLoop.RunUntil(() => TestWorld.Loaded.Contains("Map") && logic != null, 600));
+        return logic;
+    }
+
+    /// <summary>
+    /// Through the world map to the home hall: the map holds the player's idol standing in its home gate (a
+    /// SceneTransferPoint, defaults home / 100001), which switches as she enters it. The Hall logic scene holds the
+    /// HallLogic with the idol (MainCharacterBehavior), its camera and ground, and the hall's screen with the frames
+    /// given; fill puts what else it holds.
+    /// </summary>
+    public static HallUI ToHall(System.Action<GameObject> fill, params string[] frames)
+    {
+        HallUI ui = null;
+        TestWorld.Prefabs["female"] = go =>
+        {
+            TestWorld.Model(go);
+            BoxCollider body = go.AddComponent<BoxCollider>();
+            body.size = new Vector3(0.5f, 1.7f, 0.5f);
+            body.center = new Vector3(0, 0.85f, 0);
+            // Her controller: the common pose settles into the idle one.
+            go.GetComponent<Animator>().runtimeAnimatorController = new RuntimeAnimatorController { next = { ["Common"] = "Idle" } };
+            go.AddComponent<RootMotion.FinalIK.LookAtIK>();
+            go.AddComponent<RootMotion.FinalIK.FullBodyBipedIK>();
+            // The part a tap on the head reacts to.
+            GameObject head = TestWorld.Child(go, "HeadReaction");
+            head.transform.localPosition = new Vector3(0, 1.5f, 0);
+            head.AddComponent<BoxCollider>().size = new Vector3(0.4f, 0.4f, 0.4f);
+            head.AddComponent<CharacterReactionPart>().PartName = "Head";
+        };
+        TestWorld.Scenes["Hall"] = () =>
+        {
+            Scene<HallLogic, MainCharacterBehavior>("Hall");
+            ui = TestWorld.Screen<HallUI>("HallUI", frames);
+            fill?.Invoke(ui.gameObject);
+        };
+        ToMap(logic =>
+        {
+            TestWorld.Character<CharacterBehavior>(logic.transform);
+            GameObject gate = new GameObject("WORLDMAP_HOMELAND");
+            gate.AddComponent<BoxCollider>().size = new Vector3(2, 4, 2);
+            gate.AddComponent<SceneTransferPoint>().TargetGameState = GameStateController.ENUM_GAMESTATE.EGS_HALL;
+        });
+        Assert.True(EngineLoop.RunUntil(() => ui != null, 600));
+        return ui;
+    }
+
+    /// <summary>A logic scene as the idol-game scenes hold it: the logic with the player's character, a main camera and the ground.</summary>
+    public static L Scene<L, C>(string name) where L : BaseLogic where C : CharacterBehavior
+    {
+        L logic = new GameObject(name).AddComponent<L>();
+        TestWorld.Character<C>(logic.transform);
+        GameObject cam = new GameObject("Camera");
+        cam.AddComponent<Camera>();
+        cam.tag = "MainCamera";
+        cam.transform.position = new Vector3(0, 1.5f, -4);
+        GameObject ground = new GameObject("Ground");
+        ground.layer = LayerMask.NameToLayer("ScenePhysics");
+        ground.AddComponent<BoxCollider>().size = new Vector3(100, 0.1f, 100);
+        return logic;
+    }
+
+    /// <summary>The exceptions logged since the login.</summary>
+    public static readonly List<string> Thrown = new List<string>();
+
+    static void Log(string text, string trace, LogType type)
+    {
+        if (type == LogType.Exception)
+            Thrown.Add(text + " " + trace);
+    }
+
+    /// <summary>The mini role of the map as the Map scene holds it: planet controller and MapRole.</summary>
+    public static MapRole MiniRole(MapLogic logic)
+    {
+        GameObject mini = TestWorld.Child(logic.gameObject, "MiniRole");
+        mini.AddComponent<ObjectPlanetController>();
+        return mini.AddComponent<MapRole>();
+    }
+
+    /// <summary>A one-finger tap at a screen point, as FingerGestures sends it to the scene's logic.</summary>
+    public static void Tap(Vector3 at, int taps = 1)
+    {
+        Input.mousePosition = at;
+        GameStateController.Instance.GetLogicInstance<BaseLogic>().SendMessage(taps == 2 ? "OnDoubleTap" : "OnTap", new TapGesture { Taps = taps });
     }
 }

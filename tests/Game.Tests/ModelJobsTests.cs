@@ -114,22 +114,21 @@ public class ModelJobsTests
     }
 
     [Fact]
-    public void J30_MiniRoleLoadsOnTheMapIdlesAndWalks()
+    public void J30_ATapOnTheMapWalksTheMiniRoleThereAndItIdlesOnArrival()
     {
         TestWorld.Begin();
-        SignIn();
-        MapLogic logic = new GameObject("Map").AddComponent<MapLogic>();
-        GameObject mini = new GameObject("MiniRole");
-        mini.transform.parent = logic.transform;
-        mini.AddComponent<ObjectPlanetController>();
-        MapRole role = mini.AddComponent<MapRole>();
-        GameStateController.Instance.Logic_UI_Pair();
-
+        MapRole role = null;
+        Idol.ToMap(logic => role = Idol.MiniRole(logic));
         Assert.True(EngineLoop.RunUntil(() => role.mISM != null, 10));
-        Assert.Equal("minibody(Clone)", mini.transform.GetChild(0).name);
+        Assert.Equal("minibody(Clone)", role.transform.GetChild(0).name);
         Assert.True(role.mISM.ContainsState("Idle"));
-        role.ToWalk(Vector3.one);
+
+        // A tap right of the centre: the ray from the map's camera meets the ground there.
+        Idol.Tap(new Vector3(1200, 360, 0));
         Assert.True(role.mISM.ContainsState("Walk"));
+        Assert.True(EngineLoop.RunUntil(() => role.transform.position.x > 4f, 600));
+        Assert.True(EngineLoop.RunUntil(() => role.mISM.ContainsState("Idle"), 600));
+        Assert.Empty(Idol.Thrown);
     }
 
     [Fact]
