@@ -545,7 +545,7 @@ public static class GameServer
         return parent.Elements(element).Select(e => Read<T>(e)).ToList();
     }
 
-    /// <summary>A message from an element: attributes set the fields of the same name, child elements the sub-messages.</summary>
+    /// <summary>A message from an element: attributes set the fields of the same name, child elements the sub-messages (or the values, from their text, of a list of numbers).</summary>
     static T Read<T>(XElement e)
     {
         return (T)Read(typeof(T), e);
@@ -565,8 +565,9 @@ public static class GameServer
             PropertyInfo p = type.GetProperty(c.Name.LocalName);
             if (p == null)
                 continue;
-            if (typeof(IList).IsAssignableFrom(p.PropertyType))
-                ((IList)p.GetValue(msg)).Add(Read(p.PropertyType.GetGenericArguments()[0], c));
+            Type item = typeof(IList).IsAssignableFrom(p.PropertyType) ? p.PropertyType.GetGenericArguments()[0] : null;
+            if (item != null)
+                ((IList)p.GetValue(msg)).Add(item.IsPrimitive ? Convert.ChangeType(c.Value, item, CultureInfo.InvariantCulture) : Read(item, c));
             else
                 p.SetValue(msg, Read(p.PropertyType, c));
         }

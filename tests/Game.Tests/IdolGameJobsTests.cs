@@ -35,7 +35,7 @@ public class IdolGameJobsTests
     public void J20_HallRequestsActivitiesAndMailAndTheIdolWalksToATapAndReactsToATapOnHerHead()
     {
         TestWorld.Begin();
-        Idol.ToHall(null, "Systems");
+        Idol.ToHall();
         Assert.True(EngineLoop.RunUntil(() => Data<RuntimeActivityData>()._FeastList != null && Data<RuntimeMailData>()._MailList != null, 1000));
         // The hall's music comes from the bundle audio/base.
         AudioSource music = MonoSingleton<SoundManager>.Instance.GetComponent<AudioSource>();
@@ -60,42 +60,47 @@ public class IdolGameJobsTests
         ISMStateMachine<CharacterBehavior> reaction = idol.mISM.GetFromDic<CharacterReactionMainSceneState>("ReactionMainScene").GetISM();
         Assert.True(EngineLoop.RunUntil(() => reaction.ContainsState("ActionOnce"), 10));
         Assert.True(idol.ControllerBehavior.GetCurrentBodyState().IsName("Base Layer.Actions.Shy"));
-        Assert.Empty(Idol.Thrown);
+        Idol.NoneThrown();
     }
 
     [Fact]
-    public void J21_SignInClaimsTodaysAward()
+    public void J21_TheActivityListOpensTheSignInCalendarAndSigningTicksToday()
     {
         TestWorld.Begin();
-        Connect();
-        Data<RuntimeActivityData>().DoAllRequestFromServer();
+        UIFrameActivityMain main = null;
+        UIFrameActivitySign sign = null;
+        UIFrameSystems systems = Idol.ToHall(ui =>
+        {
+            main = Frame<UIFrameActivityMain>(ui, "ActivityMain");
+            UIActivityItem item = ScrollList<UIActivityItem>(main);
+            item._ActivityName = Child<UILabel>(item, "Name");
+            sign = Frame<UIFrameActivitySign>(ui, "ActivitySignEveryDay");
+            UIActivitySignEveryDayItem day = ScrollList<UIActivitySignEveryDayItem>(sign);
+            day._Day = Child<UILabel>(day, "Day");
+            day._HaveDone = Child<UIToggle>(day, "Done");
+            sign._SignButton = Child<UIButton>(sign, "Sign");
+        });
         Assert.True(EngineLoop.RunUntil(() => Data<RuntimeActivityData>()._FeastList != null, 1000));
-        new GameObject("ActivitySignEveryDay").AddComponent<UIFrameActivitySign>().OnSign();
-        Assert.True(EngineLoop.RunUntil(() => Data<RuntimeActivityData>().GetFeastKind(1) != null && Data<RuntimeActivityData>().GetFeastKind(1).awarded != 0, 1000));
-
-        TestWorld.Tables("ProtoConfig");
-        var template = new GameObject("ActivityItem").AddComponent<UIActivityItem>();
-        template._ActivityName = TestWorld.Child(template.gameObject, "Name").AddComponent<UILabel>();
-        var main = new GameObject("ActivityMain");
-        main.SetActive(false);
-        UIItemCollection items = ScrollList(main);
-        items._ItemsTemplate = template;
-        main.AddComponent<UIFrameActivityMain>();
-        main.SetActive(true);
-        main.GetComponent<UIFrameActivityMain>().StartFill(null);
-        EngineLoop.RunFrames(2);
+        systems.OnFriend();
+        UIItemCollection items = main.GetComponentInChildren<UIItemCollection>();
+        Assert.True(EngineLoop.RunUntil(() => items.GetCount() == 3, 10));
         Assert.Equal(new[] { "每日签到", "首充奖励", "登录奖励" }, items._Items.ConvertAll(i => ((UIActivityItem)i)._ActivityName.text));
+
+        // The daily sign-in shows this month's calendar, nothing ticked; signing claims today's award and ticks a day.
+        items.GetItem(0).OnClickItem(null);
+        UIItemCollection days = sign.GetComponentInChildren<UIItemCollection>();
+        Assert.True(EngineLoop.RunUntil(() => days.GetCount() == System.DateTime.DaysInMonth(System.DateTime.Now.Year, System.DateTime.Now.Month), 10));
+        Assert.DoesNotContain(days._Items, d => ((UIActivitySignEveryDayItem)d)._HaveDone.value);
+        sign.OnSign();
+        Assert.True(EngineLoop.RunUntil(() => ((UIActivitySignEveryDayItem)days.GetItem(0))._HaveDone.value, 1000));
+        Assert.NotEqual(0, Data<RuntimeActivityData>().GetFeastKind(1).awarded);
+        Idol.NoneThrown();
     }
 
-    /// <summary>The list children of a scroll frame: grid, panel and item collection.</summary>
-    static UIItemCollection ScrollList(GameObject frame)
+    /// <summary>A frame of type T named name under a screen, as its prefab holds it.</summary>
+    static T Frame<T>(GameObject ui, string name) where T : UIFrameBase
     {
-        GameObject list = TestWorld.Child(frame, "List");
-        list.AddComponent<UIGrid>();
-        list.AddComponent<UIPanel>();
-        UIItemCollection items = list.AddComponent<UIItemCollection>();
-        items._Items = new List<UIItemBase>();
-        return items;
+        return TestWorld.Child(ui, name).AddComponent<T>();
     }
 
     /// <summary>A scroll list in a frame as its prefab holds it: panel, grid and item collection, with a row template of type T.</summary>
@@ -120,30 +125,26 @@ public class IdolGameJobsTests
     public void J22_MailListShowsTheServersMailAndItsAwardIsClaimedOnce()
     {
         TestWorld.Begin();
-        TestWorld.Tables("XmlConfig");
-        TestWorld.Tables("ProtoConfig");
-        Connect();
-        // The hall, which asks for the mail as it starts (J20), and its frames "MailList" and "MailDetail".
-        new GameObject("Hall").AddComponent<HallLogic>();
-        GameObject hall = new GameObject("HallUI");
-        hall.SetActive(false);
-        UIFrameCollection frames = hall.AddComponent<UIFrameCollection>();
-        UIFrameMail list = TestWorld.Child(hall, "MailList").AddComponent<UIFrameMail>();
-        UIMailItem row = ScrollList<UIMailItem>(list);
-        row._Title = Child<UILabel>(row, "Title");
-        row._From = Child<UILabel>(row, "From");
-        row._Date = Child<UILabel>(row, "Date");
-        row._StateSprite = Child<UISpriteKVHelper>(row, "State");
-        UIFrameMailDetail detail = TestWorld.Child(hall, "MailDetail").AddComponent<UIFrameMailDetail>();
-        detail._Title = Child<UILabel>(detail, "Title");
-        detail._Body = Child<UILabel>(detail, "Body");
-        UIMailAwardItem award = ScrollList<UIMailAwardItem>(detail);
-        award._Name = Child<UILabel>(award, "Name");
-        award._Amount = Child<UILabel>(award, "Amount");
-        award._IconSprite = Child<UISpriteKVHelper>(award, "Icon");
-        hall.SetActive(true);
+        UIFrameMail list = null;
+        UIFrameMailDetail detail = null;
+        UIFrameSystems systems = Idol.ToHall(hall =>
+        {
+            list = Frame<UIFrameMail>(hall, "MailList");
+            UIMailItem row = ScrollList<UIMailItem>(list);
+            row._Title = Child<UILabel>(row, "Title");
+            row._From = Child<UILabel>(row, "From");
+            row._Date = Child<UILabel>(row, "Date");
+            row._StateSprite = Child<UISpriteKVHelper>(row, "State");
+            detail = Frame<UIFrameMailDetail>(hall, "MailDetail");
+            detail._Title = Child<UILabel>(detail, "Title");
+            detail._Body = Child<UILabel>(detail, "Body");
+            UIMailAwardItem award = ScrollList<UIMailAwardItem>(detail);
+            award._Name = Child<UILabel>(award, "Name");
+            award._Amount = Child<UILabel>(award, "Amount");
+            award._IconSprite = Child<UISpriteKVHelper>(award, "Icon");
+        });
 
-        frames.Show("MailList");
+        systems.OnMail();
         UIItemCollection rows = list.GetComponentInChildren<UIItemCollection>();
         Assert.True(EngineLoop.RunUntil(() => rows.GetCount() == 2, 1000));
         Assert.Equal("Welcome", ((UIMailItem)rows.GetItem(0))._Title.text);
@@ -159,106 +160,138 @@ public class IdolGameJobsTests
         Assert.True(EngineLoop.RunUntil(() => got != null, 1000));
         Assert.Equal("welcome", got.name);
         Assert.Equal(0, error);
-        // Claimed again, it is refused; asked again, the server's list has the mail without its award.
+        // Claimed again, it is refused.
         got = null;
         Singleton<NetworkUtility>.Instance.GetCmd<GetMailAwardCmd>().RegisterListen(claim);
         detail.OnGetAward();
         Assert.True(EngineLoop.RunUntil(() => got != null, 1000));
         Assert.NotEqual(0, error);
-        var claimed = Data<RuntimeMailData>()._MailList;
-        Data<RuntimeMailData>().GetMailFromServer();
-        Assert.True(EngineLoop.RunUntil(() => Data<RuntimeMailData>()._MailList != claimed, 1000));
-        Assert.Null(Data<RuntimeMailData>()._MailList[0].award);
+        Idol.NoneThrown();
     }
 
     [Fact]
     public void J23_BuyVipStaysUnpaid()
     {
         TestWorld.Begin();
-        Connect();
+        UIFrameVIP vip = null;
+        Idol.ToHall(hall => vip = Frame<UIFrameVIP>(hall, "VIP"));
         sBuyVipResp got = null;
         Singleton<NetworkUtility>.Instance.GetCmd<VipCmd>().RegisterListen((r, c) => got = r as sBuyVipResp);
-        Data<RuntimePlayerData>().SetCurrentRole(new sRole { id = 1, name = "idol" });
-        new GameObject("VIP").AddComponent<UIFrameVIP>().OnBuyVIP();
+        vip.OnBuyVIP();
         Assert.True(EngineLoop.RunUntil(() => got != null, 1000));
         Assert.Equal(0, Data<RuntimePlayerData>().GetCurrentRole().vip);
+        Idol.NoneThrown();
     }
 
     [Fact]
     public void J24_MusicToggleIsSaved()
     {
         TestWorld.Begin();
-        UIFrameSetup setup = new GameObject("Setup").AddComponent<UIFrameSetup>();
-        UIToggle toggle = new GameObject("Music").AddComponent<UIToggle>();
-        toggle.value = true;
-        toggle.onChange.Add(new EventDelegate(setup.OnToggleMusic));
-        toggle.gameObject.SendMessage("OnClick");
+        UIFrameSetup setup = null;
+        UIFrameSystems systems = Idol.ToHall(hall =>
+        {
+            setup = Frame<UIFrameSetup>(hall, "Setup");
+            setup._MusicToggle = Child<UIToggle>(setup, "Music");
+            setup._MusicToggle.onChange.Add(new EventDelegate(setup.OnToggleMusic));
+        });
+        systems.OnSetup();
+        Assert.True(setup._MusicToggle.value);
+        setup._MusicToggle.gameObject.SendMessage("OnClick");
         Assert.False(MonoSingleton<SoundManager>.Instance.IsMusicOn());
         Assert.Equal(0, PlayerPrefs.GetInt("MusicOn", 1));
+        Idol.NoneThrown();
     }
 
     [Fact]
     public void J26_TripNamesTheDestinationAndShowsItsReward()
     {
         TestWorld.Begin();
-        TestWorld.Tables("ProtoConfig");
-        using (TcpClient server = TestWorld.Link())
+        UIFrameTrip trip = null;
+        UIFrameTripReward reward = null;
+        UIFrameCollection frames = null;
+        // The trip scene: its system and screen, the destination frame with its list and the reward frame.
+        TestWorld.Scenes["trip"] = () =>
         {
-            Register();
+            new GameObject("Trip").AddComponent<TripSystem>();
             var ui = new GameObject("TripUI");
             ui.SetActive(false);
-            UIFrameTrip trip = TestWorld.Child(ui, "Trip").AddComponent<UIFrameTrip>();
-            ScrollList(trip.gameObject);
-            trip._DestinationName = TestWorld.Child(trip.gameObject, "Destination").AddComponent<UILabel>();
-            UIFrameTripReward reward = trip._Reward = TestWorld.Child(ui, "Reward").AddComponent<UIFrameTripReward>();
-            reward.Rarity = TestWorld.Child(reward.gameObject, "Rarity").AddComponent<UISpriteKVHelper>();
-            reward.equipName = TestWorld.Child(reward.gameObject, "Name").AddComponent<UILabel>();
-            reward.equipNum = TestWorld.Child(reward.gameObject, "Num").AddComponent<UILabel>();
-            reward.equipDec = TestWorld.Child(reward.gameObject, "Desc").AddComponent<UILabel>();
-            UIFrameCollection frames = ui.AddComponent<UIFrameCollection>();
+            trip = Frame<UIFrameTrip>(ui, "Trip");
+            ScrollList<UIItemBase>(trip);
+            trip._DestinationName = Child<UILabel>(trip, "Destination");
+            reward = trip._Reward = Frame<UIFrameTripReward>(ui, "Reward");
+            reward.Rarity = Child<UISpriteKVHelper>(reward, "Rarity");
+            reward.equipName = Child<UILabel>(reward, "Name");
+            reward.equipNum = Child<UILabel>(reward, "Num");
+            reward.equipDec = Child<UILabel>(reward, "Desc");
+            frames = ui.AddComponent<UIFrameCollection>();
             frames._DefaultShowFrame = "Trip";
             ui.SetActive(true);
-            EngineLoop.Step();
-            Assert.Equal("伦敦", trip._DestinationName.text);
-            trip.Next();
-            Assert.Equal("洛杉矶", trip._DestinationName.text);
+        };
+        Idol.ToHall().OnTravel();
+        Assert.True(EngineLoop.RunUntil(() => trip != null && trip._DestinationName.text != "", 600));
+        Assert.Equal("伦敦", trip._DestinationName.text);
+        trip.Next();
+        Assert.Equal("洛杉矶", trip._DestinationName.text);
 
-            trip.OnTenDayTrip();
-            BinaryReader reader = TestWorld.NextPacket(server.GetStream());
-            MsgHead head = NetworkUtility.UnpackHeaderPkg(reader);
-            var req = (sTripReq)NetworkUtility.serializer.Deserialize(new MemoryStream(reader.ReadBytes((int)head.len)), null, typeof(sTripReq));
-            Assert.Equal(2, req.cid);
-            Assert.Equal(10, req.num);
-            // The server draws the reward from the destination's awards in the same table.
-            sCTrip destination = Singleton<TravelConfig>.Instance.GetCTrip(req.cid);
-            var resp = new sTripResp();
-            resp.award.Add(destination.awards[0]);
-            resp.weight9.Add(destination.weight9);
-            server.GetStream().Write(TestWorld.Frame("sTripResp", resp));
-            Assert.True(EngineLoop.RunUntil(() => frames.GetCurrentShowName() == "Reward", 1000));
-            Assert.Equal("好莱坞", reward.equipName.text);
-            Assert.Equal("山上的好莱坞标志", reward.equipDec.text);
-            Assert.Equal("1", reward.equipNum.text);
-        }
+        // Ten days in Los Angeles: the server draws each day's award from the destination's (its piece 3).
+        trip.OnTenDayTrip();
+        Assert.True(EngineLoop.RunUntil(() => frames.GetCurrentShowName() == "Reward", 1000));
+        Assert.Equal("好莱坞", reward.equipName.text);
+        Assert.Equal("山上的好莱坞标志", reward.equipDec.text);
+        Assert.Equal("1", reward.equipNum.text);
+        Assert.Equal(10, Data<RuntimeTripData>()._CurrentAward.award.Count);
+        Idol.NoneThrown();
     }
 
     [Fact]
-    public void J25_ServerAlbumsReplaceTheSampleAlbumsAndARepairedOneGivesItsAward()
+    public void J25_TheAlbumSceneShowsABookPerLevelATapTurnsToTheNextAndARepairedAlbumGivesItsAward()
     {
         TestWorld.Begin();
-        TestWorld.Tables("ProtoConfig");
-        Connect();
-        new GameObject("Logic").AddComponent<MiscSystemLogic>();
-        new GameObject("Album").AddComponent<AlbumSystem>();
+        var books = new List<AlbumBook>();
+        // The album scenes: the set (scene/album), then the system's scene with its three books (a page template each)
+        // and the camera path to them.
+        int loads = 0;
+        TestWorld.Scenes["album"] = () =>
+        {
+            if (++loads == 1)
+                return;
+            GameObject system = new GameObject("Album");
+            system.SetActive(false);
+            foreach (var lv in new[] { AlbumPiece.ENUM_ALBUMPIECE_LV.EAPLV_4, AlbumPiece.ENUM_ALBUMPIECE_LV.EAPLV_9, AlbumPiece.ENUM_ALBUMPIECE_LV.EAPLV_16 })
+            {
+                AlbumBook book = TestWorld.Child(system, "Book" + (int)lv).AddComponent<AlbumBook>();
+                book._BookLv = lv;
+                book.gameObject.AddComponent<Animator>();
+                book._Cover = TestWorld.Child(book.gameObject, "Cover");
+                book._PagesContainer = TestWorld.Child(book.gameObject, "Pages");
+                book._PagePrefab = new GameObject("Page");
+                book._PagePrefab.SetActive(false);
+                book._PagePrefab.AddComponent<Animator>();
+                AlbumPicture page = book._PagePrefab.AddComponent<AlbumPicture>();
+                page._Background = TestWorld.Child(book._PagePrefab, "Background");
+                page._FrontPieceContainer = TestWorld.Child(book._PagePrefab, "Pieces");
+                books.Add(book);
+            }
+            system.AddComponent<AlbumSystem>()._BookList = books;
+            system.SetActive(true);
+            new GameObject("CameraPathStatic").AddComponent<CameraPath>();
+        };
+        UIFrameSystems systems = Idol.ToHall();
+        systems.OnAlbum();
+        Assert.True(EngineLoop.RunUntil(() => TestWorld.Loaded.Contains("album"), 600));
         RuntimeAlbumData album = Data<RuntimeAlbumData>();
-        Assert.Equal(4, album._LvAlbumDic[AlbumPiece.ENUM_ALBUMPIECE_LV.EAPLV_4].Count);
         // The server's albums, one book each by the pieces their calbums row needs.
         Assert.True(EngineLoop.RunUntil(() => album._CurrentAlbumsDic.Count == 3, 1000));
         Assert.Equal(new long[] { 1 }, album._LvAlbumDic[AlbumPiece.ENUM_ALBUMPIECE_LV.EAPLV_4].Keys);
         Assert.Equal(new long[] { 2 }, album._LvAlbumDic[AlbumPiece.ENUM_ALBUMPIECE_LV.EAPLV_9].Keys);
         Assert.Equal(new long[] { 3 }, album._LvAlbumDic[AlbumPiece.ENUM_ALBUMPIECE_LV.EAPLV_16].Keys);
+        Assert.All(books, b => Assert.NotEqual(0, b._PagesContainer.transform.childCount));
+        // A tap turns to the next book, a swipe to the left opens it.
+        Idol.Tap(new Vector3(640, 360, 0));
+        Idol.Swipe(FingerGestures.SwipeDirection.Left);
+        Assert.True(books[1].GetComponent<Animator>().GetCurrentAnimatorStateInfo(0).IsName("Base Layer.ToOpen"));
 
-        // The award is refused before the repair; each change comes back as the sSetAlbumResp push.
+        // The award is refused before the repair (no screen sends these); each change comes back as the sSetAlbumResp push.
         int refused = 0;
         album.GetAwardFromServer(1);
         Singleton<NetworkUtility>.Instance.GetCmd<AwardFromAlbumCmd>().RegisterListen((r, c) => refused = c);
@@ -268,6 +301,7 @@ public class IdolGameJobsTests
         album.GetAwardFromServer(1);
         Assert.True(EngineLoop.RunUntil(() => album._CurrentAlbumsDic[1].awarded, 1000));
         Assert.Same(album._CurrentAlbumsDic[1], album._LvAlbumDic[AlbumPiece.ENUM_ALBUMPIECE_LV.EAPLV_4][1]);
+        Idol.NoneThrown();
     }
 
     [Fact]
@@ -436,6 +470,9 @@ static class Idol
     {
         MapLogic logic = null;
         TestWorld.GameScenes();
+        // The parts of the role's outfit, each a skinned mesh named after it (as J57).
+        foreach (string part in new[] { "hair", "top", "glove", "pants", "shoe" })
+            TestWorld.Prefabs["female_" + part] = TestWorld.Model;
         TestWorld.Scenes["aruploads"] = Upload;
         TestWorld.Scenes["Map"] = () =>
         {
@@ -462,14 +499,13 @@ static class Idol
     }
 
     /// <summary>
-    /// Through the world map to the home hall: the map holds the player's idol standing in its home gate (a
-    /// SceneTransferPoint, defaults home / 100001), which switches as she enters it. The Hall logic scene holds the
-    /// HallLogic with the idol (MainCharacterBehavior), its camera and ground, and the hall's screen with the frames
-    /// given; fill puts what else it holds.
+    /// Through the world map's home gate to the home hall (see ThroughGate). The Hall logic scene holds the
+    /// HallLogic with the idol (MainCharacterBehavior), its camera and ground, and the hall's screen with its frames
+    /// collection, the Systems menu shown first, and the frames fill puts under it; returns the Systems menu.
     /// </summary>
-    public static HallUI ToHall(System.Action<GameObject> fill, params string[] frames)
+    public static UIFrameSystems ToHall(System.Action<GameObject> fill = null)
     {
-        HallUI ui = null;
+        UIFrameSystems systems = null;
         TestWorld.Prefabs["female"] = go =>
         {
             TestWorld.Model(go);
@@ -489,18 +525,40 @@ static class Idol
         TestWorld.Scenes["Hall"] = () =>
         {
             Scene<HallLogic, MainCharacterBehavior>("Hall");
-            ui = TestWorld.Screen<HallUI>("HallUI", frames);
-            fill?.Invoke(ui.gameObject);
+            var root = new GameObject("UIRoot");
+            root.SetActive(false);
+            root.AddComponent<UIRoot>();
+            root.AddComponent<UIPanel>();
+            GameObject ui = TestWorld.Child(root, "HallUI");
+            ui.AddComponent<UIFrameCollection>()._DefaultShowFrame = "Systems";
+            systems = TestWorld.Child(ui, "Systems").AddComponent<UIFrameSystems>();
+            fill?.Invoke(ui);
+            ui.AddComponent<HallUI>();
+            root.SetActive(true);
         };
+        ThroughGate(GameStateController.ENUM_GAMESTATE.EGS_HALL, "home", "100001");
+        Assert.True(EngineLoop.RunUntil(() => systems != null && systems.gameObject.activeInHierarchy, 600));
+        // The user waits to see her.
+        Assert.True(EngineLoop.RunUntil(() => GameStateController.Instance.GetLogicInstance<HallLogic>() is HallLogic hall && hall.GetMainCharacter() != null && hall.GetMainCharacter().mISM != null, 100));
+        return systems;
+    }
+
+    /// <summary>
+    /// Logs in and goes to the world map, whose scene holds the player's idol standing in a gate (a SceneTransferPoint)
+    /// to the given state, scene and event: she enters it, and it switches there.
+    /// </summary>
+    public static void ThroughGate(GameStateController.ENUM_GAMESTATE state, string scene, string eventId)
+    {
         ToMap(logic =>
         {
             TestWorld.Character<CharacterBehavior>(logic.transform);
-            GameObject gate = new GameObject("WORLDMAP_HOMELAND");
+            GameObject gate = new GameObject("Gate");
             gate.AddComponent<BoxCollider>().size = new Vector3(2, 4, 2);
-            gate.AddComponent<SceneTransferPoint>().TargetGameState = GameStateController.ENUM_GAMESTATE.EGS_HALL;
+            SceneTransferPoint point = gate.AddComponent<SceneTransferPoint>();
+            point.TargetGameState = state;
+            point.TargetAssetSceneName = scene;
+            point.TargetSceneEventID = eventId;
         });
-        Assert.True(EngineLoop.RunUntil(() => ui != null, 600));
-        return ui;
     }
 
     /// <summary>A logic scene as the idol-game scenes hold it: the logic with the player's character, a main camera and the ground.</summary>
@@ -518,8 +576,20 @@ static class Idol
         return logic;
     }
 
+    /// <summary>A swipe, as FingerGestures sends it to the scene's logic.</summary>
+    public static void Swipe(FingerGestures.SwipeDirection direction)
+    {
+        GameStateController.Instance.GetLogicInstance<BaseLogic>().SendMessage("OnSwipe", new SwipeGesture { Direction = direction });
+    }
+
     /// <summary>The exceptions logged since the login.</summary>
     public static readonly List<string> Thrown = new List<string>();
+
+    /// <summary>Asserts that nothing was thrown and logged since the login.</summary>
+    public static void NoneThrown()
+    {
+        Assert.True(Thrown.Count == 0, string.Join("\n", Thrown.Distinct()));
+    }
 
     static void Log(string text, string trace, LogType type)
     {

@@ -128,7 +128,7 @@ public class ModelJobsTests
         Assert.True(role.mISM.ContainsState("Walk"));
         Assert.True(EngineLoop.RunUntil(() => role.transform.position.x > 4f, 600));
         Assert.True(EngineLoop.RunUntil(() => role.mISM.ContainsState("Idle"), 600));
-        Assert.Empty(Idol.Thrown);
+        Idol.NoneThrown();
     }
 
     [Fact]
