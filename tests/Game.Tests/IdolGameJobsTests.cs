@@ -254,7 +254,10 @@ public class IdolGameJobsTests
         TestWorld.Scenes["album"] = () =>
         {
             if (++loads == 1)
+            {
+                Idol.Set(new Vector3(0, 1, -3), Quaternion.identity);
                 return;
+            }
             GameObject system = new GameObject("Album");
             system.SetActive(false);
             foreach (var lv in new[] { AlbumPiece.ENUM_ALBUMPIECE_LV.EAPLV_4, AlbumPiece.ENUM_ALBUMPIECE_LV.EAPLV_9, AlbumPiece.ENUM_ALBUMPIECE_LV.EAPLV_16 })
@@ -354,64 +357,83 @@ public class IdolGameJobsTests
     public void J31_SentTextFloatsAboveThePlayer()
     {
         TestWorld.Begin();
-        TestWorld.Tables("ProtoConfig");
-        TestWorld.Tables("XmlConfig");
-        MonoSingleton<RuntimeDataManager>.Instance.Initialize();
-        Data<RuntimePlayerData>().SetCurrentRole(new sRole { id = 1, cid = Singleton<RoleConfig>.Instance.GetAllAvalibleRoleConfig()[0].id });
-        // The chat scene as it holds them: the logic with both characters, and the screen with the player's HUD and the input.
-        ChatLogic logic = new GameObject("Chat").AddComponent<ChatLogic>();
-        logic.gameObject.AddComponent<SceneBehavior>();
-        TestWorld.Character<MainCharacterBehavior>(logic.transform);
-        TestWorld.Character<AICharacterBehavior>(logic.transform);
-        GameObject hud = new GameObject("MainHud");
-        UIFollowTarget follow = hud.AddComponent<UIFollowTarget>();
-        HUDText text = hud.AddComponent<HUDText>();
-        ChatUI ui = new GameObject("ChatUI").AddComponent<ChatUI>();
-        ui.MainHud = hud;
-        ui.Input = new GameObject("Input").AddComponent<UIInput>();
-        GameStateController.Instance.Logic_UI_Pair();
+        ChatUI ui = null;
+        UIFollowTarget follow = null;
+        HUDText text = null;
+        // The chat scene as it holds them: the logic with both characters, its set, and the screen with the player's HUD and the input.
+        TestWorld.Scenes["Chat"] = () =>
+        {
+            ChatLogic logic = Idol.Scene<ChatLogic, MainCharacterBehavior>("Chat");
+            logic.gameObject.AddComponent<SceneBehavior>();
+            TestWorld.Character<AICharacterBehavior>(logic.transform);
+            GameObject hud = new GameObject("MainHud");
+            follow = hud.AddComponent<UIFollowTarget>();
+            text = hud.AddComponent<HUDText>();
+            ui = new GameObject("ChatUI").AddComponent<ChatUI>();
+            ui.MainHud = hud;
+            ui.Input = new GameObject("Input").AddComponent<UIInput>();
+        };
+        Idol.ThroughGate(GameStateController.ENUM_GAMESTATE.EGS_CHAT, "", "");
 
         // The player's model loads from its bundle; the HUD then follows it.
-        Assert.True(EngineLoop.RunUntil(() => follow.target != null, 100));
+        Assert.True(EngineLoop.RunUntil(() => follow != null && follow.target != null, 600));
         Assert.Equal("female(Clone)", follow.target.name);
         ui.Input.value = "hi";
         ui.OnSendText();
         Assert.Equal("hi", text.GetComponentInChildren<UILabel>().text);
         Assert.Equal("", ui.Input.value);
+        EngineLoop.RunFrames(10);
+        Idol.NoneThrown();
     }
 
     [Fact]
     public void J33_LeaderboardTapShowsTheSubmittedScoresThenUsesTheCache()
     {
         TestWorld.Begin();
-        Connect();
+        EntryBillFrame bill = null;
+        EntryBillButton button = null;
+        // The game entry's set (scene/album) holds the camera looking down on the board; its scene holds the system,
+        // the screen with its leaderboard frame, and the board's leaderboard button (layer UI) for game 7.
+        TestWorld.Scenes["album"] = () => Idol.Set(new Vector3(0, 10, 0), Quaternion.Euler(90, 0, 0));
+        TestWorld.Scenes["gameentry"] = () =>
+        {
+            new GameObject("GameEntry").AddComponent<GameEntrySystem>();
+            GameObject root = new GameObject("GameEntryUI");
+            root.SetActive(false);
+            root.AddComponent<UIFrameCollection>();
+            bill = Frame<EntryBillFrame>(root, "Bill");
+            bill.myItem = Child<GameEntryBillItem>(bill, "Mine");
+            bill.myItem.scoreLabel = Child<UILabel>(bill.myItem, "Score");
+            foreach (string name in new[] { "First", "Second" })
+            {
+                GameEntryBillItem row = Child<GameEntryBillItem>(bill, name);
+                row.nameLabel = Child<UILabel>(row, "Name");
+                row.scoreLabel = Child<UILabel>(row, "Score");
+                bill.items.Add(row);
+            }
+            root.AddComponent<GameEntryUI>().Menu = new GameObject("Menu");
+            root.SetActive(true);
+            GameObject board = new GameObject("Board");
+            board.layer = LayerMask.NameToLayer("UI");
+            board.AddComponent<BoxCollider>().size = new Vector3(2, 0.2f, 2);
+            button = board.AddComponent<EntryBillButton>();
+            button.gameID = 7;
+            button.progress = Child<UISlider>(button, "Progress");
+            button.Award1Helper = Child<UISpriteKVHelper>(button, "Award1");
+            button.Award2Helper = Child<UISpriteKVHelper>(button, "Award2");
+            button.Award3Helper = Child<UISpriteKVHelper>(button, "Award3");
+        };
+        Idol.ThroughGate(GameStateController.ENUM_GAMESTATE.EGS_MISCSYSTEM, "album", "gameentry");
+        Assert.True(EngineLoop.RunUntil(() => button != null, 600));
+        EngineLoop.RunFrames(2);
         // A round of game 7 that scored 12, sent as the round protocol (J34) sends it.
         bool scored = false;
         Singleton<NetworkUtility>.Instance.GetCmd<ExerciseStartCmd>().Send(7, (r, c) => { });
         Singleton<NetworkUtility>.Instance.GetCmd<ExerciseCmd>().Send(12, (r, c) => scored = true);
         Assert.True(EngineLoop.RunUntil(() => scored, 1000));
-        new GameObject("Logic").AddComponent<MiscSystemLogic>();
-        GameStateController.Instance.Logic_UI_Pair();
-        new GameObject("Camera").AddComponent<Camera>().tag = "MainCamera";
-        GameObject root = new GameObject("GameEntryUI");
-        root.SetActive(false);
-        EntryBillFrame bill = new GameObject("Bill").AddComponent<EntryBillFrame>();
-        bill.transform.parent = root.transform;
-        bill.myItem = new GameObject("Mine").AddComponent<GameEntryBillItem>();
-        bill.myItem.scoreLabel = bill.myItem.gameObject.AddComponent<UILabel>();
-        foreach (string name in new[] { "First", "Second" })
-        {
-            GameEntryBillItem row = Child<GameEntryBillItem>(bill, name);
-            row.nameLabel = Child<UILabel>(row, "Name");
-            row.scoreLabel = Child<UILabel>(row, "Score");
-            bill.items.Add(row);
-        }
-        GameEntryUI ui = root.AddComponent<GameEntryUI>();
-        ui.Menu = new GameObject("Menu");
-        root.SetActive(true);
-        EntryBillButton button = new GameObject("Board").AddComponent<EntryBillButton>();
-        button.gameID = 7;
-        ui.Bill(button.gameObject);
+
+        // A tap on the board's leaderboard button.
+        Idol.Tap(new Vector3(640, 360, 0));
         Assert.True(EngineLoop.RunUntil(() => bill.myItem.scoreLabel.text == "12", 1000));
         Assert.True(EngineLoop.RunUntil(() => bill.items[0].scoreLabel.text == "12", 1000));
         // The game's row is at level 1, the first of the client's cgames rows.
@@ -419,21 +441,30 @@ public class IdolGameJobsTests
         Assert.False(bill.items[1].gameObject.activeSelf);
         Assert.True(bill.gameObject.activeSelf);
         Assert.False(button.GetFlushFlag());
+        Idol.NoneThrown();
     }
 
     [Fact]
     public void J32_TakePhotoWritesPng()
     {
         string dir = TestWorld.Begin();
-        RenderTextureHelper helper = new GameObject("RT").AddComponent<RenderTextureHelper>();
-        helper._textureSize = new Vector2(4, 4);
-        RenderTextureReceiver receiver = new GameObject("Receiver").AddComponent<RenderTextureReceiver>();
-        receiver.RenderTextureSrc = helper;
-        PhotoUI ui = new GameObject("PhotoUI").AddComponent<PhotoUI>();
-        ui._SrcTextureReceive = receiver;
+        PhotoUI ui = null;
+        // The photo scene: the render texture fed by the camera device, its receiver and the screen.
+        TestWorld.Scenes["Photo"] = () =>
+        {
+            RenderTextureHelper helper = new GameObject("RT").AddComponent<RenderTextureHelper>();
+            helper._textureSize = new Vector2(4, 4);
+            RenderTextureReceiver receiver = new GameObject("Receiver").AddComponent<RenderTextureReceiver>();
+            receiver.RenderTextureSrc = helper;
+            ui = new GameObject("PhotoUI").AddComponent<PhotoUI>();
+            ui._SrcTextureReceive = receiver;
+        };
+        Idol.ThroughGate(GameStateController.ENUM_GAMESTATE.EGS_PHOTO, "", "");
+        Assert.True(EngineLoop.RunUntil(() => ui != null, 600));
         EngineLoop.RunFrames(2);
         ui.OnTakePhoto();
         Assert.Single(Directory.GetFiles(Path.Combine(dir, "Persistent", "Photo"), "AllStarPhoto_*.png"));
+        Idol.NoneThrown();
     }
 }
 
@@ -477,14 +508,7 @@ static class Idol
         TestWorld.Scenes["Map"] = () =>
         {
             logic = new GameObject("Map").AddComponent<MapLogic>();
-            GameObject cam = new GameObject("MapCamera");
-            cam.AddComponent<Camera>();
-            cam.tag = "MainCamera";
-            cam.transform.position = new Vector3(0, 10, 0);
-            cam.transform.rotation = Quaternion.Euler(90, 0, 0);
-            GameObject ground = new GameObject("Ground");
-            ground.layer = LayerMask.NameToLayer("ScenePhysics");
-            ground.AddComponent<BoxCollider>().size = new Vector3(100, 0.1f, 100);
+            Set(new Vector3(0, 10, 0), Quaternion.Euler(90, 0, 0));
             TestWorld.Screen<MapUI>("MapUI");
             if (fill != null)
                 fill(logic);
@@ -566,14 +590,21 @@ static class Idol
     {
         L logic = new GameObject(name).AddComponent<L>();
         TestWorld.Character<C>(logic.transform);
+        Set(new Vector3(0, 1.5f, -4), Quaternion.identity);
+        return logic;
+    }
+
+    /// <summary>A 3D set as a scene holds it: the main camera where given, and the ground (layer ScenePhysics).</summary>
+    public static void Set(Vector3 camera, Quaternion rotation)
+    {
         GameObject cam = new GameObject("Camera");
         cam.AddComponent<Camera>();
         cam.tag = "MainCamera";
-        cam.transform.position = new Vector3(0, 1.5f, -4);
+        cam.transform.position = camera;
+        cam.transform.rotation = rotation;
         GameObject ground = new GameObject("Ground");
         ground.layer = LayerMask.NameToLayer("ScenePhysics");
         ground.AddComponent<BoxCollider>().size = new Vector3(100, 0.1f, 100);
-        return logic;
     }
 
     /// <summary>A swipe, as FingerGestures sends it to the scene's logic.</summary>
