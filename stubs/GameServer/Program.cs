@@ -506,11 +506,21 @@ public static class GameServer
                 ((sGetSkillResp)resp).skills.AddRange(Of(skills, RoleId(session)).Values);
                 break;
             case sSkillUpReq r:
-                // A begun training is due at once (upTime 1); a finished one has upTime 0.
+                // Begun, a training is due after the data file's traintime (seconds, the client's cmisc EMC_TRAIN_TIME);
+                // sped up (fast, not charged) or finished, it is done (upTime 0), its result not yet taken (awarded).
                 sSkill skill = Of(skills, RoleId(session)).GetValueOrDefault(r.cid) ?? new sSkill { id = r.cid, cid = r.cid };
-                skill.upTime = r.begin ? 1 : 0;
+                skill.upTime = r.begin && !r.fast ? Now() + ((int?)data.Element("Skill")?.Attribute("traintime") ?? 0) : 0;
+                skill.awarded = false;
                 Of(skills, RoleId(session))[r.cid] = skill;
                 ((sSkillUpResp)resp).skill = skill;
+                break;
+            case sSkillUpLogReq r:
+                // The result of a done training is taken.
+                sSkill trained = Of(skills, RoleId(session)).GetValueOrDefault(r.cid);
+                if (trained == null || trained.upTime != 0)
+                    throw new Refused(UnknownError, "skill " + r.cid + " not trained");
+                trained.awarded = true;
+                ((sSkillUpLogResp)resp).skill = trained;
                 break;
         }
     }

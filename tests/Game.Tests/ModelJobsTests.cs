@@ -4,53 +4,42 @@ using AllStarProto;
 using UnityEngine;
 using Xunit;
 
-/// <summary>The model jobs: J57 character loading, and the screens built on it, J27 avatar shop, J28 training, J30 world map.</summary>
+/// <summary>The model jobs: J57 character loading, and the screens built on it, J27 avatar shop, J28 training, J30 world map, each reached from the login.</summary>
 public class ModelJobsTests
 {
-    /// <summary>A player signed in with the first role of the table, linked to the server stand-in.</summary>
-    static void SignIn()
-    {
-        TestWorld.Tables("ProtoConfig");
-        TestWorld.Connect();
-        MonoSingleton<RuntimeDataManager>.Instance.Initialize();
-        int cid = Singleton<RoleConfig>.Instance.GetAllAvalibleRoleConfig()[0].id;
-        MonoSingleton<RuntimeDataManager>.Instance.Get<RuntimePlayerData>().SetCurrentRole(new sRole { id = 1, cid = cid });
-    }
-
     [Fact]
     public void J27_ShopListsPartsPreviewsOneBuysItAndListsItAsOwnedAndTheRoleWearsIt()
     {
         TestWorld.Begin();
-        SignIn();
-        // The role signed in on the server as LoginLogic sends it (CreateRole, then SelectAndEnterGame), and made
-        // current as its OnSelectRoleResp does.
+        AvatarUI ui = null;
+        CharacterBehavior idol = null;
+        UIToggle buyTab = null, haveTab = null;
+        // The avatar scene: the logic with the idol and its set, and the shop screen with its tabs, list and button.
+        TestWorld.Scenes["Avatar"] = () =>
+        {
+            AvatarLogic logic = Idol.Scene<AvatarLogic, CharacterBehavior>("Avatar");
+            idol = logic.GetComponentInChildren<CharacterBehavior>();
+            ui = new GameObject("AvatarUI").AddComponent<AvatarUI>();
+            GameObject list = TestWorld.Child(ui.gameObject, "List");
+            list.SetActive(false);
+            list.AddComponent<UIScrollView>();
+            ui._Collection = list.AddComponent<UIItemCollection>();
+            ui._Collection._Items = new List<UIItemBase>();
+            GameObject cell = new GameObject("Item");
+            cell.AddComponent<UITexture>();
+            ui._Collection._ItemsTemplate = cell.AddComponent<AvatarItem>();
+            list.SetActive(true);
+            ui._OperationBtn = TestWorld.Child(ui.gameObject, "Operation").AddComponent<UIButton>();
+            ui._OperationLabel = TestWorld.Child(ui.gameObject, "OperationLabel").AddComponent<UILabel>();
+            buyTab = TestWorld.Child(ui.gameObject, "Buy").AddComponent<UIToggle>();
+            buyTab.onChange.Add(new EventDelegate(ui.OnSwitchBuyMode));
+            haveTab = TestWorld.Child(ui.gameObject, "Have").AddComponent<UIToggle>();
+            haveTab.onChange.Add(new EventDelegate(ui.OnSwitchHaveMode));
+        };
+        Idol.ToHall().OnAvatar();
+        Assert.True(EngineLoop.RunUntil(() => idol != null && idol.mCharacterObject != null, 600));
         RuntimePlayerData player = MonoSingleton<RuntimeDataManager>.Instance.Get<RuntimePlayerData>();
-        sRole role = null;
-        Singleton<NetworkUtility>.Instance.GetCmd<CreateRoleCmd>().Send(player.GetCurrentRole().cid, "idol", (r, c) =>
-            Singleton<NetworkUtility>.Instance.GetCmd<SelectRoleCmd>().Send(((sNewRoleResp)r).role.id, (s, e) => role = ((sSigninRoleResp)s).role));
-        Assert.True(EngineLoop.RunUntil(() => role != null, 1000));
-        player.SetCurrentRole(role);
-        AvatarLogic logic = new GameObject("Avatar").AddComponent<AvatarLogic>();
-        CharacterBehavior idol = TestWorld.Character<CharacterBehavior>(logic.transform);
-        AvatarUI ui = new GameObject("AvatarUI").AddComponent<AvatarUI>();
-        GameObject list = new GameObject("List");
-        list.SetActive(false);
-        list.transform.parent = ui.transform;
-        list.AddComponent<UIScrollView>();
-        ui._Collection = list.AddComponent<UIItemCollection>();
-        ui._Collection._Items = new List<UIItemBase>();
-        GameObject cell = new GameObject("Item");
-        cell.AddComponent<UITexture>();
-        ui._Collection._ItemsTemplate = cell.AddComponent<AvatarItem>();
-        list.SetActive(true);
-        ui._OperationBtn = new GameObject("Operation").AddComponent<UIButton>();
-        ui._OperationLabel = new GameObject("OperationLabel").AddComponent<UILabel>();
-        MonoSingleton<UIWait>.Instance._Prefab = new GameObject("WaitPanel");
-        GameStateController.Instance.Logic_UI_Pair();
-        Assert.True(EngineLoop.RunUntil(() => idol.mCharacterObject != null, 10));
 
-        UIToggle buyTab = new GameObject("Buy").AddComponent<UIToggle>();
-        buyTab.onChange.Add(new EventDelegate(ui.OnSwitchBuyMode));
         buyTab.gameObject.SendMessage("OnClick");
         Assert.True(EngineLoop.RunUntil(() => ui._Collection.GetCount() > 0, 1000));
         ui._Collection.GetItem(0).OnClickItem(null);
@@ -64,53 +53,100 @@ public class ModelJobsTests
         Assert.Equal(hair.id, bought.equip.cid);
 
         // The server keeps what was bought: the owned tab lists it.
-        UIToggle haveTab = new GameObject("Have").AddComponent<UIToggle>();
-        haveTab.onChange.Add(new EventDelegate(ui.OnSwitchHaveMode));
         haveTab.gameObject.SendMessage("OnClick");
         Assert.True(EngineLoop.RunUntil(() => ui._Collection.GetCount() == 1 && ((sCEquip)ui._Collection.GetItem(0).GetData()).id == hair.id, 1000));
 
-        // Clicked there, it is put on; leaving asks the server what the role wears.
+        // Clicked there, it is put on; leaving asks the server what the role wears, and goes back to the map.
         ui._Collection.GetItem(0).OnClickItem(null);
         Assert.True(EngineLoop.RunUntil(() => player.GetCurrentEquips().Exists(e => e.cid == hair.id), 1000));
         sGetRoleEquipResp wearing = null;
         Singleton<NetworkUtility>.Instance.GetCmd<GetRoleEquipCmd>().RegisterListen((r, c) => wearing = r as sGetRoleEquipResp);
+        TestWorld.Loaded.Clear();
         ui.OnQuit();
         Assert.True(EngineLoop.RunUntil(() => wearing != null, 1000));
         Assert.Equal(new[] { hair.id }, wearing.equips.ConvertAll(e => e.cid));
+        Assert.True(EngineLoop.RunUntil(() => TestWorld.Loaded.Contains("Map"), 600));
+        Idol.NoneThrown();
     }
 
     [Fact]
-    public void J28_TrainingFetchesSkillsStartsAndFinishes()
+    public void J28_TheChosenSkillTrainsForTheTablesTimeAndCannotBeSpedUpWithoutDiamonds()
     {
         TestWorld.Begin();
-        SignIn();
-        bool fetched = false;
-        Singleton<NetworkUtility>.Instance.GetCmd<GetSkillCmd>().RegisterListen((r, c) => fetched = true);
-        GameObject rooms = new GameObject("Rooms");
-        GameObject music = new GameObject("Music");
-        music.transform.parent = rooms.transform;
-        music.AddComponent<Animator>();
-        rooms.AddComponent<SceneCollection>();
-        TrainLogic logic = new GameObject("Train").AddComponent<TrainLogic>();
-        TrainCharacterBehavior trainee = TestWorld.Character<TrainCharacterBehavior>(logic.transform);
-
-        Assert.True(EngineLoop.RunUntil(() => fetched && trainee.mISM != null, 1000));
-        Assert.True(trainee.mISM.ContainsState("Idle"));
+        UIItemCollection rooms = null;
+        TrainRoom room = null;
+        Training training = null;
+        UIFrameBase finish = null;
+        // The train scene: the logic with the trainee, the rooms of each kind, and the screen with its three frames.
+        TestWorld.Scenes["Train"] = () =>
+        {
+            Idol.Scene<TrainLogic, TrainCharacterBehavior>("Train");
+            GameObject set = new GameObject("Rooms");
+            foreach (string name in new[] { "Company", "Music", "Movie", "Variety" })
+                TestWorld.Child(set, name).AddComponent<Animator>();
+            set.AddComponent<SceneCollection>();
+            var uiRoot = new GameObject("UIRoot");
+            uiRoot.SetActive(false);
+            uiRoot.AddComponent<UIRoot>();
+            uiRoot.AddComponent<UIPanel>();
+            GameObject root = TestWorld.Child(uiRoot, "TrainUI");
+            root.AddComponent<UIFrameCollection>()._DefaultShowFrame = "TrainRoom";
+            room = TestWorld.Child(root, "TrainRoom").AddComponent<TrainRoom>();
+            room._CostTypeSprite = new UISprite[3];
+            room._CostPriceLabel = new UILabel[3];
+            for (int i = 0; i < 3; i++)
+            {
+                room._CostTypeSprite[i] = TestWorld.Child(room.gameObject, "Cost" + i).AddComponent<UISprite>();
+                room._CostPriceLabel[i] = TestWorld.Child(room.gameObject, "Price" + i).AddComponent<UILabel>();
+            }
+            TestWorld.Child(room.gameObject, "Stars").AddComponent<UIStarToggleCollection>();
+            room._Progress = TestWorld.Child(room.gameObject, "Progress").AddComponent<UISlider>();
+            // The kinds side by side in a centring grid under the list.
+            GameObject panel = TestWorld.Child(room.gameObject, "Panel");
+            panel.AddComponent<UIPanel>();
+            GameObject list = TestWorld.Child(panel, "List");
+            GameObject grid = TestWorld.Child(list, "Grid");
+            grid.AddComponent<UIGrid>();
+            foreach (string kind in new[] { "Music", "Movie", "Var" })
+                TestWorld.Child(grid, kind);
+            grid.AddComponent<UICenterOnChild>();
+            rooms = list.AddComponent<UIItemCollection>();
+            rooms._Items = new List<UIItemBase>();
+            training = TestWorld.Child(root, "Training").AddComponent<Training>();
+            training.TimeProgress = TestWorld.Child(training.gameObject, "Time").AddComponent<UISlider>();
+            training._FinishBtn = TestWorld.Child(training.gameObject, "Finish").AddComponent<UIButton>();
+            training._AccelerateBtn = TestWorld.Child(training.gameObject, "Accelerate").AddComponent<UIButton>();
+            finish = TestWorld.Child(root, "TrainFinish").AddComponent<TrainFinish>();
+            root.AddComponent<TrainUI>();
+            uiRoot.SetActive(true);
+        };
+        Idol.ThroughGate(GameStateController.ENUM_GAMESTATE.EGS_TRAIN, "train", "");
+        Assert.True(EngineLoop.RunUntil(() => room != null && room.gameObject.activeInHierarchy, 600));
         RuntimeTrainData train = MonoSingleton<RuntimeDataManager>.Instance.Get<RuntimeTrainData>();
+        EngineLoop.RunFrames(20);
         Assert.False(train.IsInTraining());
 
-        train._TrainType = TrainConfig.ENUM_TRAINTYPE.ETT_MUSIC;
-        sSkill started = null;
-        train.DoSkill(true, false, (r, c) => started = r as sSkill);
-        Assert.True(EngineLoop.RunUntil(() => started != null, 1000));
+        // The list dragged to the music room, then its lowest training.
+        UICenterOnChild center = rooms.GetComponentInChildren<UICenterOnChild>();
+        center.transform.position -= center.transform.Find("Music").position - rooms.transform.parent.position;
+        center.Recenter();
+        room.OnTrainLow();
+        Assert.True(EngineLoop.RunUntil(() => training.gameObject.activeInHierarchy, 1000));
+        Assert.Equal(TrainConfig.ENUM_TRAINTYPE.ETT_MUSIC, train.CurrentTrainingType());
+        // It takes the table's training time (cmisc EMC_TRAIN_TIME, 60 s) and shows no finish before then; speeding
+        // it up costs diamonds (cmisc EMC_COST_DIAMOND_TIMEACC_PERMIN) that a new role does not have, so it runs on.
+        Assert.InRange(train.GetCurrentTrainingSkill().upTime - MiscUtility.GetTimeLong(), 55, 60);
+        EngineLoop.RunFrames(60);
+        Assert.False(training._FinishBtn.gameObject.activeSelf);
+        training.OnAccelerate();
+        EngineLoop.RunFrames(60);
+        Assert.False(finish.gameObject.activeInHierarchy);
         Assert.True(train.IsInTraining());
-        logic.GotoScene(train.CurrentTrainingType());
-        Assert.True(music.activeSelf);
-        Assert.True(trainee.mISM.ContainsState("Train"));
-
-        train.DoFinishTrain();
-        Assert.True(EngineLoop.RunUntil(() => !train.IsInTraining(), 1000));
-        Assert.Equal(started.cid, train.GetAwardedSkill().cid);
+        // Back to the map.
+        TestWorld.Loaded.Clear();
+        training.OnReturn();
+        Assert.True(EngineLoop.RunUntil(() => TestWorld.Loaded.Contains("Map"), 600));
+        Idol.NoneThrown();
     }
 
     [Fact]
