@@ -1,8 +1,6 @@
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Net.Sockets;
-using System.Reflection;
 using AllStarProto;
 using UnityEngine;
 using Xunit;
@@ -13,22 +11,6 @@ public class IdolGameJobsTests
     static T Data<T>() where T : RuntimeDataBase
     {
         return MonoSingleton<RuntimeDataManager>.Instance.Get<T>();
-    }
-
-    /// <summary>
-    /// Connects the command channel to the server stand-in and registers the runtime data as
-    /// RuntimeDataManager.Initialize does, without the role table its InitializeData reads.
-    /// </summary>
-    static void Connect()
-    {
-        TestWorld.Connect();
-        Register();
-    }
-
-    static void Register()
-    {
-        typeof(RuntimeDataManager).GetMethod("RegisterAllRuntimeDataClass", BindingFlags.NonPublic | BindingFlags.Instance)
-            .Invoke(MonoSingleton<RuntimeDataManager>.Instance, null);
     }
 
     [Fact]
@@ -311,10 +293,25 @@ public class IdolGameJobsTests
     public void J29_FreeRefreshListsNoticesAndATakenOneRecordsUntilSpedUpThenPublishesItsWork()
     {
         TestWorld.Begin();
-        TestWorld.Tables("ProtoConfig");
-        Connect();
+        UIFrameRecording recording = null;
+        UIFrameNotificationTalk talk = null;
+        // The notification scene: its logic and backdrop, and the screen with its recording and talk frames.
+        TestWorld.Scenes["Notification"] = () =>
+        {
+            new GameObject("Notification").AddComponent<NotificationLogic>()._SceneBg = new GameObject("Backdrop");
+            GameObject ui = Idol.Screen("NotificationUI", "Choose");
+            Frame<UIFrameNotificationChoose>(ui, "Choose");
+            recording = Frame<UIFrameRecording>(ui, "Recording");
+            recording.NoticeNameLabel = Child<UILabel>(recording, "Name");
+            recording.TimerLabel = Child<UILabel>(recording, "Timer");
+            talk = Frame<UIFrameNotificationTalk>(ui, "Talk");
+            talk._Content = Child<UILabel>(talk, "Content");
+            ui.AddComponent<NotificationUI>();
+            ui.transform.parent.gameObject.SetActive(true);
+        };
+        Idol.ThroughGate(GameStateController.ENUM_GAMESTATE.EGS_NOTIFICATION, "", "");
+        Assert.True(EngineLoop.RunUntil(() => recording != null, 600));
         RuntimeNotifyData notify = Data<RuntimeNotifyData>();
-        new GameObject("Notification").AddComponent<NotificationLogic>();
         // The list starts empty, so the free refresh brings the server's offers.
         Assert.True(EngineLoop.RunUntil(() => notify.OtherNotices.Count == 2, 1000));
         Assert.Equal(new[] { 1, 2 }, notify.OtherNotices.ConvertAll(n => n.cid).OrderBy(c => c));
@@ -331,18 +328,15 @@ public class IdolGameJobsTests
         Assert.InRange(notify.CurRecordingNotice.finishTime - MiscUtility.GetTimeLong(), 55, 60);
 
         // The recording frame shows the notice and the time left; speeding it up finishes it.
-        var frame = new GameObject("Recording");
-        frame.SetActive(false);
-        UIFrameRecording recording = frame.AddComponent<UIFrameRecording>();
-        recording.NoticeNameLabel = TestWorld.Child(frame, "Name").AddComponent<UILabel>();
-        recording.TimerLabel = TestWorld.Child(frame, "Timer").AddComponent<UILabel>();
-        frame.SetActive(true);
+        recording._ParentCollection.Show("Recording");
         Assert.Equal("电影试镜", recording.NoticeNameLabel.text);
         Assert.NotEmpty(recording.TimerLabel.text);
         recording.OnAccelerationRecord();
         Assert.True(EngineLoop.RunUntil(() => notify.CurFinishNotice != null, 1000));
         Assert.Equal(1, notify.CurFinishNotice.cid);
         Assert.Null(notify.CurRecordingNotice);
+        // Its finishing story is told (Story_StoryTalk).
+        Assert.True(EngineLoop.RunUntil(() => talk.gameObject.activeInHierarchy && talk._Content.text != "", 100));
 
         // The finished notice gives its work (opus 1), whose publishing then runs until it is due.
         Assert.True(EngineLoop.RunUntil(() => notify._OpusList.Count == 1, 1000));
@@ -351,6 +345,7 @@ public class IdolGameJobsTests
         notify.StartOpus(notify._OpusList[0].id, true, (r, c) => publishing = c == 0);
         Assert.True(EngineLoop.RunUntil(() => publishing, 1000));
         Assert.InRange(notify._CurrentPublishingOpus.finishTime - MiscUtility.GetTimeLong(), 55, 60);
+        Idol.NoneThrown();
     }
 
     [Fact]
@@ -513,10 +508,10 @@ static class Idol
             if (fill != null)
                 fill(logic);
         };
-        TestWorld.LogIn();
         Thrown.Clear();
         Application.logMessageReceived -= Log;
         Application.logMessageReceived += Log;
+        TestWorld.LogIn();
         Object.FindObjectOfType<ARUploadUI>().OnExit();
         Assert.True(EngineLoop.RunUntil(() => TestWorld.Loaded.Contains("Map") && logic != null, 600));
         return logic;
@@ -549,16 +544,11 @@ static class Idol
         TestWorld.Scenes["Hall"] = () =>
         {
             Scene<HallLogic, MainCharacterBehavior>("Hall");
-            var root = new GameObject("UIRoot");
-            root.SetActive(false);
-            root.AddComponent<UIRoot>();
-            root.AddComponent<UIPanel>();
-            GameObject ui = TestWorld.Child(root, "HallUI");
-            ui.AddComponent<UIFrameCollection>()._DefaultShowFrame = "Systems";
+            GameObject ui = Screen("HallUI", "Systems");
             systems = TestWorld.Child(ui, "Systems").AddComponent<UIFrameSystems>();
             fill?.Invoke(ui);
             ui.AddComponent<HallUI>();
-            root.SetActive(true);
+            ui.transform.parent.gameObject.SetActive(true);
         };
         ThroughGate(GameStateController.ENUM_GAMESTATE.EGS_HALL, "home", "100001");
         Assert.True(EngineLoop.RunUntil(() => systems != null && systems.gameObject.activeInHierarchy, 600));
@@ -583,6 +573,18 @@ static class Idol
             point.TargetAssetSceneName = scene;
             point.TargetSceneEventID = eventId;
         });
+    }
+
+    /// <summary>A screen's object under an inactive UI root and panel, with its frames collection showing first the frame named; the caller adds frames and screen, then wakes the root.</summary>
+    public static GameObject Screen(string name, string first)
+    {
+        var root = new GameObject("UIRoot");
+        root.SetActive(false);
+        root.AddComponent<UIRoot>();
+        root.AddComponent<UIPanel>();
+        GameObject ui = TestWorld.Child(root, name);
+        ui.AddComponent<UIFrameCollection>()._DefaultShowFrame = first;
+        return ui;
     }
 
     /// <summary>A logic scene as the idol-game scenes hold it: the logic with the player's character, a main camera and the ground.</summary>
@@ -613,10 +615,10 @@ static class Idol
         GameStateController.Instance.GetLogicInstance<BaseLogic>().SendMessage("OnSwipe", new SwipeGesture { Direction = direction });
     }
 
-    /// <summary>The exceptions logged since the login.</summary>
+    /// <summary>The exceptions logged since the start (ToMap).</summary>
     public static readonly List<string> Thrown = new List<string>();
 
-    /// <summary>Asserts that nothing was thrown and logged since the login.</summary>
+    /// <summary>Asserts that nothing was thrown and logged since the start.</summary>
     public static void NoneThrown()
     {
         Assert.True(Thrown.Count == 0, string.Join("\n", Thrown.Distinct()));

@@ -85,12 +85,7 @@ public class ModelJobsTests
             foreach (string name in new[] { "Company", "Music", "Movie", "Variety" })
                 TestWorld.Child(set, name).AddComponent<Animator>();
             set.AddComponent<SceneCollection>();
-            var uiRoot = new GameObject("UIRoot");
-            uiRoot.SetActive(false);
-            uiRoot.AddComponent<UIRoot>();
-            uiRoot.AddComponent<UIPanel>();
-            GameObject root = TestWorld.Child(uiRoot, "TrainUI");
-            root.AddComponent<UIFrameCollection>()._DefaultShowFrame = "TrainRoom";
+            GameObject root = Idol.Screen("TrainUI", "TrainRoom");
             room = TestWorld.Child(root, "TrainRoom").AddComponent<TrainRoom>();
             room._CostTypeSprite = new UISprite[3];
             room._CostPriceLabel = new UILabel[3];
@@ -118,7 +113,7 @@ public class ModelJobsTests
             training._AccelerateBtn = TestWorld.Child(training.gameObject, "Accelerate").AddComponent<UIButton>();
             finish = TestWorld.Child(root, "TrainFinish").AddComponent<TrainFinish>();
             root.AddComponent<TrainUI>();
-            uiRoot.SetActive(true);
+            root.transform.parent.gameObject.SetActive(true);
         };
         Idol.ThroughGate(GameStateController.ENUM_GAMESTATE.EGS_TRAIN, "train", "");
         Assert.True(EngineLoop.RunUntil(() => room != null && room.gameObject.activeInHierarchy, 600));
