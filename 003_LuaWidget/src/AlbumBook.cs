@@ -23,6 +23,28 @@ public class AlbumBook : MonoBehaviour
         ConstructBook();
 
         CalculateZ();
+        // The server's albums arrive after the book starts; each change of them rebuilds its pages.
+        MonoSingleton<RuntimeDataManager>.Instance.AddUpdateEvent(OnAlbumsChanged);
+    }
+
+    void OnDestroy()
+    {
+        MonoSingleton<RuntimeDataManager>.Instance.RemoveUpdateEvent(OnAlbumsChanged);
+    }
+
+    void OnAlbumsChanged(RuntimeDataBase data)
+    {
+        if (data as RuntimeAlbumData == null)
+        {
+            return;
+        }
+        foreach (AlbumPicture page in _Pages)
+        {
+            Destroy(page.gameObject);
+        }
+        _Pages.Clear();
+        ConstructBook();
+        CalculateZ();
     }
 
     void ConstructBook()

@@ -147,6 +147,7 @@ public class RuntimeAlbumData : RuntimeDataBase
         }
         // Runs after the refill so the level index matches the new album set.
         SetAlbumLv();
+        SetDirty();
     }
 
     /// <summary>

@@ -226,7 +226,7 @@ public class IdolGameJobsTests
     }
 
     [Fact]
-    public void J25_TheAlbumSceneShowsABookPerLevelATapTurnsToTheNextAndARepairedAlbumGivesItsAward()
+    public void J25_TheAlbumSceneShowsTheServersAlbumsInABookPerLevelATapTurnsToTheNextAndARepairedOneGivesItsAward()
     {
         TestWorld.Begin();
         var books = new List<AlbumBook>();
@@ -270,7 +270,9 @@ public class IdolGameJobsTests
         Assert.Equal(new long[] { 1 }, album._LvAlbumDic[AlbumPiece.ENUM_ALBUMPIECE_LV.EAPLV_4].Keys);
         Assert.Equal(new long[] { 2 }, album._LvAlbumDic[AlbumPiece.ENUM_ALBUMPIECE_LV.EAPLV_9].Keys);
         Assert.Equal(new long[] { 3 }, album._LvAlbumDic[AlbumPiece.ENUM_ALBUMPIECE_LV.EAPLV_16].Keys);
-        Assert.All(books, b => Assert.NotEqual(0, b._PagesContainer.transform.childCount));
+        // Each book holds a page per album of its level.
+        EngineLoop.RunFrames(2);
+        Assert.All(books, b => Assert.Equal(1, b._PagesContainer.transform.childCount));
         // A tap turns to the next book, a swipe to the left opens it.
         Idol.Tap(new Vector3(640, 360, 0));
         Idol.Swipe(FingerGestures.SwipeDirection.Left);
