@@ -501,6 +501,23 @@ static class Idol
         // The parts of the role's outfit, each a skinned mesh named after it (as J57).
         foreach (string part in new[] { "hair", "top", "glove", "pants", "shoe" })
             TestWorld.Prefabs["female_" + part] = TestWorld.Model;
+        // The idol's model: she stands on the ground (her body's box), and her head reacts to taps.
+        TestWorld.Prefabs["female"] = go =>
+        {
+            TestWorld.Model(go);
+            BoxCollider body = go.AddComponent<BoxCollider>();
+            body.size = new Vector3(0.5f, 1.7f, 0.5f);
+            body.center = new Vector3(0, 0.85f, 0);
+            // Her controller: the common pose settles into the idle one.
+            go.GetComponent<Animator>().runtimeAnimatorController = new RuntimeAnimatorController { next = { ["Common"] = "Idle" } };
+            go.AddComponent<RootMotion.FinalIK.LookAtIK>();
+            go.AddComponent<RootMotion.FinalIK.FullBodyBipedIK>();
+            // The part a tap on the head reacts to.
+            GameObject head = TestWorld.Child(go, "HeadReaction");
+            head.transform.localPosition = new Vector3(0, 1.5f, 0);
+            head.AddComponent<BoxCollider>().size = new Vector3(0.4f, 0.4f, 0.4f);
+            head.AddComponent<CharacterReactionPart>().PartName = "Head";
+        };
         TestWorld.Scenes["aruploads"] = Upload;
         TestWorld.Scenes["Map"] = () =>
         {
@@ -527,22 +544,6 @@ static class Idol
     public static UIFrameSystems ToHall(System.Action<GameObject> fill = null)
     {
         UIFrameSystems systems = null;
-        TestWorld.Prefabs["female"] = go =>
-        {
-            TestWorld.Model(go);
-            BoxCollider body = go.AddComponent<BoxCollider>();
-            body.size = new Vector3(0.5f, 1.7f, 0.5f);
-            body.center = new Vector3(0, 0.85f, 0);
-            // Her controller: the common pose settles into the idle one.
-            go.GetComponent<Animator>().runtimeAnimatorController = new RuntimeAnimatorController { next = { ["Common"] = "Idle" } };
-            go.AddComponent<RootMotion.FinalIK.LookAtIK>();
-            go.AddComponent<RootMotion.FinalIK.FullBodyBipedIK>();
-            // The part a tap on the head reacts to.
-            GameObject head = TestWorld.Child(go, "HeadReaction");
-            head.transform.localPosition = new Vector3(0, 1.5f, 0);
-            head.AddComponent<BoxCollider>().size = new Vector3(0.4f, 0.4f, 0.4f);
-            head.AddComponent<CharacterReactionPart>().PartName = "Head";
-        };
         TestWorld.Scenes["Hall"] = () =>
         {
             Scene<HallLogic, MainCharacterBehavior>("Hall");
@@ -560,21 +561,25 @@ static class Idol
     }
 
     /// <summary>
-    /// Logs in and goes to the world map, whose scene holds the player's idol standing in a gate (a SceneTransferPoint)
-    /// to the given state, scene and event: she enters it, and it switches there.
+    /// Logs in and goes to the world map, whose scene holds the player's idol and, beside her, a gate (a
+    /// SceneTransferPoint) to the given state, scene and event: a tap on it walks her in, and it switches there.
     /// </summary>
     public static void ThroughGate(GameStateController.ENUM_GAMESTATE state, string scene, string eventId)
     {
-        ToMap(logic =>
+        MapLogic map = ToMap(logic =>
         {
-            TestWorld.Character<CharacterBehavior>(logic.transform);
+            TestWorld.Character<MainCharacterBehavior>(logic.transform);
             GameObject gate = new GameObject("Gate");
+            gate.transform.position = new Vector3(2.5f, 0, 0);
             gate.AddComponent<BoxCollider>().size = new Vector3(2, 4, 2);
             SceneTransferPoint point = gate.AddComponent<SceneTransferPoint>();
             point.TargetGameState = state;
             point.TargetAssetSceneName = scene;
             point.TargetSceneEventID = eventId;
         });
+        // A tap on the gate (right of the centre, under the map's camera) walks her into it.
+        Assert.True(EngineLoop.RunUntil(() => map.GetMainCharacter() != null && map.GetMainCharacter().mISM != null, 100));
+        Tap(new Vector3(796, 360, 0));
     }
 
     /// <summary>A screen's object under an inactive UI root and panel, with its frames collection showing first the frame named; the caller adds frames and screen, then wakes the root.</summary>
