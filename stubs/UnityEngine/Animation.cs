@@ -1,4 +1,5 @@
-// Stand-in for the Unity engine: Animator (state names, parameters and a 1-second clock per state); nothing is animated.
+// Stand-in for the Unity engine: Animator (state names, parameters, a 1-second clock per state, and the state its controller
+// goes on to when one ends); nothing is animated.
 using System;
 using System.Collections;
 using System.Collections.Generic;
