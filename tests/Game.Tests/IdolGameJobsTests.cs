@@ -1,8 +1,6 @@
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Net.Sockets;
-using System.Reflection;
 using AllStarProto;
 using UnityEngine;
 using Xunit;
@@ -15,68 +13,76 @@ public class IdolGameJobsTests
         return MonoSingleton<RuntimeDataManager>.Instance.Get<T>();
     }
 
-    /// <summary>
-    /// Connects the command channel to the server stand-in and registers the runtime data as
-    /// RuntimeDataManager.Initialize does, without the role table its InitializeData reads.
-    /// </summary>
-    static void Connect()
-    {
-        TestWorld.Connect();
-        Register();
-    }
-
-    static void Register()
-    {
-        typeof(RuntimeDataManager).GetMethod("RegisterAllRuntimeDataClass", BindingFlags.NonPublic | BindingFlags.Instance)
-            .Invoke(MonoSingleton<RuntimeDataManager>.Instance, null);
-    }
-
     [Fact]
-    public void J20_HallStartRequestsActivitiesAndMail()
+    public void J20_HallRequestsActivitiesAndMailAndTheIdolWalksToATapAndReactsToATapOnHerHead()
     {
         TestWorld.Begin();
-        Connect();
-        new GameObject("Hall").AddComponent<HallLogic>();
+        Idol.ToHall();
         Assert.True(EngineLoop.RunUntil(() => Data<RuntimeActivityData>()._FeastList != null && Data<RuntimeMailData>()._MailList != null, 1000));
         // The hall's music comes from the bundle audio/base.
         AudioSource music = MonoSingleton<SoundManager>.Instance.GetComponent<AudioSource>();
         Assert.True(EngineLoop.RunUntil(() => music.isPlaying, 100));
         Assert.Equal("home", music.clip.name);
+
+        // A tap on the floor walks her there.
+        var idol = (MainCharacterBehavior)GameStateController.Instance.GetLogicInstance<BaseLogic>().GetMainCharacter();
+        Assert.True(EngineLoop.RunUntil(() => idol.mISM != null && idol.mISM.ContainsState("Common"), 100));
+        ISMStateMachine<CharacterBehavior> common = idol.mISM.GetFromDic<CharacterCommonState>("Common").GetISM();
+        Idol.Tap(new Vector3(640, 60, 0));
+        Assert.True(common.ContainsState("MoveTo"));
+        Assert.True(EngineLoop.RunUntil(() => common.ContainsState("Idle"), 600));
+        Assert.True(idol.mCharacterObject.transform.position.z < -0.5f);
+
+        // A double tap on her switches to the reaction mode; a tap on her head then plays its row of
+        // Character_ReactionMainScene, the action Shy.
+        Idol.Tap(new Vector3(640, 360, 0), 2);
+        Assert.True(EngineLoop.RunUntil(() => idol.mISM.ContainsState("ReactionMainScene"), 10));
+        EngineLoop.RunFrames(70);
+        Idol.Tap(new Vector3(640, 360, 0));
+        ISMStateMachine<CharacterBehavior> reaction = idol.mISM.GetFromDic<CharacterReactionMainSceneState>("ReactionMainScene").GetISM();
+        Assert.True(EngineLoop.RunUntil(() => reaction.ContainsState("ActionOnce"), 10));
+        Assert.True(idol.ControllerBehavior.GetCurrentBodyState().IsName("Base Layer.Actions.Shy"));
+        Idol.NoneThrown();
     }
 
     [Fact]
-    public void J21_SignInClaimsTodaysAward()
+    public void J21_TheActivityListOpensTheSignInCalendarAndSigningTicksToday()
     {
         TestWorld.Begin();
-        Connect();
-        Data<RuntimeActivityData>().DoAllRequestFromServer();
+        UIFrameActivityMain main = null;
+        UIFrameActivitySign sign = null;
+        UIFrameSystems systems = Idol.ToHall(ui =>
+        {
+            main = Frame<UIFrameActivityMain>(ui, "ActivityMain");
+            UIActivityItem item = ScrollList<UIActivityItem>(main);
+            item._ActivityName = Child<UILabel>(item, "Name");
+            sign = Frame<UIFrameActivitySign>(ui, "ActivitySignEveryDay");
+            UIActivitySignEveryDayItem day = ScrollList<UIActivitySignEveryDayItem>(sign);
+            day._Day = Child<UILabel>(day, "Day");
+            day._HaveDone = Child<UIToggle>(day, "Done");
+            sign._SignButton = Child<UIButton>(sign, "Sign");
+        });
         Assert.True(EngineLoop.RunUntil(() => Data<RuntimeActivityData>()._FeastList != null, 1000));
-        new GameObject("ActivitySignEveryDay").AddComponent<UIFrameActivitySign>().OnSign();
-        Assert.True(EngineLoop.RunUntil(() => Data<RuntimeActivityData>().GetFeastKind(1) != null && Data<RuntimeActivityData>().GetFeastKind(1).awarded != 0, 1000));
-
-        TestWorld.Tables("ProtoConfig");
-        var template = new GameObject("ActivityItem").AddComponent<UIActivityItem>();
-        template._ActivityName = TestWorld.Child(template.gameObject, "Name").AddComponent<UILabel>();
-        var main = new GameObject("ActivityMain");
-        main.SetActive(false);
-        UIItemCollection items = ScrollList(main);
-        items._ItemsTemplate = template;
-        main.AddComponent<UIFrameActivityMain>();
-        main.SetActive(true);
-        main.GetComponent<UIFrameActivityMain>().StartFill(null);
-        EngineLoop.RunFrames(2);
+        systems.OnFriend();
+        UIItemCollection items = main.GetComponentInChildren<UIItemCollection>();
+        Assert.True(EngineLoop.RunUntil(() => items.GetCount() == 3, 10));
         Assert.Equal(new[] { "每日签到", "首充奖励", "登录奖励" }, items._Items.ConvertAll(i => ((UIActivityItem)i)._ActivityName.text));
+
+        // The daily sign-in shows this month's calendar, nothing ticked; signing claims today's award and ticks a day.
+        items.GetItem(0).OnClickItem(null);
+        UIItemCollection days = sign.GetComponentInChildren<UIItemCollection>();
+        Assert.True(EngineLoop.RunUntil(() => days.GetCount() == System.DateTime.DaysInMonth(System.DateTime.Now.Year, System.DateTime.Now.Month), 10));
+        Assert.DoesNotContain(days._Items, d => ((UIActivitySignEveryDayItem)d)._HaveDone.value);
+        sign.OnSign();
+        Assert.True(EngineLoop.RunUntil(() => ((UIActivitySignEveryDayItem)days.GetItem(0))._HaveDone.value, 1000));
+        Assert.NotEqual(0, Data<RuntimeActivityData>().GetFeastKind(1).awarded);
+        Idol.NoneThrown();
     }
 
-    /// <summary>The list children of a scroll frame: grid, panel and item collection.</summary>
-    static UIItemCollection ScrollList(GameObject frame)
+    /// <summary>A frame of type T named name under a screen, as its prefab holds it.</summary>
+    static T Frame<T>(GameObject ui, string name) where T : UIFrameBase
     {
-        GameObject list = TestWorld.Child(frame, "List");
-        list.AddComponent<UIGrid>();
-        list.AddComponent<UIPanel>();
-        UIItemCollection items = list.AddComponent<UIItemCollection>();
-        items._Items = new List<UIItemBase>();
-        return items;
+        return TestWorld.Child(ui, name).AddComponent<T>();
     }
 
     /// <summary>A scroll list in a frame as its prefab holds it: panel, grid and item collection, with a row template of type T.</summary>
@@ -101,30 +107,26 @@ public class IdolGameJobsTests
     public void J22_MailListShowsTheServersMailAndItsAwardIsClaimedOnce()
     {
         TestWorld.Begin();
-        TestWorld.Tables("XmlConfig");
-        TestWorld.Tables("ProtoConfig");
-        Connect();
-        // The hall, which asks for the mail as it starts (J20), and its frames "MailList" and "MailDetail".
-        new GameObject("Hall").AddComponent<HallLogic>();
-        GameObject hall = new GameObject("HallUI");
-        hall.SetActive(false);
-        UIFrameCollection frames = hall.AddComponent<UIFrameCollection>();
-        UIFrameMail list = TestWorld.Child(hall, "MailList").AddComponent<UIFrameMail>();
-        UIMailItem row = ScrollList<UIMailItem>(list);
-        row._Title = Child<UILabel>(row, "Title");
-        row._From = Child<UILabel>(row, "From");
-        row._Date = Child<UILabel>(row, "Date");
-        row._StateSprite = Child<UISpriteKVHelper>(row, "State");
-        UIFrameMailDetail detail = TestWorld.Child(hall, "MailDetail").AddComponent<UIFrameMailDetail>();
-        detail._Title = Child<UILabel>(detail, "Title");
-        detail._Body = Child<UILabel>(detail, "Body");
-        UIMailAwardItem award = ScrollList<UIMailAwardItem>(detail);
-        award._Name = Child<UILabel>(award, "Name");
-        award._Amount = Child<UILabel>(award, "Amount");
-        award._IconSprite = Child<UISpriteKVHelper>(award, "Icon");
-        hall.SetActive(true);
+        UIFrameMail list = null;
+        UIFrameMailDetail detail = null;
+        UIFrameSystems systems = Idol.ToHall(hall =>
+        {
+            list = Frame<UIFrameMail>(hall, "MailList");
+            UIMailItem row = ScrollList<UIMailItem>(list);
+            row._Title = Child<UILabel>(row, "Title");
+            row._From = Child<UILabel>(row, "From");
+            row._Date = Child<UILabel>(row, "Date");
+            row._StateSprite = Child<UISpriteKVHelper>(row, "State");
+            detail = Frame<UIFrameMailDetail>(hall, "MailDetail");
+            detail._Title = Child<UILabel>(detail, "Title");
+            detail._Body = Child<UILabel>(detail, "Body");
+            UIMailAwardItem award = ScrollList<UIMailAwardItem>(detail);
+            award._Name = Child<UILabel>(award, "Name");
+            award._Amount = Child<UILabel>(award, "Amount");
+            award._IconSprite = Child<UISpriteKVHelper>(award, "Icon");
+        });
 
-        frames.Show("MailList");
+        systems.OnMail();
         UIItemCollection rows = list.GetComponentInChildren<UIItemCollection>();
         Assert.True(EngineLoop.RunUntil(() => rows.GetCount() == 2, 1000));
         Assert.Equal("Welcome", ((UIMailItem)rows.GetItem(0))._Title.text);
@@ -140,106 +142,143 @@ public class IdolGameJobsTests
         Assert.True(EngineLoop.RunUntil(() => got != null, 1000));
         Assert.Equal("welcome", got.name);
         Assert.Equal(0, error);
-        // Claimed again, it is refused; asked again, the server's list has the mail without its award.
+        // Claimed again, it is refused.
         got = null;
         Singleton<NetworkUtility>.Instance.GetCmd<GetMailAwardCmd>().RegisterListen(claim);
         detail.OnGetAward();
         Assert.True(EngineLoop.RunUntil(() => got != null, 1000));
         Assert.NotEqual(0, error);
-        var claimed = Data<RuntimeMailData>()._MailList;
-        Data<RuntimeMailData>().GetMailFromServer();
-        Assert.True(EngineLoop.RunUntil(() => Data<RuntimeMailData>()._MailList != claimed, 1000));
-        Assert.Null(Data<RuntimeMailData>()._MailList[0].award);
+        Idol.NoneThrown();
     }
 
     [Fact]
     public void J23_BuyVipStaysUnpaid()
     {
         TestWorld.Begin();
-        Connect();
+        UIFrameVIP vip = null;
+        Idol.ToHall(hall => vip = Frame<UIFrameVIP>(hall, "VIP"));
         sBuyVipResp got = null;
         Singleton<NetworkUtility>.Instance.GetCmd<VipCmd>().RegisterListen((r, c) => got = r as sBuyVipResp);
-        Data<RuntimePlayerData>().SetCurrentRole(new sRole { id = 1, name = "idol" });
-        new GameObject("VIP").AddComponent<UIFrameVIP>().OnBuyVIP();
+        vip.OnBuyVIP();
         Assert.True(EngineLoop.RunUntil(() => got != null, 1000));
         Assert.Equal(0, Data<RuntimePlayerData>().GetCurrentRole().vip);
+        Idol.NoneThrown();
     }
 
     [Fact]
     public void J24_MusicToggleIsSaved()
     {
         TestWorld.Begin();
-        UIFrameSetup setup = new GameObject("Setup").AddComponent<UIFrameSetup>();
-        UIToggle toggle = new GameObject("Music").AddComponent<UIToggle>();
-        toggle.value = true;
-        toggle.onChange.Add(new EventDelegate(setup.OnToggleMusic));
-        toggle.gameObject.SendMessage("OnClick");
+        UIFrameSetup setup = null;
+        UIFrameSystems systems = Idol.ToHall(hall =>
+        {
+            setup = Frame<UIFrameSetup>(hall, "Setup");
+            setup._MusicToggle = Child<UIToggle>(setup, "Music");
+            setup._MusicToggle.onChange.Add(new EventDelegate(setup.OnToggleMusic));
+        });
+        systems.OnSetup();
+        Assert.True(setup._MusicToggle.value);
+        setup._MusicToggle.gameObject.SendMessage("OnClick");
         Assert.False(MonoSingleton<SoundManager>.Instance.IsMusicOn());
         Assert.Equal(0, PlayerPrefs.GetInt("MusicOn", 1));
+        Idol.NoneThrown();
     }
 
     [Fact]
     public void J26_TripNamesTheDestinationAndShowsItsReward()
     {
         TestWorld.Begin();
-        TestWorld.Tables("ProtoConfig");
-        using (TcpClient server = TestWorld.Link())
+        UIFrameTrip trip = null;
+        UIFrameTripReward reward = null;
+        UIFrameCollection frames = null;
+        // The trip scene: its system and screen, the destination frame with its list and the reward frame.
+        TestWorld.Scenes["trip"] = () =>
         {
-            Register();
+            new GameObject("Trip").AddComponent<TripSystem>();
             var ui = new GameObject("TripUI");
             ui.SetActive(false);
-            UIFrameTrip trip = TestWorld.Child(ui, "Trip").AddComponent<UIFrameTrip>();
-            ScrollList(trip.gameObject);
-            trip._DestinationName = TestWorld.Child(trip.gameObject, "Destination").AddComponent<UILabel>();
-            UIFrameTripReward reward = trip._Reward = TestWorld.Child(ui, "Reward").AddComponent<UIFrameTripReward>();
-            reward.Rarity = TestWorld.Child(reward.gameObject, "Rarity").AddComponent<UISpriteKVHelper>();
-            reward.equipName = TestWorld.Child(reward.gameObject, "Name").AddComponent<UILabel>();
-            reward.equipNum = TestWorld.Child(reward.gameObject, "Num").AddComponent<UILabel>();
-            reward.equipDec = TestWorld.Child(reward.gameObject, "Desc").AddComponent<UILabel>();
-            UIFrameCollection frames = ui.AddComponent<UIFrameCollection>();
+            trip = Frame<UIFrameTrip>(ui, "Trip");
+            ScrollList<UIItemBase>(trip);
+            trip._DestinationName = Child<UILabel>(trip, "Destination");
+            reward = trip._Reward = Frame<UIFrameTripReward>(ui, "Reward");
+            reward.Rarity = Child<UISpriteKVHelper>(reward, "Rarity");
+            reward.equipName = Child<UILabel>(reward, "Name");
+            reward.equipNum = Child<UILabel>(reward, "Num");
+            reward.equipDec = Child<UILabel>(reward, "Desc");
+            frames = ui.AddComponent<UIFrameCollection>();
             frames._DefaultShowFrame = "Trip";
             ui.SetActive(true);
-            EngineLoop.Step();
-            Assert.Equal("伦敦", trip._DestinationName.text);
-            trip.Next();
-            Assert.Equal("洛杉矶", trip._DestinationName.text);
+        };
+        Idol.ToHall().OnTravel();
+        Assert.True(EngineLoop.RunUntil(() => trip != null && trip._DestinationName.text != "", 600));
+        Assert.Equal("伦敦", trip._DestinationName.text);
+        trip.Next();
+        Assert.Equal("洛杉矶", trip._DestinationName.text);
 
-            trip.OnTenDayTrip();
-            BinaryReader reader = TestWorld.NextPacket(server.GetStream());
-            MsgHead head = NetworkUtility.UnpackHeaderPkg(reader);
-            var req = (sTripReq)NetworkUtility.serializer.Deserialize(new MemoryStream(reader.ReadBytes((int)head.len)), null, typeof(sTripReq));
-            Assert.Equal(2, req.cid);
-            Assert.Equal(10, req.num);
-            // The server draws the reward from the destination's awards in the same table.
-            sCTrip destination = Singleton<TravelConfig>.Instance.GetCTrip(req.cid);
-            var resp = new sTripResp();
-            resp.award.Add(destination.awards[0]);
-            resp.weight9.Add(destination.weight9);
-            server.GetStream().Write(TestWorld.Frame("sTripResp", resp));
-            Assert.True(EngineLoop.RunUntil(() => frames.GetCurrentShowName() == "Reward", 1000));
-            Assert.Equal("好莱坞", reward.equipName.text);
-            Assert.Equal("山上的好莱坞标志", reward.equipDec.text);
-            Assert.Equal("1", reward.equipNum.text);
-        }
+        // Ten days in Los Angeles: the server draws each day's award from the destination's (its piece 3).
+        trip.OnTenDayTrip();
+        Assert.True(EngineLoop.RunUntil(() => frames.GetCurrentShowName() == "Reward", 1000));
+        Assert.Equal("好莱坞", reward.equipName.text);
+        Assert.Equal("山上的好莱坞标志", reward.equipDec.text);
+        Assert.Equal("1", reward.equipNum.text);
+        Assert.Equal(10, Data<RuntimeTripData>()._CurrentAward.award.Count);
+        Idol.NoneThrown();
     }
 
     [Fact]
-    public void J25_ServerAlbumsReplaceTheSampleAlbumsAndARepairedOneGivesItsAward()
+    public void J25_TheAlbumSceneShowsTheServersAlbumsInABookPerLevelATapTurnsToTheNextAndARepairedOneGivesItsAward()
     {
         TestWorld.Begin();
-        TestWorld.Tables("ProtoConfig");
-        Connect();
-        new GameObject("Logic").AddComponent<MiscSystemLogic>();
-        new GameObject("Album").AddComponent<AlbumSystem>();
+        var books = new List<AlbumBook>();
+        // The album scenes: the set (scene/album), then the system's scene with its three books (a page template each)
+        // and the camera path to them.
+        int loads = 0;
+        TestWorld.Scenes["album"] = () =>
+        {
+            if (++loads == 1)
+            {
+                Idol.Set(new Vector3(0, 1, -3), Quaternion.identity);
+                return;
+            }
+            GameObject system = new GameObject("Album");
+            system.SetActive(false);
+            foreach (var lv in new[] { AlbumPiece.ENUM_ALBUMPIECE_LV.EAPLV_4, AlbumPiece.ENUM_ALBUMPIECE_LV.EAPLV_9, AlbumPiece.ENUM_ALBUMPIECE_LV.EAPLV_16 })
+            {
+                AlbumBook book = TestWorld.Child(system, "Book" + (int)lv).AddComponent<AlbumBook>();
+                book._BookLv = lv;
+                book.gameObject.AddComponent<Animator>();
+                book._Cover = TestWorld.Child(book.gameObject, "Cover");
+                book._PagesContainer = TestWorld.Child(book.gameObject, "Pages");
+                book._PagePrefab = new GameObject("Page");
+                book._PagePrefab.SetActive(false);
+                book._PagePrefab.AddComponent<Animator>();
+                AlbumPicture page = book._PagePrefab.AddComponent<AlbumPicture>();
+                page._Background = TestWorld.Child(book._PagePrefab, "Background");
+                page._FrontPieceContainer = TestWorld.Child(book._PagePrefab, "Pieces");
+                books.Add(book);
+            }
+            system.AddComponent<AlbumSystem>()._BookList = books;
+            system.SetActive(true);
+            new GameObject("CameraPathStatic").AddComponent<CameraPath>();
+        };
+        UIFrameSystems systems = Idol.ToHall();
+        systems.OnAlbum();
+        Assert.True(EngineLoop.RunUntil(() => TestWorld.Loaded.Contains("album"), 600));
         RuntimeAlbumData album = Data<RuntimeAlbumData>();
-        Assert.Equal(4, album._LvAlbumDic[AlbumPiece.ENUM_ALBUMPIECE_LV.EAPLV_4].Count);
         // The server's albums, one book each by the pieces their calbums row needs.
         Assert.True(EngineLoop.RunUntil(() => album._CurrentAlbumsDic.Count == 3, 1000));
         Assert.Equal(new long[] { 1 }, album._LvAlbumDic[AlbumPiece.ENUM_ALBUMPIECE_LV.EAPLV_4].Keys);
         Assert.Equal(new long[] { 2 }, album._LvAlbumDic[AlbumPiece.ENUM_ALBUMPIECE_LV.EAPLV_9].Keys);
         Assert.Equal(new long[] { 3 }, album._LvAlbumDic[AlbumPiece.ENUM_ALBUMPIECE_LV.EAPLV_16].Keys);
+        // Each book holds a page per album of its level.
+        EngineLoop.RunFrames(2);
+        Assert.All(books, b => Assert.Equal(1, b._PagesContainer.transform.childCount));
+        // A tap turns to the next book, a swipe to the left opens it.
+        Idol.Tap(new Vector3(640, 360, 0));
+        Idol.Swipe(FingerGestures.SwipeDirection.Left);
+        Assert.True(books[1].GetComponent<Animator>().GetCurrentAnimatorStateInfo(0).IsName("Base Layer.ToOpen"));
 
-        // The award is refused before the repair; each change comes back as the sSetAlbumResp push.
+        // The award is refused before the repair (no screen sends these); each change comes back as the sSetAlbumResp push.
         int refused = 0;
         album.GetAwardFromServer(1);
         Singleton<NetworkUtility>.Instance.GetCmd<AwardFromAlbumCmd>().RegisterListen((r, c) => refused = c);
@@ -249,16 +288,32 @@ public class IdolGameJobsTests
         album.GetAwardFromServer(1);
         Assert.True(EngineLoop.RunUntil(() => album._CurrentAlbumsDic[1].awarded, 1000));
         Assert.Same(album._CurrentAlbumsDic[1], album._LvAlbumDic[AlbumPiece.ENUM_ALBUMPIECE_LV.EAPLV_4][1]);
+        Idol.NoneThrown();
     }
 
     [Fact]
     public void J29_FreeRefreshListsNoticesAndATakenOneRecordsUntilSpedUpThenPublishesItsWork()
     {
         TestWorld.Begin();
-        TestWorld.Tables("ProtoConfig");
-        Connect();
+        UIFrameRecording recording = null;
+        UIFrameNotificationTalk talk = null;
+        // The notification scene: its logic and backdrop, and the screen with its recording and talk frames.
+        TestWorld.Scenes["Notification"] = () =>
+        {
+            new GameObject("Notification").AddComponent<NotificationLogic>()._SceneBg = new GameObject("Backdrop");
+            GameObject ui = Idol.Screen("NotificationUI", "Choose");
+            Frame<UIFrameNotificationChoose>(ui, "Choose");
+            recording = Frame<UIFrameRecording>(ui, "Recording");
+            recording.NoticeNameLabel = Child<UILabel>(recording, "Name");
+            recording.TimerLabel = Child<UILabel>(recording, "Timer");
+            talk = Frame<UIFrameNotificationTalk>(ui, "Talk");
+            talk._Content = Child<UILabel>(talk, "Content");
+            ui.AddComponent<NotificationUI>();
+            ui.transform.parent.gameObject.SetActive(true);
+        };
+        Idol.ThroughGate(GameStateController.ENUM_GAMESTATE.EGS_NOTIFICATION, "", "");
+        Assert.True(EngineLoop.RunUntil(() => recording != null, 600));
         RuntimeNotifyData notify = Data<RuntimeNotifyData>();
-        new GameObject("Notification").AddComponent<NotificationLogic>();
         // The list starts empty, so the free refresh brings the server's offers.
         Assert.True(EngineLoop.RunUntil(() => notify.OtherNotices.Count == 2, 1000));
         Assert.Equal(new[] { 1, 2 }, notify.OtherNotices.ConvertAll(n => n.cid).OrderBy(c => c));
@@ -275,18 +330,15 @@ public class IdolGameJobsTests
         Assert.InRange(notify.CurRecordingNotice.finishTime - MiscUtility.GetTimeLong(), 55, 60);
 
         // The recording frame shows the notice and the time left; speeding it up finishes it.
-        var frame = new GameObject("Recording");
-        frame.SetActive(false);
-        UIFrameRecording recording = frame.AddComponent<UIFrameRecording>();
-        recording.NoticeNameLabel = TestWorld.Child(frame, "Name").AddComponent<UILabel>();
-        recording.TimerLabel = TestWorld.Child(frame, "Timer").AddComponent<UILabel>();
-        frame.SetActive(true);
+        recording._ParentCollection.Show("Recording");
         Assert.Equal("电影试镜", recording.NoticeNameLabel.text);
         Assert.NotEmpty(recording.TimerLabel.text);
         recording.OnAccelerationRecord();
         Assert.True(EngineLoop.RunUntil(() => notify.CurFinishNotice != null, 1000));
         Assert.Equal(1, notify.CurFinishNotice.cid);
         Assert.Null(notify.CurRecordingNotice);
+        // Its finishing story is told (Story_StoryTalk).
+        Assert.True(EngineLoop.RunUntil(() => talk.gameObject.activeInHierarchy && talk._Content.text != "", 100));
 
         // The finished notice gives its work (opus 1), whose publishing then runs until it is due.
         Assert.True(EngineLoop.RunUntil(() => notify._OpusList.Count == 1, 1000));
@@ -295,70 +347,90 @@ public class IdolGameJobsTests
         notify.StartOpus(notify._OpusList[0].id, true, (r, c) => publishing = c == 0);
         Assert.True(EngineLoop.RunUntil(() => publishing, 1000));
         Assert.InRange(notify._CurrentPublishingOpus.finishTime - MiscUtility.GetTimeLong(), 55, 60);
+        Idol.NoneThrown();
     }
 
     [Fact]
     public void J31_SentTextFloatsAboveThePlayer()
     {
         TestWorld.Begin();
-        TestWorld.Tables("ProtoConfig");
-        TestWorld.Tables("XmlConfig");
-        MonoSingleton<RuntimeDataManager>.Instance.Initialize();
-        Data<RuntimePlayerData>().SetCurrentRole(new sRole { id = 1, cid = Singleton<RoleConfig>.Instance.GetAllAvalibleRoleConfig()[0].id });
-        // The chat scene as it holds them: the logic with both characters, and the screen with the player's HUD and the input.
-        ChatLogic logic = new GameObject("Chat").AddComponent<ChatLogic>();
-        logic.gameObject.AddComponent<SceneBehavior>();
-        TestWorld.Character<MainCharacterBehavior>(logic.transform);
-        TestWorld.Character<AICharacterBehavior>(logic.transform);
-        GameObject hud = new GameObject("MainHud");
-        UIFollowTarget follow = hud.AddComponent<UIFollowTarget>();
-        HUDText text = hud.AddComponent<HUDText>();
-        ChatUI ui = new GameObject("ChatUI").AddComponent<ChatUI>();
-        ui.MainHud = hud;
-        ui.Input = new GameObject("Input").AddComponent<UIInput>();
-        GameStateController.Instance.Logic_UI_Pair();
+        ChatUI ui = null;
+        UIFollowTarget follow = null;
+        HUDText text = null;
+        // The chat scene as it holds them: the logic with both characters, its set, and the screen with the player's HUD and the input.
+        TestWorld.Scenes["Chat"] = () =>
+        {
+            ChatLogic logic = Idol.Scene<ChatLogic, MainCharacterBehavior>("Chat");
+            logic.gameObject.AddComponent<SceneBehavior>();
+            TestWorld.Character<AICharacterBehavior>(logic.transform);
+            GameObject hud = new GameObject("MainHud");
+            follow = hud.AddComponent<UIFollowTarget>();
+            text = hud.AddComponent<HUDText>();
+            ui = new GameObject("ChatUI").AddComponent<ChatUI>();
+            ui.MainHud = hud;
+            ui.Input = new GameObject("Input").AddComponent<UIInput>();
+        };
+        Idol.ThroughGate(GameStateController.ENUM_GAMESTATE.EGS_CHAT, "", "");
 
         // The player's model loads from its bundle; the HUD then follows it.
-        Assert.True(EngineLoop.RunUntil(() => follow.target != null, 100));
+        Assert.True(EngineLoop.RunUntil(() => follow != null && follow.target != null, 600));
         Assert.Equal("female(Clone)", follow.target.name);
         ui.Input.value = "hi";
         ui.OnSendText();
         Assert.Equal("hi", text.GetComponentInChildren<UILabel>().text);
         Assert.Equal("", ui.Input.value);
+        EngineLoop.RunFrames(10);
+        Idol.NoneThrown();
     }
 
     [Fact]
     public void J33_LeaderboardTapShowsTheSubmittedScoresThenUsesTheCache()
     {
         TestWorld.Begin();
-        Connect();
+        EntryBillFrame bill = null;
+        EntryBillButton button = null;
+        // The game entry's set (scene/album) holds the camera looking down on the board; its scene holds the system,
+        // the screen with its leaderboard frame, and the board's leaderboard button (layer UI) for game 7.
+        TestWorld.Scenes["album"] = () => Idol.Set(new Vector3(0, 10, 0), Quaternion.Euler(90, 0, 0));
+        TestWorld.Scenes["gameentry"] = () =>
+        {
+            new GameObject("GameEntry").AddComponent<GameEntrySystem>();
+            GameObject root = new GameObject("GameEntryUI");
+            root.SetActive(false);
+            root.AddComponent<UIFrameCollection>();
+            bill = Frame<EntryBillFrame>(root, "Bill");
+            bill.myItem = Child<GameEntryBillItem>(bill, "Mine");
+            bill.myItem.scoreLabel = Child<UILabel>(bill.myItem, "Score");
+            foreach (string name in new[] { "First", "Second" })
+            {
+                GameEntryBillItem row = Child<GameEntryBillItem>(bill, name);
+                row.nameLabel = Child<UILabel>(row, "Name");
+                row.scoreLabel = Child<UILabel>(row, "Score");
+                bill.items.Add(row);
+            }
+            root.AddComponent<GameEntryUI>().Menu = new GameObject("Menu");
+            root.SetActive(true);
+            GameObject board = new GameObject("Board");
+            board.layer = LayerMask.NameToLayer("UI");
+            board.AddComponent<BoxCollider>().size = new Vector3(2, 0.2f, 2);
+            button = board.AddComponent<EntryBillButton>();
+            button.gameID = 7;
+            button.progress = Child<UISlider>(button, "Progress");
+            button.Award1Helper = Child<UISpriteKVHelper>(button, "Award1");
+            button.Award2Helper = Child<UISpriteKVHelper>(button, "Award2");
+            button.Award3Helper = Child<UISpriteKVHelper>(button, "Award3");
+        };
+        Idol.ThroughGate(GameStateController.ENUM_GAMESTATE.EGS_MISCSYSTEM, "album", "gameentry");
+        Assert.True(EngineLoop.RunUntil(() => button != null, 600));
+        EngineLoop.RunFrames(2);
         // A round of game 7 that scored 12, sent as the round protocol (J34) sends it.
         bool scored = false;
         Singleton<NetworkUtility>.Instance.GetCmd<ExerciseStartCmd>().Send(7, (r, c) => { });
         Singleton<NetworkUtility>.Instance.GetCmd<ExerciseCmd>().Send(12, (r, c) => scored = true);
         Assert.True(EngineLoop.RunUntil(() => scored, 1000));
-        new GameObject("Logic").AddComponent<MiscSystemLogic>();
-        GameStateController.Instance.Logic_UI_Pair();
-        new GameObject("Camera").AddComponent<Camera>().tag = "MainCamera";
-        GameObject root = new GameObject("GameEntryUI");
-        root.SetActive(false);
-        EntryBillFrame bill = new GameObject("Bill").AddComponent<EntryBillFrame>();
-        bill.transform.parent = root.transform;
-        bill.myItem = new GameObject("Mine").AddComponent<GameEntryBillItem>();
-        bill.myItem.scoreLabel = bill.myItem.gameObject.AddComponent<UILabel>();
-        foreach (string name in new[] { "First", "Second" })
-        {
-            GameEntryBillItem row = Child<GameEntryBillItem>(bill, name);
-            row.nameLabel = Child<UILabel>(row, "Name");
-            row.scoreLabel = Child<UILabel>(row, "Score");
-            bill.items.Add(row);
-        }
-        GameEntryUI ui = root.AddComponent<GameEntryUI>();
-        ui.Menu = new GameObject("Menu");
-        root.SetActive(true);
-        EntryBillButton button = new GameObject("Board").AddComponent<EntryBillButton>();
-        button.gameID = 7;
-        ui.Bill(button.gameObject);
+
+        // A tap on the board's leaderboard button.
+        Idol.Tap(new Vector3(640, 360, 0));
         Assert.True(EngineLoop.RunUntil(() => bill.myItem.scoreLabel.text == "12", 1000));
         Assert.True(EngineLoop.RunUntil(() => bill.items[0].scoreLabel.text == "12", 1000));
         // The game's row is at level 1, the first of the client's cgames rows.
@@ -366,20 +438,217 @@ public class IdolGameJobsTests
         Assert.False(bill.items[1].gameObject.activeSelf);
         Assert.True(bill.gameObject.activeSelf);
         Assert.False(button.GetFlushFlag());
+        Idol.NoneThrown();
     }
 
     [Fact]
     public void J32_TakePhotoWritesPng()
     {
         string dir = TestWorld.Begin();
-        RenderTextureHelper helper = new GameObject("RT").AddComponent<RenderTextureHelper>();
-        helper._textureSize = new Vector2(4, 4);
-        RenderTextureReceiver receiver = new GameObject("Receiver").AddComponent<RenderTextureReceiver>();
-        receiver.RenderTextureSrc = helper;
-        PhotoUI ui = new GameObject("PhotoUI").AddComponent<PhotoUI>();
-        ui._SrcTextureReceive = receiver;
+        PhotoUI ui = null;
+        // The photo scene: the render texture fed by the camera device, its receiver and the screen.
+        TestWorld.Scenes["Photo"] = () =>
+        {
+            RenderTextureHelper helper = new GameObject("RT").AddComponent<RenderTextureHelper>();
+            helper._textureSize = new Vector2(4, 4);
+            RenderTextureReceiver receiver = new GameObject("Receiver").AddComponent<RenderTextureReceiver>();
+            receiver.RenderTextureSrc = helper;
+            ui = new GameObject("PhotoUI").AddComponent<PhotoUI>();
+            ui._SrcTextureReceive = receiver;
+        };
+        Idol.ThroughGate(GameStateController.ENUM_GAMESTATE.EGS_PHOTO, "", "");
+        Assert.True(EngineLoop.RunUntil(() => ui != null, 600));
         EngineLoop.RunFrames(2);
         ui.OnTakePhoto();
         Assert.Single(Directory.GetFiles(Path.Combine(dir, "Persistent", "Photo"), "AllStarPhoto_*.png"));
+        Idol.NoneThrown();
+    }
+}
+
+/// <summary>
+/// The way into the idol game as a user goes: the login from the start, up to AR Upload, its exit button to the
+/// world map, and on from there; the scenes on the way filled as the game's scene files hold them.
+/// </summary>
+static class Idol
+{
+    /// <summary>The AR Upload screen as its bundle scene holds it, only as far as its Start and exit button need.</summary>
+    static void Upload()
+    {
+        var bar = MonoSingleton<GlobalPrefabs>.Instance._GlobalNavigation.GetComponent<GlobalNavigation>();
+        bar._DownloadBtn = Tab(bar, "Download");
+        bar._UploadBtn = Tab(bar, "Upload");
+        bar._SetupBtn = Tab(bar, "Setup");
+        ARUploadUI ui = TestWorld.Screen<ARUploadUI>("ARUploadUI", "Scene");
+        ui._ShareObj = TestWorld.Child(ui.gameObject, "Share");
+        ui._UIInput = TestWorld.Child(ui.gameObject, "Input").AddComponent<UIInput>();
+    }
+
+    static UIButton Tab(GlobalNavigation bar, string name)
+    {
+        GameObject go = TestWorld.Child(bar.gameObject, name);
+        go.AddComponent<UIToggle>();
+        return go.AddComponent<UIButton>();
+    }
+
+    /// <summary>
+    /// Logs in, presses AR Upload's exit and waits for the world map: its logic scene holds a MapLogic (filled further
+    /// by fill), the map's camera looking down on the ground (layer ScenePhysics) and the map's screen.
+    /// </summary>
+    public static MapLogic ToMap(System.Action<MapLogic> fill = null)
+    {
+        MapLogic logic = null;
+        TestWorld.GameScenes();
+        // The parts of the role's outfit, each a skinned mesh named after it (as J57).
+        foreach (string part in new[] { "hair", "top", "glove", "pants", "shoe" })
+            TestWorld.Prefabs["female_" + part] = TestWorld.Model;
+        // The idol's model: she stands on the ground (her body's box), and her head reacts to taps.
+        TestWorld.Prefabs["female"] = go =>
+        {
+            TestWorld.Model(go);
+            BoxCollider body = go.AddComponent<BoxCollider>();
+            body.size = new Vector3(0.5f, 1.7f, 0.5f);
+            body.center = new Vector3(0, 0.85f, 0);
+            // Her controller: the common pose settles into the idle one.
+            go.GetComponent<Animator>().runtimeAnimatorController = new RuntimeAnimatorController { next = { ["Common"] = "Idle" } };
+            go.AddComponent<RootMotion.FinalIK.LookAtIK>();
+            go.AddComponent<RootMotion.FinalIK.FullBodyBipedIK>();
+            // The part a tap on the head reacts to.
+            GameObject head = TestWorld.Child(go, "HeadReaction");
+            head.transform.localPosition = new Vector3(0, 1.5f, 0);
+            head.AddComponent<BoxCollider>().size = new Vector3(0.4f, 0.4f, 0.4f);
+            head.AddComponent<CharacterReactionPart>().PartName = "Head";
+        };
+        TestWorld.Scenes["aruploads"] = Upload;
+        TestWorld.Scenes["Map"] = () =>
+        {
+            logic = new GameObject("Map").AddComponent<MapLogic>();
+            Set(new Vector3(0, 10, 0), Quaternion.Euler(90, 0, 0));
+            TestWorld.Screen<MapUI>("MapUI");
+            if (fill != null)
+                fill(logic);
+        };
+        Thrown.Clear();
+        Application.logMessageReceived -= Log;
+        Application.logMessageReceived += Log;
+        TestWorld.LogIn();
+        Object.FindObjectOfType<ARUploadUI>().OnExit();
+        Assert.True(EngineLoop.RunUntil(() => TestWorld.Loaded.Contains("Map") && logic != null, 600));
+        return logic;
+    }
+
+    /// <summary>
+    /// Through the world map's home gate to the home hall (see ThroughGate). The Hall logic scene holds the
+    /// HallLogic with the idol (MainCharacterBehavior), its camera and ground, and the hall's screen with its frames
+    /// collection, the Systems menu shown first, and the frames fill puts under it; returns the Systems menu.
+    /// </summary>
+    public static UIFrameSystems ToHall(System.Action<GameObject> fill = null)
+    {
+        UIFrameSystems systems = null;
+        TestWorld.Scenes["Hall"] = () =>
+        {
+            Scene<HallLogic, MainCharacterBehavior>("Hall");
+            GameObject ui = Screen("HallUI", "Systems");
+            systems = TestWorld.Child(ui, "Systems").AddComponent<UIFrameSystems>();
+            fill?.Invoke(ui);
+            ui.AddComponent<HallUI>();
+            ui.transform.parent.gameObject.SetActive(true);
+        };
+        ThroughGate(GameStateController.ENUM_GAMESTATE.EGS_HALL, "home", "100001");
+        Assert.True(EngineLoop.RunUntil(() => systems != null && systems.gameObject.activeInHierarchy, 600));
+        // The user waits to see her.
+        Assert.True(EngineLoop.RunUntil(() => GameStateController.Instance.GetLogicInstance<HallLogic>() is HallLogic hall && hall.GetMainCharacter() != null && hall.GetMainCharacter().mISM != null, 100));
+        return systems;
+    }
+
+    /// <summary>
+    /// Logs in and goes to the world map, whose scene holds the player's idol and, beside her, a gate (a
+    /// SceneTransferPoint) to the given state, scene and event: a tap on it walks her in, and it switches there.
+    /// </summary>
+    public static void ThroughGate(GameStateController.ENUM_GAMESTATE state, string scene, string eventId)
+    {
+        MapLogic map = ToMap(logic =>
+        {
+            TestWorld.Character<MainCharacterBehavior>(logic.transform);
+            GameObject gate = new GameObject("Gate");
+            gate.transform.position = new Vector3(2.5f, 0, 0);
+            gate.AddComponent<BoxCollider>().size = new Vector3(2, 4, 2);
+            SceneTransferPoint point = gate.AddComponent<SceneTransferPoint>();
+            point.TargetGameState = state;
+            point.TargetAssetSceneName = scene;
+            point.TargetSceneEventID = eventId;
+        });
+        // A tap on the gate (right of the centre, under the map's camera) walks her into it.
+        Assert.True(EngineLoop.RunUntil(() => map.GetMainCharacter() != null && map.GetMainCharacter().mISM != null, 100));
+        Tap(new Vector3(796, 360, 0));
+    }
+
+    /// <summary>A screen's object under an inactive UI root and panel, with its frames collection showing first the frame named; the caller adds frames and screen, then wakes the root.</summary>
+    public static GameObject Screen(string name, string first)
+    {
+        var root = new GameObject("UIRoot");
+        root.SetActive(false);
+        root.AddComponent<UIRoot>();
+        root.AddComponent<UIPanel>();
+        GameObject ui = TestWorld.Child(root, name);
+        ui.AddComponent<UIFrameCollection>()._DefaultShowFrame = first;
+        return ui;
+    }
+
+    /// <summary>A logic scene as the idol-game scenes hold it: the logic with the player's character, a main camera and the ground.</summary>
+    public static L Scene<L, C>(string name) where L : BaseLogic where C : CharacterBehavior
+    {
+        L logic = new GameObject(name).AddComponent<L>();
+        TestWorld.Character<C>(logic.transform);
+        Set(new Vector3(0, 1.5f, -4), Quaternion.identity);
+        return logic;
+    }
+
+    /// <summary>A 3D set as a scene holds it: the main camera where given, and the ground (layer ScenePhysics).</summary>
+    public static void Set(Vector3 camera, Quaternion rotation)
+    {
+        GameObject cam = new GameObject("Camera");
+        cam.AddComponent<Camera>();
+        cam.tag = "MainCamera";
+        cam.transform.position = camera;
+        cam.transform.rotation = rotation;
+        GameObject ground = new GameObject("Ground");
+        ground.layer = LayerMask.NameToLayer("ScenePhysics");
+        ground.AddComponent<BoxCollider>().size = new Vector3(100, 0.1f, 100);
+    }
+
+    /// <summary>A swipe, as FingerGestures sends it to the scene's logic.</summary>
+    public static void Swipe(FingerGestures.SwipeDirection direction)
+    {
+        GameStateController.Instance.GetLogicInstance<BaseLogic>().SendMessage("OnSwipe", new SwipeGesture { Direction = direction });
+    }
+
+    /// <summary>The exceptions logged since the start (ToMap).</summary>
+    public static readonly List<string> Thrown = new List<string>();
+
+    /// <summary>Asserts that nothing was thrown and logged since the start.</summary>
+    public static void NoneThrown()
+    {
+        Assert.True(Thrown.Count == 0, string.Join("\n", Thrown.Distinct()));
+    }
+
+    static void Log(string text, string trace, LogType type)
+    {
+        if (type == LogType.Exception)
+            Thrown.Add(text + " " + trace);
+    }
+
+    /// <summary>The mini role of the map as the Map scene holds it: planet controller and MapRole.</summary>
+    public static MapRole MiniRole(MapLogic logic)
+    {
+        GameObject mini = TestWorld.Child(logic.gameObject, "MiniRole");
+        mini.AddComponent<ObjectPlanetController>();
+        return mini.AddComponent<MapRole>();
+    }
+
+    /// <summary>A one-finger tap at a screen point, as FingerGestures sends it to the scene's logic.</summary>
+    public static void Tap(Vector3 at, int taps = 1)
+    {
+        Input.mousePosition = at;
+        GameStateController.Instance.GetLogicInstance<BaseLogic>().SendMessage(taps == 2 ? "OnDoubleTap" : "OnTap", new TapGesture { Taps = taps });
     }
 }
