@@ -19,9 +19,44 @@ public class AlbumSystem : MiscSystemBase
     {
         base.Awake();
 
-        // Album data is requested from the server; its reply fills the books by level.
+        // Album data is requested from the server before the level dictionaries below are filled
+        // in.
         RuntimeAlbumData tRuntimeAlbumData = MonoSingleton<RuntimeDataManager>.Instance.Get<RuntimeAlbumData>();
         tRuntimeAlbumData.DoAllRequestFromServer();
+
+        //test sample code
+        Dictionary<long, AllStarProto.sAlbum> change = new Dictionary<long, AllStarProto.sAlbum>();
+
+        AllStarProto.sAlbum alubm = new AllStarProto.sAlbum();
+        alubm.cid = 100000;
+        alubm.id = 1;
+        alubm.pieces1 = 3;
+        change.Add(alubm.id, alubm);
+        //将这本书补完
+        change.Add(alubm.id + 1, alubm);
+        change.Add(alubm.id + 2, alubm);
+        change.Add(alubm.id + 3, alubm);
+        tRuntimeAlbumData._LvAlbumDic[AlbumPiece.ENUM_ALBUMPIECE_LV.EAPLV_4] = change;
+
+        Dictionary<long, AllStarProto.sAlbum> change2 = new Dictionary<long, AllStarProto.sAlbum>();
+
+        alubm = new AllStarProto.sAlbum();
+        alubm.cid = 100003;
+        alubm.id = 11;
+        alubm.pieces1 = 5;
+        change2.Add(alubm.id, alubm);
+        change2.Add(alubm.id + 1, alubm);//补上
+        tRuntimeAlbumData._LvAlbumDic[AlbumPiece.ENUM_ALBUMPIECE_LV.EAPLV_9] = change2;
+
+        Dictionary<long, AllStarProto.sAlbum> change3 = new Dictionary<long, AllStarProto.sAlbum>();
+
+        alubm = new AllStarProto.sAlbum();
+        alubm.cid = 100009;
+        alubm.id = 21;
+        alubm.pieces1 = 4;
+        change3.Add(alubm.id, alubm);
+        change3.Add(alubm.id + 1, alubm);//补上
+        tRuntimeAlbumData._LvAlbumDic[AlbumPiece.ENUM_ALBUMPIECE_LV.EAPLV_16] = change3;
     }
 
 	protected override void Start ()
