@@ -9,6 +9,7 @@ public class ARFaceUI : GameUI
 
     void Awake()
     {
+        base.Awake();
         if (mFrameCollection == null)
         {
             mFrameCollection = gameObject.GetComponent<UIFrameCollection>();

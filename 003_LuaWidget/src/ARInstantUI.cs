@@ -4,6 +4,7 @@ public class ARInstantUI : GameUI
 {
     void Awake()
     {
+        base.Awake();
         if (mFrameCollection == null)
         {
             mFrameCollection = gameObject.GetComponent<UIFrameCollection>();

@@ -6,53 +6,88 @@ using Xunit;
 
 /// <summary>
 /// The mini-game jobs J34-J46: exercise round protocol, the score games, the AR and VR exercises
-/// and the tutorial guide, each driven as its scene would hold it.
+/// and the tutorial guide, each reached from the login through the game's navigation, its scenes filled as they hold it.
 /// </summary>
 public class MiniGameJobsTests
 {
     /// <summary>
-    /// The Game logic scene (paired as LoadLogicScene does), then the exercise scene that
-    /// build fills under one root, activated at once as an additive load wakes it: at once, or
-    /// fromBundle when the logic has loaded the scene event's bundle and the engine the scene.
+    /// The way to an exercise as the player goes (the test has begun and set its prefabs): the login, which ends on
+    /// AR Upload; its exit to the Map, whose entrance to the mini-game hall the player's character stands in; the hall
+    /// ("gameentry") and a tap on the exercise's entrance, which loads the Game logic scene and the exercise scene of
+    /// eventId (bundle exercise_scene/eventId). build fills that scene under one root, and refs sets the inspector
+    /// references of the exercise T before it wakes there.
     /// </summary>
-    static T Scene<T>(bool network, Action<GameObject> build, bool fromBundle = false) where T : ExerciseBase
+    static T Round<T>(string eventId, Action<GameObject> build, Action<T> refs = null) where T : ExerciseBase
     {
-        Data<RuntimeGameRankData>();
-        RuntimeSceneData scene = Data<RuntimeSceneData>();
-        GameStateController.Instance.IsNetWorkMode = network;
-        T ex = null;
-        Action<string> fill = name =>
+        TestWorld.GameScenes();
+        // The navigation bar's tab buttons, which the AR screens mark.
+        GlobalNavigation bar = MonoSingleton<GlobalPrefabs>.Instance._GlobalNavigation.GetComponent<GlobalNavigation>();
+        bar._DownloadBtn = Tab(bar, "Download");
+        bar._UploadBtn = Tab(bar, "Upload");
+        bar._SetupBtn = Tab(bar, "Setup");
+        TestWorld.Scenes["aruploads"] = () =>
         {
-            if (name != scene.SceneEventID)
-                return;
+            ARUploadUI upload = TestWorld.Screen<ARUploadUI>("ARUploadUI", "Scene");
+            upload._ShareObj = TestWorld.Child(upload.gameObject, "Share");
+            upload._UIInput = TestWorld.Child(upload.gameObject, "Input").AddComponent<UIInput>();
+        };
+        TestWorld.Scenes["Map"] = () =>
+        {
+            new GameObject("Logic").AddComponent<MapLogic>();
+            TestWorld.Screen<MapUI>("MapUI");
+            Entrance("WORLDMAP_ENTERTAINMENT", GameStateController.ENUM_GAMESTATE.EGS_MISCSYSTEM, "album", "gameentry");
+            GameObject player = TestWorld.Character<CharacterBehavior>().gameObject;
+            player.AddComponent<Rigidbody>();
+            player.AddComponent<BoxCollider>();
+        };
+        TestWorld.Scenes["gameentry"] = () =>
+        {
+            new GameObject("Camera").AddComponent<Camera>().tag = "MainCamera";
+            new GameObject("gameentry").AddComponent<GameEntrySystem>();
+            GameObject ui = new GameObject("GameEntryUI");
+            ui.SetActive(false);
+            ui.AddComponent<GameEntryUI>().Menu = TestWorld.Child(ui, "Menu");
+            ui.SetActive(true);
+            Entrance(eventId, GameStateController.ENUM_GAMESTATE.EGS_GAME, string.Empty, eventId).transform.position = new Vector3(0, 0, 50);
+        };
+        TestWorld.Scenes["Game"] = () => new GameObject("logic").AddComponent<GameLogic>().gameObject.AddComponent<PointCloudRecognizer>();
+        TestWorld.Scenes[eventId] = () =>
+        {
             GameObject root = new GameObject("exercise");
             root.SetActive(false);
             build(root);
-            ex = root.AddComponent<T>();
+            T ex = root.AddComponent<T>();
+            refs?.Invoke(ex);
             root.SetActive(true);
         };
-        if (fromBundle)
-            EngineLoop.LevelLoaded += fill;
-        GameLogic logic = new GameObject("logic").AddComponent<GameLogic>();
-        GameStateController.Instance.Logic_UI_Pair();
-        if (!fromBundle)
-        {
-            fill(scene.SceneEventID);
-            logic.SetCurrentExercise(ex);
-            return ex;
-        }
-        Assert.True(EngineLoop.RunUntil(() => logic.GetCurrentExercise<T>() != null, 100));
-        EngineLoop.LevelLoaded -= fill;
-        return ex;
+        TestWorld.LogIn();
+        UnityEngine.Object.FindObjectOfType<ARUploadUI>().OnExit();
+        Assert.True(EngineLoop.RunUntil(() => TestWorld.Loaded.Contains("gameentry"), 600));
+        EngineLoop.RunFrames(2);
+        Input.mousePosition = Camera.main.WorldToScreenPoint(GameObject.Find(eventId).transform.position);
+        GameStateController.Instance.GetLogicInstance<BaseLogic>().SendMessage("OnTap", new TapGesture { Taps = 1 });
+        Assert.True(EngineLoop.RunUntil(() => GameStateController.Instance.GetCurrentExercise<T>() != null, 600));
+        return GameStateController.Instance.GetCurrentExercise<T>();
     }
 
-    /// <summary>Registers one runtime data class as RuntimeDataManager.Initialize does for all.</summary>
-    static T Data<T>() where T : RuntimeDataBase
+    static UIButton Tab(GlobalNavigation bar, string name)
     {
-        RuntimeDataManager m = MonoSingleton<RuntimeDataManager>.Instance;
-        T data = m.gameObject.AddComponent<T>();
-        m.RuntimeDataDic[typeof(T)] = data;
-        return data;
+        GameObject go = TestWorld.Child(bar.gameObject, name);
+        go.AddComponent<UIToggle>();
+        return go.AddComponent<UIButton>();
+    }
+
+    /// <summary>An entrance as a scene holds it: a box on the ScenePhysics layer that leads to a state, scene and event.</summary>
+    static SceneTransferPoint Entrance(string name, GameStateController.ENUM_GAMESTATE state, string scene, string eventId)
+    {
+        GameObject go = new GameObject(name);
+        go.layer = LayerMask.NameToLayer("ScenePhysics");
+        go.AddComponent<BoxCollider>().size = new Vector3(10, 10, 10);
+        SceneTransferPoint entrance = go.AddComponent<SceneTransferPoint>();
+        entrance.TargetGameState = state;
+        entrance.TargetAssetSceneName = scene;
+        entrance.TargetSceneEventID = eventId;
+        return entrance;
     }
 
     static T Frame<T>(GameObject ui, string name) where T : UIFrameBase
@@ -71,11 +106,9 @@ public class MiniGameJobsTests
     /// and guide and result frames with their labels; and its prefabs: the fish's light model with a box, the
     /// section (20 wide, one obstacle) and the bucket at the bottom, a box worth a point on contact.
     /// </summary>
-    static FlappyExercise Flappy(bool network)
+    static FlappyExercise Flappy()
     {
-        Role();
-        TestWorld.Tables("XmlConfig");
-        new GameObject("camera").AddComponent<Camera>().tag = "MainCamera";
+        TestWorld.Begin();
         TestWorld.Prefabs["minibody"] = go =>
         {
             go.AddComponent<Animator>();
@@ -90,10 +123,11 @@ public class MiniGameJobsTests
             bucket._ImmediateScore = 1;
             bucket._PosType = FlappyObstacleBase.ENUMPOSITIONTYPE.EPT_BOTTOM;
         };
-        FlappyExercise ex = Scene<FlappyExercise>(network, root =>
+        FlappyExercise ex = Round<FlappyExercise>("flappy", root =>
         {
+            TestWorld.Child(root, "camera").AddComponent<Camera>().tag = "MainCamera";
             TestWorld.Child(root, "fish").AddComponent<FlappyMainRole>()._BloodEffect = TestWorld.Child(root, "blood");
-            GameObject ui = TestWorld.Child(root, "ui");
+            GameObject ui = UI(root);
             FlappyGuideFrameUI guide = Frame<FlappyGuideFrameUI>(ui, "Guide");
             guide._CountLabel = Label(guide.gameObject, "count");
             guide._CountLabel.gameObject.AddComponent<TweenScale>();
@@ -107,10 +141,12 @@ public class MiniGameJobsTests
             game._BloodProgress = TestWorld.Child(game.gameObject, "blood").AddComponent<UISlider>();
             game._Score = Label(game.gameObject, "score");
             ui.AddComponent<FlappyUI>();
-        }, true);
-        ex._TopBoundary = TestWorld.Child(ex.gameObject, "top").AddComponent<BoxCollider>();
-        ex._BottomBoundary = TestWorld.Child(ex.gameObject, "bottom").AddComponent<BoxCollider>();
-        ex._TopBoundary.transform.position = new Vector3(0, 100, 0);
+        }, e =>
+        {
+            e._TopBoundary = TestWorld.Child(e.gameObject, "top").AddComponent<BoxCollider>();
+            e._BottomBoundary = TestWorld.Child(e.gameObject, "bottom").AddComponent<BoxCollider>();
+            e._TopBoundary.transform.position = new Vector3(0, 100, 0);
+        });
         return ex;
     }
 
@@ -122,9 +158,7 @@ public class MiniGameJobsTests
     [Fact]
     public void J34_RoundStartsAndEndsWithTheServerAndItsRecord()
     {
-        TestWorld.Begin();
-        TestWorld.Connect();
-        FlappyExercise ex = Flappy(true);
+        FlappyExercise ex = Flappy();
         EngineLoop.Step();
         Assert.True(EngineLoop.RunUntil(() => Frames().Get("Guide").gameObject.activeSelf, 1000));
         EngineLoop.RunFrames(3);
@@ -149,11 +183,9 @@ public class MiniGameJobsTests
     [Fact]
     public void J35_FlappyTapLiftsTheFishAndBucketsScoreTheRound()
     {
-        TestWorld.Begin();
-        FlappyExercise ex = Flappy(false);
-        EngineLoop.Step();
+        FlappyExercise ex = Flappy();
         FlappyGuideFrameUI guide = (FlappyGuideFrameUI)Frames().Get("Guide");
-        Assert.True(guide.gameObject.activeSelf);
+        Assert.True(EngineLoop.RunUntil(() => guide.gameObject.activeSelf, 1000));
         // The fish's model and the first, empty sections load during the guide.
         Assert.True(EngineLoop.RunUntil(() => ex._MainRole._Rigid != null && UnityEngine.Object.FindObjectsOfType<FlappySceneSection>().Length == 3, 100));
         ex.Play();
@@ -192,17 +224,28 @@ public class MiniGameJobsTests
         return TestWorld.Child(sdk, "tracker").AddComponent<metaioTracker>();
     }
 
+    /// <summary>A scene's UI root: the object its screen sits on, under a UI root and panel.</summary>
+    static GameObject UI(GameObject root)
+    {
+        GameObject ui = TestWorld.Child(root, "ui");
+        ui.AddComponent<UIRoot>();
+        ui.AddComponent<UIPanel>();
+        return ui;
+    }
+
     [Fact]
     public void J40_CandleRelitWhenFoundAndBlownOutByALoudMicrophone()
     {
         TestWorld.Begin();
-        metaioTracker tracker = Sdk();
+        ARCandleTrackingCallback callback = null;
         ParticleSystem fire = null;
-        ARCandleExercise ex = Scene<ARCandleExercise>(false, root =>
-            fire = TestWorld.Child(TestWorld.Child(root, "candle").AddComponent<ARCandle>().gameObject, "fire").AddComponent<ParticleSystem>());
-        ARCandleTrackingCallback callback = tracker.gameObject.AddComponent<ARCandleTrackingCallback>();
+        ARCandleExercise ex = Round<ARCandleExercise>("arcandle", root =>
+        {
+            callback = Sdk().gameObject.AddComponent<ARCandleTrackingCallback>();
+            fire = TestWorld.Child(TestWorld.Child(root, "candle").AddComponent<ARCandle>().gameObject, "fire").AddComponent<ParticleSystem>();
+        });
         EngineLoop.RunFrames(30);
-        Assert.Same(tracker.transform, ex.mCandle.transform.parent);
+        Assert.Same(callback.transform, ex.mCandle.transform.parent);
         Assert.False(fire.isPlaying);
         callback.RaiseTrackingEvent(new List<metaio.TrackingValues> { new metaio.TrackingValues { state = metaio.TrackingState.Found } });
         Assert.True(fire.isPlaying);
@@ -224,9 +267,7 @@ public class MiniGameJobsTests
     public void J41_BlowingPushesTheTablecloths()
     {
         TestWorld.Begin();
-        GameObject sheet = new GameObject("sheet");
-        CandleExercise ex = Scene<CandleExercise>(false, root => { });
-        ex.mSheetPrefab = sheet;
+        CandleExercise ex = Round<CandleExercise>("candle", root => { }, e => e.mSheetPrefab = new GameObject("sheet"));
         EngineLoop.Step();
         ex.OnStartExercise();
         EngineLoop.RunFrames(30);
@@ -250,12 +291,14 @@ public class MiniGameJobsTests
     public void J36_DrawnShapePopsTheBalloonAndTheRoundScoresIt()
     {
         TestWorld.Begin();
-        TestWorld.Tables("XmlConfig");
+        // The bundle's figure model and balloon (exercise_prefab/magictouch).
+        TestWorld.Prefabs["paparazzo01"] = go => go.AddComponent<Animator>();
+        TestWorld.Prefabs["circle"] = go => go.AddComponent<MagicTouchBallon>();
         MagicTouchUI ui = null;
-        MagicTouchExercise ex = Scene<MagicTouchExercise>(false, root =>
+        MagicTouchExercise ex = Round<MagicTouchExercise>("magictouch", root =>
         {
             TestWorld.Child(root, "camera").AddComponent<Camera>().tag = "MainCamera";
-            GameObject u = TestWorld.Child(root, "ui");
+            GameObject u = UI(root);
             MagicTouchGuideUI guide = Frame<MagicTouchGuideUI>(u, "Guide");
             guide._GuideLine = Label(guide.gameObject, "count");
             guide._GuideLine.gameObject.AddComponent<TweenScale>();
@@ -267,23 +310,22 @@ public class MiniGameJobsTests
             ui.playComboLabe.gameObject.AddComponent<TweenScale>();
             ui.resultComboLabel = Label(result, "combo");
             ui.resultScoreLabel = Label(result, "score");
-        }, true);
-        GameObject role = Prefab("role");
-        MagicTouchRole r = role.AddComponent<MagicTouchRole>();
-        r._Rigid = role.AddComponent<Rigidbody>();
-        r.paparazzo = TestWorld.Child(role, "paparazzo");
-        r.ballonList.Add(TestWorld.Child(role, "base").AddComponent<MagicTouchBallonBase>());
-        ex.paparazzo = role;
-        // The bundle's figure model and balloon (exercise_prefab/magictouch).
-        TestWorld.Prefabs["paparazzo01"] = go => go.AddComponent<Animator>();
-        TestWorld.Prefabs["circle"] = go => go.AddComponent<MagicTouchBallon>();
+        }, e =>
+        {
+            GameObject role = Prefab("role");
+            MagicTouchRole r = role.AddComponent<MagicTouchRole>();
+            r._Rigid = role.AddComponent<Rigidbody>();
+            r.paparazzo = TestWorld.Child(role, "paparazzo");
+            r.ballonList.Add(TestWorld.Child(role, "base").AddComponent<MagicTouchBallonBase>());
+            e.paparazzo = role;
+        });
         EngineLoop.Step();
         Assert.True(EngineLoop.RunUntil(() => ex.mISM.ContainsState("Playing"), 600));
         // The figure comes in with its balloon, once both are loaded.
         MagicTouchBallon popped = null;
         Assert.True(EngineLoop.RunUntil(() => (popped = Array.Find(GameObject.FindObjectsOfType<MagicTouchBallon>(), b => b.owner != null)) != null, 100));
         EngineLoop.Step();
-        PointCloudRecognizer shapes = GameObject.Find("logic").AddComponent<PointCloudRecognizer>();
+        PointCloudRecognizer shapes = GameObject.Find("logic").GetComponent<PointCloudRecognizer>();
         shapes.Raise(new PointCloudGesture { RecognizedTemplate = new PointCloudGestureTemplate { name = "square" } });
         Assert.False(popped.recongnized);
         shapes.Raise(new PointCloudGesture { RecognizedTemplate = new PointCloudGestureTemplate { name = "circle_2" } });
@@ -297,10 +339,11 @@ public class MiniGameJobsTests
     public void J39_FruitFallsFromAboveTheTrackedSurfaceAndBurstsOnIt()
     {
         TestWorld.Begin();
-        ARFruitInstantCallback callback = Sdk().gameObject.AddComponent<ARFruitInstantCallback>();
+        ARFruitInstantCallback callback = null;
         FruitGenerator generator = null;
-        ARFruitExercise ex = Scene<ARFruitExercise>(false, root =>
+        Round<ARFruitExercise>("arfruit", root =>
         {
+            callback = Sdk().gameObject.AddComponent<ARFruitInstantCallback>();
             generator = TestWorld.Child(root, "generator").AddComponent<FruitGenerator>();
             TestWorld.Child(generator.gameObject, "Plane").AddComponent<BoxCollider>().size = new Vector3(1000, 1, 1000);
             // The fruit prefab: a falling body whose trail and burst are particle prefabs.
@@ -313,12 +356,11 @@ public class MiniGameJobsTests
             fruitEntity.projectileParticle = TestWorld.Child(prefabs, "trail");
             fruitEntity.impactParticle = TestWorld.Child(prefabs, "burst");
             fruitEntity.trailParticles = new GameObject[0];
-            GameObject ui = TestWorld.Child(root, "ui");
+            GameObject ui = UI(root);
             Frame<UIFrameBase>(ui, "Idle");
             Frame<UIFrameBase>(ui, "InGame");
             ui.AddComponent<ARFruitUI>();
-        });
-        ex._Generator = generator;
+        }, e => e._Generator = generator);
         EngineLoop.Step();
         Assert.True(Frames().Get("Idle").gameObject.activeSelf);
         GameStateController.Instance.GetCurrentUI<ARFruitUI>().OnStartExercise();
@@ -343,23 +385,25 @@ public class MiniGameJobsTests
     public void J42_FoundFaceShowsTheIdolAndLostFaceTheHint()
     {
         TestWorld.Begin();
-        TestWorld.Tables("ProtoConfig");
-        TestWorld.Tables("XmlConfig");
-        metaioTracker tracker = Sdk();
+        metaioTracker tracker = null;
         MainCharacterBehavior character = null;
         GameObject hint = null;
-        ARFaceExercise ex = Scene<ARFaceExercise>(false, root =>
+        Round<ARFaceExercise>("arface", root =>
         {
+            tracker = Sdk();
             GameObject c = TestWorld.Child(root, "character");
             c.AddComponent<CharacterAvatarBehavior>();
             c.AddComponent<CharacterControllerBehavior>();
             character = c.AddComponent<MainCharacterBehavior>();
-            hint = TestWorld.Child(TestWorld.Child(root, "ui"), "hint");
-            hint.transform.parent.gameObject.AddComponent<ARFaceUI>().showFace = hint;
+            GameObject ui = UI(root);
+            hint = TestWorld.Child(ui, "hint");
+            ui.AddComponent<ARFaceUI>().showFace = hint;
+        }, e =>
+        {
+            e._metaioTracker = tracker;
+            e._Character = character;
+            e.wings = Prefab("wings");
         });
-        ex._metaioTracker = tracker;
-        ex._Character = character;
-        ex.wings = new GameObject("wings");
         Assert.True(EngineLoop.RunUntil(() => MiscUtility.FindTransformRecursive(character.transform, "wings(Clone)") != null, 30));
         EngineLoop.RunFrames(3);
         tracker.Raise(true);
@@ -374,16 +418,48 @@ public class MiniGameJobsTests
     public void J43_InstantTrackingLoadsTheCapturedConfiguration()
     {
         TestWorld.Begin();
-        InstantTrackingCallback callback = Sdk().gameObject.AddComponent<InstantTrackingCallback>();
-        GameObject loading = new GameObject("loading");
-        GameStateController.Instance.SetLoadingRoot(loading);
-        Scene<ARInstantExercise>(false, root => { });
+        InstantTrackingCallback callback = null;
+        ARInstantUI ui = null;
+        Round<ARInstantExercise>("arinstant", root =>
+        {
+            callback = Sdk().gameObject.AddComponent<InstantTrackingCallback>();
+            ui = UI(root).AddComponent<ARInstantUI>();
+        });
         EngineLoop.Step();
-        Assert.True(loading == null);
-        new GameObject("ui").AddComponent<ARInstantUI>().OnInstant();
+        // The loading screen is gone once the exercise has reset its tracking.
+        Assert.Null(UnityEngine.Object.FindObjectOfType<LoadingUI>());
+        ui.OnInstant();
         Assert.True(GUI.enabled);
         callback.RaiseInstantTrackingEvent("instant.xml");
         Assert.False(GUI.enabled);
+    }
+
+    /// <summary>
+    /// The VR rig as the VR3D scenes hold it: the gyroscope's stereo camera and, 30 degrees left of the view at start,
+    /// the look trigger, a box on the VRUIPhysics layer with its On and Off marks; the device held upright.
+    /// </summary>
+    static Transform Rig(GameObject root, out GyroscopeCameraEventTrigger trigger)
+    {
+        GameObject rig = TestWorld.Child(root, "3d");
+        rig.AddComponent<Camera>();
+        rig.AddComponent<GyroscopeCameraController>();
+        rig.AddComponent<s3dCamera>();
+        GameObject look = TestWorld.Child(rig, "trigger");
+        look.layer = LayerMask.NameToLayer("VRUIPhysics");
+        look.AddComponent<BoxCollider>().size = new Vector3(4, 4, 4);
+        look.transform.localPosition = Quaternion.Euler(0f, -30f, 0f) * new Vector3(0f, 0f, 20f);
+        trigger = look.AddComponent<GyroscopeCameraEventTrigger>();
+        TestWorld.Child(look, "On");
+        TestWorld.Child(look, "Off");
+        Turn(0f);
+        return rig.transform;
+    }
+
+    /// <summary>The gyroscope's attitude for the device held upright and turned yaw degrees right: its camera looks level that way.</summary>
+    static void Turn(float yaw)
+    {
+        Quaternion q = Quaternion.Euler(-90f, 0f, 0f) * Quaternion.Euler(0f, yaw, 0f);
+        Input.gyro.attitude = new Quaternion(q.x, q.y, -q.z, -q.w);
     }
 
     [Fact]
@@ -392,21 +468,16 @@ public class MiniGameJobsTests
         TestWorld.Begin();
         GyroscopeCameraEventTrigger trigger = null;
         Transform cam = null;
-        VR3DMeteorExercise ex = Scene<VR3DMeteorExercise>(false, root =>
+        VR3DMeteorExercise ex = Round<VR3DMeteorExercise>("vr3dmeteor", root => cam = Rig(root, out trigger), e =>
         {
-            GameObject rig = TestWorld.Child(root, "3d");
-            rig.AddComponent<Camera>();
-            rig.AddComponent<GyroscopeCameraController>();
-            cam = rig.transform;
-            trigger = TestWorld.Child(rig, "trigger").AddComponent<GyroscopeCameraEventTrigger>();
-            TestWorld.Child(trigger.gameObject, "On");
-            TestWorld.Child(trigger.gameObject, "Off");
+            e._3dCamera = cam.GetComponent<s3dCamera>();
+            e._Trigger = trigger;
         });
-        ex._3dCamera = cam.gameObject.AddComponent<s3dCamera>();
-        ex._Trigger = trigger;
-        EngineLoop.RunFrames(2);
+        EngineLoop.RunFrames(10);
         Assert.Same(cam.GetComponent<Camera>(), MonoSingleton<CameraManager>.Instance.mCurrentCamera);
-        trigger.Toggle();
+        Assert.Equal(Vector3.zero, cam.position);
+        // Turning right brings the look trigger to the middle of the view: the camera flies on.
+        Turn(30f);
         EngineLoop.RunFrames(10);
         Assert.True(cam.position.z > 0f);
         // A meteor shower ahead of the view drops a meteor (a body on the ScenePhysics layer) where the viewer looks.
@@ -447,12 +518,13 @@ public class MiniGameJobsTests
     public void J46_GuideChecksAndRestsWithTheStepPastTheTutorial()
     {
         TestWorld.Begin();
-        GuideTargetBase target = new GameObject("target").AddComponent<GuideTargetBase>();
-        target._StepIDList = new List<int> { 0 };
+        GuideTargetBase target = null;
+        Round<CandleExercise>("candle", root =>
+        {
+            target = TestWorld.Child(root, "target").AddComponent<GuideTargetBase>();
+            target._StepIDList = new List<int> { 0 };
+        });
         GuideSystem guide = MonoSingleton<GuideSystem>.Instance;
-        EngineLoop.Step();
-        guide.CheckGuideData();
-        guide.ToChecking();
         EngineLoop.RunFrames(2);
         Assert.False(target.enabled);
         Assert.True(guide.mISM.ContainsState("Idle"));
@@ -462,28 +534,19 @@ public class MiniGameJobsTests
         Assert.Equal(99, PlayerPrefs.GetInt("GuideSeqIndex", 0));
     }
 
-    /// <summary>The player signed in with the first role of the shipped table, as the exercises read it.</summary>
-    static void Role()
-    {
-        TestWorld.Tables("ProtoConfig");
-        int cid = Singleton<RoleConfig>.Instance.GetAllAvalibleRoleConfig()[0].id;
-        Data<RuntimePlayerData>().SetCurrentRole(new sRole { id = 1, cid = cid });
-    }
-
     [Fact]
     public void J37_CharacterShotTapOnThePoseInViewScores()
     {
         TestWorld.Begin();
-        Role();
-        TestWorld.Tables("XmlConfig");
-        metaioTracker tracker = Sdk();
+        metaioTracker tracker = null;
         ARCharacterShotCharacterBehavior idol = null;
         ARCharacterShotShotManager shots = null;
         ARCharacterShotInGameFrameUI game = null;
-        ARCharacterShotExercise ex = Scene<ARCharacterShotExercise>(false, root =>
+        ARCharacterShotExercise ex = Round<ARCharacterShotExercise>("archaractershot", root =>
         {
+            tracker = Sdk();
             idol = TestWorld.Character<ARCharacterShotCharacterBehavior>(root.transform);
-            GameObject ui = TestWorld.Child(root, "ui");
+            GameObject ui = UI(root);
             Frame<UIFrameBase>(ui, "Idle");
             Frame<UIFrameBase>(ui, "Guide");
             game = Frame<ARCharacterShotInGameFrameUI>(ui, "InGame");
@@ -492,18 +555,19 @@ public class MiniGameJobsTests
             game._ReadyShow = Label(game.gameObject, "ready");
             game._TimeProgress = TestWorld.Child(game.gameObject, "time").AddComponent<UISlider>();
             game._AngProgress = TestWorld.Child(game.gameObject, "angle").AddComponent<UISlider>();
-            Frame<UIFrameBase>(ui, "Result");
+            Frame<ARCharacterShotGameResultFrameUI>(ui, "Result");
             ui.AddComponent<ARCharacterShotUI>();
             shots = TestWorld.Child(root, "shots").AddComponent<ARCharacterShotShotManager>();
             shots._TargetCamera = TestWorld.Child(root, "target").AddComponent<Camera>();
             // A viewpoint marker: a box that the aim ray picks on the CharacterPhysics layer.
-            shots._PrefabShotHead = new GameObject("ShotsHead");
-            shots._PrefabShotHead.SetActive(false);
+            shots._PrefabShotHead = Prefab("ShotsHead");
             shots._PrefabShotHead.layer = LayerMask.NameToLayer("CharacterPhysics");
             shots._PrefabShotHead.AddComponent<BoxCollider>().size = new Vector3(40, 40, 40);
+        }, e =>
+        {
+            e._Game = idol.gameObject;
+            e._Flicker = TestWorld.Child(e.gameObject, "flicker").AddComponent<Animator>();
         });
-        ex._Game = idol.gameObject;
-        ex._Flicker = TestWorld.Child(ex.gameObject, "flicker").AddComponent<Animator>();
         Assert.True(EngineLoop.RunUntil(() => idol.mISM != null, 10));
         Assert.Same(tracker.transform, idol.transform.parent);
         Assert.True(idol.mISM.ContainsState("ARCharacterShot"));
@@ -528,18 +592,18 @@ public class MiniGameJobsTests
     public void J38_StayingBehindTheIdolWinsAndInFrontLoses()
     {
         TestWorld.Begin();
-        Role();
-        Camera cam = Sdk().transform.parent.GetComponentInChildren<Camera>();
-        cam.tag = "MainCamera";
+        Camera cam = null;
         CharacterBehavior idol = null;
         ARRunInCircleInGameFrameUI game = null;
-        Scene<ARRunInCircleExercise>(false, root =>
+        ARRunInCircleExercise ex = Round<ARRunInCircleExercise>("arrunincircle", root =>
         {
+            cam = Sdk().transform.parent.GetComponentInChildren<Camera>();
+            cam.tag = "MainCamera";
             idol = TestWorld.Character<CharacterBehavior>(root.transform);
-            GameObject ui = TestWorld.Child(root, "ui");
+            GameObject ui = UI(root);
             Frame<UIFrameBase>(ui, "Idle");
             game = Frame<ARRunInCircleInGameFrameUI>(ui, "InGame");
-            ARRunInCircleUINavMap map = TestWorld.Child(game.gameObject, "map").AddComponent<ARRunInCircleUINavMap>();
+            ARRunInCircleUINavMap map = game._NavMap = TestWorld.Child(game.gameObject, "map").AddComponent<ARRunInCircleUINavMap>();
             map._WinRange = TestWorld.Child(map.gameObject, "win").AddComponent<Light2D>();
             map._DangerRange = TestWorld.Child(map.gameObject, "danger").AddComponent<Light2D>();
             map._AlertDist = TestWorld.Child(map.gameObject, "alert").AddComponent<Light2D>();
@@ -555,7 +619,7 @@ public class MiniGameJobsTests
         Assert.True(EngineLoop.RunUntil(() => idol.mCharacterObject != null, 10));
         Assert.True(Frames().Get("Idle").gameObject.activeSelf);
         cam.transform.position = new Vector3(0, 0, -1000);
-        GameStateController.Instance.GetCurrentExercise<ARRunInCircleExercise>().Play();
+        ex.Play();
         EngineLoop.Step();
         Assert.Equal("Enter Win Range", game._Message.text);
         Assert.Equal("Too Near to Leave!", game._DistanceMsg.text);
@@ -568,20 +632,15 @@ public class MiniGameJobsTests
     public void J45_TheAnimalChasesTheGirlAndTheTriggerMovesTheCamera()
     {
         TestWorld.Begin();
-        TestWorld.Tables("XmlConfig");
+        TestWorld.Prefabs["girl"] = TestWorld.Prefabs["rabbit"] = TestWorld.Model;
         GyroscopeCameraEventTrigger trigger = null;
         Transform cam = null;
         VR3DMiniCharacterController girl = null, animal = null;
-        VR3DCharacterExercise ex = Scene<VR3DCharacterExercise>(false, root =>
+        Round<VR3DCharacterExercise>("vr3dcharacter", root =>
         {
-            GameObject rig = TestWorld.Child(root, "3d");
-            rig.AddComponent<Camera>();
-            rig.AddComponent<GyroscopeCameraController>();
-            cam = rig.transform;
-            trigger = TestWorld.Child(rig, "trigger").AddComponent<GyroscopeCameraEventTrigger>();
-            TestWorld.Child(trigger.gameObject, "On");
-            TestWorld.Child(trigger.gameObject, "Off");
+            cam = Rig(root, out trigger);
             girl = TestWorld.Child(root, "girl").AddComponent<VR3DMiniCharacterController>();
+            girl.transform.position = new Vector3(0, 0, 50);
             girl._BundleName = "vr3dcharacter";
             girl._AssetName = "girl";
             girl._AIFile = "VR3D_AnimalAI";
@@ -589,13 +648,13 @@ public class MiniGameJobsTests
             animal._BundleName = "vr3dcharacter";
             animal._AssetName = "rabbit";
             animal._AIFile = "VR3D_AnimalAI";
+        }, e =>
+        {
+            e._3dCamera = cam.GetComponent<s3dCamera>();
+            e._Trigger = trigger;
+            e._MainCharacter = girl;
+            e._MainAnimal = animal;
         });
-        ex._3dCamera = cam.gameObject.AddComponent<s3dCamera>();
-        ex._Trigger = trigger;
-        ex._MainCharacter = girl;
-        ex._MainAnimal = animal;
-        girl.transform.position = new Vector3(0, 0, 50);
-        TestWorld.Prefabs["girl"] = TestWorld.Prefabs["rabbit"] = TestWorld.Model;
         Assert.True(EngineLoop.RunUntil(() => girl.transform.childCount > 0, 100));
         Assert.Equal("girl(Clone)", girl.transform.GetChild(0).name);
         Assert.True(animal.mISM.ContainsState("Idle"));
@@ -603,7 +662,8 @@ public class MiniGameJobsTests
         Assert.True(EngineLoop.RunUntil(() => animal.mISM.ContainsState("Catch"), 300));
         EngineLoop.RunFrames(5);
         Assert.True(animal.transform.position.z > 0f);
-        trigger.Toggle();
+        Assert.Equal(Vector3.zero, cam.position);
+        Turn(30f);
         EngineLoop.RunFrames(10);
         Assert.True(cam.position.z > 0f);
     }
