@@ -150,6 +150,13 @@ public class MiniGameJobsTests
         return ex;
     }
 
+    /// <summary>The guide's start button: its count of 3, 2, 1 runs out and the round is on (the InGame frame shows).</summary>
+    static void Start(UIFrameBase guide)
+    {
+        guide.SendMessage("OnStartCount");
+        Assert.True(EngineLoop.RunUntil(() => Frames().Get("InGame").gameObject.activeSelf, 200));
+    }
+
     static UIFrameCollection Frames()
     {
         return GameStateController.Instance.GetCurrentUI<UIBase>().GetFrameCollection();
@@ -162,7 +169,7 @@ public class MiniGameJobsTests
         EngineLoop.Step();
         Assert.True(EngineLoop.RunUntil(() => Frames().Get("Guide").gameObject.activeSelf, 1000));
         EngineLoop.RunFrames(3);
-        ex.Play();
+        Start((FlappyGuideFrameUI)Frames().Get("Guide"));
         // The fish runs out of breath (J35); the server scores the round, then pushes its record: the place on the board.
         FlappyResultFrameUI result = (FlappyResultFrameUI)Frames().Get("Result");
         Assert.True(EngineLoop.RunUntil(() => result._curRank.text == "1", 1000));
@@ -188,9 +195,8 @@ public class MiniGameJobsTests
         Assert.True(EngineLoop.RunUntil(() => guide.gameObject.activeSelf, 1000));
         // The fish's model and the first, empty sections load during the guide.
         Assert.True(EngineLoop.RunUntil(() => ex._MainRole._Rigid != null && UnityEngine.Object.FindObjectsOfType<FlappySceneSection>().Length == 3, 100));
-        ex.Play();
+        Start(guide);
         FlappyInGameFrameUI game = (FlappyInGameFrameUI)Frames().Get("InGame");
-        Assert.True(game.gameObject.activeSelf);
         EngineLoop.Step();
         Assert.InRange(game._BreathProgress.value, 0.9f, 1f);
         Assert.Equal(1f, game._BloodProgress.value);
@@ -548,7 +554,10 @@ public class MiniGameJobsTests
             idol = TestWorld.Character<ARCharacterShotCharacterBehavior>(root.transform);
             GameObject ui = UI(root);
             Frame<UIFrameBase>(ui, "Idle");
-            Frame<UIFrameBase>(ui, "Guide");
+            ARCharacterShotGuideFrameUI guide = Frame<ARCharacterShotGuideFrameUI>(ui, "Guide");
+            guide._CountLabel = Label(guide.gameObject, "count");
+            guide._CountLabel.gameObject.AddComponent<TweenScale>();
+            guide._GuideLine = Label(guide.gameObject, "line");
             game = Frame<ARCharacterShotInGameFrameUI>(ui, "InGame");
             game._FinishCount = Label(game.gameObject, "score");
             game._LostAlert = Label(game.gameObject, "lost");
@@ -571,8 +580,7 @@ public class MiniGameJobsTests
         Assert.True(EngineLoop.RunUntil(() => idol.mISM != null, 10));
         Assert.Same(tracker.transform, idol.transform.parent);
         Assert.True(idol.mISM.ContainsState("ARCharacterShot"));
-        ex.Play();
-        Assert.True(Frames().Get("InGame").gameObject.activeSelf);
+        Start(Frames().Get("Guide"));
         Assert.Equal(1, shots.transform.childCount);
         // The device is held just behind the pose's viewpoint (C1: 300 before the idol, 100 up, looking down at it),
         // turned a little; a tap takes the photo: its score and the bonus of the cleared pose, and the game ends.
@@ -619,6 +627,7 @@ public class MiniGameJobsTests
         Assert.True(EngineLoop.RunUntil(() => idol.mCharacterObject != null, 10));
         Assert.True(Frames().Get("Idle").gameObject.activeSelf);
         cam.transform.position = new Vector3(0, 0, -1000);
+        // The Idle frame's start button plays the exercise.
         ex.Play();
         EngineLoop.Step();
         Assert.Equal("Enter Win Range", game._Message.text);
