@@ -37,6 +37,11 @@ public class Meteor : MonoBehaviour
 
     public void Explosion(bool bscore = false)
     {
+        // A meteor still gazed at before its removal explodes, and scores, once.
+        if (bDead)
+        {
+            return;
+        }
         Singleton<ParticleEffectMgr>.Instance.StartPlayEffect("effect/magic", "FireImpact", transform.position, null, 1.0f, false, "ScenePhysics"); 
         bDead = true;
         if (bscore)

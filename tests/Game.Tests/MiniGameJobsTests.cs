@@ -474,7 +474,20 @@ public class MiniGameJobsTests
         TestWorld.Begin();
         GyroscopeCameraEventTrigger trigger = null;
         Transform cam = null;
-        VR3DMeteorExercise ex = Round<VR3DMeteorExercise>("vr3dmeteor", root => cam = Rig(root, out trigger), e =>
+        VR3DMeteorExercise ex = Round<VR3DMeteorExercise>("vr3dmeteor", root =>
+        {
+            cam = Rig(root, out trigger);
+            // A meteor shower 30 ahead, where the trigger turns the view: every 2 s a meteor, a body on the ScenePhysics layer.
+            GameObject meteor = TestWorld.Child(Prefab("prefabs"), "meteor");
+            meteor.layer = LayerMask.NameToLayer("ScenePhysics");
+            meteor.AddComponent<Rigidbody>();
+            meteor.AddComponent<BoxCollider>().size = new Vector3(10, 10, 10);
+            meteor.AddComponent<Meteor>();
+            MeteorShower shower = TestWorld.Child(root, "shower").AddComponent<MeteorShower>();
+            shower.transform.position = Quaternion.Euler(0f, 30f, 0f) * new Vector3(0f, 0f, 30f);
+            shower._MeteorShowerEffectPrefab = meteor;
+            shower._Radius = 0f;
+        }, e =>
         {
             e._3dCamera = cam.GetComponent<s3dCamera>();
             e._Trigger = trigger;
@@ -486,27 +499,11 @@ public class MiniGameJobsTests
         Turn(30f);
         EngineLoop.RunFrames(10);
         Assert.True(cam.position.z > 0f);
-        // A meteor shower ahead of the view drops a meteor (a body on the ScenePhysics layer) where the viewer looks.
-        GameObject prefabs = new GameObject("prefabs");
-        prefabs.SetActive(false);
-        GameObject meteorPrefab = TestWorld.Child(prefabs, "meteor");
-        meteorPrefab.layer = LayerMask.NameToLayer("ScenePhysics");
-        meteorPrefab.AddComponent<Rigidbody>();
-        meteorPrefab.AddComponent<BoxCollider>().size = new Vector3(10, 10, 10);
-        meteorPrefab.AddComponent<Meteor>();
-        GameObject showerGo = new GameObject("shower");
-        showerGo.SetActive(false);
-        showerGo.transform.position = cam.position + cam.forward * 30f;
-        MeteorShower shower = showerGo.AddComponent<MeteorShower>();
-        shower._MeteorShowerEffectPrefab = meteorPrefab;
-        shower._Radius = 0f;
-        showerGo.SetActive(true);
-        Assert.True(EngineLoop.RunUntil(() => GameObject.Find("meteor(Clone)") != null, 100));
-        GameObject meteor = GameObject.Find("meteor(Clone)");
-        // Gazed at, it explodes and scores.
-        Assert.True(EngineLoop.RunUntil(() => meteor == null, 5));
-        Assert.Equal(100, ex._CurrentScore);
-        UnityEngine.Object.Destroy(showerGo);
+        // The shower's first meteor comes in view; gazed at, it explodes and scores.
+        Assert.Null(GameObject.Find("meteor(Clone)"));
+        Assert.True(EngineLoop.RunUntil(() => ex._CurrentScore == 100, 100));
+        EngineLoop.Step();
+        Assert.Null(GameObject.Find("meteor(Clone)"));
 
         // The result frame shows the score; its return button leaves the round for the game hall.
         GameObject resultGo = TestWorld.Child(ex.gameObject, "Result");
