@@ -179,10 +179,10 @@ public class MiniGameJobsTests
         Assert.Equal(result._curScoreNum.text, result._HighestScoreNum.text);
         Assert.Equal(1, MonoSingleton<RuntimeDataManager>.Instance.Get<RuntimeGameRankData>().GetOwnRank(ex.gameID).rank);
 
-        // Quitting from the result screen scores no round: the server refuses it and keeps the link.
+        // Returning from the result screen scores no round: the server refuses it and keeps the link.
         int refused = 0;
         Singleton<NetworkUtility>.Instance.GetCmd<ExerciseCmd>().RegisterListen((r, c) => refused = c);
-        ex.RequestEndGameHalfway();
+        result.OnReturn();
         Assert.True(EngineLoop.RunUntil(() => refused != 0, 1000));
         Assert.True(TNManager.isConnected);
     }
