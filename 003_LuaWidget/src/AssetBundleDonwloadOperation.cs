@@ -65,25 +65,20 @@ public class AssetBundleLoadLevelSimulationOperation : AssetBundleLoadOperation
 }
 
 /// <summary>
-/// A scene load from AssetBundleManager: once the bundle and its dependencies are loaded, the
-/// engine loads the scene by name (additively: every caller asks so); done when the engine has,
-/// or at once when the bundle failed to download.
+/// A load from AssetBundleManager: once the bundle and its dependencies are loaded it begins its
+/// request on the engine; done when the request is, or at once when the bundle failed to download.
 /// </summary>
-public class AssetBundleLoadLevelOperation : AssetBundleLoadOperation
+public abstract class AssetBundleRequestOperation : AssetBundleLoadOperation
 {
 	protected string m_AssetBundleName;
-	protected string m_LevelName;
-	protected bool m_IsAdditive;
 	protected string m_DownloadingError;
 	protected AsyncOperation m_Request;
 
-	public AssetBundleLoadLevelOperation(string assetbundleName, string levelName, bool isAdditive)
-	{
-		m_AssetBundleName = assetbundleName;
-		m_LevelName = levelName;
-		m_IsAdditive = isAdditive;
-	}
+	protected abstract AsyncOperation Begin(LoadedAssetBundle bundle);
 
+	/// <summary>
+	/// Returns false once nothing is left for the manager to do.
+	/// </summary>
 	public override bool Update()
 	{
 		if (m_Request != null)
@@ -93,7 +88,7 @@ public class AssetBundleLoadLevelOperation : AssetBundleLoadOperation
 		LoadedAssetBundle bundle = MonoSingleton<AssetBundleManager>.Instance.GetLoadedAssetBundle(m_AssetBundleName, out m_DownloadingError);
 		if (bundle != null)
 		{
-			m_Request = Application.LoadLevelAdditiveAsync(m_LevelName);
+			m_Request = Begin(bundle);
 			return false;
 		}
 		return m_DownloadingError == null;
@@ -106,5 +101,26 @@ public class AssetBundleLoadLevelOperation : AssetBundleLoadOperation
 			return m_DownloadingError != null;
 		}
 		return m_Request.isDone;
+	}
+}
+
+/// <summary>
+/// A scene load: the engine loads the bundle's scene by name (additively: every caller asks so).
+/// </summary>
+public class AssetBundleLoadLevelOperation : AssetBundleRequestOperation
+{
+	protected string m_LevelName;
+	protected bool m_IsAdditive;
+
+	public AssetBundleLoadLevelOperation(string assetbundleName, string levelName, bool isAdditive)
+	{
+		m_AssetBundleName = assetbundleName;
+		m_LevelName = levelName;
+		m_IsAdditive = isAdditive;
+	}
+
+	protected override AsyncOperation Begin(LoadedAssetBundle bundle)
+	{
+		return Application.LoadLevelAdditiveAsync(m_LevelName);
 	}
 }
