@@ -15,7 +15,7 @@ public class ArJobsTests
     /// files hold them: the navigation bar's tabs, the MiscSystem and Game logic scenes, and the bundle scenes
     /// "aruploads", "arsetup" and "arshows" with their screens and systems; more adds to those fills.
     /// </summary>
-    static ARUploadUI LogIn(Action more = null)
+    internal static ARUploadUI LogIn(Action more = null)
     {
         TestWorld.Begin();
         TestWorld.GameScenes();
@@ -65,7 +65,7 @@ public class ArJobsTests
     }
 
     /// <summary>Clicks a tab of the bar and waits until the scene it opens is loaded and awake; returns its screen.</summary>
-    static T Go<T>(Func<GlobalNavigation, UIButton> tab, string scene) where T : UIBase
+    internal static T Go<T>(Func<GlobalNavigation, UIButton> tab, string scene) where T : UIBase
     {
         return Open<T>(() => tab(Bar()).SendMessage("OnClick"), scene);
     }
@@ -207,6 +207,15 @@ public class ArJobsTests
     /// </summary>
     static Texture2D Upload(ARUploadUI ui, string name)
     {
+        Texture2D photo = Named(ui, name);
+        ui.OnUpload();
+        Assert.True(Wait(() => ui.GetFrameCollection().GetCurrentShowName() == "Result"));
+        return photo;
+    }
+
+    /// <summary>A package on AR Upload up to its upload: the greeting template, a photo the camera activity writes, a name; returns the photo.</summary>
+    internal static Texture2D Named(ARUploadUI ui, string name)
+    {
         Templates(0)[1].SendMessage("OnClick");
         EngineLoop.RunFrames(2);
         Assert.Equal("Preview", ui.GetFrameCollection().GetCurrentShowName());
@@ -223,8 +232,6 @@ public class ArJobsTests
         Assert.True(Wait(() => ui.GetFrameCollection().GetCurrentShowName() == "Name"));
         ui._UINameInput.value = name;
         ui.OnNameChange();
-        ui.OnUpload();
-        Assert.True(Wait(() => ui.GetFrameCollection().GetCurrentShowName() == "Result"));
         return photo;
     }
 

@@ -1,7 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Net;
 using System.Net.Sockets;
+using System.Threading;
 using System.Reflection;
 using AllStarProto;
 using LuaWidget;
@@ -99,25 +101,125 @@ public class ServiceJobsTests
         http.SendCommand("noSuchFunction", new string[0], new string[0], (text, param) => got = text as string);
         Assert.True(EngineLoop.RunUntil(() => got != null, 300));
         Assert.Equal("error", got);
-
-        // An upload to a server that cannot be reached still reaches its callback, with the error.
-        HttpRequestState failed = null;
-        MonoSingleton<HttpRequestHelper>.Instance.Upload("http://127.0.0.1:1/upload/video", (zip, state) => failed = (HttpRequestState)state,
-            null, new System.Collections.Hashtable { { "video.mp4", new byte[] { 1 } } });
-        Assert.True(EngineLoop.RunUntil(() => failed != null, 1000));
-        Assert.StartsWith("Request Finished with Error!", failed._State);
-        Assert.Null(failed._HttpRetStr);
     }
 
     [Fact]
-    public void J49_ScanStatisticIsSentToTheServer()
+    public void J48_AnUploadToAnAddressNobodyAnswersShowsTheUploadErrorAndReturnsToTheName()
     {
-        TestWorld.Begin();
-        using (TcpClient server = TestWorld.Link())
+        // The game server that the login names gives an upload address where nothing listens.
+        const string dead = "http://127.0.0.1:1/upload/template";
+        ARUploadUI ui = ArJobsTests.LogIn(() => Relay(dead));
+        Assert.Equal(dead, AssetBundlePlatformPathManager._UploadUrl);
+        ArJobsTests.Named(ui, "my card");
+
+        ui.OnUpload();
+        Assert.Equal("UploadProgress", ui.GetFrameCollection().GetCurrentShowName());
+        Assert.True(EngineLoop.RunUntil(() => ToastText() != null, 3000));
+
+        Assert.Equal("上传失败，请稍后再试", ToastText());
+        Assert.Equal("Name", ui.GetFrameCollection().GetCurrentShowName());
+        Assert.Equal("my card", ui._UINameInput.value);
+    }
+
+    /// <summary>
+    /// Once the login has named the game server (GameConnector at PreGaming), links the game instead to a relay of
+    /// the test that passes each packet between the game and the server stand-in, but answers the upload address
+    /// request with upload (unless null) as the address of templates; the game's packets are added to sent.
+    /// </summary>
+    static void Relay(string upload, List<byte[]> sent = null)
+    {
+        Action watch = null;
+        watch = () =>
         {
-            StatisticalDataHelp.SendScanStarImageInfoToServer("star", "pkg", "photo");
-            Assert.Equal("sNotifyArShowImageReq", TestWorld.NextCmdName(server.GetStream()));
+            GameConnector connector = UnityEngine.Object.FindObjectOfType<GameConnector>();
+            if (connector == null || !connector.mISM.ContainsState("PreGaming"))
+            {
+                EngineLoop.Post(watch);
+                return;
+            }
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            new Thread(() =>
+            {
+                TcpClient game = listener.AcceptTcpClient();
+                listener.Stop();
+                var server = new TcpClient("127.0.0.1", TestWorld.TcpPort);
+                new Thread(() => Pass(game.GetStream(), server.GetStream(), p =>
+                {
+                    if (sent != null)
+                        lock (sent)
+                            sent.Add(p);
+                    return p;
+                })) { IsBackground = true }.Start();
+                Pass(server.GetStream(), game.GetStream(), p =>
+                {
+                    var reader = new BinaryReader(new MemoryStream(p));
+                    if (upload == null || NetworkUtility.UnpackHeaderPkg(reader).cmdname != "sGetHttpUploadUrlResp")
+                        return p;
+                    var urls = ProtoConfigHelper.Deserialize<sGetHttpUploadUrlResp>(reader.ReadBytes(p.Length));
+                    urls.upLoadTemplate = upload;
+                    return TestWorld.Frame("sGetHttpUploadUrlResp", urls);
+                });
+            }) { IsBackground = true }.Start();
+            TNManager.client.Connect((IPEndPoint)listener.LocalEndpoint);
+        };
+        EngineLoop.Post(watch);
+    }
+
+    /// <summary>Passes whole packets from one end to the other, each as change makes it, until either end closes; then closes both.</summary>
+    static void Pass(NetworkStream from, NetworkStream to, Func<byte[], byte[]> change)
+    {
+        try
+        {
+            var reader = new BinaryReader(from);
+            while (true)
+            {
+                int total = reader.ReadInt32();
+                var packet = new MemoryStream();
+                new BinaryWriter(packet).Write(total);
+                packet.Write(reader.ReadBytes(total - 4));
+                byte[] bytes = change(packet.ToArray());
+                to.Write(bytes, 0, bytes.Length);
+            }
         }
+        catch (Exception)
+        {
+        }
+        from.Close();
+        to.Close();
+    }
+
+    [Fact]
+    public void J49_AScannedStarPackagesTheaterReportsItsImageToTheServer()
+    {
+        var sent = new List<byte[]>();
+        ArJobsTests.LogIn(() => Relay(null, sent));
+        TestWorld.Prefabs["greeting"] = go => go.AddComponent<TheaterBase>();
+        ARShowUI ui = ArJobsTests.Go<ARShowUI>(b => b._DownloadBtn, "arshows");
+        ARShowExercise exercise = GameStateController.Instance.GetCurrentExercise<ARShowExercise>();
+
+        // The camera sees the index package's first marker, then the sample package's image: its theater plays.
+        exercise.GetTrackerByCosID(1).Raise(true);
+        Assert.True(EngineLoop.RunUntil(() => ui.GetFrameCollection().GetCurrentShowName() == "AR", 3000));
+        EngineLoop.RunFrames(60);
+        exercise.GetTrackerByCosID(1).Raise(true);
+        Func<sNotifyArShowImageReq> notice = () =>
+        {
+            lock (sent)
+                foreach (byte[] p in sent)
+                {
+                    var reader = new BinaryReader(new MemoryStream(p));
+                    if (NetworkUtility.UnpackHeaderPkg(reader).cmdname == "sNotifyArShowImageReq")
+                        return ProtoConfigHelper.Deserialize<sNotifyArShowImageReq>(reader.ReadBytes(p.Length));
+                }
+            return null;
+        };
+        Assert.True(EngineLoop.RunUntil(() => notice() != null, 3000));
+
+        // The star of the index package's marker, the package as the server lists it and the image of its ARShow.xml row.
+        Assert.Equal("Sample", notice().name);
+        Assert.Equal("Sample.zip", notice().title);
+        Assert.Equal("image", notice().image);
     }
 
     [Fact]

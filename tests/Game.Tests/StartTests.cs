@@ -12,9 +12,11 @@ public class StartTests
     public void UpgradeSceneUnpacksConfigRunsLuaAndFillsServerList()
     {
         TestWorld.Begin();
+        // The start runs the server stand-in first (example/run.sh).
+        TestWorld.StartServer();
         Program.LoadUpgradeScene();
 
-        Assert.True(EngineLoop.RunUntil(() => AppMain.FilePrepareReady, 600));
+        Assert.True(EngineLoop.RunUntil(() => AppMain.FilePrepareReady, 3000));
         EngineLoop.Step();
 
         Assert.Equal(GameStateController.ENUM_GAMESTATE.EGS_UPGRADE, GameStateController.Instance.GetCurrentStateEnum());

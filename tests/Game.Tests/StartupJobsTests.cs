@@ -167,8 +167,8 @@ public class StartupJobsTests
         btn.IS_LOCAL_VERSION = true;
         UIButton other = new GameObject("InnerNet").AddComponent<UIButton>();
 
+        // A second click before the load takes effect (at the frame's end) loads nothing more.
         go.SendMessage("OnClick");
-        EngineLoop.Step();
         go.SendMessage("OnClick");
         EngineLoop.Step();
 
@@ -465,17 +465,27 @@ public class StartupJobsTests
     }
 
     [Fact]
-    public void J7_ChangeRoleAfterTheAutoLoginStaysInTheLoginScene()
+    public void J7_ChangeRoleInTheHallsSetupReachesTheLoginScene()
     {
-        Begin();
-        TestWorld.LogIn();
+        TestWorld.Begin();
+        UIButton changeRole = null;
+        // The hall's Setup frame holds the change role button.
+        UIFrameSystems systems = Idol.ToHall(hall =>
+        {
+            UIFrameSetup setup = TestWorld.Child(hall, "Setup").AddComponent<UIFrameSetup>();
+            changeRole = Child<UIButton>(setup, "ChangeRole");
+            changeRole.onClick.Add(new EventDelegate(setup.OnChangeRole));
+        });
         TestWorld.Scenes["Login"] = () => Login();
 
-        new GameObject("Setup").AddComponent<UIFrameSetup>().OnChangeRole();
+        systems.OnSetup();
+        Assert.True(changeRole.gameObject.activeInHierarchy);
+        changeRole.gameObject.SendMessage("OnClick");
         Assert.True(EngineLoop.RunUntil(() => Reached<LoginLogic>(), 100));
         Idle(60);
 
         Assert.True(Reached<LoginLogic>());
-        Assert.Equal(new[] { "Loading", "MiscSystem", "aruploads", "Loading", "Login" }, TestWorld.Loaded);
+        Assert.Equal(new[] { "Loading", "Login" }, TestWorld.Loaded.GetRange(TestWorld.Loaded.Count - 2, 2));
+        Idol.NoneThrown();
     }
 }
