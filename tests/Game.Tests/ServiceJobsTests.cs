@@ -101,6 +101,14 @@ public class ServiceJobsTests
         http.SendCommand("noSuchFunction", new string[0], new string[0], (text, param) => got = text as string);
         Assert.True(EngineLoop.RunUntil(() => got != null, 300));
         Assert.Equal("error", got);
+
+        // A transfer (the video share's upload) to a server that cannot be reached still reaches its callback, with the error.
+        HttpRequestState failed = null;
+        MonoSingleton<HttpRequestHelper>.Instance.Upload("http://127.0.0.1:1/upload/video", (zip, state) => failed = (HttpRequestState)state,
+            null, new System.Collections.Hashtable { { "video.mp4", new byte[] { 1 } } });
+        Assert.True(EngineLoop.RunUntil(() => failed != null, 1000));
+        Assert.StartsWith("Request Finished with Error!", failed._State);
+        Assert.Null(failed._HttpRetStr);
     }
 
     [Fact]
