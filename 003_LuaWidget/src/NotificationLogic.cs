@@ -21,6 +21,8 @@ public class NotificationLogic : BaseLogic
         base.Start();
         ClearNPC();
         MonoSingleton<RuntimeDataManager>.Instance.Get<RuntimeNotifyData>().DoAllRequestFromServer();
+        // The offers' frame shows the paid refreshes left and the next free one.
+        MonoSingleton<RuntimeDataManager>.Instance.Get<RuntimeCdData>().DoAllRequestFromServer();
     }
 
     /// <summary>

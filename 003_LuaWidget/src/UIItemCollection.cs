@@ -25,7 +25,8 @@ public class UIItemCollection : UIUpdateBase
         Init();
         if (_ItemsTemplate != null)
             _ItemsTemplate.gameObject.SetActive(false);
-        _Center = GetFirstComponentInChildren<UICenterOnChild>();
+        // The centring sits where the items are created, on this object, or below it.
+        _Center = GetComponentInChildren<UICenterOnChild>(true);
         if (_Center != null)
         {
             // This replaces any onCenter handler already set. Outside listeners go through

@@ -51,7 +51,7 @@ public static class GameServer
     static readonly Dictionary<long, int> rounds = new Dictionary<long, int>();
     // Each game's board: the best score of each player.
     static readonly Dictionary<int, List<sRank>> scores = new Dictionary<int, List<sRank>>();
-    // Mail awards claimed ("user/mail"), feasts' days done and awarded ("user/kind"), notices taken, equipment bought.
+    // Mail awards claimed ("role/mail"), feasts' days done and awarded ("user/kind"), notices taken, equipment bought.
     static readonly HashSet<string> claimed = new HashSet<string>();
     static readonly Dictionary<string, sFeast> feasts = new Dictionary<string, sFeast>();
     static readonly Dictionary<long, List<sNotice>> notices = new Dictionary<long, List<sNotice>>();
@@ -343,16 +343,23 @@ public static class GameServer
                 // The data file's mails; a claimed mail no longer carries its award.
                 foreach (sMail mail in Items<sMail>(data, "sMail"))
                 {
-                    if (claimed.Contains(userid + "/" + mail.name))
+                    if (claimed.Contains(RoleId(session) + "/" + mail.name))
                         mail.award = null;
                     ((sGetMailResp)resp).mails.Add(mail);
                 }
                 break;
             case sAwardMailReq r:
                 sMail award = Items<sMail>(data, "sMail").FirstOrDefault(m => m.name == r.name);
-                if (award == null || award.award == null || !claimed.Add(userid + "/" + r.name))
+                if (award == null || award.award == null || !claimed.Add(RoleId(session) + "/" + r.name))
                     throw new Refused(UnknownError, "no award in mail " + r.name);
                 ((sAwardMailResp)resp).name = r.name;
+                // The award's gold and energy go to the role signed in; the push sSetRole tells the client.
+                if (session.role != null)
+                {
+                    session.role.gold += award.award.gold;
+                    session.role.energy += award.award.energy;
+                    replies.Add(new Reply(new sSetRole { role = session.role }));
+                }
                 break;
             case sGetFeastsReq r:
                 ((sGetFeastsResp)resp).feasts.AddRange(Items<sFeast>(data, "sFeast").Select(f => FeastOf(userid, f)));
@@ -454,6 +461,14 @@ public static class GameServer
                     opus.finishTime = Now() + ((int?)data.Elements("sNotice").FirstOrDefault(n => (int?)n.Attribute("opus") == opus.cid)?.Attribute("publishtime") ?? 0);
                 else if (Now() >= opus.finishTime)
                     ((sOpusResp)resp).isDel = Of(opuses, userid).Remove(opus);
+                break;
+            case sGetQuotaCdReq r:
+                // The paid refreshes left as the data file has them; the free ones due its seconds from now.
+                XElement quotas = data.Element("sQuotas"), cds = data.Element("Cds");
+                if (quotas != null)
+                    ((sGetQuotaCdResp)resp).quotas = Read<sQuotas>(quotas);
+                if (cds != null)
+                    ((sGetQuotaCdResp)resp).cds = new sCds { FreeNotice = Now() + (int)cds.Attribute("FreeNotice"), FreeHot = Now() + (int)cds.Attribute("FreeHot") };
                 break;
             case sGetHotsReq r:
                 // The market as the data file has it; a paid investigation is not charged.

@@ -103,28 +103,32 @@ public class IdolGameJobsTests
         return TestWorld.Child(parent.gameObject, name).AddComponent<T>();
     }
 
+    /// <summary>The hall's mail frames as its prefab holds them: the list with its rows, and the detail with its award rows.</summary>
+    static UIFrameMailDetail MailFrames(GameObject hall, out UIFrameMail list)
+    {
+        list = Frame<UIFrameMail>(hall, "MailList");
+        UIMailItem row = ScrollList<UIMailItem>(list);
+        row._Title = Child<UILabel>(row, "Title");
+        row._From = Child<UILabel>(row, "From");
+        row._Date = Child<UILabel>(row, "Date");
+        row._StateSprite = Child<UISpriteKVHelper>(row, "State");
+        UIFrameMailDetail detail = Frame<UIFrameMailDetail>(hall, "MailDetail");
+        detail._Title = Child<UILabel>(detail, "Title");
+        detail._Body = Child<UILabel>(detail, "Body");
+        UIMailAwardItem award = ScrollList<UIMailAwardItem>(detail);
+        award._Name = Child<UILabel>(award, "Name");
+        award._Amount = Child<UILabel>(award, "Amount");
+        award._IconSprite = Child<UISpriteKVHelper>(award, "Icon");
+        return detail;
+    }
+
     [Fact]
     public void J22_MailListShowsTheServersMailAndItsAwardIsClaimedOnce()
     {
         TestWorld.Begin();
         UIFrameMail list = null;
         UIFrameMailDetail detail = null;
-        UIFrameSystems systems = Idol.ToHall(hall =>
-        {
-            list = Frame<UIFrameMail>(hall, "MailList");
-            UIMailItem row = ScrollList<UIMailItem>(list);
-            row._Title = Child<UILabel>(row, "Title");
-            row._From = Child<UILabel>(row, "From");
-            row._Date = Child<UILabel>(row, "Date");
-            row._StateSprite = Child<UISpriteKVHelper>(row, "State");
-            detail = Frame<UIFrameMailDetail>(hall, "MailDetail");
-            detail._Title = Child<UILabel>(detail, "Title");
-            detail._Body = Child<UILabel>(detail, "Body");
-            UIMailAwardItem award = ScrollList<UIMailAwardItem>(detail);
-            award._Name = Child<UILabel>(award, "Name");
-            award._Amount = Child<UILabel>(award, "Amount");
-            award._IconSprite = Child<UISpriteKVHelper>(award, "Icon");
-        });
+        UIFrameSystems systems = Idol.ToHall(hall => detail = MailFrames(hall, out list));
 
         systems.OnMail();
         UIItemCollection rows = list.GetComponentInChildren<UIItemCollection>();
@@ -295,59 +299,175 @@ public class IdolGameJobsTests
     public void J29_FreeRefreshListsNoticesAndATakenOneRecordsUntilSpedUpThenPublishesItsWork()
     {
         TestWorld.Begin();
+        UIFrameMail list = null;
+        UIFrameMailDetail detail = null;
+        UIFrameSystems systems = null;
+        Idol.Hall(hall => detail = MailFrames(hall, out list), s => systems = s);
+        GameObject backdrop = null;
+        Camera camera = null;
+        UIFrameNotificationChoose choose = null;
+        UIFrameNotificationReceiveList offers = null;
+        UINotifySignItem sign = null;
+        UIFrameNotificationRecordList records = null;
         UIFrameRecording recording = null;
+        UIFrameRecordFinish finish = null;
+        UIFrameNotificationOpus works = null;
         UIFrameNotificationTalk talk = null;
-        // The notification scene: its logic and backdrop, and the screen with its recording and talk frames.
+        // The notification scene: its logic and backdrop (a textured quad), and the screen with its UI camera and
+        // its frames: the choice, the offers and the sign item, the taken notices, the recording and its finish,
+        // the works and the talk.
         TestWorld.Scenes["Notification"] = () =>
         {
-            new GameObject("Notification").AddComponent<NotificationLogic>()._SceneBg = new GameObject("Backdrop");
+            backdrop = new GameObject("Backdrop");
+            backdrop.AddComponent<MeshRenderer>().sharedMaterial = new Material(Shader.Find("Unlit/Texture"));
+            new GameObject("Notification").AddComponent<NotificationLogic>()._SceneBg = backdrop;
             GameObject ui = Idol.Screen("NotificationUI", "Choose");
-            Frame<UIFrameNotificationChoose>(ui, "Choose");
+            camera = TestWorld.Child(ui.transform.parent.gameObject, "Camera").AddComponent<Camera>();
+            camera.orthographic = true;
+            camera.gameObject.AddComponent<UICamera>();
+            choose = Frame<UIFrameNotificationChoose>(ui, "Choose");
+            offers = Frame<UIFrameNotificationReceiveList>(ui, "ReceiveList");
+            UINotificationItem offer = ScrollList<UINotificationItem>(offers);
+            offer.AcceptIcon = Child<UISprite>(offer, "Accepted");
+            offer.mTypeIcon = Child<UISpriteKVHelper>(offer, "Type");
+            offers.AcceptLabel = Child<UILabel>(offers, "Accepted");
+            offers.PayLabel = Child<UILabel>(offers, "Pay");
+            offers.RemainLabel = Child<UILabel>(offers, "Remain");
+            offers.FreeUpdateLabel = Child<UILabel>(offers, "Free");
+            sign = Frame<UINotifySignItem>(ui, "SignItem");
+            sign.mNameLabel = Child<UILabel>(sign, "Name");
+            sign.mTypeIcon = Child<UISpriteKVHelper>(sign, "Type");
+            sign.SignBtn = Child<UIButton>(sign, "Sign");
+            sign.RefuseBtn = Child<UIButton>(sign, "Refuse");
+            sign.CloseBtn = Child<UIButton>(sign, "Close");
+            records = Frame<UIFrameNotificationRecordList>(ui, "RecordList");
+            ScrollList<UIRecordItem>(records);
             recording = Frame<UIFrameRecording>(ui, "Recording");
             recording.NoticeNameLabel = Child<UILabel>(recording, "Name");
             recording.TimerLabel = Child<UILabel>(recording, "Timer");
+            finish = Frame<UIFrameRecordFinish>(ui, "RecordFinish");
+            works = Frame<UIFrameNotificationOpus>(ui, "Opus");
+            UIOpusItem work = ScrollList<UIOpusItem>(works);
+            work._NameLabel = Child<UILabel>(work, "Name");
+            works.transform.Find("Panel/Grid").gameObject.AddComponent<UICenterOnChild>();
+            works.PublishingPanel = TestWorld.Child(works.gameObject, "Publishing");
+            works.OpusListPanel = TestWorld.Child(works.gameObject, "List");
+            works._TimeLabel = Child<UILabel>(works, "Time");
+            works._OpusProgress = Child<UISlider>(works, "Progress");
+            works._MusicHot = Child<UILabelKVHelper>(works, "MusicHot");
+            works._MovieHot = Child<UILabelKVHelper>(works, "MovieHot");
+            works._VarHot = Child<UILabelKVHelper>(works, "VarietyHot");
+            works._MusicHotBg = Child<UISpriteKVHelper>(works, "MusicHotBg");
+            works._MovieHotBg = Child<UISpriteKVHelper>(works, "MovieHotBg");
+            works._VarHotBg = Child<UISpriteKVHelper>(works, "VarietyHotBg");
             talk = Frame<UIFrameNotificationTalk>(ui, "Talk");
             talk._Content = Child<UILabel>(talk, "Content");
             ui.AddComponent<NotificationUI>();
             ui.transform.parent.gameObject.SetActive(true);
         };
-        Idol.ThroughGate(GameStateController.ENUM_GAMESTATE.EGS_NOTIFICATION, "", "");
-        Assert.True(EngineLoop.RunUntil(() => recording != null, 600));
+        MonoSingleton<UIFrameTip>.Instance.TipPrefab = Tip();
+        // The map with the hall's gate on the right and the notices' gate on the left.
+        Idol.ToMap(map =>
+        {
+            TestWorld.Character<MainCharacterBehavior>(map.transform);
+            Idol.Gate(2.5f, GameStateController.ENUM_GAMESTATE.EGS_HALL, "home", "100001");
+            Idol.Gate(-2.5f, GameStateController.ENUM_GAMESTATE.EGS_NOTIFICATION, "", "");
+        });
+
+        // A notice costs 100 gold to sign and to record (cnotices' stuff); the role's gold comes from the news mail's
+        // gift, claimed in the hall.
+        Idol.WalkIn(796);
+        Assert.True(EngineLoop.RunUntil(() => systems != null && systems.gameObject.activeInHierarchy, 600));
+        long gold = Data<RuntimePlayerData>().GetCurrentRole().gold;
+        systems.OnMail();
+        UIItemCollection mails = list.GetComponentInChildren<UIItemCollection>();
+        Assert.True(EngineLoop.RunUntil(() => mails.GetCount() == 2, 1000));
+        mails.GetItem(1).OnClickItem(null);
+        Assert.True(EngineLoop.RunUntil(() => detail._Title.text == "News", 100));
+        detail.OnGetAward();
+        Assert.True(EngineLoop.RunUntil(() => Data<RuntimePlayerData>().GetCurrentRole().gold == gold + 100, 1000));
+        // Back to the map and through the notices' gate.
+        systems.OnBigMap();
+        Assert.True(EngineLoop.RunUntil(() => TestWorld.Loaded.Count(n => n == "Map") == 2, 600));
+        Idol.WalkIn(484);
+        Assert.True(EngineLoop.RunUntil(() => choose != null && choose.gameObject.activeInHierarchy, 600));
         RuntimeNotifyData notify = Data<RuntimeNotifyData>();
         // The list starts empty, so the free refresh brings the server's offers.
         Assert.True(EngineLoop.RunUntil(() => notify.OtherNotices.Count == 2, 1000));
-        Assert.Equal(new[] { 1, 2 }, notify.OtherNotices.ConvertAll(n => n.cid).OrderBy(c => c));
         Assert.True(EngineLoop.RunUntil(() => notify._HotRsp != null && notify._OpusList != null, 1000));
         Assert.Equal(3, notify._HotRsp.sing);
 
-        // Signed as UINotifySignItem.ReqSign sends it, then recorded: due after the notice's recording time.
-        bool signed = false;
-        Singleton<NetworkUtility>.Instance.GetCmd<DoAcceptNotifyCmd>().Send(1, (r, c) => signed = c == 0);
-        Assert.True(EngineLoop.RunUntil(() => signed, 1000));
-        bool started = false;
-        notify.ReqStartRecordNotice(1, (r, c) => started = true);
-        Assert.True(EngineLoop.RunUntil(() => started, 1000));
-        Assert.InRange(notify.CurRecordingNotice.finishTime - MiscUtility.GetTimeLong(), 55, 60);
+        // The offers, one opened and signed: its talk read, the tip's button goes back to the offers.
+        choose.OnReceive();
+        UIItemCollection offered = offers.GetComponentInChildren<UIItemCollection>();
+        Assert.True(EngineLoop.RunUntil(() => offered.GetCount() == 2, 100));
+        Assert.Equal(new[] { 1, 2 }, offered._Items.ConvertAll(i => ((UINotificationItem)i).Cid).OrderBy(c => c));
+        offered._Items.Find(i => ((UINotificationItem)i).Cid == 1).OnClickItem(null);
+        Assert.True(EngineLoop.RunUntil(() => sign.mNameLabel.text == "电影试镜", 100));
+        sign.OnSign();
+        ReadTalk(talk);
+        // The talk's backdrop is the office (Story_TalkScene 1, bundle story/office).
+        Assert.Equal("office", backdrop.GetComponent<Renderer>().sharedMaterial.mainTexture.name);
+        Transform ok = null;
+        Assert.True(EngineLoop.RunUntil(() => (ok = camera.transform.Find("Tip(Clone)/BeiJing-BG/Middle-BT")) != null, 1000));
+        ok.gameObject.SendMessage("OnClick");
+        Assert.True(EngineLoop.RunUntil(() => offers.gameObject.activeSelf && offers.AcceptLabel.text.StartsWith("1/"), 100));
 
+        // The taken notice recorded: its talk read, it is due after the notice's recording time.
+        offers.OnReturn();
+        choose.OnRecord();
+        Assert.True(EngineLoop.RunUntil(() => records.GetComponentInChildren<UIItemCollection>().GetCount() == 1, 100));
+        records.OnRecordBtnClick();
+        ReadTalk(talk);
+        Assert.True(EngineLoop.RunUntil(() => recording.gameObject.activeSelf, 1000));
+        Assert.InRange(notify.CurRecordingNotice.finishTime - MiscUtility.GetTimeLong(), 55, 60);
         // The recording frame shows the notice and the time left; speeding it up finishes it.
-        recording._ParentCollection.Show("Recording");
         Assert.Equal("电影试镜", recording.NoticeNameLabel.text);
         Assert.NotEmpty(recording.TimerLabel.text);
         recording.OnAccelerationRecord();
         Assert.True(EngineLoop.RunUntil(() => notify.CurFinishNotice != null, 1000));
         Assert.Equal(1, notify.CurFinishNotice.cid);
         Assert.Null(notify.CurRecordingNotice);
-        // Its finishing story is told (Story_StoryTalk).
+        // Its finishing story is told (Story_StoryTalk), then the finish frame, whose OK goes back to the choice.
         Assert.True(EngineLoop.RunUntil(() => talk.gameObject.activeInHierarchy && talk._Content.text != "", 100));
+        ReadTalk(talk);
+        Assert.True(EngineLoop.RunUntil(() => finish.gameObject.activeSelf, 100));
+        finish.OnSure();
 
-        // The finished notice gives its work (opus 1), whose publishing then runs until it is due.
+        // The finished notice gives its work (opus 1); a tap on it starts its publishing, which runs until it is due.
         Assert.True(EngineLoop.RunUntil(() => notify._OpusList.Count == 1, 1000));
-        Assert.Equal(1, notify._OpusList[0].cid);
-        bool publishing = false;
-        notify.StartOpus(notify._OpusList[0].id, true, (r, c) => publishing = c == 0);
-        Assert.True(EngineLoop.RunUntil(() => publishing, 1000));
+        choose.OnOpus();
+        UIItemCollection opuses = works.GetComponentInChildren<UIItemCollection>();
+        Assert.True(EngineLoop.RunUntil(() => opuses.GetCount() == 1, 100));
+        Assert.Equal(1, ((sOpus)opuses.GetItem(0).GetData()).cid);
+        works.OnOpusClick(opuses.GetItem(0));
+        Assert.True(EngineLoop.RunUntil(() => works.PublishingPanel.activeSelf, 1000));
         Assert.InRange(notify._CurrentPublishingOpus.finishTime - MiscUtility.GetTimeLong(), 55, 60);
         Idol.NoneThrown();
+    }
+
+    /// <summary>Reads a notices' talk as a user does: a tap shows the typed line whole, the next ends the talk.</summary>
+    static void ReadTalk(UIFrameNotificationTalk talk)
+    {
+        Assert.True(EngineLoop.RunUntil(() => talk.gameObject.activeInHierarchy, 100));
+        // The line starts to type out.
+        EngineLoop.RunFrames(2);
+        talk.OnNextTalk();
+        EngineLoop.RunFrames(6);
+        Assert.EndsWith("\n", talk._Content.text);
+        talk.OnNextTalk();
+    }
+
+    /// <summary>The tip box prefab that UIFrameTip puts up: its three buttons with their labels and its text.</summary>
+    static GameObject Tip()
+    {
+        GameObject tip = new GameObject("Tip");
+        GameObject box = TestWorld.Child(tip, "BeiJing-BG");
+        foreach (string name in new[] { "Left-BT", "Middle-BT", "Right-BT" })
+            Child<UILabel>(TestWorld.Child(box, name).AddComponent<UIButton>(), "Label");
+        TestWorld.Child(box, "TiShiWenZi-Label").AddComponent<UILabel>();
+        Object.DontDestroyOnLoad(tip);
+        return tip;
     }
 
     [Fact]
@@ -386,11 +506,24 @@ public class IdolGameJobsTests
     [Fact]
     public void J33_LeaderboardTapShowsTheSubmittedScoresThenUsesTheCache()
     {
-        TestWorld.Begin();
+        // A Flappy round that the player plays from the game hall (as J34): started from its guide, the fish sinks
+        // and the round is scored by the server, which then pushes the player's place.
+        Idol.Watch();
+        FlappyExercise round = MiniGameJobsTests.Flappy();
+        FlappyGuideFrameUI guide = (FlappyGuideFrameUI)MiniGameJobsTests.Frames().Get("Guide");
+        Assert.True(EngineLoop.RunUntil(() => guide.gameObject.activeSelf, 1000));
+        EngineLoop.RunFrames(3);
+        MiniGameJobsTests.Start(guide);
+        FlappyResultFrameUI result = (FlappyResultFrameUI)MiniGameJobsTests.Frames().Get("Result");
+        Assert.True(EngineLoop.RunUntil(() => result._curRank.text != "", 1000));
+        // The server's best of the player (the run's rounds of this role included).
+        string best = result._HighestScoreNum.text;
+        Assert.True(int.Parse(best) >= int.Parse(result._curScoreNum.text));
+
         EntryBillFrame bill = null;
         EntryBillButton button = null;
-        // The game entry's set (scene/album) holds the camera looking down on the board; its scene holds the system,
-        // the screen with its leaderboard frame, and the board's leaderboard button (layer UI) for game 7.
+        // Back in the game entry: its set (scene/album) holds the camera looking down on the board; its scene holds
+        // the system, the screen with its leaderboard frame, and the board's leaderboard button (layer UI) for the game.
         TestWorld.Scenes["album"] = () => Idol.Set(new Vector3(0, 10, 0), Quaternion.Euler(90, 0, 0));
         TestWorld.Scenes["gameentry"] = () =>
         {
@@ -414,28 +547,29 @@ public class IdolGameJobsTests
             board.layer = LayerMask.NameToLayer("UI");
             board.AddComponent<BoxCollider>().size = new Vector3(2, 0.2f, 2);
             button = board.AddComponent<EntryBillButton>();
-            button.gameID = 7;
+            button.gameID = round.gameID;
             button.progress = Child<UISlider>(button, "Progress");
             button.Award1Helper = Child<UISpriteKVHelper>(button, "Award1");
             button.Award2Helper = Child<UISpriteKVHelper>(button, "Award2");
             button.Award3Helper = Child<UISpriteKVHelper>(button, "Award3");
+            // A box per threshold of the game's level (its cgames row's exps).
+            foreach (string box in new[] { "Box1", "Box2" })
+                button.BoxsHelper.Add(Child<UISpriteKVHelper>(button, box));
         };
-        Idol.ThroughGate(GameStateController.ENUM_GAMESTATE.EGS_MISCSYSTEM, "album", "gameentry");
+        // The screen's back button leads back to the game entry.
+        GameStateController.Instance.GetCurrentUI<FlappyUI>().OnBack();
         Assert.True(EngineLoop.RunUntil(() => button != null, 600));
         EngineLoop.RunFrames(2);
-        // A round of game 7 that scored 12, sent as the round protocol (J34) sends it.
-        bool scored = false;
-        Singleton<NetworkUtility>.Instance.GetCmd<ExerciseStartCmd>().Send(7, (r, c) => { });
-        Singleton<NetworkUtility>.Instance.GetCmd<ExerciseCmd>().Send(12, (r, c) => scored = true);
-        Assert.True(EngineLoop.RunUntil(() => scored, 1000));
 
-        // A tap on the board's leaderboard button.
+        // A tap on the board's leaderboard button: the player's own row holds the best of the player's rounds, the
+        // first row the best on the board (other players' rounds of the run may be on it too).
         Idol.Tap(new Vector3(640, 360, 0));
-        Assert.True(EngineLoop.RunUntil(() => bill.myItem.scoreLabel.text == "12", 1000));
-        Assert.True(EngineLoop.RunUntil(() => bill.items[0].scoreLabel.text == "12", 1000));
+        Assert.True(EngineLoop.RunUntil(() => bill.myItem.scoreLabel.text == best, 1000));
+        Assert.True(EngineLoop.RunUntil(() => bill.items[0].scoreLabel.text != "", 1000));
+        Assert.True(bill.items[0].gameObject.activeSelf);
+        Assert.True(int.Parse(bill.items[0].scoreLabel.text) >= int.Parse(best));
         // The game's row is at level 1, the first of the client's cgames rows.
-        Assert.True(EngineLoop.RunUntil(() => Data<RuntimeGameRankData>().GetGameInfoData(7).lv == 1, 1000));
-        Assert.False(bill.items[1].gameObject.activeSelf);
+        Assert.True(EngineLoop.RunUntil(() => Data<RuntimeGameRankData>().GetGameInfoData(round.gameID).lv == 1, 1000));
         Assert.True(bill.gameObject.activeSelf);
         Assert.False(button.GetFlushFlag());
         Idol.NoneThrown();
@@ -527,9 +661,7 @@ static class Idol
             if (fill != null)
                 fill(logic);
         };
-        Thrown.Clear();
-        Application.logMessageReceived -= Log;
-        Application.logMessageReceived += Log;
+        Watch();
         TestWorld.LogIn();
         Object.FindObjectOfType<ARUploadUI>().OnExit();
         Assert.True(EngineLoop.RunUntil(() => TestWorld.Loaded.Contains("Map") && logic != null, 600));
@@ -544,15 +676,7 @@ static class Idol
     public static UIFrameSystems ToHall(System.Action<GameObject> fill = null)
     {
         UIFrameSystems systems = null;
-        TestWorld.Scenes["Hall"] = () =>
-        {
-            Scene<HallLogic, MainCharacterBehavior>("Hall");
-            GameObject ui = Screen("HallUI", "Systems");
-            systems = TestWorld.Child(ui, "Systems").AddComponent<UIFrameSystems>();
-            fill?.Invoke(ui);
-            ui.AddComponent<HallUI>();
-            ui.transform.parent.gameObject.SetActive(true);
-        };
+        Hall(fill, s => systems = s);
         ThroughGate(GameStateController.ENUM_GAMESTATE.EGS_HALL, "home", "100001");
         Assert.True(EngineLoop.RunUntil(() => systems != null && systems.gameObject.activeInHierarchy, 600));
         // The user waits to see her.
@@ -561,25 +685,55 @@ static class Idol
     }
 
     /// <summary>
+    /// The Hall logic scene: the HallLogic with the idol (MainCharacterBehavior), its camera and ground, and the
+    /// hall's screen with its frames collection, the Systems menu shown first (handed to got), and the frames fill
+    /// puts under it.
+    /// </summary>
+    public static void Hall(System.Action<GameObject> fill, System.Action<UIFrameSystems> got)
+    {
+        TestWorld.Scenes["Hall"] = () =>
+        {
+            Scene<HallLogic, MainCharacterBehavior>("Hall");
+            GameObject ui = Screen("HallUI", "Systems");
+            got(TestWorld.Child(ui, "Systems").AddComponent<UIFrameSystems>());
+            fill?.Invoke(ui);
+            ui.AddComponent<HallUI>();
+            ui.transform.parent.gameObject.SetActive(true);
+        };
+    }
+
+    /// <summary>
     /// Logs in and goes to the world map, whose scene holds the player's idol and, beside her, a gate (a
     /// SceneTransferPoint) to the given state, scene and event: a tap on it walks her in, and it switches there.
     /// </summary>
     public static void ThroughGate(GameStateController.ENUM_GAMESTATE state, string scene, string eventId)
     {
-        MapLogic map = ToMap(logic =>
+        ToMap(logic =>
         {
             TestWorld.Character<MainCharacterBehavior>(logic.transform);
-            GameObject gate = new GameObject("Gate");
-            gate.transform.position = new Vector3(2.5f, 0, 0);
-            gate.AddComponent<BoxCollider>().size = new Vector3(2, 4, 2);
-            SceneTransferPoint point = gate.AddComponent<SceneTransferPoint>();
-            point.TargetGameState = state;
-            point.TargetAssetSceneName = scene;
-            point.TargetSceneEventID = eventId;
+            Gate(2.5f, state, scene, eventId);
         });
-        // A tap on the gate (right of the centre, under the map's camera) walks her into it.
-        Assert.True(EngineLoop.RunUntil(() => map.GetMainCharacter() != null && map.GetMainCharacter().mISM != null, 100));
-        Tap(new Vector3(796, 360, 0));
+        WalkIn(796);
+    }
+
+    /// <summary>A gate of the map as its scene holds it: a SceneTransferPoint at x to the given state, scene and event.</summary>
+    public static void Gate(float x, GameStateController.ENUM_GAMESTATE state, string scene, string eventId)
+    {
+        GameObject gate = new GameObject("Gate");
+        gate.transform.position = new Vector3(x, 0, 0);
+        gate.AddComponent<BoxCollider>().size = new Vector3(2, 4, 2);
+        SceneTransferPoint point = gate.AddComponent<SceneTransferPoint>();
+        point.TargetGameState = state;
+        point.TargetAssetSceneName = scene;
+        point.TargetSceneEventID = eventId;
+    }
+
+    /// <summary>Once the map's idol stands ready, a tap on a gate at screen x (under the map's camera, 2.5 to the right is 796) walks her into it.</summary>
+    public static void WalkIn(float x)
+    {
+        MapLogic map = null;
+        Assert.True(EngineLoop.RunUntil(() => (map = GameStateController.Instance.GetLogicInstance<MapLogic>()) != null && map.GetMainCharacter() != null && map.GetMainCharacter().mISM != null, 600));
+        Tap(new Vector3(x, 360, 0));
     }
 
     /// <summary>A screen's object under an inactive UI root and panel, with its frames collection showing first the frame named; the caller adds frames and screen, then wakes the root.</summary>
@@ -624,6 +778,14 @@ static class Idol
 
     /// <summary>The exceptions logged since the start (ToMap).</summary>
     public static readonly List<string> Thrown = new List<string>();
+
+    /// <summary>From now on, the exceptions logged are kept (see NoneThrown).</summary>
+    public static void Watch()
+    {
+        Thrown.Clear();
+        Application.logMessageReceived -= Log;
+        Application.logMessageReceived += Log;
+    }
 
     /// <summary>Asserts that nothing was thrown and logged since the start.</summary>
     public static void NoneThrown()

@@ -106,7 +106,7 @@ public class MiniGameJobsTests
     /// and guide and result frames with their labels; and its prefabs: the fish's light model with a box, the
     /// section (20 wide, one obstacle) and the bucket at the bottom, a box worth a point on contact.
     /// </summary>
-    static FlappyExercise Flappy()
+    internal static FlappyExercise Flappy()
     {
         TestWorld.Begin();
         TestWorld.Prefabs["minibody"] = go =>
@@ -151,13 +151,13 @@ public class MiniGameJobsTests
     }
 
     /// <summary>The guide's start button: its count of 3, 2, 1 runs out and the round is on (the InGame frame shows).</summary>
-    static void Start(UIFrameBase guide)
+    internal static void Start(UIFrameBase guide)
     {
         guide.SendMessage("OnStartCount");
         Assert.True(EngineLoop.RunUntil(() => Frames().Get("InGame").gameObject.activeSelf, 200));
     }
 
-    static UIFrameCollection Frames()
+    internal static UIFrameCollection Frames()
     {
         return GameStateController.Instance.GetCurrentUI<UIBase>().GetFrameCollection();
     }
