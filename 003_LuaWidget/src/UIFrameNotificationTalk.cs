@@ -19,6 +19,9 @@ public class UIFrameNotificationTalk : UIFrameBase
 
     private bool _IsShowing;
 
+    // Whether the line on show is the talk's last, as GetNextLine told when it was taken.
+    private bool _IsLastLine;
+
     private object FinishParam;
 
     public delegate void OnTalkFinishDelegate(object param);
@@ -75,10 +78,7 @@ public class UIFrameNotificationTalk : UIFrameBase
         {
             TalkLineData curline;
             // curline is used whether or not this returns true.
-            if (ts.GetNextLine(out curline))//判断有没有下一行
-            {
-
-            }
+            _IsLastLine = ts.GetNextLine(out curline);//判断有没有下一行
 
             StoryConfig.Role role = Singleton<StoryConfig>.Instance.GetRole(curline._RoleID);
 
@@ -157,10 +157,9 @@ public class UIFrameNotificationTalk : UIFrameBase
 
             if (ts != null)
             {
-                TalkLineData curline;
-                // A true result here ends the dialogue and fires the finish event; otherwise the
+                // After the last line the dialogue ends and fires the finish event; otherwise the
                 // next line is typed.
-                if (ts.GetNextLine(out curline))
+                if (_IsLastLine)
                 {
                     if (OnTalkFinishEvent != null)
                         OnTalkFinishEvent(FinishParam);

@@ -446,16 +446,25 @@ public class IdolGameJobsTests
         Idol.NoneThrown();
     }
 
-    /// <summary>Reads a notices' talk as a user does: a tap shows the typed line whole, the next ends the talk.</summary>
+    /// <summary>
+    /// Reads a notices' talk of two lines as a user does: a tap shows the typed line whole, the next moves on to the
+    /// second line, and after it ends the talk.
+    /// </summary>
     static void ReadTalk(UIFrameNotificationTalk talk)
     {
         Assert.True(EngineLoop.RunUntil(() => talk.gameObject.activeInHierarchy, 100));
-        // The line starts to type out.
-        EngineLoop.RunFrames(2);
-        talk.OnNextTalk();
-        EngineLoop.RunFrames(6);
-        Assert.EndsWith("\n", talk._Content.text);
-        talk.OnNextTalk();
+        string first = null;
+        for (int line = 0; line < 2; line++)
+        {
+            // The line starts to type out.
+            EngineLoop.RunFrames(2);
+            talk.OnNextTalk();
+            EngineLoop.RunFrames(6);
+            Assert.True(line == 1 || talk._Content.text.EndsWith("\n"));
+            Assert.NotEqual(first, talk._Content.text);
+            first = talk._Content.text;
+            talk.OnNextTalk();
+        }
     }
 
     /// <summary>The tip box prefab that UIFrameTip puts up: its three buttons with their labels and its text.</summary>
