@@ -25,10 +25,6 @@ public class ArJobsTests
         GameObject bar = MonoSingleton<GlobalPrefabs>.Instance._GlobalNavigation;
         bar.transform.parent = assets.transform;
         bar.SetActive(true);
-        GlobalNavigation nav = bar.GetComponent<GlobalNavigation>();
-        nav._DownloadBtn = Tab(nav, "Download", "OnDownload");
-        nav._UploadBtn = Tab(nav, "Upload", "OnUpload");
-        nav._SetupBtn = Tab(nav, "Setup", "OnSetup");
         TestWorld.Scenes["MiscSystem"] = () => new GameObject("Logic").AddComponent<MiscSystemLogic>();
         TestWorld.Scenes["Game"] = () => new GameObject("Logic").AddComponent<GameLogic>();
         TestWorld.Scenes["aruploads"] = UploadScene;
@@ -48,14 +44,6 @@ public class ArJobsTests
     static GameObject Prefab(string name)
     {
         return Child(assets, name);
-    }
-
-    static UIButton Tab(GlobalNavigation nav, string name, string click)
-    {
-        UIButton button = Child<UIButton>(nav.gameObject, name);
-        button.gameObject.AddComponent<UIToggle>();
-        button.onClick.Add(new EventDelegate(nav, click));
-        return button;
     }
 
     /// <summary>The navigation bar on screen.</summary>

@@ -614,25 +614,6 @@ public class IdolGameJobsTests
 /// </summary>
 static class Idol
 {
-    /// <summary>The AR Upload screen as its bundle scene holds it, only as far as its Start and exit button need.</summary>
-    static void Upload()
-    {
-        var bar = MonoSingleton<GlobalPrefabs>.Instance._GlobalNavigation.GetComponent<GlobalNavigation>();
-        bar._DownloadBtn = Tab(bar, "Download");
-        bar._UploadBtn = Tab(bar, "Upload");
-        bar._SetupBtn = Tab(bar, "Setup");
-        ARUploadUI ui = TestWorld.Screen<ARUploadUI>("ARUploadUI", "Scene");
-        ui._ShareObj = TestWorld.Child(ui.gameObject, "Share");
-        ui._UIInput = TestWorld.Child(ui.gameObject, "Input").AddComponent<UIInput>();
-    }
-
-    static UIButton Tab(GlobalNavigation bar, string name)
-    {
-        GameObject go = TestWorld.Child(bar.gameObject, name);
-        go.AddComponent<UIToggle>();
-        return go.AddComponent<UIButton>();
-    }
-
     /// <summary>
     /// Logs in, presses AR Upload's exit and waits for the world map: its logic scene holds a MapLogic (filled further
     /// by fill), the map's camera looking down on the ground (layer ScenePhysics) and the map's screen.
@@ -661,7 +642,6 @@ static class Idol
             head.AddComponent<BoxCollider>().size = new Vector3(0.4f, 0.4f, 0.4f);
             head.AddComponent<CharacterReactionPart>().PartName = "Head";
         };
-        TestWorld.Scenes["aruploads"] = Upload;
         TestWorld.Scenes["Map"] = () =>
         {
             logic = new GameObject("Map").AddComponent<MapLogic>();

@@ -20,17 +20,6 @@ public class MiniGameJobsTests
     static T Round<T>(string eventId, Action<GameObject> build, Action<T> refs = null) where T : ExerciseBase
     {
         TestWorld.GameScenes();
-        // The navigation bar's tab buttons, which the AR screens mark.
-        GlobalNavigation bar = MonoSingleton<GlobalPrefabs>.Instance._GlobalNavigation.GetComponent<GlobalNavigation>();
-        bar._DownloadBtn = Tab(bar, "Download");
-        bar._UploadBtn = Tab(bar, "Upload");
-        bar._SetupBtn = Tab(bar, "Setup");
-        TestWorld.Scenes["aruploads"] = () =>
-        {
-            ARUploadUI upload = TestWorld.Screen<ARUploadUI>("ARUploadUI", "Scene");
-            upload._ShareObj = TestWorld.Child(upload.gameObject, "Share");
-            upload._UIInput = TestWorld.Child(upload.gameObject, "Input").AddComponent<UIInput>();
-        };
         TestWorld.Scenes["Map"] = () =>
         {
             new GameObject("Logic").AddComponent<MapLogic>();
@@ -68,13 +57,6 @@ public class MiniGameJobsTests
         GameStateController.Instance.GetLogicInstance<BaseLogic>().SendMessage("OnTap", new TapGesture { Taps = 1 });
         Assert.True(EngineLoop.RunUntil(() => GameStateController.Instance.GetCurrentExercise<T>() != null, 600));
         return GameStateController.Instance.GetCurrentExercise<T>();
-    }
-
-    static UIButton Tab(GlobalNavigation bar, string name)
-    {
-        GameObject go = TestWorld.Child(bar.gameObject, name);
-        go.AddComponent<UIToggle>();
-        return go.AddComponent<UIButton>();
     }
 
     /// <summary>An entrance as a scene holds it: a box on the ScenePhysics layer that leads to a state, scene and event.</summary>

@@ -115,20 +115,12 @@ public class StartupJobsTests
     static MapUI Map()
     {
         Begin();
-        // The navigation bar's prefab holds its three tab buttons.
-        GlobalNavigation bar = MonoSingleton<GlobalPrefabs>.Instance._GlobalNavigation.GetComponent<GlobalNavigation>();
-        bar._DownloadBtn = Child<UIButton>(bar, "Download");
-        bar._UploadBtn = Child<UIButton>(bar, "Upload");
-        bar._SetupBtn = Child<UIButton>(bar, "Setup");
-        foreach (UIButton tab in new[] { bar._DownloadBtn, bar._UploadBtn, bar._SetupBtn })
-            tab.gameObject.AddComponent<UIToggle>();
-        ARUploadUI upload = null;
+        Action upload = TestWorld.Scenes["aruploads"];
+        TestWorld.Scenes.Remove("aruploads");
         TestWorld.Scenes["MiscSystem"] = () =>
         {
             new GameObject("Logic").AddComponent<MiscSystemLogic>();
-            upload = Screen<ARUploadUI>("ARUploadUI", "Scene");
-            upload._ShareObj = Child<UIWidget>(upload, "Share").gameObject;
-            upload._UIInput = Child<UIInput>(upload, "Input");
+            upload();
         };
         MapUI map = null;
         TestWorld.Scenes["Map"] = () =>
@@ -137,7 +129,7 @@ public class StartupJobsTests
             map = Screen<MapUI>("MapUI");
         };
         TestWorld.LogIn();
-        upload.OnExit();
+        UnityEngine.Object.FindObjectOfType<ARUploadUI>().OnExit();
         Assert.True(EngineLoop.RunUntil(() => Reached<MapLogic>(), 100));
         MonoSingleton<UIMessageChoose>.Instance._Prefab = Dialog("Choose");
         UICamera2D();

@@ -88,8 +88,9 @@ public static class TestWorld
     }
 
     /// <summary>
-    /// The Loading and MiscSystem scenes as the host fills them with what they hold in the game, and the
-    /// prefabs their screens instantiate.
+    /// The Loading and MiscSystem scenes and AR Upload's bundle scene (its screen, as far as its Start and exit
+    /// button need) as the host fills them with what they hold in the game, and the prefabs their screens
+    /// instantiate: the navigation bar with its three tabs.
     /// </summary>
     public static void GameScenes()
     {
@@ -99,15 +100,34 @@ public static class TestWorld
             new GameObject("Logic").AddComponent<MiscSystemLogic>();
             Screen<MiscSystemUI>("MiscSystemUI");
         };
+        Scenes["aruploads"] = () =>
+        {
+            ARUploadUI upload = Screen<ARUploadUI>("ARUploadUI", "Scene");
+            upload._ShareObj = Child(upload.gameObject, "Share");
+            upload._UIInput = Child(upload.gameObject, "Input").AddComponent<UIInput>();
+        };
         var bar = new GameObject("GlobalNavigation");
         bar.SetActive(false);
-        bar.AddComponent<GlobalNavigation>();
+        GlobalNavigation nav = bar.AddComponent<GlobalNavigation>();
         bar.AddComponent<UIPanel>();
+        nav._DownloadBtn = Tab(nav, "Download", "OnDownload");
+        nav._UploadBtn = Tab(nav, "Upload", "OnUpload");
+        nav._SetupBtn = Tab(nav, "Setup", "OnSetup");
         MonoSingleton<GlobalPrefabs>.Instance._GlobalNavigation = bar;
         MonoSingleton<UIWait>.Instance._Prefab = new GameObject("WaitPanel");
         // Prefabs are assets: not running, and a scene load does not remove them.
         UnityEngine.Object.DontDestroyOnLoad(bar);
         UnityEngine.Object.DontDestroyOnLoad(MonoSingleton<UIWait>.Instance._Prefab);
+    }
+
+    /// <summary>A tab button of the navigation bar: a toggle whose click calls the bar's handler.</summary>
+    static UIButton Tab(GlobalNavigation nav, string name, string click)
+    {
+        GameObject go = Child(nav.gameObject, name);
+        go.AddComponent<UIToggle>();
+        UIButton button = go.AddComponent<UIButton>();
+        button.onClick.Add(new EventDelegate(nav, click));
+        return button;
     }
 
     /// <summary>A screen of type T under a UI root and panel, with the named frames, awake.</summary>
