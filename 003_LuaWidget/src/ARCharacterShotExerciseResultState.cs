@@ -21,9 +21,9 @@ public class ARCharacterShotExerciseResultState : ISMState<ARCharacterShotExerci
 
         ARCharacterShotGameResultFrameUI ui = GameStateController.Instance.GetCurrentUI<ARCharacterShotUI>().GetFrameCollection().Get<ARCharacterShotGameResultFrameUI>("Result");
 
-        // The result frame's SetResult is not called here.
         if (ui != null)
         {
+            ui.SetResult(mEntity._CurrentPhotoCount, mEntity._CurrentScore);
         }
 
         return base.Enter();

@@ -257,6 +257,7 @@ public class ArJobsTests
     public void J8_TemplateListShowsTheScenesHotFirstAndAPickPreviewsIt()
     {
         ARUploadUI ui = LogIn();
+        TestWorld.Prefabs["singing"] = go => go.AddComponent<TheaterBase>();
         Assert.Equal(2, UnityEngine.Object.FindObjectOfType<ARSceneList>()._Collection.GetCount());
         Assert.Equal(new[] { "生日", "问候" }, Templates(0).Select(s => s.GetComponentInChildren<UILabel>().text));
         Assert.Equal(new[] { "唱歌" }, Templates(1).Select(s => s.GetComponentInChildren<UILabel>().text));
@@ -264,6 +265,12 @@ public class ArJobsTests
         EngineLoop.RunFrames(2);
         Assert.Equal("singing", ui._currentConfig.name);
         Assert.Equal("Preview", ui.GetFrameCollection().GetCurrentShowName());
+        // Its theater loads from its bundle (theater/singing): the loading bar goes and the theater shows.
+        ui.GetFrameCollection().Get<UIFrameARScene>("Preview").OnChangePic();
+        TheaterContainer theater = MonoSingleton<TheaterManager>.Instance.CurrentContainer;
+        Assert.True(Wait(() => theater.GetEntity() != null));
+        Assert.Equal("singing(Clone)", theater.GetEntity().name);
+        Assert.False(theater._LoadingController.gameObject.activeSelf);
     }
 
     [Fact]
@@ -660,13 +667,13 @@ public class ArJobsTests
     {
         ARUploadUI ui = LogIn();
         // The template's prefab holds its theater; the GIF share panel holds its picture and a wait sign.
-        TestWorld.Prefabs["greeting"] = go => go.AddComponent<TheaterBase>();
+        TestWorld.Prefabs["birthday"] = go => go.AddComponent<TheaterBase>();
         var panel = Prefab("GifPanel");
         Child<ShareEvent>(panel, "Event")._ShareShotTexture = Child<UITexture>(panel, "Gif");
         panel.transform.Find("Gif").gameObject.AddComponent<AnimatedGifDrawer>();
         Child(panel, "Waitting");
         MonoSingleton<ShareSDKHelper>.Instance._GifPrefab = panel;
-        Templates(0)[1].SendMessage("OnClick");
+        Templates(0)[0].SendMessage("OnClick");
         EngineLoop.RunFrames(2);
 
         ui.GetFrameCollection().Get<UIFrameARScene>("Preview").OnChangePic();
@@ -674,10 +681,10 @@ public class ArJobsTests
         TheaterContainer theater = MonoSingleton<TheaterManager>.Instance.CurrentContainer;
         Assert.Equal("SceneNode", theater.transform.parent.name);
         Assert.True(theater._NoARCamera.gameObject.activeSelf);
-        // The template's bundle (theater/greeting) is fetched from the server, then its theater shows.
+        // The template's bundle (theater/birthday) is fetched from the server, then its theater shows.
         Assert.True(Wait(() => theater.GetEntity() != null));
         Assert.Same(theater.transform, theater.GetEntity().transform.parent);
-        Assert.Equal("greeting(Clone)", theater.GetEntity().name);
+        Assert.Equal("birthday(Clone)", theater.GetEntity().name);
         Assert.Same(theater.GetEntity(), MonoSingleton<TheaterManager>.Instance.CurrentContainer.GetEntity());
 
         // The GIF share (J13) records the theater and hands the frames to the panel, which drops its wait sign.

@@ -394,10 +394,20 @@ public class MiniGameJobsTests
         });
         Assert.True(EngineLoop.RunUntil(() => MiscUtility.FindTransformRecursive(character.transform, "wings(Clone)") != null, 30));
         EngineLoop.RunFrames(3);
+        var logged = new List<string>();
+        Application.LogCallback log = (text, trace, type) => logged.Add(text);
+        Application.logMessageReceived += log;
         tracker.Raise(true);
         Assert.False(hint.activeSelf);
         Assert.True(character.GetComponentInChildren<SkinnedMeshRenderer>(true).enabled);
+        // It plays one of the effects of the bundle effect/arface on the idol, until the face is lost.
+        Func<Transform> effect = () => Array.Find(character.GetComponentsInChildren<Transform>(true), t => t.name.StartsWith("effect_", StringComparison.OrdinalIgnoreCase));
+        Assert.True(EngineLoop.RunUntil(() => effect() != null, 60));
+        Application.logMessageReceived -= log;
+        Assert.DoesNotContain(logged, l => l.Contains("Failed downloading bundle"));
         tracker.Raise(false);
+        EngineLoop.Step();
+        Assert.Null(effect());
         Assert.True(hint.activeSelf);
         Assert.False(character.GetComponentInChildren<SkinnedMeshRenderer>(true).enabled);
     }
@@ -527,6 +537,7 @@ public class MiniGameJobsTests
         ARCharacterShotCharacterBehavior idol = null;
         ARCharacterShotShotManager shots = null;
         ARCharacterShotInGameFrameUI game = null;
+        ARCharacterShotGameResultFrameUI result = null;
         ARCharacterShotExercise ex = Round<ARCharacterShotExercise>("archaractershot", root =>
         {
             tracker = Sdk();
@@ -543,7 +554,9 @@ public class MiniGameJobsTests
             game._ReadyShow = Label(game.gameObject, "ready");
             game._TimeProgress = TestWorld.Child(game.gameObject, "time").AddComponent<UISlider>();
             game._AngProgress = TestWorld.Child(game.gameObject, "angle").AddComponent<UISlider>();
-            Frame<ARCharacterShotGameResultFrameUI>(ui, "Result");
+            result = Frame<ARCharacterShotGameResultFrameUI>(ui, "Result");
+            result.PhotoCount = Label(result.gameObject, "photos");
+            result.Score = Label(result.gameObject, "points");
             ui.AddComponent<ARCharacterShotUI>();
             shots = TestWorld.Child(root, "shots").AddComponent<ARCharacterShotShotManager>();
             shots._TargetCamera = TestWorld.Child(root, "target").AddComponent<Camera>();
@@ -573,6 +586,7 @@ public class MiniGameJobsTests
         Assert.Equal(200, ex._CurrentScore);
         Assert.True(EngineLoop.RunUntil(() => Frames().Get("Result").gameObject.activeSelf, 300));
         Assert.Equal(0, shots.transform.childCount);
+        Assert.Equal(("1", "200"), (result.PhotoCount.text, result.Score.text));
     }
 
     [Fact]

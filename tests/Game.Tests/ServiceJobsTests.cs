@@ -404,10 +404,10 @@ public class ServiceJobsTests
         Assert.Equal("视视é", enc.decode(enc.encode("视视é", "utf8"), "utf8"));
         Assert.Equal("%e4%b8%ad%a", HttpCommandUtility.UrlEncode("中\n"));
 
-        Resources(dir, new Dictionary<string, string> { { "TextAsset/BadWords", "bad|worse" } });
-        Assert.True(Singleton<BadWordFilter>.Instance.HasBadWord("so bad"));
+        // The filter reads the shipped list (Resources/TextAsset/BadWords).
+        Assert.True(Singleton<BadWordFilter>.Instance.HasBadWord("你这个笨蛋"));
         Assert.False(Singleton<BadWordFilter>.Instance.HasBadWord("so good"));
-        Assert.Equal("a ***** b", Singleton<BadWordFilter>.Instance.ReplaceBadWord("a worse b"));
+        Assert.Equal("a ****** b", Singleton<BadWordFilter>.Instance.ReplaceBadWord("a stupid b"));
     }
 
     [Fact]

@@ -425,12 +425,20 @@ public class StartupJobsTests
         ui.OnLoad();
         Assert.Equal("RoleSelect", ui.GetFrameCollection().GetCurrentShowName());
         Assert.True(ui.EnterWorld.activeSelf);
+        // Browsing shows each role's icon from its bundle, up to the last (StarSinger), which is entered.
+        List<sCRole> roles = Singleton<RoleConfig>.Instance.GetAllAvalibleRoleConfig();
+        for (int i = 0; i < roles.Count; i++)
+        {
+            if (i > 0)
+                ui.OnNextRole();
+            Assert.True(EngineLoop.RunUntil(() => ui._Icon.mainTexture?.name == roles[i].icon, 10), roles[i].name);
+        }
         ui.OnEnterGame();
         Assert.True(EngineLoop.RunUntil(() => Reached<MiscSystemLogic>(), 100));
 
         Assert.Equal(new[] { "Loading", "Login", "Loading", "MiscSystem" }, TestWorld.Loaded);
-        Assert.Equal(Singleton<RoleConfig>.Instance.GetAllAvalibleRoleConfig().Count, Player().GetPlayerData().roles.Count);
-        Assert.Equal(Singleton<RoleConfig>.Instance.GetAllAvalibleRoleConfig()[0].id, Player().GetCurrentRole().cid);
+        Assert.Equal(roles.Count, Player().GetPlayerData().roles.Count);
+        Assert.Equal(roles[^1].id, Player().GetCurrentRole().cid);
         Assert.Equal(999999, Player().GetCurrentRole().gold);
         Assert.False(TNManager.isConnected);
     }
