@@ -7,7 +7,7 @@
 // request gets its reply with an error code in the head.
 // HTTP: serves files from a folder (with Range), stores uploads there (a template upload becomes a
 // package under its code) and answers getStarPackageInfo.
-// Usage: GameServer [--tcp 9100] [--http 9101] [--root ServerFiles] [--seconds N]
+// Usage: GameServer [--tcp 9100] [--http 9101] [--root ServerFiles]
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -41,8 +41,9 @@ public static class GameServer
     static readonly Dictionary<string, Type> messages = typeof(MsgHead).Assembly.GetTypes()
         .Where(t => t.IsDefined(typeof(ProtoBuf.ProtoContractAttribute), false))
         .GroupBy(t => t.Name).ToDictionary(g => g.Key, g => g.First());
-    // Roles created so far, per user id.
+    // Roles created so far, per user id; the role each user signed in last.
     static readonly Dictionary<long, List<sRole>> roles = new Dictionary<long, List<sRole>>();
+    static readonly Dictionary<long, long> lastRoles = new Dictionary<long, long>();
     // Saved AR bag slots by order, per user id.
     static readonly Dictionary<long, SortedDictionary<int, sRoleArInfo>> bags = new Dictionary<long, SortedDictionary<int, sRoleArInfo>>();
     // Accounts and the password hash each was first signed in or registered with.
@@ -65,7 +66,6 @@ public static class GameServer
 
     public static void Main(string[] args)
     {
-        int seconds = 0;
         for (int i = 0; i + 1 < args.Length; i += 2)
         {
             switch (args[i])
@@ -73,7 +73,6 @@ public static class GameServer
                 case "--tcp": tcpPort = int.Parse(args[i + 1]); break;
                 case "--http": httpPort = int.Parse(args[i + 1]); break;
                 case "--root": root = args[i + 1]; break;
-                case "--seconds": seconds = int.Parse(args[i + 1]); break;
             }
         }
         root = Path.GetFullPath(root);
@@ -81,8 +80,6 @@ public static class GameServer
         uploadCount = Directory.Exists(uploads) ? Directory.GetDirectories(uploads).Length : 0;
 
         var stop = new CancellationTokenSource();
-        if (seconds > 0)
-            stop.CancelAfter(TimeSpan.FromSeconds(seconds));
         Action<PosixSignalContext> onSignal = ctx => { ctx.Cancel = true; stop.Cancel(); };
         using (PosixSignalRegistration.Create(PosixSignal.SIGINT, onSignal))
         using (PosixSignalRegistration.Create(PosixSignal.SIGTERM, onSignal))
@@ -179,6 +176,8 @@ public static class GameServer
 
     // Codes of the client's error table.
     const int UnknownError = 1, WrongAccountOrPassword = 2;
+    // The tag by which the client asks for the stars of every tag.
+    const string AllTags = "全部";
 
     /// <summary>
     /// The replies to a request: its sXxxResp (refused with an error code in the head when it cannot be
@@ -239,7 +238,7 @@ public static class GameServer
             case sSigninPlayerReq r:
                 session.userid = userid = r.userid;
                 var player = (sSigninPlayerResp)resp;
-                player.player = new sPlayer { id = userid, name = r.account };
+                player.player = new sPlayer { id = userid, name = r.account, lastRoleid = lastRoles.GetValueOrDefault(userid) };
                 player.roles.AddRange(Of(roles, userid));
                 break;
             case sNewRoleReq r:
@@ -252,6 +251,7 @@ public static class GameServer
                 session.role = roles.Values.SelectMany(l => l).FirstOrDefault(x => x.id == r.roleid);
                 if (session.role == null)
                     throw new Refused(UnknownError, "no role " + r.roleid);
+                lastRoles[userid] = session.role.id;
                 ((sSigninRoleResp)resp).role = session.role;
                 break;
             case sCheckVersionReq r:
@@ -310,10 +310,11 @@ public static class GameServer
                 ((sGetAllStarTagResp)resp).tags.AddRange(data.Elements("Star").Select(s => (string)s.Attribute("tag")).Distinct());
                 break;
             case sGetAllStarReq r:
-                // The stars of the tag asked for whose name holds the search text, a page at a time (all for a search by name).
+                // The stars of the tag asked for (every tag for none or the client's "全部") whose name holds the search
+                // text, a page at a time (all for a search by name).
                 var stars = (sGetAllStarResp)resp;
                 var found = data.Elements("Star").Select(s => Read<sAllStarInfo>(s))
-                    .Where(s => string.IsNullOrEmpty(r.tag) || s.tag == r.tag)
+                    .Where(s => string.IsNullOrEmpty(r.tag) || r.tag == AllTags || s.tag == r.tag)
                     .Where(s => string.IsNullOrEmpty(r.name) || s.name.Contains(r.name)).ToList();
                 stars.name = r.name;
                 stars.num = found.Count;
@@ -365,7 +366,10 @@ public static class GameServer
                 ((sGetFeastsResp)resp).feasts.AddRange(Items<sFeast>(data, "sFeast").Select(f => FeastOf(userid, f)));
                 break;
             case sDoFeastReq r:
+                // A feast's day (the daily sign-in's) is done once.
                 sFeast feast = FeastOf(userid, Items<sFeast>(data, "sFeast").FirstOrDefault(f => f.kind == r.kind));
+                if ((feast.done & Today()) != 0)
+                    throw new Refused(UnknownError, "feast " + r.kind + " already done today");
                 feast.done |= Today();
                 ((sDoFeastResp)resp).feast = feast;
                 break;
@@ -522,9 +526,15 @@ public static class GameServer
                 break;
             case sSkillUpReq r:
                 // Begun, a training is due after the data file's traintime (seconds, the client's cmisc EMC_TRAIN_TIME);
-                // sped up (fast, not charged) or finished, it is done (upTime 0), its result not yet taken (awarded).
+                // sped up (fast, not charged) or finished, it is done (upTime 0) and adds the exp that the data file's
+                // row of the skill (cid, the client's cskill) gives at the train level (kind 1-3: addexp1-3), its result
+                // not yet taken (awarded).
+                XElement training = data.Element("Skill");
                 sSkill skill = Of(skills, RoleId(session)).GetValueOrDefault(r.cid) ?? new sSkill { id = r.cid, cid = r.cid };
-                skill.upTime = r.begin && !r.fast ? Now() + ((int?)data.Element("Skill")?.Attribute("traintime") ?? 0) : 0;
+                bool finished = r.begin ? r.fast : skill.upTime != 0;
+                skill.upTime = r.begin && !r.fast ? Now() + ((int?)training?.Attribute("traintime") ?? 0) : 0;
+                if (finished)
+                    skill.exp += (int?)training?.Elements("sCSkill").FirstOrDefault(s => (int)s.Attribute("id") == r.cid)?.Attribute("addexp" + r.kind) ?? 0;
                 skill.awarded = false;
                 Of(skills, RoleId(session))[r.cid] = skill;
                 ((sSkillUpResp)resp).skill = skill;
@@ -838,17 +848,18 @@ public static class GameServer
         response.OutputStream.Write(reply, 0, reply.Length);
     }
 
-    /// <summary>The device folder of an uploaded package: its player's.</summary>
+    /// <summary>The device folder of an uploaded package: its player's, named as the client's bag names it (user_ and the player's name).</summary>
     static string Folder(string uploadDir)
     {
-        string playid = Path.Combine(uploadDir, "playid");
-        return "user_" + (File.Exists(playid) ? File.ReadAllText(playid) : "");
+        string playname = Path.Combine(uploadDir, "playname");
+        return "user_" + (File.Exists(playname) ? File.ReadAllText(playname) : "");
     }
 
     /// <summary>
     /// Stores the parts of a multipart body (or a raw body as "body") under uploads/N/ and answers
-    /// the JSON the client reads: "package_id" for templates, "Url" for videos. A template's files
-    /// become the package pkgs/user_P/uN.zip (P its player), whose code is N.
+    /// the JSON the client reads: "package_id" for templates, "Url" for videos (the part named after the
+    /// upload's kind, "video" for upload/video, else the first). A template's files become the package
+    /// pkgs/user_P/uN.zip (P its player's name), whose code is N.
     /// </summary>
     static void Upload(HttpListenerRequest request, HttpListenerResponse response)
     {
@@ -897,7 +908,8 @@ public static class GameServer
                 foreach (string file in files)
                     System.IO.Compression.ZipFileExtensions.CreateEntryFromFile(zip, Path.Combine(dir, file), file);
         }
-        string url = HttpBase() + "uploads/" + id + "/" + first;
+        string kind = Path.GetFileName(request.Url.AbsolutePath);
+        string url = HttpBase() + "uploads/" + id + "/" + (File.Exists(Path.Combine(dir, kind)) ? kind : first);
         byte[] reply = Encoding.UTF8.GetBytes("{\"package_id\":" + id + ",\"Url\":\"" + url + "\"}");
         response.ContentType = "application/json";
         response.ContentLength64 = reply.Length;

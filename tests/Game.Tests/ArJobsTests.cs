@@ -246,7 +246,7 @@ public class ArJobsTests
         for (int i = 0; i < sent.Length; i++)
             Assert.InRange(Math.Abs(got[i].r - sent[i].r) + Math.Abs(got[i].g - sent[i].g) + Math.Abs(got[i].b - sent[i].b), 0f, 0.15f);
         // Its files are the package that its code opens (J10).
-        using (var package = System.IO.Compression.ZipFile.OpenRead(Path.Combine(TestWorld.StartServer(), "pkgs", "user_" + player.id, "u" + ui._PasswdNum.text + ".zip")))
+        using (var package = System.IO.Compression.ZipFile.OpenRead(Path.Combine(TestWorld.StartServer(), "pkgs", "user_" + player.name, "u" + ui._PasswdNum.text + ".zip")))
             Assert.Equal(new[] { "ARShow.xml", "TrackingData_MarkerlessFast.xml", "image.jpg" }, package.Entries.Select(e => e.FullName).OrderBy(n => n, StringComparer.Ordinal));
         sRoleArInfo slot = bags._CurrentBagsInfoDict[order];
         Assert.Equal(long.Parse(ui._PasswdNum.text), slot.pass);
@@ -288,7 +288,7 @@ public class ArJobsTests
     }
 
     [Fact]
-    public void J16_BagShowsSavedSlotsPreviewsAndDeletesOne()
+    public void J16_BagShowsSavedSlotsPreviewsAndDeletesOneWithItsPackageOnTheDevice()
     {
         ARUploadUI upload = LogIn();
         int order = MonoSingleton<RuntimeDataManager>.Instance.Get<RuntimeBagsData>().GetEmptyOrder();
@@ -313,12 +313,17 @@ public class ArJobsTests
         Assert.True(Wait(() => show.GetFrameCollection().GetCurrentShowName() == "AR"));
         show.GetFrameCollection().Get<ARShowARFrame>("AR").OnBack();
         Assert.Equal("ARIndexPkgFrame", show.GetFrameCollection().GetCurrentShowName());
+        string package = AssetBundlePlatformPathManager.GetFullSaveZipStarPathOnDevice(
+            "user_" + MonoSingleton<RuntimeDataManager>.Instance.Get<RuntimePlayerData>()._SigninPlayerRsp.player.name + "/u" + code);
+        Assert.True(File.Exists(package + "/ARShow.xml"));
 
+        // Deleting the slot also removes its package from the device.
         one = slot();
         Assert.True(Wait(() => one._DeleteBtn.gameObject.activeSelf));
         one._DeleteBtn.SendMessage("OnClick");
         Assert.True(Wait(() => one._NameLabel.text == ""));
         Assert.False(one._DeleteBtn.gameObject.activeSelf);
+        Assert.False(Directory.Exists(package));
         one._NewBtn.SendMessage("OnClick");
         Assert.Equal(order, OpenArUpload.order);
     }
@@ -455,7 +460,7 @@ public class ArJobsTests
         Upload(upload, "my card");
         string code = upload._PasswdNum.text;
         upload.OnScene();
-        string folder = "user_" + MonoSingleton<RuntimeDataManager>.Instance.Get<RuntimePlayerData>()._SigninPlayerRsp.player.id;
+        string folder = "user_" + MonoSingleton<RuntimeDataManager>.Instance.Get<RuntimePlayerData>()._SigninPlayerRsp.player.name;
         ARShowUI ui = Go<ARShowUI>(b => b._DownloadBtn, "arshows");
         var frame = (ARIndexPkgFrame)ui.GetFrameCollection().Get("ARIndexPkgFrame");
 

@@ -46,7 +46,7 @@ public class IdolGameJobsTests
     }
 
     [Fact]
-    public void J21_TheActivityListOpensTheSignInCalendarAndSigningTicksToday()
+    public void J21_TheActivityListOpensTheSignInCalendarSigningTicksTodayAndASecondSignInIsRefused()
     {
         TestWorld.Begin();
         UIFrameActivityMain main = null;
@@ -76,6 +76,16 @@ public class IdolGameJobsTests
         sign.OnSign();
         Assert.True(EngineLoop.RunUntil(() => ((UIActivitySignEveryDayItem)days.GetItem(0))._HaveDone.value, 1000));
         Assert.NotEqual(0, Data<RuntimeActivityData>().GetFeastKind(1).awarded);
+
+        // Signing again the same day is refused: the game logs the error table's text, and nothing throws.
+        var logged = new List<string>();
+        Application.LogCallback log = (text, trace, type) => logged.Add(text);
+        Application.logMessageReceived += log;
+        sign.OnSign();
+        bool refused = EngineLoop.RunUntil(() => logged.Contains("未知错误"), 1000);
+        EngineLoop.RunFrames(10);
+        Application.logMessageReceived -= log;
+        Assert.True(refused);
         Idol.NoneThrown();
     }
 

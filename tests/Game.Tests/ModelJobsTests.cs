@@ -70,13 +70,13 @@ public class ModelJobsTests
     }
 
     [Fact]
-    public void J28_TheChosenSkillTrainsForTheTablesTimeAndCannotBeSpedUpWithoutDiamonds()
+    public void J28_TheChosenSkillTrainsForTheDataFilesTimeCannotBeSpedUpWithoutDiamondsAndItsResultShowsTheExpGained()
     {
         TestWorld.Begin();
         UIItemCollection rooms = null;
         TrainRoom room = null;
         Training training = null;
-        UIFrameBase finish = null;
+        TrainFinish finish = null;
         // The train scene: the logic with the trainee, the rooms of each kind, and the screen with its three frames.
         TestWorld.Scenes["Train"] = () =>
         {
@@ -112,6 +112,10 @@ public class ModelJobsTests
             training._FinishBtn = TestWorld.Child(training.gameObject, "Finish").AddComponent<UIButton>();
             training._AccelerateBtn = TestWorld.Child(training.gameObject, "Accelerate").AddComponent<UIButton>();
             finish = TestWorld.Child(root, "TrainFinish").AddComponent<TrainFinish>();
+            finish._StarCol = TestWorld.Child(finish.gameObject, "Stars").AddComponent<UIStarToggleCollection>();
+            finish._Progress = TestWorld.Child(finish.gameObject, "Progress").AddComponent<UISlider>();
+            finish._CurrentTypeName = TestWorld.Child(finish.gameObject, "Type").AddComponent<UILabel>();
+            finish._CurrentLvName = TestWorld.Child(finish.gameObject, "Lv").AddComponent<UILabel>();
             root.AddComponent<TrainUI>();
             root.transform.parent.gameObject.SetActive(true);
         };
@@ -125,18 +129,35 @@ public class ModelJobsTests
         UICenterOnChild center = rooms.GetComponentInChildren<UICenterOnChild>();
         center.transform.position -= center.transform.Find("Music").position - rooms.transform.parent.position;
         center.Recenter();
-        room.OnTrainLow();
-        Assert.True(EngineLoop.RunUntil(() => training.gameObject.activeInHierarchy, 1000));
+        // The server's data file makes a training take 2 s (it ships the client's cmisc EMC_TRAIN_TIME, 60 s).
+        string data = Path.Combine(TestWorld.StartServer(), "GameData.xml");
+        string kept = File.ReadAllText(data);
+        File.WriteAllText(data, kept.Replace("traintime=\"60\"", "traintime=\"2\""));
+        try
+        {
+            room.OnTrainLow();
+            Assert.True(EngineLoop.RunUntil(() => training.gameObject.activeInHierarchy, 1000));
+        }
+        finally
+        {
+            File.WriteAllText(data, kept);
+        }
         Assert.Equal(TrainConfig.ENUM_TRAINTYPE.ETT_MUSIC, train.CurrentTrainingType());
-        // It takes the table's training time (cmisc EMC_TRAIN_TIME, 60 s) and shows no finish before then; speeding
-        // it up costs diamonds (cmisc EMC_COST_DIAMOND_TIMEACC_PERMIN) that a new role does not have, so it runs on.
-        Assert.InRange(train.GetCurrentTrainingSkill().upTime - MiscUtility.GetTimeLong(), 55, 60);
+        // It takes the data file's training time and shows no finish before then; speeding it up costs diamonds
+        // (cmisc EMC_COST_DIAMOND_TIMEACC_PERMIN) that a new role does not have, so it runs on.
+        Assert.InRange(train.GetCurrentTrainingSkill().upTime - MiscUtility.GetTimeLong(), 1, 2);
         EngineLoop.RunFrames(60);
         Assert.False(training._FinishBtn.gameObject.activeSelf);
         training.OnAccelerate();
         EngineLoop.RunFrames(60);
         Assert.False(finish.gameObject.activeInHierarchy);
         Assert.True(train.IsInTraining());
+        // Due, it is finished: the result shows the exp that the music row's lowest training adds (cskill addexp1, 10 of 100).
+        Assert.True(EngineLoop.RunUntil(() => training._FinishBtn.gameObject.activeSelf, 5000));
+        training.OnClickFinishBtn();
+        Assert.True(EngineLoop.RunUntil(() => finish.gameObject.activeInHierarchy, 1000));
+        Assert.Equal("Music", finish._CurrentTypeName.text);
+        Assert.Equal(0.1f, finish._Progress.value, 3);
         // Back to the map.
         TestWorld.Loaded.Clear();
         training.OnReturn();

@@ -1,10 +1,12 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Threading;
 using System.Reflection;
+using System.Xml.Linq;
 using AllStarProto;
 using LuaWidget;
 using UnityEngine;
@@ -85,7 +87,7 @@ public class ServiceJobsTests
     }
 
     [Fact]
-    public void J48_HttpCommandGetsPackageInfoFromTheServer()
+    public void J48_HttpCommandGetsPackageInfoAndATransferIsStoredByItsPartsNames()
     {
         TestWorld.Begin();
         string code = ArJobsTests.UploadPackage();
@@ -102,7 +104,17 @@ public class ServiceJobsTests
         Assert.True(EngineLoop.RunUntil(() => got != null, 300));
         Assert.Equal("error", got);
 
-        // A transfer (the video share's upload) to a server that cannot be reached still reaches its callback, with the error.
+        // A transfer (the video share's upload: video and image) keeps its parts' names on the server, whose reply names the video.
+        HttpRequestState sent = null;
+        MonoSingleton<HttpRequestHelper>.Instance.Upload(AssetBundlePlatformPathManager._VideoUploadUrl, (zip, state) => sent = (HttpRequestState)state,
+            null, new System.Collections.Hashtable { { "video", new byte[] { 1, 2 } }, { "image", new byte[] { 3 } } });
+        Assert.True(EngineLoop.RunUntil(() => sent != null, 1000));
+        string stored = Path.Combine(TestWorld.StartServer(), new Uri((string)((System.Collections.Hashtable)MiniJSON.jsonDecode(sent._HttpRetStr))["Url"]).AbsolutePath.TrimStart('/'));
+        Assert.Equal("video", Path.GetFileName(stored));
+        Assert.Equal(new byte[] { 1, 2 }, File.ReadAllBytes(stored));
+        Assert.Equal(new byte[] { 3 }, File.ReadAllBytes(Path.Combine(Path.GetDirectoryName(stored), "image")));
+
+        // One to a server that cannot be reached still reaches its callback, with the error.
         HttpRequestState failed = null;
         MonoSingleton<HttpRequestHelper>.Instance.Upload("http://127.0.0.1:1/upload/video", (zip, state) => failed = (HttpRequestState)state,
             null, new System.Collections.Hashtable { { "video.mp4", new byte[] { 1 } } });
@@ -411,7 +423,7 @@ public class ServiceJobsTests
     }
 
     [Fact]
-    public void J61_LoadTestLogsItsPlayersIn()
+    public void J61_LoadTestLogsItsPlayersInAndCountsEveryStar()
     {
         TestWorld.Begin();
         TestWorld.StartServer();
@@ -422,16 +434,22 @@ public class ServiceJobsTests
         GUI.Type("测试人次", "1");
         GUI.Type("测试账号段", "61");
         string log = Path.Combine(Application.dataPath, "log");
+        // A player that asked for the stars of every tag ("全部") keeps the total that the server counts.
+        var players = (List<TestObject>)typeof(MultiplyTest).GetField("TestList", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(harness);
+        FieldInfo total = typeof(TestObject).GetField("_CurrentTotalCount", BindingFlags.NonPublic | BindingFlags.Instance);
         GUI.pressedButton = "开始";
         bool done = EngineLoop.RunUntil(() =>
         {
             GUI.pressedButton = GUI.pressedButton ?? "保存日志";
             // A player that asked for the star tags logs the server's list item by item.
-            return File.Exists(log) && File.ReadAllText(log).Contains("[61001] Select role success!") && Array.IndexOf(File.ReadAllLines(log), "idol, band") >= 0;
+            return File.Exists(log) && File.ReadAllText(log).Contains("[61001] Select role success!") && Array.IndexOf(File.ReadAllLines(log), "idol, band") >= 0
+                && players.Exists(p => (int)total.GetValue(p) > 0);
         }, 600);
+        List<int> totals = players.ConvertAll(p => (int)total.GetValue(p));
         GUI.pressedButton = "断开连接";
         EngineLoop.Step();
         Assert.True(done);
+        Assert.Contains(XDocument.Load(Path.Combine(TestWorld.StartServer(), "GameData.xml")).Root.Elements("Star").Count(), totals);
     }
 
     [Fact]

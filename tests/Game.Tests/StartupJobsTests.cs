@@ -355,6 +355,31 @@ public class StartupJobsTests
     }
 
     [Fact]
+    public void J4_AnUploadMadeWhileTheLinkIsDownReconnectsAndEntersTheLastRoleAgain()
+    {
+        ARUploadUI ui = ArJobsTests.LogIn();
+        ArJobsTests.Named(ui, "offline");
+        sSigninPlayerResp again = null;
+        Singleton<NetworkUtility>.Instance.GetCmd<LoginPlayerCmd>().RegisterListen((rsp, code) => again = rsp as sSigninPlayerResp);
+        var logged = new List<string>();
+        Application.LogCallback log = (text, trace, type) => logged.Add(text);
+        Application.logMessageReceived += log;
+        // The link drops; the upload then cannot register its slot: the game returns to the name and reconnects, and the
+        // server's sign-in names the role entered last, which the game enters again.
+        TNManager.client.Disconnect();
+        ui.OnUpload();
+        Assert.True(EngineLoop.RunUntil(() => again != null, 3000));
+        Assert.Equal("Name", ui.GetFrameCollection().GetCurrentShowName());
+        Assert.Equal(Player().GetCurrentRole().id, again.player.lastRoleid);
+        // Uploaded again, the slot is registered (its reply follows the role's on the link), and nothing was refused.
+        ui.OnUpload();
+        bool uploaded = EngineLoop.RunUntil(() => ui.GetFrameCollection().GetCurrentShowName() == "Result", 3000);
+        Application.logMessageReceived -= log;
+        Assert.True(uploaded);
+        Assert.DoesNotContain("未知错误", logged);
+    }
+
+    [Fact]
     public void J5_AccountLoginInTheLoginSceneAfterTheAutoLoginEntersOnceWithTheAccountsRole()
     {
         LoginUI ui = Login(Map());

@@ -82,8 +82,8 @@ namespace BestHTTP
 					if (mData.Count > 0)
 					{
 						var form = new MultipartFormDataContent();
-						foreach (var f in mFields) form.Add(new StringContent(f.Value), f.Key);
-						foreach (var d in mData) form.Add(new ByteArrayContent(d.Value), d.Key, d.Key);
+						foreach (var f in mFields) form.Add(Part(new StringContent(f.Value), f.Key, false));
+						foreach (var d in mData) form.Add(Part(new ByteArrayContent(d.Value), d.Key, true));
 						msg.Content = form;
 					}
 					else if (mFields.Count > 0)
@@ -127,6 +127,15 @@ namespace BestHTTP
 				}
 			}
 			Deliver(end, resp, last, error);
+		}
+
+		/// <summary>A form part named as HTTP writes it (name="x", and filename="x" for binary data).</summary>
+		static HttpContent Part(HttpContent content, string name, bool file)
+		{
+			var disposition = new System.Net.Http.Headers.ContentDispositionHeaderValue("form-data") { Name = "\"" + name + "\"" };
+			if (file) disposition.FileName = "\"" + name + "\"";
+			content.Headers.ContentDisposition = disposition;
+			return content;
 		}
 
 		/// <summary>Runs the callback on the main thread with this state, after queueing the fragment; after Abort only Aborted gets through.</summary>
