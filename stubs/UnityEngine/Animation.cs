@@ -36,13 +36,14 @@ namespace UnityEngine
         public float weight { get; internal set; }
     }
 
-    /// <summary>An Animator: remembers parameters and the state last played; each state takes 1 second of game time.</summary>
+    /// <summary>An Animator: remembers parameters and the state last played, entered at its next update; each state takes 1 second of game time.</summary>
     public sealed class Animator : Behaviour
     {
         static readonly Dictionary<int, string> s_Names = new Dictionary<int, string>();
         readonly Dictionary<string, object> m_Params = new Dictionary<string, object>();
-        string m_State;
-        float m_StateStart;
+        static readonly List<Animator> s_Playing = new List<Animator>();
+        string m_State, m_Next;
+        float m_StateStart, m_NextTime;
 
         public float speed { get; set; } = 1f;
         public bool applyRootMotion { get; set; }
@@ -58,10 +59,29 @@ namespace UnityEngine
 
         static string NameOf(int hash) { lock (s_Names) return s_Names.TryGetValue(hash, out string n) ? n.Substring(n.LastIndexOf('.') + 1) : hash.ToString(); }
 
+        /// <summary>As in Unity, the state changes at the animator's next update (UpdateAll): a read in the same frame still gives the old one.</summary>
         public void Play(string stateName, int layer = -1, float normalizedTime = float.NegativeInfinity)
         {
-            m_State = stateName.Substring(stateName.LastIndexOf('.') + 1);
-            m_StateStart = Time.time - (float.IsInfinity(normalizedTime) ? 0f : normalizedTime);
+            if (m_Next == null) s_Playing.Add(this);
+            m_Next = stateName.Substring(stateName.LastIndexOf('.') + 1);
+            m_NextTime = float.IsInfinity(normalizedTime) ? 0f : normalizedTime;
+        }
+
+        void Enter(string state, float normalizedTime)
+        {
+            m_State = state;
+            m_StateStart = Time.time - normalizedTime;
+        }
+
+        /// <summary>The animators' update of a frame (after Update and the coroutines): each enters the state last played.</summary>
+        internal static void UpdateAll()
+        {
+            foreach (Animator a in s_Playing)
+            {
+                a.Enter(a.m_Next, a.m_NextTime);
+                a.m_Next = null;
+            }
+            s_Playing.Clear();
         }
 
         public void Play(int stateNameHash, int layer = -1, float normalizedTime = float.NegativeInfinity) { Play(NameOf(stateNameHash), layer, normalizedTime); }
@@ -73,7 +93,7 @@ namespace UnityEngine
         public AnimatorStateInfo GetCurrentAnimatorStateInfo(int layerIndex)
         {
             if (m_State != null && runtimeAnimatorController != null && (Time.time - m_StateStart) * speed >= 1f && runtimeAnimatorController.next.TryGetValue(m_State, out string to))
-                Play(to);
+                Enter(to, 0f);
             return new AnimatorStateInfo { m_Name = m_State ?? "", m_Normalized = (Time.time - m_StateStart) * speed, m_Speed = speed };
         }
 

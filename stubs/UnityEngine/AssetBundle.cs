@@ -11,7 +11,8 @@ namespace UnityEngine
     /// A bundle: a zip whose entries are its assets by path. A text entry loads as a TextAsset, a picture as a
     /// Texture2D, a sound as an AudioClip, "AssetBundleManifest" as the manifest. No art ships: any other asset
     /// (held or not) is a blank object of the type asked, a GameObject when any Object is asked; a new GameObject
-    /// is handed to EngineLoop.AssetLoaded first, so that a host may fill it. A name matches an entry by its path
+    /// is handed to EngineLoop.AssetLoaded first, so that a host may fill it; as an asset it runs nothing, while
+    /// its copies are active and wake. A name matches an entry by its path
     /// or its file name without extension; each asset is made once while the bundle is loaded.
     /// </summary>
     public class AssetBundle : Object
@@ -94,9 +95,7 @@ namespace UnityEngine
             if ((bytes != null && (ext == ".mp3" || ext == ".wav" || ext == ".ogg")) || type == typeof(AudioClip)) return AudioClip.Create(name, 0, 1, 44100, false);
             if (type == typeof(Material)) return new Material((Shader)null) { name = name };
             if (type == typeof(TextAsset)) return new TextAsset(name, new byte[0]);
-            GameObject go = new GameObject(name);
-            go.SetActive(false);
-            go.m_Keep = true;
+            GameObject go = new GameObject(name) { m_Asset = true, m_Keep = true };
             EngineLoop.RaiseAssetLoaded(name, go);
             return go;
         }

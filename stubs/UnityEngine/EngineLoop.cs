@@ -47,6 +47,7 @@ namespace UnityEngine
             Lifecycle.RunMessage("Update");
             Coroutines.RunInvokes();
             Coroutines.Run(false);
+            Animator.UpdateAll();
             Lifecycle.ProcessDestroys();
             Lifecycle.RunMessage("LateUpdate");
             Lifecycle.RunMessage("OnGUI");

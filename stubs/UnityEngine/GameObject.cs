@@ -10,6 +10,8 @@ namespace UnityEngine
         internal readonly List<Component> m_Components = new List<Component>();
         internal bool m_Active = true;
         internal bool m_Keep;
+        /// <summary>A bundle's prefab asset: in no scene, so it and its children never run (not active in the hierarchy); its copies are not assets.</summary>
+        internal bool m_Asset;
         internal bool m_Building;
         internal Transform m_Transform;
 
@@ -48,7 +50,7 @@ namespace UnityEngine
             get
             {
                 for (Transform t = m_Transform; t != null; t = t.m_Parent)
-                    if (!t.m_GameObject.m_Active) return false;
+                    if (!t.m_GameObject.m_Active || t.m_GameObject.m_Asset) return false;
                 return !m_Destroyed;
             }
         }

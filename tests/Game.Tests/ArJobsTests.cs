@@ -161,9 +161,18 @@ public class ArJobsTests
         ui._ShareObj = Child(go, "Share");
         ui._PasswdNum = Child<UILabel>(go, "Code");
         ui._UINameInput = Child<UIInput>(go, "NameInput");
-        ui.mMicroPhone = Child<MicroPhoneUI>(go, "MicroPhone");
-        ui.mMicroPhone._TakeRecord = Child(go, "TakeRecord");
-        ui.mMicroPhone._UIRecord = Child<UIButton>(go, "Record");
+        MicroPhoneUI voice = ui.mMicroPhone = Child<MicroPhoneUI>(go, "MicroPhone");
+        voice._TakeRecord = Child(go, "TakeRecord");
+        voice._UIVolumeRecord = Child(go, "VolumeRecord");
+        voice._UIVolumePlay = Child(go, "VolumePlay");
+        voice._RecordTime = Child<UILabel>(go, "RecordTime");
+        voice._VolumeAnim = voice._VolumeAnimButton = voice.gameObject.AddComponent<Animator>();
+        // The voice greeting's buttons: one turns it on, the record button starts, the panel's stop button ends.
+        var on = new EventDelegate(voice, "RecordButtonVisible");
+        on.parameters[0].value = true;
+        Child<UIButton>(go, "Voice").onClick.Add(on);
+        (voice._UIRecord = Child<UIButton>(go, "Record")).onClick.Add(new EventDelegate(voice, "StartRecord"));
+        Child<UIButton>(voice._TakeRecord, "Stop").onClick.Add(new EventDelegate(voice, "StopRecord"));
         var row = new GameObject("SceneRow").AddComponent<ARSceneListItem>();
         row.gameObject.SetActive(false);
         row._Grid = Child<UIGrid>(row.gameObject, "Grid");
@@ -191,11 +200,12 @@ public class ArJobsTests
 
     /// <summary>
     /// Makes a package on AR Upload as the user does: the greeting template, a photo the camera activity
-    /// writes, a name, upload; returns the picked photo once the result shows.
+    /// writes, a name, what more the user does, upload; returns the picked photo once the result shows.
     /// </summary>
-    static Texture2D Upload(ARUploadUI ui, string name)
+    static Texture2D Upload(ARUploadUI ui, string name, Action more = null)
     {
         Texture2D photo = Named(ui, name);
+        more?.Invoke();
         ui.OnUpload();
         Assert.True(Wait(() => ui.GetFrameCollection().GetCurrentShowName() == "Result"));
         return photo;
@@ -366,6 +376,7 @@ public class ArJobsTests
         var coupon = new GameObject("Coupon").AddComponent<ArDiscountItem>();
         coupon.gameObject.SetActive(false);
         coupon._DisTex = Child<UITexture>(coupon.gameObject, "Tex");
+        coupon.gameObject.AddComponent<UIButton>();
         var list = Child<ArDiscountFrame>(ui.gameObject, "Discount");
         list._Collection = Child<UIItemCollection>(list.gameObject, "Items");
         list._Collection._Items = new List<UIItemBase>();
@@ -452,7 +463,15 @@ public class ArJobsTests
     public void J10_SearchByCodeDownloadsAndUnpacksThePackage()
     {
         ARUploadUI upload = LogIn();
-        Upload(upload, "my card");
+        TestWorld.Prefabs["greeting"] = Greeting;
+        // The package has a voice greeting of 2 s that the user records before the upload.
+        Upload(upload, "my card", () =>
+        {
+            GameObject.Find("Voice").SendMessage("OnClick");
+            upload.mMicroPhone._UIRecord.SendMessage("OnClick");
+            EngineLoop.RunFrames(75);
+            GameObject.Find("Stop").SendMessage("OnClick");
+        });
         string code = upload._PasswdNum.text;
         upload.OnScene();
         string folder = "user_" + MonoSingleton<RuntimeDataManager>.Instance.Get<RuntimePlayerData>()._SigninPlayerRsp.player.id;
@@ -466,6 +485,12 @@ public class ArJobsTests
         Assert.Equal(code, Singleton<ARBagsMgr>.Instance._CurSearchID);
         Assert.Equal(File.ReadAllText(Path.Combine(TestWorld.StartServer(), "uploads", code, "pkgname")), ((sAllStarArZip)frame._PkgItem.GetData()).name);
         Assert.True(File.Exists(AssetBundlePlatformPathManager.GetFullSaveZipStarPathOnDevice(folder + "/u" + code + "/ARShow.xml")));
+        // The camera sees its image: its theater runs, and its voice node plays the recording.
+        Assert.True(Wait(() => ui.GetFrameCollection().GetCurrentShowName() == "AR"));
+        GameStateController.Instance.GetCurrentExercise<ARShowExercise>().GetTrackerByCosID(1).Raise(true);
+        AudioSource sound = MonoSingleton<SoundManager>.Instance.transform.Find("SoundAudio").GetComponent<AudioSource>();
+        Assert.True(Wait(() => sound.isPlaying && sound.clip.name == "playRecordClip"));
+        Assert.Equal(2 * MicroPhoneInput._SamplingRate, sound.clip.samples);
 
         // A code that no upload has is refused.
         frame._SearchInput.value = "9" + code;
@@ -496,8 +521,11 @@ public class ArJobsTests
         Assert.True(Wait(() => list.dataSource.Count == 1));
         Assert.False(list._NODiscountShowObj.activeSelf);
 
-        list.GetComponentsInChildren<ArDiscountItem>().Single().OnClickItem(null);
+        // A click on the cell's button, once shown, opens its coupon.
         EngineLoop.Step();
+        list.GetComponentsInChildren<ArDiscountItem>().Single().SendMessage("OnClick");
+        EngineLoop.Step();
+        Assert.Equal("DiscountView", ui.GetFrameCollection().GetCurrentShowName());
         GameObject.Find("BtnUse").SendMessage("OnClick");
         GameObject.Find("OK").SendMessage("OnClick");
         Assert.True(Wait(() => Toast() == Text("DISCOUNT_SUCCESS")));
@@ -574,11 +602,18 @@ public class ArJobsTests
         Child<Camera>(exercise._FullScreenHelper.gameObject, "Camera");
     }
 
+    /// <summary>The greeting theater as its bundle's prefab holds it: a board for the text and a voice node that plays the package's recording by itself.</summary>
+    static void Greeting(GameObject go)
+    {
+        go.AddComponent<GreetingTheater>().greetingsText = Child<TextMesh>(go, "Board");
+        Child<ReactionTNodeRecord>(go, "Voice")._PlayAutomaticOnce = true;
+    }
+
     [Fact]
     public void J9_ScannedMarkerFetchesUnpacksAndTracksThePackage()
     {
         LogIn();
-        TestWorld.Prefabs["greeting"] = go => go.AddComponent<TheaterBase>();
+        TestWorld.Prefabs["greeting"] = Greeting;
         var panel = Prefab("SharePanel");
         Child<ShareEvent>(panel, "Event")._ShareShotTexture = Child<UITexture>(panel, "Shot");
         MonoSingleton<ShareSDKHelper>.Instance._Prefab = panel;
@@ -601,6 +636,8 @@ public class ArJobsTests
         // Its bundle (theater/greeting) comes from the server; the theater shows with the package's item.
         Assert.True(Wait(() => MonoSingleton<TheaterManager>.Instance.CurrentContainer.GetEntity() != null));
         Assert.Equal("greeting", MonoSingleton<TheaterManager>.Instance.CurrentContainer.GetEntity()._Item._Mode);
+        // Its board shows the package's text.
+        Assert.Equal("Hello", UnityEngine.Object.FindObjectOfType<TextMesh>().text);
 
         // The share button (J13) saves a screenshot and shows it in the share panel.
         ui.GetFrameCollection().Get<ARShowARFrame>("AR").OnOpenShare();
@@ -660,7 +697,7 @@ public class ArJobsTests
     {
         ARUploadUI ui = LogIn();
         // The template's prefab holds its theater; the GIF share panel holds its picture and a wait sign.
-        TestWorld.Prefabs["greeting"] = go => go.AddComponent<TheaterBase>();
+        TestWorld.Prefabs["greeting"] = Greeting;
         var panel = Prefab("GifPanel");
         Child<ShareEvent>(panel, "Event")._ShareShotTexture = Child<UITexture>(panel, "Gif");
         panel.transform.Find("Gif").gameObject.AddComponent<AnimatedGifDrawer>();

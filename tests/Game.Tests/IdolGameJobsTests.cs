@@ -42,6 +42,10 @@ public class IdolGameJobsTests
         ISMStateMachine<CharacterBehavior> reaction = idol.mISM.GetFromDic<CharacterReactionMainSceneState>("ReactionMainScene").GetISM();
         Assert.True(EngineLoop.RunUntil(() => reaction.ContainsState("ActionOnce"), 10));
         Assert.True(idol.ControllerBehavior.GetCurrentBodyState().IsName("Base Layer.Actions.Shy"));
+        // The action ends when she is back in her idle pose; the next double tap then returns her to the common mode.
+        Assert.True(EngineLoop.RunUntil(() => reaction.ContainsState("Idle"), 60));
+        Idol.Tap(new Vector3(640, 360, 0), 2);
+        Assert.True(EngineLoop.RunUntil(() => idol.mISM.ContainsState("Common"), 10));
         Idol.NoneThrown();
     }
 
@@ -280,6 +284,7 @@ public class IdolGameJobsTests
         // A tap turns to the next book, a swipe to the left opens it.
         Idol.Tap(new Vector3(640, 360, 0));
         Idol.Swipe(FingerGestures.SwipeDirection.Left);
+        EngineLoop.Step();
         Assert.True(books[1].GetComponent<Animator>().GetCurrentAnimatorStateInfo(0).IsName("Base Layer.ToOpen"));
 
         // The award is refused before the repair (no screen sends these); each change comes back as the sSetAlbumResp push.
@@ -632,8 +637,8 @@ static class Idol
             BoxCollider body = go.AddComponent<BoxCollider>();
             body.size = new Vector3(0.5f, 1.7f, 0.5f);
             body.center = new Vector3(0, 0.85f, 0);
-            // Her controller: the common pose settles into the idle one.
-            go.GetComponent<Animator>().runtimeAnimatorController = new RuntimeAnimatorController { next = { ["Common"] = "Idle" } };
+            // Her controller: the common pose and the action Shy settle into the idle one.
+            go.GetComponent<Animator>().runtimeAnimatorController = new RuntimeAnimatorController { next = { ["Common"] = "Idle", ["Shy"] = "Idle" } };
             go.AddComponent<RootMotion.FinalIK.LookAtIK>();
             go.AddComponent<RootMotion.FinalIK.FullBodyBipedIK>();
             // The part a tap on the head reacts to.

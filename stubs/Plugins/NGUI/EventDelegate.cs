@@ -29,7 +29,12 @@ public class EventDelegate
     public EventDelegate(MonoBehaviour target, string methodName)
     {
         mTarget = target;
-        mMethod = target.GetType().GetMethod(methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
+        // As NGUI looks it up: from the target's own type down its bases, passing over a type where the name is ambiguous.
+        for (System.Type type = target.GetType(); type != null && mMethod == null; type = type.BaseType)
+        {
+            try { mMethod = type.GetMethod(methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic); }
+            catch (AmbiguousMatchException) { }
+        }
         int count = mMethod == null ? 0 : mMethod.GetParameters().Length;
         mParameters = new Parameter[count];
         for (int i = 0; i < count; ++i) mParameters[i] = new Parameter();
