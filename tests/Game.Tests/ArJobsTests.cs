@@ -497,8 +497,10 @@ public class ArJobsTests
         Assert.Equal(code, Singleton<ARBagsMgr>.Instance._CurSearchID);
         Assert.Equal(File.ReadAllText(Path.Combine(TestWorld.StartServer(), "uploads", code, "pkgname")), ((sAllStarArZip)frame._PkgItem.GetData()).name);
         Assert.True(File.Exists(AssetBundlePlatformPathManager.GetFullSaveZipStarPathOnDevice(folder + "/u" + code + "/ARShow.xml")));
-        // The camera sees its image: its theater runs, and its voice node plays the recording.
+        // The camera sees its image (after the half second in which a found image starts no theater): its theater
+        // runs, and its voice node plays the recording.
         Assert.True(Wait(() => ui.GetFrameCollection().GetCurrentShowName() == "AR"));
+        EngineLoop.RunFrames(60);
         GameStateController.Instance.GetCurrentExercise<ARShowExercise>().GetTrackerByCosID(1).Raise(true);
         AudioSource sound = MonoSingleton<SoundManager>.Instance.transform.Find("SoundAudio").GetComponent<AudioSource>();
         Assert.True(Wait(() => sound.isPlaying && sound.clip.name == "playRecordClip"));
