@@ -82,13 +82,10 @@ public class IdolGameJobsTests
         Assert.NotEqual(0, Data<RuntimeActivityData>().GetFeastKind(1).awarded);
 
         // Signing again the same day is refused: the game logs the error table's text, and nothing throws.
-        var logged = new List<string>();
-        Application.LogCallback log = (text, trace, type) => logged.Add(text);
-        Application.logMessageReceived += log;
+        List<string> logged = TestWorld.Logged();
         sign.OnSign();
         bool refused = EngineLoop.RunUntil(() => logged.Contains("未知错误"), 1000);
         EngineLoop.RunFrames(10);
-        Application.logMessageReceived -= log;
         Assert.True(refused);
         Idol.NoneThrown();
     }

@@ -394,16 +394,13 @@ public class MiniGameJobsTests
         });
         Assert.True(EngineLoop.RunUntil(() => MiscUtility.FindTransformRecursive(character.transform, "wings(Clone)") != null, 30));
         EngineLoop.RunFrames(3);
-        var logged = new List<string>();
-        Application.LogCallback log = (text, trace, type) => logged.Add(text);
-        Application.logMessageReceived += log;
+        List<string> logged = TestWorld.Logged();
         tracker.Raise(true);
         Assert.False(hint.activeSelf);
         Assert.True(character.GetComponentInChildren<SkinnedMeshRenderer>(true).enabled);
         // It plays one of the effects of the bundle effect/arface on the idol, until the face is lost.
         Func<Transform> effect = () => Array.Find(character.GetComponentsInChildren<Transform>(true), t => t.name.StartsWith("effect_", StringComparison.OrdinalIgnoreCase));
         Assert.True(EngineLoop.RunUntil(() => effect() != null, 60));
-        Application.logMessageReceived -= log;
         Assert.DoesNotContain(logged, l => l.Contains("Failed downloading bundle"));
         tracker.Raise(false);
         EngineLoop.Step();

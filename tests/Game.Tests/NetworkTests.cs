@@ -38,21 +38,12 @@ public class NetworkTests
     {
         TestWorld.Begin();
         TestWorld.Tables("ProtoConfig");
-        var logs = new List<string>();
-        Application.LogCallback log = (text, trace, type) => logs.Add(text);
-        Application.logMessageReceived += log;
-        try
+        List<string> logs = TestWorld.Logged();
+        using (TcpClient server = TestWorld.Link())
         {
-            using (TcpClient server = TestWorld.Link())
-            {
-                byte[] frame = TestWorld.Frame("sErrorResp", new sErrorResp { errcode = 1 });
-                server.GetStream().Write(frame, 0, frame.Length);
-                Assert.True(EngineLoop.RunUntil(() => logs.Exists(l => l.Contains("未知错误")), 1000));
-            }
-        }
-        finally
-        {
-            Application.logMessageReceived -= log;
+            byte[] frame = TestWorld.Frame("sErrorResp", new sErrorResp { errcode = 1 });
+            server.GetStream().Write(frame, 0, frame.Length);
+            Assert.True(EngineLoop.RunUntil(() => logs.Exists(l => l.Contains("未知错误")), 1000));
         }
     }
 }

@@ -361,9 +361,7 @@ public class StartupJobsTests
         ArJobsTests.Named(ui, "offline");
         sSigninPlayerResp again = null;
         Singleton<NetworkUtility>.Instance.GetCmd<LoginPlayerCmd>().RegisterListen((rsp, code) => again = rsp as sSigninPlayerResp);
-        var logged = new List<string>();
-        Application.LogCallback log = (text, trace, type) => logged.Add(text);
-        Application.logMessageReceived += log;
+        List<string> logged = TestWorld.Logged();
         // The link drops; the upload then cannot register its slot: the game returns to the name and reconnects, and the
         // server's sign-in names the role entered last, which the game enters again.
         TNManager.client.Disconnect();
@@ -373,9 +371,7 @@ public class StartupJobsTests
         Assert.Equal(Player().GetCurrentRole().id, again.player.lastRoleid);
         // Uploaded again, the slot is registered (its reply follows the role's on the link), and nothing was refused.
         ui.OnUpload();
-        bool uploaded = EngineLoop.RunUntil(() => ui.GetFrameCollection().GetCurrentShowName() == "Result", 3000);
-        Application.logMessageReceived -= log;
-        Assert.True(uploaded);
+        Assert.True(EngineLoop.RunUntil(() => ui.GetFrameCollection().GetCurrentShowName() == "Result", 3000));
         Assert.DoesNotContain("未知错误", logged);
     }
 
@@ -415,9 +411,7 @@ public class StartupJobsTests
         LoginUI ui = Login(Map());
         MonoSingleton<UIMessage>.Instance._Prefab = Dialog("Toast");
         sSigninUserResp signedIn = Player()._SigninUserRsp;
-        var logs = new List<string>();
-        Application.LogCallback log = (text, trace, type) => logs.Add(text);
-        Application.logMessageReceived += log;
+        List<string> logs = TestWorld.Logged();
 
         // No screen signs in with a typed password (LoginUI.OnLoad sends the device account), so the sign-in
         // is sent as LoginUI sends it: an account registered with one password, signed in with another.
@@ -429,7 +423,6 @@ public class StartupJobsTests
         Assert.True(EngineLoop.RunUntil(() => GameObject.Find("Toast(Clone)") != null, 1000));
         Assert.Equal(Singleton<ASLocalization>.Instance.GetString("SERVER_RETURN_ERROR"), Shown("Toast"));
         Assert.Equal("服务器返回错误", Shown("Toast"));
-        Application.logMessageReceived -= log;
         Assert.Contains("账号或密码错误", logs);
         Assert.Same(signedIn, Player()._SigninUserRsp);
         Assert.True(Reached<LoginLogic>());

@@ -56,6 +56,9 @@ public static class TestWorld
     /// </summary>
     public static string Begin()
     {
+        foreach (Application.LogCallback log in s_Logs)
+            Application.logMessageReceived -= log;
+        s_Logs.Clear();
         string dir = Path.Combine(Path.GetTempPath(), "gametest-" + Guid.NewGuid().ToString("N"));
         Environment.SetEnvironmentVariable("UNITY_PERSISTENT_DATA_PATH", Path.Combine(dir, "Persistent"));
         Environment.SetEnvironmentVariable("UNITY_DATA_PATH", Path.Combine(dir, "Data"));
@@ -85,6 +88,18 @@ public static class TestWorld
         foreach (string model in new[] { "female", "male", "starsinger", "minibody" })
             Prefabs[model] = Model;
         return dir;
+    }
+
+    static readonly List<Application.LogCallback> s_Logs = new List<Application.LogCallback>();
+
+    /// <summary>The texts that the game logs from now until the next test's Begin.</summary>
+    public static List<string> Logged()
+    {
+        var logged = new List<string>();
+        Application.LogCallback log = (text, trace, type) => logged.Add(text);
+        s_Logs.Add(log);
+        Application.logMessageReceived += log;
+        return logged;
     }
 
     /// <summary>
