@@ -169,21 +169,7 @@ public class ARCharacterShotExercise : ARExerciseBase
     {
         // Also moves the target camera onto the nearest viewpoint as a side effect of
         // GetNearestShot.
-        return angle_360(mMonoCamera.transform.forward, _Manager.GetNearestShot(mMonoCamera.gameObject).transform.forward);
-    }
-
-    /// <summary>
-    /// Angle from 0 to 360, read from the sign of the cross product's z; a small negative turn
-    /// gives near 360 and so fails the readiness check.
-    /// </summary>
-    float angle_360(Vector3 from_, Vector3 to_)
-    {
-        Vector3 v3 = Vector3.Cross(from_, to_);
-
-        if (v3.z > 0)
-            return Vector3.Angle(from_, to_);
-        else
-            return 360 - Vector3.Angle(from_, to_);
+        return Vector3.Angle(mMonoCamera.transform.forward, _Manager.GetNearestShot(mMonoCamera.gameObject).transform.forward);
     }
 
     public bool IsCameraReady()

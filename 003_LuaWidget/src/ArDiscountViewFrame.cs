@@ -20,9 +20,13 @@ public class ArDiscountViewFrame : UIFrameBase {
 		}
 		
 		EventDelegate.Add(_BtnUse.onClick, UseDiscount );
-
-        SetMainTex();
 	}
+
+    public override void Show()
+    {
+        base.Show();
+        SetMainTex();
+    }
 
 
     /// <summary>

@@ -187,11 +187,10 @@ public class BadWordFilter : Singleton<BadWordFilter>
         for (int i = 0; i < text.Length; ) // no increment !
         {
             // Empty text never enters the loop and gives false.
-            int increment = 1;
 
             // Optimization, non bad words should be ignored as fast as possible.
 
-            if (i > 0 || (fastCheck[(int) text[i]] & 1) == 0)
+            if ((fastCheck[(int) text[i]] & 1) == 0)
             {
                 while (i < text.Length - 1 && (fastCheck[(int) text[++i]] & 1) == 0) ;
             }
@@ -211,13 +210,6 @@ public class BadWordFilter : Singleton<BadWordFilter>
                 // j is the offset from the start, so the candidate is text[i..i+j], j+1 chars
                 // long.
                 char ch = text[i + j];
-
-                if ((fastCheck[(int) ch] & 1) == 0)
-                {
-                    // Each scanned char that cannot start a word adds one to the outer step taken
-                    // at the end.
-                    increment++;
-                }
 
                 // Stops once ch never appears at position j in any word; all positions from 7 on
                 // share bit 7.
@@ -242,7 +234,7 @@ public class BadWordFilter : Singleton<BadWordFilter>
                 }
             }
 
-            i += increment;
+            i++;
         }
 
         return false;

@@ -359,8 +359,8 @@ public class HttpCommandUtility : MonoSingleton<HttpCommandUtility>
 
     
     /// <summary>
-    /// Encodes every UTF-8 byte as a percent sign plus lowercase hex without zero padding, e.g.
-    /// byte 0x0A becomes "%a", not "%0A".
+    /// Encodes every UTF-8 byte as a percent sign plus two lowercase hex digits, e.g.
+    /// byte 0x0A becomes "%0a".
     /// </summary>
     public static string UrlEncode(string str)
     {  
@@ -368,7 +368,7 @@ public class HttpCommandUtility : MonoSingleton<HttpCommandUtility>
         byte[] bs = Encoding.UTF8.GetBytes(str);  
         for (int i = 0; i < bs.Length; i++)  
         {  
-            builder.Append("%" + Convert.ToString(bs[i], 16));  
+            builder.Append("%" + bs[i].ToString("x2"));  
         }  
         return builder.ToString();  
     }

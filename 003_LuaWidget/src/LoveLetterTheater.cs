@@ -29,11 +29,9 @@ public class LoveLetterTheater : GreetingTheater
 
     public string _TouchLayerName = "VRUIPhysics";  
 
-    /// <summary>
-    /// Spelled OnDestory, so Unity never calls it automatically.
-    /// </summary>
-    void OnDestory()
+    protected override void OnDestroy()
     {
+        base.OnDestroy();
         if(_IsARShow){
             ARExerciseBase ex = GameStateController.Instance.GetCurrentExercise<ARExerciseBase>();
             if(ex != null){

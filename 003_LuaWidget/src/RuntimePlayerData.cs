@@ -196,8 +196,8 @@ public class RuntimePlayerData : RuntimeDataBase
     }
     /// <summary>
     /// Resets everything tied to the signed-in player, including the equipment caches. Their dirty
-    /// flags are cleared too, so every part is fetched again next time. The suit dirty flag is not
-    /// reset here.
+    /// flags are cleared too and the suit list is marked dirty, so every part and the suits are
+    /// fetched again next time.
     /// </summary>
     public void ClearCurrentRole()
     {
@@ -207,6 +207,7 @@ public class RuntimePlayerData : RuntimeDataBase
         _GetEquipsRsp_Dic.Clear();
         _GetEquipsRsp_DirtyDic.Clear();
         _GetEquitpsRsp_Suits = null;
+        _GetEquitpsRsp_Suits_Dirty = true;
         _AllRoleAvailableSelect.Clear();
         _CurrentEquip = null;
         _CurrentSkill = null;

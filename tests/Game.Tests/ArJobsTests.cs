@@ -516,35 +516,45 @@ public class ArJobsTests
     public void J17_WonCouponIsListedAndUsedUp()
     {
         LogIn();
-        var award = new GameObject("Award");
-        award.SetActive(false);
-        var node = award.AddComponent<ReactionTNodeDoSaveRendererTexture>();
-        node._RandomTexture = award.AddComponent<RandomTextureOnEnable>();
-        node._RandomTexture._TextureName = new List<string> { "coupon1" };
-        node._RandomTexture._TextureList = new List<Texture2D> { new Texture2D(4, 4) };
-        node._RandomTexture._Renderer = award.AddComponent<MeshRenderer>();
-        node._RandomTexture._Renderer.sharedMaterial = new Material((Shader)null);
-        award.SetActive(true);
-        node.DoReaction();
-        EngineLoop.Step();
-        Assert.Equal(Text("SAVE_AWARD_TO_LOCAL_SUCC"), Toast());
+        // Two coupons won, with pictures of two sizes.
+        foreach (int size in new[] { 4, 8 })
+        {
+            var award = new GameObject("Award");
+            award.SetActive(false);
+            var node = award.AddComponent<ReactionTNodeDoSaveRendererTexture>();
+            node._RandomTexture = award.AddComponent<RandomTextureOnEnable>();
+            node._RandomTexture._TextureName = new List<string> { "coupon" + size };
+            node._RandomTexture._TextureList = new List<Texture2D> { new Texture2D(size, size) };
+            node._RandomTexture._Renderer = award.AddComponent<MeshRenderer>();
+            node._RandomTexture._Renderer.sharedMaterial = new Material((Shader)null);
+            award.SetActive(true);
+            node.DoReaction();
+            EngineLoop.Step();
+            Assert.Equal(Text("SAVE_AWARD_TO_LOCAL_SUCC"), Toast());
+        }
 
         ArSetupUi ui = Go<ArSetupUi>(b => b._SetupBtn, "arsetup");
         GameObject.Find("Discount-BT").SendMessage("OnClick");
         var list = (ArDiscountFrame)ui.GetFrameCollection().Get("Discount");
-        Assert.True(Wait(() => list.dataSource.Count == 1));
+        var view = (ArDiscountViewFrame)ui.GetFrameCollection().Get("DiscountView");
+        Assert.True(Wait(() => list.dataSource.Count == 2));
         Assert.False(list._NODiscountShowObj.activeSelf);
 
-        // A click on the cell's button, once shown, opens its coupon.
-        EngineLoop.Step();
-        list.GetComponentsInChildren<ArDiscountItem>().Single().SendMessage("OnClick");
-        EngineLoop.Step();
-        Assert.Equal("DiscountView", ui.GetFrameCollection().GetCurrentShowName());
-        GameObject.Find("BtnUse").SendMessage("OnClick");
-        GameObject.Find("OK").SendMessage("OnClick");
-        Assert.True(Wait(() => Toast() == Text("DISCOUNT_SUCCESS")));
-        Assert.True(Wait(() => list._NODiscountShowObj.activeSelf));
-        Assert.Empty(list.dataSource);
+        // A click on a cell's button, once shown, opens its coupon with its picture; using it takes it off the list.
+        for (int left = 2; left > 0; left--)
+        {
+            EngineLoop.Step();
+            ArDiscountItem cell = list.GetComponentsInChildren<ArDiscountItem>().First();
+            cell.SendMessage("OnClick");
+            EngineLoop.Step();
+            Assert.Equal("DiscountView", ui.GetFrameCollection().GetCurrentShowName());
+            Assert.Equal(cell._DisTex.mainTexture.width, view._DisTex.mainTexture.width);
+            GameObject.Find("BtnUse").SendMessage("OnClick");
+            GameObject.Find("OK").SendMessage("OnClick");
+            Assert.True(Wait(() => Toast() == Text("DISCOUNT_SUCCESS")));
+            Assert.True(Wait(() => ui.GetFrameCollection().GetCurrentShowName() == "Discount" && list.dataSource.Count == left - 1));
+        }
+        Assert.True(list._NODiscountShowObj.activeSelf);
     }
 
     [Fact]
@@ -585,7 +595,7 @@ public class ArJobsTests
         Assert.Equal(2, PlayerPrefs.GetInt("ARGuideSystem"));
     }
 
-    /// <summary>The "arshows" bundle scene: the AR Show screen (index scan and AR frames), the metaio SDK and the show exercise.</summary>
+    /// <summary>The "arshows" bundle scene: the AR Show screen (index scan and AR frames), the metaio SDK with its camera and the show exercise.</summary>
     static void ShowScene()
     {
         ARShowUI ui = Screen<ARShowUI>();
@@ -605,7 +615,9 @@ public class ArJobsTests
         Child<BoxCollider>(save, "Pic");
         ui.transform.root.gameObject.SetActive(true);
 
-        new GameObject("metaioSDK").AddComponent<metaioSDK>();
+        var sdk = new GameObject("metaioSDK");
+        sdk.AddComponent<metaioSDK>();
+        Child<Camera>(sdk, "MonoCamera").gameObject.AddComponent<metaioCamera>();
         var tracker = new GameObject("Tracker");
         tracker.SetActive(false);
         tracker.AddComponent<metaioTracker>();
@@ -627,7 +639,17 @@ public class ArJobsTests
     public void J9_ScannedMarkerFetchesUnpacksAndTracksThePackage()
     {
         LogIn();
-        TestWorld.Prefabs["greeting"] = Greeting;
+        // The sample's greeting theater is a love letter (J12): a card under a magnifying glass.
+        TestWorld.Prefabs["greeting"] = go =>
+        {
+            var letter = go.AddComponent<LoveLetterTheater>();
+            letter.greetingsText = Child<TextMesh>(go, "Board");
+            var card = Child<MeshRenderer>(go, "Card");
+            card.sharedMaterial = new Material((Shader)null);
+            letter.ArImage = card.gameObject;
+            Child(go, "MagnifyGlass");
+            Child<GlassSwitch>(go, "Switch");
+        };
         var panel = Prefab("SharePanel");
         Child<ShareEvent>(panel, "Event")._ShareShotTexture = Child<UITexture>(panel, "Shot");
         MonoSingleton<ShareSDKHelper>.Instance._Prefab = panel;
@@ -658,6 +680,15 @@ public class ArJobsTests
         Assert.True(Wait(() => UnityEngine.Object.FindObjectsOfType<ShareEvent>().Length == 1));
         Assert.Single(Directory.GetFiles(Application.persistentDataPath, "allstar_*.png"));
         Assert.NotNull(UnityEngine.Object.FindObjectOfType<ShareEvent>()._ShareShotTexture.mainTexture);
+
+        // Set up in AR (its glass switch closed), the love letter shows the "Water" layer on the exercise's camera;
+        // the stop button removes it, and the layer with it.
+        int water = 1 << LayerMask.NameToLayer("Water");
+        Assert.True(Wait(() => GameObject.Find("Switch") == null));
+        Assert.NotEqual(0, exercise.GetMonoCamera().cullingMask & water);
+        exercise.OnStopBtn();
+        Assert.True(Wait(() => UnityEngine.Object.FindObjectOfType<LoveLetterTheater>() == null));
+        Assert.Equal(0, exercise.GetMonoCamera().cullingMask & water);
     }
 
     [Fact]

@@ -572,11 +572,11 @@ public class MiniGameJobsTests
         Start(Frames().Get("Guide"));
         Assert.Equal(1, shots.transform.childCount);
         // The device is held just behind the pose's viewpoint (C1: 300 before the idol, 100 up, looking down at it),
-        // turned a little; a tap takes the photo: its score and the bonus of the cleared pose, and the game ends.
+        // aimed exactly along it; a tap takes the photo: its score and the bonus of the cleared pose, and the game ends.
         EngineLoop.RunFrames(2);
         Transform view = ex.mMonoCamera.transform;
         view.position = new Vector3(0, 100, -320);
-        view.rotation = Quaternion.Euler(18, -5, 0);
+        view.rotation = shots.transform.GetChild(0).rotation;
         EngineLoop.Step();
         Assert.True(game._ReadyShow.gameObject.activeSelf);
         GameObject.Find("logic").SendMessage("OnTap", new TapGesture { Taps = 1 });

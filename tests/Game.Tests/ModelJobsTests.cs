@@ -13,7 +13,7 @@ public class ModelJobsTests
         TestWorld.Begin();
         AvatarUI ui = null;
         CharacterBehavior idol = null;
-        UIToggle buyTab = null, haveTab = null;
+        UIToggle buyTab = null, haveTab = null, suitTab = null;
         // The avatar scene: the logic with the idol and its set, and the shop screen with its tabs, list and button.
         TestWorld.Scenes["Avatar"] = () =>
         {
@@ -35,6 +35,8 @@ public class ModelJobsTests
             buyTab.onChange.Add(new EventDelegate(ui.OnSwitchBuyMode));
             haveTab = TestWorld.Child(ui.gameObject, "Have").AddComponent<UIToggle>();
             haveTab.onChange.Add(new EventDelegate(ui.OnSwitchHaveMode));
+            suitTab = TestWorld.Child(ui.gameObject, "Suit").AddComponent<UIToggle>();
+            suitTab.onChange.Add(new EventDelegate(ui.OnSwitchSuitMode));
         };
         Idol.ToHall().OnAvatar();
         Assert.True(EngineLoop.RunUntil(() => idol != null && idol.mCharacterObject != null, 600));
@@ -59,13 +61,38 @@ public class ModelJobsTests
         // Clicked there, it is put on; leaving asks the server what the role wears, and goes back to the map.
         ui._Collection.GetItem(0).OnClickItem(null);
         Assert.True(EngineLoop.RunUntil(() => player.GetCurrentEquips().Exists(e => e.cid == hair.id), 1000));
+        // Its owned suit tab: none.
+        suitTab.gameObject.SendMessage("OnClick");
+        Assert.True(EngineLoop.RunUntil(() => ui._Collection.GetCount() == 0, 1000));
         sGetRoleEquipResp wearing = null;
         Singleton<NetworkUtility>.Instance.GetCmd<GetRoleEquipCmd>().RegisterListen((r, c) => wearing = r as sGetRoleEquipResp);
         TestWorld.Loaded.Clear();
         ui.OnQuit();
         Assert.True(EngineLoop.RunUntil(() => wearing != null, 1000));
         Assert.Equal(new[] { hair.id }, wearing.equips.ConvertAll(e => e.cid));
-        Assert.True(EngineLoop.RunUntil(() => TestWorld.Loaded.Contains("Map"), 600));
+        Assert.True(EngineLoop.RunUntil(() => GameStateController.Instance.GetLogicInstance<MapLogic>() is MapLogic map && map.GetMainCharacter()?.mISM != null, 600));
+
+        // Quit from the map and signed in again (J7), the shop's suit tab asks the server again for the suits
+        // owned: the answer that the first shop's tab kept went with the role.
+        MonoSingleton<UIMessageChoose>.Instance._Prefab = StartupJobsTests.Dialog("Choose");
+        StartupJobsTests.UICamera2D();
+        LoginUI login = null;
+        TestWorld.Scenes["Login"] = () => login = StartupJobsTests.Login();
+        Object.FindObjectOfType<MapUI>().OnQuit();
+        GameObject.Find("Choose(Clone)").transform.Find("OK").gameObject.SendMessage("OnClick");
+        Assert.True(EngineLoop.RunUntil(() => login != null && MonoSingleton<GameConnector>.Instance.mISM.GetCurrentFirstState() == "LoginConnected", 1000));
+        login.OnLoad();
+        Assert.True(EngineLoop.RunUntil(() => Object.FindObjectOfType<ARUploadUI>() != null, 3000));
+        Object.FindObjectOfType<ARUploadUI>().OnExit();
+        Idol.WalkIn(796);
+        Assert.True(EngineLoop.RunUntil(() => GameStateController.Instance.GetLogicInstance<HallLogic>() is HallLogic hall && hall.GetMainCharacter()?.mISM != null, 600));
+        idol = null;
+        Object.FindObjectOfType<UIFrameSystems>().OnAvatar();
+        Assert.True(EngineLoop.RunUntil(() => idol != null && idol.mCharacterObject != null, 600));
+        sGetEquipsResp suits = null;
+        Singleton<NetworkUtility>.Instance.GetCmd<GetAvatarCmd>().RegisterListen((r, c) => suits = r as sGetEquipsResp);
+        suitTab.gameObject.SendMessage("OnClick");
+        Assert.True(EngineLoop.RunUntil(() => suits != null && suits.isSuit, 1000));
         Idol.NoneThrown();
     }
 
@@ -158,9 +185,13 @@ public class ModelJobsTests
         Assert.True(EngineLoop.RunUntil(() => finish.gameObject.activeInHierarchy, 1000));
         Assert.Equal("Music", finish._CurrentTypeName.text);
         Assert.Equal(0.1f, finish._Progress.value, 3);
+        // Confirmed, it goes back to the room, which shows the music skill's new progress.
+        finish.OnSure();
+        Assert.True(EngineLoop.RunUntil(() => room.gameObject.activeInHierarchy, 1000));
+        Assert.Equal(0.1f, room._Progress.value, 3);
         // Back to the map.
         TestWorld.Loaded.Clear();
-        training.OnReturn();
+        room.OnReturn();
         Assert.True(EngineLoop.RunUntil(() => TestWorld.Loaded.Contains("Map"), 600));
         Idol.NoneThrown();
     }

@@ -414,10 +414,13 @@ public class ServiceJobsTests
         Assert.Equal("900150983cd24fb0d6963f7d28e17f72", EncryptHelper.GetMD5HashFromFile(file));
         var enc = new Enc();
         Assert.Equal("视视é", enc.decode(enc.encode("视视é", "utf8"), "utf8"));
-        Assert.Equal("%e4%b8%ad%a", HttpCommandUtility.UrlEncode("中\n"));
+        Assert.Equal("%e4%b8%ad%0a%62", HttpCommandUtility.UrlEncode("中\nb"));
 
         // The filter reads the shipped list (Resources/TextAsset/BadWords).
         Assert.True(Singleton<BadWordFilter>.Instance.HasBadWord("你这个笨蛋"));
+        // A word right after a character that can start one ("s", "去") is found too.
+        Assert.True(Singleton<BadWordFilter>.Instance.HasBadWord("s idiot"));
+        Assert.True(Singleton<BadWordFilter>.Instance.HasBadWord("去白痴"));
         Assert.False(Singleton<BadWordFilter>.Instance.HasBadWord("so good"));
         Assert.Equal("a ****** b", Singleton<BadWordFilter>.Instance.ReplaceBadWord("a stupid b"));
     }

@@ -40,7 +40,7 @@ public class StartupJobsTests
     }
 
     /// <summary>The Login scene: its logic with the preview character, and the account and role screens.</summary>
-    static LoginUI Login()
+    internal static LoginUI Login()
     {
         Child<CharacterAvatarBehavior>(new GameObject("Logic").AddComponent<LoginLogic>(), "Character").gameObject.AddComponent<CharacterBehavior>();
         LoginUI ui = Screen<LoginUI>("LoginUI", "Account", "Register", "RoleSelect", "RoleCreate");
@@ -73,7 +73,7 @@ public class StartupJobsTests
     }
 
     /// <summary>A dialog prefab as the 2D UI camera shows it: OK and Cancel buttons and a message label.</summary>
-    static GameObject Dialog(string name)
+    internal static GameObject Dialog(string name)
     {
         var dialog = new GameObject(name);
         dialog.SetActive(false);
@@ -84,7 +84,7 @@ public class StartupJobsTests
         return dialog;
     }
 
-    static void UICamera2D()
+    internal static void UICamera2D()
     {
         var go = new GameObject("UICamera");
         go.AddComponent<UICamera>();

@@ -1,4 +1,4 @@
-// Stand-in for NGUI's UIScrollView and UICenterOnChild: drag notifications, reset of the position, centring on the nearest child.
+// Stand-in for NGUI's UIScrollView and UICenterOnChild: drag notifications, reset of the position, centring on the nearest child (at start and again each time it is enabled).
 using UnityEngine;
 
 /// <summary>A draggable panel: Press reports drag start and end; ResetPosition puts it back where it started.</summary>
@@ -58,9 +58,17 @@ public class UICenterOnChild : MonoBehaviour
 
     public GameObject centeredObject { get { return mCenteredObject; } }
 
+    bool mStarted;
+
     void Start()
     {
+        mStarted = true;
         Recenter();
+    }
+
+    void OnEnable()
+    {
+        if (mStarted) Recenter();
     }
 
     public void Recenter()
