@@ -76,12 +76,7 @@ public class ModelJobsTests
         // owned: the answer that the first shop's tab kept went with the role.
         MonoSingleton<UIMessageChoose>.Instance._Prefab = StartupJobsTests.Dialog("Choose");
         StartupJobsTests.UICamera2D();
-        LoginUI login = null;
-        TestWorld.Scenes["Login"] = () => login = StartupJobsTests.Login();
-        Object.FindObjectOfType<MapUI>().OnQuit();
-        GameObject.Find("Choose(Clone)").transform.Find("OK").gameObject.SendMessage("OnClick");
-        Assert.True(EngineLoop.RunUntil(() => login != null && MonoSingleton<GameConnector>.Instance.mISM.GetCurrentFirstState() == "LoginConnected", 1000));
-        login.OnLoad();
+        StartupJobsTests.Login(Object.FindObjectOfType<MapUI>()).OnLoad();
         Assert.True(EngineLoop.RunUntil(() => Object.FindObjectOfType<ARUploadUI>() != null, 3000));
         Object.FindObjectOfType<ARUploadUI>().OnExit();
         Idol.WalkIn(796);

@@ -40,7 +40,7 @@ public class StartupJobsTests
     }
 
     /// <summary>The Login scene: its logic with the preview character, and the account and role screens.</summary>
-    internal static LoginUI Login()
+    static LoginUI Login()
     {
         Child<CharacterAvatarBehavior>(new GameObject("Logic").AddComponent<LoginLogic>(), "Character").gameObject.AddComponent<CharacterBehavior>();
         LoginUI ui = Screen<LoginUI>("LoginUI", "Account", "Register", "RoleSelect", "RoleCreate");
@@ -137,7 +137,7 @@ public class StartupJobsTests
     }
 
     /// <summary>From the Map, quit and confirm: the Login scene, linked to the login server; returns its screen.</summary>
-    static LoginUI Login(MapUI map)
+    internal static LoginUI Login(MapUI map)
     {
         LoginUI ui = null;
         TestWorld.Scenes["Login"] = () => ui = Login();
