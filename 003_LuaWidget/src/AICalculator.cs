@@ -338,12 +338,12 @@ public class AICalculator<T> where T : MonoBehaviour
 
     public void Update(string CurrentStateName)
     {
-        // Candidates are rebuilt each frame, and biggest_prior starts at 0, so only rows at the
-        // top priority compete, and negative priorities lose against 0-priority rows only when
-        // both pass.
+        // Candidates are rebuilt each frame, and biggest_prior starts at int.MinValue, so only rows
+        // at the top passing priority compete, and negative priorities lose against 0-priority rows
+        // only when both pass.
         mAllOKDest.Clear();
         mDestWeightCalculator.Clear();
-        int biggest_prior = 0;
+        int biggest_prior = int.MinValue;
         if (mSrcStateMap.ContainsKey(CurrentStateName))
         {
             SrcStateMap<T> sm = mSrcStateMap[CurrentStateName];
