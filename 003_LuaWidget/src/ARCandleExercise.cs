@@ -17,7 +17,7 @@ public class ARCandleExercise : ARExerciseBase
     //吹的距离
     private float Blow_Dist = 3000;
 
-    public virtual string GetSelfName()
+    public override string GetSelfName()
     {
         return "arcandle";
     }

@@ -24,10 +24,10 @@ public class ARFaceExercise : ARExerciseBase
 	private GameObject wingsEffect;
 
 	/// <summary>
-	/// This does not override the base method, so calls through the base type still return the base
+	/// This overrides the base method, so calls through the base type also return the face mode
 	/// name.
 	/// </summary>
-	public virtual string GetSelfName() { return "arface"; }
+	public override string GetSelfName() { return "arface"; }
 
 	void Start()
 	{

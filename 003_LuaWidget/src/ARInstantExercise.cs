@@ -8,7 +8,7 @@ using metaio;
 /// </summary>
 public class ARInstantExercise : ARExerciseBase 
 {
-    public virtual string GetSelfName() { return "arinstant"; }
+    public override string GetSelfName() { return "arinstant"; }
 
 	protected override void ResetTrackingConfig()
 	{

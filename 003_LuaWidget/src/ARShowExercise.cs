@@ -25,7 +25,7 @@ public class ARShowExercise : ARExerciseBase
 	private string _CurrentStarName = string.Empty;
 	private string _CurrentPackageName = string.Empty;
 
-	public virtual string GetSelfName()
+	public override string GetSelfName()
 	{
 		return "arshow";
 	}

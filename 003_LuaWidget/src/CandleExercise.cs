@@ -6,7 +6,7 @@ using UnityEngine;
 /// </summary>
 public class CandleExercise : ExerciseBase
 {
-    public virtual string GetSelfName()
+    public override string GetSelfName()
     {
         return "candle";
     }
