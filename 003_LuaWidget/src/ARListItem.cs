@@ -381,6 +381,8 @@ public class ARListItem : UIItemBase
 
     void OnDownloadUnzipFinish(object data, object param)
     {
+        CheckVersion();
+
         OnViewOK();
     }
 
