@@ -122,7 +122,7 @@ public class ARPkgListFrame : UIUpdateBase
                 CreateItem(zipdat, ARListItem.ENUMITEMDOWNLOADSTATE.EDS_NOTDOWNLOAD);
             }
 
-            CheckVersion(_CurrentStar.id);
+            StartCoroutine(CheckVersion(_CurrentStar.id));
         }
 
         _Grid.Reposition();
