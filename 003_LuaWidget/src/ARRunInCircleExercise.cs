@@ -833,7 +833,6 @@ public class CharacterRunInCircleCharacterState : ISMISMState< CharacterBehavior
             GetEntity().EnableLookAtIK( false );
 
             base.Exit();
-            mParentISM.Push("Idle");
         }
 
         public void Turning()
