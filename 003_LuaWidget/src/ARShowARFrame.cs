@@ -378,9 +378,9 @@ public class ARShowARFrame : UIFrameWithScrollView
         {
             if (isHorizontal == true)
             {
-                // An all-zero quaternion is given here, not the identity, while the other branch
+                // The identity rotation is given here, while the other branch
                 // uses Euler(90,0,0).
-                mytheater.transform.localRotation = new Quaternion(0, 0, 0, 0);
+                mytheater.transform.localRotation = Quaternion.identity;
                 isHorizontal = false;
             }
             else
