@@ -213,7 +213,7 @@ public class ARShowExercise : ARExerciseBase
 			tp = string.Empty;
 		}
 
-		bool showTargetTexture= !string.IsNullOrEmpty (starInfo._Image);
+		bool showTargetTexture= starInfo != null && !string.IsNullOrEmpty (starInfo._Image);
 		// With no target image, tracking is cleared and the instant timer is armed, so Update
 		// switches to 2D every 0.5 s.
 		if (!showTargetTexture) {
@@ -352,6 +352,9 @@ public class ARShowExercise : ARExerciseBase
 			return;
 		}
 		ARShowConfig.StarRecgnizeItem starOneInfo = Singleton<ARShowConfig>.Instance.GetStarOneInfo(_CurrentStarName, _CurrentPackageName, cosid);
+		if (starOneInfo == null) {
+			return;
+		}
 		string type = starOneInfo._Mode;
 		//3d star to 2D or noming to do
 		if (starOneInfo._NoAR) {
