@@ -220,8 +220,11 @@ public class ARStarListFrame : UIFrameWithScrollView
     {
         if( _KindSelector != null && datas != null && datas.Count > 0 )
         {
-            // Filling the kind list always resets the selection to the first tag.
-            _CurrentSelectTag = datas[0];
+            // Filling the kind list selects the first tag only when no tag is selected yet.
+            if( _CurrentSelectTag == string.Empty )
+            {
+                _CurrentSelectTag = datas[0];
+            }
             _KindSelector.FillKind(datas, OnClickKind);
             _KindSelector.Show();
         }
@@ -312,9 +315,8 @@ public class ARStarListFrame : UIFrameWithScrollView
         MonoSingleton<RuntimeDataManager>.Instance.Get<RuntimeARPackageData>().SetStarPackage(obj, errorcode);
 
         sGetStarTitleResp resp = obj as sGetStarTitleResp;
-        // The response is cast without a null check, so obj must be an sGetStarTitleResp. An empty
-        // zip list resets the UI and clears the current entry.
-        if( resp.zips.Count > 0 )
+        // A missing response or an empty zip list resets the UI and clears the current entry.
+        if( resp != null && resp.zips.Count > 0 )
         {
             StartCoroutine( CheckFileMd5() );
         }
