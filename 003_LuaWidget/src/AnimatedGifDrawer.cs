@@ -11,6 +11,7 @@ public string loadingGifPath;
 	public float speed = 1f;
 	private List<Texture2D> gifFrames = new List<Texture2D>();
 	public float time = 0.2f;
+	private int frameIndex;
 
 	private void Awake()
 	{	    	
@@ -62,13 +63,14 @@ public string loadingGifPath;
 			return;
 		}
 	
-		// The interval is fixed by `time`. The frame index comes from the rendered frame count
-		// rather than a counter. For example, with speed 1, 4 frames and frameCount 37, index 37 %
+		// The interval is fixed by `time`. The frame index comes from a counter advanced once per
+		// interval. For example, with speed 1, 4 frames and counter 37, index 37 %
 		// 4 = 1 is shown.
 		coolTime = time;
 		if (gifFrames!=null&& gifFrames.Count>0)
 		{
-			Texture2D texture2D = gifFrames[(int)(Time.frameCount * speed) % gifFrames.Count];
+			Texture2D texture2D = gifFrames[(int)(frameIndex * speed) % gifFrames.Count];
+			frameIndex++;
             if (texture2D != null && ui!=null)
 			{
 				ui.mainTexture = texture2D;
