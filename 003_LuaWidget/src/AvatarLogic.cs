@@ -51,8 +51,9 @@ public class AvatarLogic : BaseLogic {
 			percent = percent - deltaTime;
 		}
 
-		// Wraps only below zero: -0.1 becomes 0.9. Values above 1 are passed to Seek as they are.
+		// Wraps at both ends: -0.1 becomes 0.9 and 1.1 becomes 0.1.
 		if (percent < 0) percent = percent + 1.0f;
+		if (percent > 1) percent = percent - 1.0f;
 
 		_CameraPathAnimator.Seek(percent);
 	}
