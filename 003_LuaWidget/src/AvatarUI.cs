@@ -412,7 +412,7 @@ public class AvatarUI : UIBase {
                 {
                     sCEquip ceq = EquipConfig.Instance.Get(eq.cid);
                     // Only the first equipped item in the current part is removed.
-                    if(ceq.part == part)
+                    if(ceq != null && ceq.part == part)
                     {
                         cid = ceq.id;
                         break;
@@ -460,7 +460,7 @@ public class AvatarUI : UIBase {
             {
                 List<sEquip> eqs = new List<sEquip>();
                 eqs.Add(rsp.equip);
-                // The current equipment becomes a one-element list holding the returned equip.
+                // The returned equip comes back unloaded, so SetCurrentEquips takes only it off.
                 MonoSingleton<RuntimeDataManager>.Instance.Get<RuntimePlayerData>().SetCurrentEquips(eqs);
                 
                 List<sEquip> currentequip = MonoSingleton<RuntimeDataManager>.Instance.Get<RuntimePlayerData>().GetCurrentEquips();
