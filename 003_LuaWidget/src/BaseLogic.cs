@@ -276,7 +276,7 @@ public class BaseLogic : MonoBehaviour
     /// </summary>
     public System.Delegate[] ClearAndSetOneOnDragCBList(OnDragDelegate cb)
     {
-        System.Delegate[] retList = OnDragCallBack.GetInvocationList();
+        System.Delegate[] retList = OnDragCallBack != null ? OnDragCallBack.GetInvocationList() : new System.Delegate[0];
         foreach (var d in retList)
             OnDragCallBack -= d as OnDragDelegate;
         OnDragCallBack += cb;
@@ -293,7 +293,7 @@ public class BaseLogic : MonoBehaviour
     }
     public System.Delegate[] ClearAndSetOneOnTapCBList(OnTapDelegate cb)
     {
-        System.Delegate[] retList = OnTapCallBack.GetInvocationList();
+        System.Delegate[] retList = OnTapCallBack != null ? OnTapCallBack.GetInvocationList() : new System.Delegate[0];
         foreach (var d in retList)
             OnTapCallBack -= d as OnTapDelegate;
         OnTapCallBack += cb;
@@ -308,7 +308,7 @@ public class BaseLogic : MonoBehaviour
     }
     public System.Delegate[] ClearAndSetOneOnDoubleTapCBList(OnDoubleTapDelegate cb)
     {
-        System.Delegate[] retList = OnDoubleTapCallBack.GetInvocationList();
+        System.Delegate[] retList = OnDoubleTapCallBack != null ? OnDoubleTapCallBack.GetInvocationList() : new System.Delegate[0];
         foreach (var d in retList)
             OnDoubleTapCallBack -= d as OnDoubleTapDelegate;
         OnDoubleTapCallBack += cb;
@@ -324,7 +324,7 @@ public class BaseLogic : MonoBehaviour
 
     public System.Delegate[] ClearAndSetOneOnPinchCBList(OnPinchDelegate cb)
     {
-        System.Delegate[] retList = OnPinchCallBack.GetInvocationList();
+        System.Delegate[] retList = OnPinchCallBack != null ? OnPinchCallBack.GetInvocationList() : new System.Delegate[0];
         foreach (var d in retList)
             OnPinchCallBack -= d as OnPinchDelegate;
         OnPinchCallBack += cb;
@@ -340,7 +340,7 @@ public class BaseLogic : MonoBehaviour
 
     public System.Delegate[] ClearAndSetOneOnFingerUpCBList(OnFingerUpDelegate cb)
     {
-        System.Delegate[] retList = OnFingerUpCallBack.GetInvocationList();
+        System.Delegate[] retList = OnFingerUpCallBack != null ? OnFingerUpCallBack.GetInvocationList() : new System.Delegate[0];
         foreach (var d in retList)
             OnFingerUpCallBack -= d as OnFingerUpDelegate;
         OnFingerUpCallBack += cb;
@@ -386,7 +386,7 @@ public class BaseLogic : MonoBehaviour
 
     public System.Delegate[] ClearAndSetOneOnSwipeCBList(OnSwipeDelegate cb)
     {
-        System.Delegate[] retList = OnSwipeCallBack.GetInvocationList();
+        System.Delegate[] retList = OnSwipeCallBack != null ? OnSwipeCallBack.GetInvocationList() : new System.Delegate[0];
         foreach (var d in retList)
             OnSwipeCallBack -= d as OnSwipeDelegate;
         OnSwipeCallBack += cb;
