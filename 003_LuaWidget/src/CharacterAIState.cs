@@ -287,7 +287,7 @@ public class CharacterAIState : ISMISMState<CharacterBehavior>
             Vector3 local = new Vector3(c.x, 0, c.y);
             Vector3 activeDestPosition = mEntity.gameObject.transform.position;
             activeDestPosition.x += local.x;
-            activeDestPosition.z += local.y;
+            activeDestPosition.z += local.z;
             mDestPosition = activeDestPosition;
 
             return base.Enter();
