@@ -236,8 +236,8 @@ public class CharacterAvatarBehavior : CharacterMemberBaseBehavior
 
 
     /// <summary>
-    /// Each part is marked as loading before its request is sent. StartLoadPart skips empty bundle
-    /// or asset names without clearing the flag.
+    /// Each part is marked as loading before its request is sent. StartLoadPart clears the flag of
+    /// a part it skips for an empty bundle or asset name.
     /// </summary>
     void StartLoadAllAvatar()
     {
@@ -312,6 +312,11 @@ public class CharacterAvatarBehavior : CharacterMemberBaseBehavior
     {
         if (bundle == string.Empty || asset == string.Empty || param == null)
         {
+            CharacterAvaterPartData tData = param as CharacterAvaterPartData;
+            if (tData != null)
+            {
+                tData.SetLoading(false);
+            }
             return;
         }
         BaseLoader<CharacterLoader>.Instance.StartLoad(bundle, asset, OnLoadedOne, param);
@@ -584,12 +589,18 @@ public class CharacterAvatarBehavior : CharacterMemberBaseBehavior
     /// </summary>
     void AddWillClearRenderer()
     {
-        _WillRemoveRenderers = mCharacterAnimator.gameObject.GetComponentsInChildren<Renderer>(true);
+        Renderer[] tNewRenderers = mCharacterAnimator.gameObject.GetComponentsInChildren<Renderer>(true);
 
-        foreach (Renderer ts in _WillRemoveRenderers)
+        foreach (Renderer ts in tNewRenderers)
         {
             ts.transform.parent = null;
         }
+
+        if (_WillRemoveRenderers != null)
+        {
+            tNewRenderers = _WillRemoveRenderers.Where(r => r != null).Concat(tNewRenderers).ToArray();
+        }
+        _WillRemoveRenderers = tNewRenderers;
     }
 
     /// <summary>
@@ -613,7 +624,10 @@ public class CharacterAvatarBehavior : CharacterMemberBaseBehavior
         //移除旧Mesh
         foreach (Renderer ts in _WillRemoveRenderers)
         {
-            GameObject.DestroyImmediate(ts.gameObject);
+            if (ts != null)
+            {
+                GameObject.DestroyImmediate(ts.gameObject);
+            }
         }
         if (showGo != null)
         {
