@@ -92,12 +92,12 @@ public class CharacterBehavior : ISMObject<CharacterBehavior>
 
         // The avatar load runs first because the IK components are looked up on the animator that
         // it provides.
-        if (mFullBodyBipedIK == null)
+        if (mFullBodyBipedIK == null && AvatarBehavior)
         {
             mFullBodyBipedIK = AvatarBehavior.mCharacterAnimator.gameObject.GetComponent<FullBodyBipedIK>();
         }
 
-        if (mLookAtIK == null)
+        if (mLookAtIK == null && AvatarBehavior)
         {
             mLookAtIK = AvatarBehavior.mCharacterAnimator.gameObject.GetComponent<LookAtIK>();
         }
