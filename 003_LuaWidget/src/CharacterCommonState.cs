@@ -121,9 +121,10 @@ public class CharacterCommonState : ISMISMState<CharacterBehavior>
         {
             CharacterReactionPart part = hit.collider.gameObject.GetComponent<CharacterReactionPart>();
 
-            if (part != null)
+            MainCharacterBehavior mainChaBehavior = GetEntity() as MainCharacterBehavior;
+            if (part != null && mainChaBehavior != null)
             {
-                (GetEntity() as MainCharacterBehavior).SetReactionState();
+                mainChaBehavior.SetReactionState();
             }
         }
     }
