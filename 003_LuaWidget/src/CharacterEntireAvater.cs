@@ -231,6 +231,7 @@ public class CharacterEntireAvater
                 {
                     var data = new CharacterAvaterPartData(thesuit);
                     _PartList.Add(data);
+                    data.SetLoading(true);
                     bupdatesuit = true;
                 }
             }
