@@ -50,18 +50,21 @@ public class CharacterMoveController : MonoBehaviour
     private void processGravity()
     {
         var dir = -transform.parent.up;
-        // Without a ForceMode argument this adds a plain force each rendered frame, so the total
-        // pull grows with frame rate.
+        // Without a ForceMode argument this adds a plain force each physics step, so the total
+        // pull does not depend on frame rate.
         m_Rigidbody.AddForce(dir * m_GravityMultiplier);
     }
 
 
+    private void FixedUpdate()
+    {
+        processGravity();
+    }
+
     // Update is called once per frame
     private void Update()
     {
-        processGravity();
-        // Gravity is applied before the ground check, and the check sets m_GroundNormal for the
-        // GetDir calls made later.
+        // The ground check sets m_GroundNormal for the GetDir calls made later.
         CheckGroundStatus();
 
         UpdateAnimatorParam();
