@@ -8,7 +8,7 @@ public class ColorDefine : MonoBehaviour
     public const string Black  = "[000000]";
     public const string White  = "[FFFFFF]";
     public const string Grey   = "[888888]";
-    public const string Gold	= "FDD017";
+    public const string Gold	= "[FDD017]";
     public const string Red    = "[FF0000]";
     public const string Orange = "[F87217]";
     public const string Yellow = "[FAF8CC]";
