@@ -93,6 +93,8 @@ public class ExerciseBase : MonoBehaviour
     void OnMyRankReceive(object obj, int error)
     {
         AllStarProto.sGetMyRankResp resp = obj as AllStarProto.sGetMyRankResp;
+        if (error != 0 || resp == null)
+            return;
 
         RuntimeGameRankData dt = MonoSingleton<RuntimeDataManager>.Instance.Get<RuntimeGameRankData>();
         dt.SetOwnRankInfo(resp.rank);
@@ -161,7 +163,8 @@ public class ExerciseBase : MonoBehaviour
         AllStarProto.sGameScroe9Resp resp = obj as AllStarProto.sGameScroe9Resp;
 
         RuntimeGameRankData dt = MonoSingleton<RuntimeDataManager>.Instance.Get<RuntimeGameRankData>();
-        dt.SetOwnRankInfo(resp.rank);
+        if (error == 0 && resp != null)
+            dt.SetOwnRankInfo(resp.rank);
 
         OnRequestRecordGame();
     }

@@ -170,6 +170,8 @@ public class FlappyExercise : ExerciseBase
     protected override void OnRequestReceive(object obj, int error)
     {
         AllStarProto.sGameScroe9Resp resp = obj as AllStarProto.sGameScroe9Resp;
+        if (error != 0 || resp == null)
+            return;
 
         RuntimeGameRankData dt = MonoSingleton<RuntimeDataManager>.Instance.Get<RuntimeGameRankData>();
         dt.SetOwnRankInfo(resp.rank);

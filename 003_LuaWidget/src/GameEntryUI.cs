@@ -337,6 +337,8 @@ public class GameEntryUI : UIBase
     protected void OnMyRankReceive(object obj, int error)
     {
         sGetMyRankResp resp = obj as sGetMyRankResp;
+        if (error != 0 || resp == null)
+            return;
 
         MonoSingleton<RuntimeDataManager>.Instance.Get<RuntimeGameRankData>().SetOwnRankInfo(resp.rank);
 
