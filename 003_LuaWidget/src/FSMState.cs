@@ -49,7 +49,7 @@ public abstract class FSMState< T >
     //statut d'execution
     public virtual void Execute( T entity )
     {
-        // Each tick runs Action and then Finished on every transition, in list order.
+        // Each tick runs Action and then Finished on each transition, in list order, until one finishes.
         for ( int i = 0; i < mTransitions.Count; i++ )
         {
             Transition< T > trans = mTransitions[ i ];
@@ -65,6 +65,7 @@ public abstract class FSMState< T >
 
                 //Passez maintenant à l'état cible de transition
                 mStateMachine.FinishChangeState( trans.mDestState );
+                break;
             }
         }
     }
