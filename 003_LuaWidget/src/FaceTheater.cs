@@ -68,11 +68,12 @@ public class FaceTheater : MediaTheater
 		}
 		// While _CanControl is false, drag and pinch move the photo instead of the theater, until
 		// OnFaceOver restores control.
-		_CanControl = false;
+		_CanControl = !_FaceType && null == _FaceNode;
 	}
 
 	void FaceCancel()
 	{
+		_CanControl = true;
 	}
 
     void OnFaceOver() {
