@@ -66,10 +66,11 @@ public class FlappyExercise : ExerciseBase
     public void Reset()
     {
         _Difficulty = Singleton<FlappyConfig>.Instance.GetDifficultyLv(1);
-        // Inner edge of each boundary box in world space: centre minus half height, scaled. With
+        // Inner edge of each boundary box in world space: centre minus half height for the top box,
+        // centre plus half height for the bottom box, scaled. With
         // position 5, center 0, size 2 and scale 1, the top limit is 4.
         _TopY = _TopBoundary.transform.position.y + (_TopBoundary.center.y - _TopBoundary.size.y / 2) * _TopBoundary.transform.localScale.y;
-        _BottomY = _BottomBoundary.transform.position.y + (_BottomBoundary.center.y - _BottomBoundary.size.y / 2) * _BottomBoundary.transform.localScale.y;
+        _BottomY = _BottomBoundary.transform.position.y + (_BottomBoundary.center.y + _BottomBoundary.size.y / 2) * _BottomBoundary.transform.localScale.y;
         _CurrentScore = 0;
         _MainRole.StartSwim();
     }
