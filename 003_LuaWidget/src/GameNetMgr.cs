@@ -198,11 +198,16 @@ public class GameNetMgr : Singleton<GameNetMgr>
     }
 
     /// <summary>
-    /// The error code is not checked; a reply with no role stops the flow.
+    /// A nonzero error code shows a message and stops the flow; a reply with no role stops the flow.
     /// </summary>
     public void OnCreateRoleResp(object obj, int errorcode)
     {
         sNewRoleResp rsp = obj as sNewRoleResp;
+        if (errorcode != 0 || rsp == null)
+        {
+            MonoSingleton<UIMessage>.Instance.Show(Singleton<ASLocalization>.Instance.GetString("SERVER_RETURN_ERROR"), 2f);
+            return;
+        }
 
         sRole role = rsp.role;
         if (role != null)
@@ -220,6 +225,11 @@ public class GameNetMgr : Singleton<GameNetMgr>
     public void OnSelectRoleResp(object obj, int errorcode)
     {
         sSigninRoleResp rsp = obj as sSigninRoleResp;
+        if (errorcode != 0 || rsp == null)
+        {
+            MonoSingleton<UIMessage>.Instance.Show(Singleton<ASLocalization>.Instance.GetString("SERVER_RETURN_ERROR"), 2f);
+            return;
+        }
         sRole role = rsp.role;
 
         if (role != null)
