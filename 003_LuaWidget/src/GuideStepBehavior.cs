@@ -109,6 +109,7 @@ public class GuideStepBehavior : MonoSingleton<GuideStepBehavior>
                 _CurrentBubble = bubble.GetComponent<GuideSpeechBubble>();
             }
 
+            _CurrentBubble.gameObject.SetActive(true);
             _CurrentBubble.SetContent(data._Content, OnEndTalkLine);
         }
     }
