@@ -167,9 +167,12 @@ public class HttpCommandUtility : MonoSingleton<HttpCommandUtility>
     public void OnRequestFinished(HTTPRequest req, HTTPResponse resp)
     {
         Debug.Log("OnRequestFinished------" + req.State.ToString());
-        Debug.Log(resp.IsSuccess);
-        Debug.Log(resp.Message);
-        Debug.Log(resp.DataAsText);
+        if (resp != null)
+        {
+            Debug.Log(resp.IsSuccess);
+            Debug.Log(resp.Message);
+            Debug.Log(resp.DataAsText);
+        }
 
         // Callbacks for requests no longer tracked are ignored.
         HttpCommond state = GetHttpRequestCommandDownloading(req);
