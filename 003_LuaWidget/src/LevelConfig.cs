@@ -5,7 +5,7 @@ using System.Collections.Generic;
 /// <summary>
 /// Role level table keyed by level; a duplicate level throws in the constructor.
 /// </summary>
-public class LevelConfig : Singleton<RoleConfig>
+public class LevelConfig : Singleton<LevelConfig>
 {
     private sCRoleLevels _levels;
     Dictionary<int, sCRoleLevel> dic = new Dictionary<int, sCRoleLevel>();
