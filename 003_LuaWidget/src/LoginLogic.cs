@@ -332,7 +332,7 @@ public class LoginLogic : BaseLogic
     public void OnCreateRoleResp(object obj, int errorcode)
     {
         sNewRoleResp rsp = obj as sNewRoleResp;
-        sRole aRole = rsp.role;
+        sRole aRole = rsp != null ? rsp.role : null;
         if (aRole != null)
         {
             MonoSingleton<RuntimeDataManager>.Instance.Get<RuntimePlayerData>().SetCurrentRole(aRole);
@@ -369,7 +369,7 @@ public class LoginLogic : BaseLogic
     public void OnSelectRoleResp(object obj, int errorcode)
     {
         sSigninRoleResp rsp = obj as sSigninRoleResp;
-        sRole aRole = rsp.role;
+        sRole aRole = rsp != null ? rsp.role : null;
         if (aRole != null)
         {
             MonoSingleton<RuntimeDataManager>.Instance.Get<RuntimePlayerData>().SetCurrentRole(aRole);
@@ -384,7 +384,7 @@ public class LoginLogic : BaseLogic
     public void OnChangeRoleResp(object obj, int errorcode)
     {
         sReChangeRoleResp rsp = obj as sReChangeRoleResp;
-        sRole aRole = rsp.role;
+        sRole aRole = rsp != null ? rsp.role : null;
         if (aRole != null)
         {
             MonoSingleton<RuntimeDataManager>.Instance.Get<RuntimePlayerData>().SetCurrentRole(aRole);
