@@ -51,8 +51,8 @@ public class GameNetMgr : Singleton<GameNetMgr>
 
     private void VersionCheck()
     {
-        // The flag is set before sending, so OnLoad will not check the version again even if this
-        // check fails.
+        // The flag is set before sending; a refused check clears it, so the next OnLoad checks the
+        // version again.
         GameStateController.Instance._IsCheckVersion = true;
         CheckVersionCmd cmd = Singleton<NetworkUtility>.Instance.GetCmd<CheckVersionCmd>();
         // Every platform except Android reports "ios".
@@ -70,6 +70,7 @@ public class GameNetMgr : Singleton<GameNetMgr>
     {
         if (errorcode != 0)
         {
+            GameStateController.Instance._IsCheckVersion = false;
             MonoSingleton<UIMessage>.Instance.Show("非法设备，请到官网下载新版本", 2f);
             return;
         }

@@ -130,6 +130,7 @@ public class LoginUI : UIBase
     {
         if(errorcode != 0)
         {
+            GameStateController.Instance._IsCheckVersion = false;
             MonoSingleton<UIMessage>.Instance.Show("非法设备，请到官网下载新版本", 2);
             return;
         }
