@@ -198,6 +198,10 @@ public class LoveLetterTheater : GreetingTheater
 
     public override void OnDrag(DragGesture gesture, Camera cam)
     {
+        if (!IsCanMoveMagnify)
+        {
+            return;
+        }
         // Drags off the touch layer are ignored, since GetWorldPos returns zero on a miss.
         var wpos = GetWorldPos(GetCurCamera(), gesture.Position);
         if (wpos == Vector3.zero)
