@@ -221,7 +221,7 @@ namespace LuaWidget
                     }
                 }
 
-                int oldTop = Lua511.LuaDLL.lua_gettop(Lua.luaState);
+                int oldTop = Lua511.LuaDLL.lua_gettop(Lua.luaState) - InputValue.Length - 1;
 
                 // There is no error handler (errfunc 0). Whether the call succeeds or fails, pcall
                 // has already removed the function and its arguments.
@@ -239,6 +239,7 @@ namespace LuaWidget
                 // When the global is not a function, this only logs and returns; no exception is
                 // thrown.
                 Debug.LogError("funcname is not a function, " + funcname);
+                Lua511.LuaDLL.lua_pop(Lua.luaState, 1);
                 return;
             }
 
@@ -282,7 +283,7 @@ namespace LuaWidget
                     }
                 }
 
-                int oldTop = Lua511.LuaDLL.lua_gettop(Lua.luaState);
+                int oldTop = Lua511.LuaDLL.lua_gettop(Lua.luaState) - InputValue.Length - 1;
 
                 // Exactly one result is requested; Lua pads a missing result with nil and drops
                 // any extras.
@@ -320,6 +321,10 @@ namespace LuaWidget
                 // Pops the single result, leaving the stack at its height before the call.
                 Lua511.LuaDLL.lua_pop(Lua.luaState, 1);
             }
+            else
+            {
+                Lua511.LuaDLL.lua_pop(Lua.luaState, 1);
+            }
         }
 
         /// <summary>
@@ -355,7 +360,7 @@ namespace LuaWidget
                     }
                 }
 
-                int oldTop = Lua511.LuaDLL.lua_gettop(Lua.luaState);
+                int oldTop = Lua511.LuaDLL.lua_gettop(Lua.luaState) - InputValue.Length - 1;
 
                 if (Lua511.LuaDLL.lua_pcall(Lua.luaState, InputValue.Length, OutputValue.Length, 0) == 0)///调用Lua函数 （参数输入个数，输出个数）
                 {
@@ -395,6 +400,10 @@ namespace LuaWidget
                 // Removes all requested results in one pop.
                 Lua511.LuaDLL.lua_pop(Lua.luaState, OutputValue.Length);
             }
+            else
+            {
+                Lua511.LuaDLL.lua_pop(Lua.luaState, 1);
+            }
         }//CallMethodReturnArray
 
         //unity5.5.0f3 要做utf8的转换 不知道为啥
@@ -426,10 +435,12 @@ namespace LuaWidget
         
             if (!KopiLua.Lua.lua_istable(Lua.luaState, -1))
             {
+                Lua511.LuaDLL.lua_pop(Lua.luaState, 1);
                 return;
             }
 
             ReadEntity(entity);
+            Lua511.LuaDLL.lua_pop(Lua.luaState, 1);
 
         } //ReadEntity
 
