@@ -191,22 +191,25 @@ public class MagicTouchConfigMgr : Singleton<MagicTouchConfigMgr>
                 MagicTouchRoleConfig mtrc = Role.RandomGetElement();
                 MagicTouchConfig mtc = new MagicTouchConfig(mtrc.speed, mtrc.roleType, mtrc.score);
 
-                // Each nonzero level rolls one paparazzo from that level's group. The stored count
-                // is not used here, and names rolled more than once accumulate in signDict.
+                // Each nonzero level rolls its stored count of paparazzi from that level's group,
+                // and names rolled more than once accumulate in signDict.
                 foreach (KeyValuePair<int, int> pair in mtrc.LevelNumDict)
                 {
                     // 决定猫或狗，每种序列是固定数量的随机
                     if (PaparazzoDict.ContainsKey(pair.Key))
                     {
                         WeightCalculator<MagicTouchPaparazzoConfig> NextCalculator = PaparazzoDict[pair.Key];
-                        MagicTouchPaparazzoConfig mtpa = NextCalculator.RandomGetElement();
-                        if (mtc.signDict.ContainsKey(mtpa.recognizeName))
+                        for (int i = 0; i < pair.Value; i++)
                         {
-                            mtc.signDict[mtpa.recognizeName]++;
-                        }
-                        else
-                        {
-                            mtc.signDict[mtpa.recognizeName] = 1;
+                            MagicTouchPaparazzoConfig mtpa = NextCalculator.RandomGetElement();
+                            if (mtc.signDict.ContainsKey(mtpa.recognizeName))
+                            {
+                                mtc.signDict[mtpa.recognizeName]++;
+                            }
+                            else
+                            {
+                                mtc.signDict[mtpa.recognizeName] = 1;
+                            }
                         }
                     }
                 }
