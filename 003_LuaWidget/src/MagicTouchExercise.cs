@@ -122,9 +122,9 @@ public class MagicTouchExercise : ExerciseBase
     {
         var o = obj as GameObject;
         // The dictionary key is the loaded object's name, which has to match the
-        // paparazzo0{roleType} key. Two loads of the same key finishing before the first is cached
-        // would make Add throw.
-        roleTransformDict.Add(o.name, o.transform);
+        // paparazzo0{roleType} key. Two loads of the same key may finish before the first is
+        // cached, so the entry is set rather than added.
+        roleTransformDict[o.name] = o.transform;
 
         var pararazzoRole = mPool.Spawn(o.transform);
         // All-zero components do not form a valid unit quaternion.

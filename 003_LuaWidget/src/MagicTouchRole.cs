@@ -148,9 +148,9 @@ public class MagicTouchRole : ISMObject<MagicTouchRole>
         GameObject go = obj as GameObject;
 
         MagicTouchExercise exerise = GameStateController.Instance.GetCurrentExercise<MagicTouchExercise>();
-        // Dictionary.Add throws if the name is already present, for example when two loads of one
-        // name are in flight at once.
-        exerise.roleTransformDict.Add(go.name, go.transform);
+        // The name may already be present, for example when two loads of one name are in flight
+        // at once, so the entry is set rather than added.
+        exerise.roleTransformDict[go.name] = go.transform;
 
         OnLoadSigns(exerise, go.transform, go.name, num);
 
