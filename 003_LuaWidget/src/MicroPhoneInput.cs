@@ -81,6 +81,10 @@ public class MicroPhoneInput : MonoBehaviour
 		this.mTimer = new CrudeElapsedTimer((float)recordTime);
 		this.volumTimer.Reset();
 		this.onRecordEndCallback = cb;
+		if (this.audioSource == null)
+		{
+			this.audioSource = base.GetComponent<AudioSource>();
+		}
 		this.audioSource.Stop();
 		if (MicroPhoneInput.micArray.Length == 0)
 		{
