@@ -19,9 +19,9 @@ public class MoveTowards : MonoBehaviour
     {
         if (_Target != null)
         {
-            // Translate uses local space by default, so the offset is world-based only while the
-            // object is unrotated.
-            transform.Translate((_Target.position - transform.position) * _Speed * Time.deltaTime);
+            // Translate uses local space by default, so world space is given because the offset is
+            // world-based.
+            transform.Translate((_Target.position - transform.position) * _Speed * Time.deltaTime, Space.World);
         }
     }
 }
