@@ -76,7 +76,8 @@ public class TestObject
 		hasLogin = false;
 		var point = TNet.Tools.ResolveEndPoint (_Url, Convert.ToInt32 (_Port));
 		mClient.Connect (point);
-		// The handler is attached on every Connect, so each reconnect adds one more subscription.
+		// The handler is detached and attached again on every Connect, so it stays subscribed once.
+		mClient.tcp.onConnect -= OnNetworkConnect;
 		mClient.tcp.onConnect += OnNetworkConnect;
 		mClient.packectCallbackAction = NetWorkmono.NetworkCallbackAction;
 	}
@@ -371,6 +372,7 @@ public class TestObject
 	private void OnZZZResp (object obj, int errorcode)
 	{
 		ZZZ = false;
+		ReconnectTimer.Reset ();
 		if (errorcode == 0)
 		{
 			ATrace.Log ("OnZZZResp success", accout);
