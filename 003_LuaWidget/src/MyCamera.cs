@@ -60,7 +60,7 @@ public class MyCamera : MonoBehaviour
     void ReRotation()
     {
         // An angle of 90 rotates the object to z = -90. An angle of 0 leaves the rotation as it
-        // was, and the mirror step negates the current x scale, flipping it again on each call.
+        // was, and the mirror step makes the x scale negative, giving the same result on each call.
         if (null != c)
         {
             //相机画面旋转偏移
@@ -69,7 +69,7 @@ public class MyCamera : MonoBehaviour
 
             //检查视频是否垂直镜像封住
             if(c.videoVerticallyMirrored)
-                transform.localScale = new Vector3( - transform.localScale.x , transform.localScale.y , transform.localScale.z );
+                transform.localScale = new Vector3( - Mathf.Abs(transform.localScale.x) , transform.localScale.y , transform.localScale.z );
         }
     }
 
