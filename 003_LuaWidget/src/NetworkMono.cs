@@ -193,9 +193,9 @@ public class NetworkMono
         {
             // Types without a callback are read as text and handed to the script layer by command
             // name.
-            char[] datas = reader.ReadChars((int)head.len);
+            byte[] datas = reader.ReadBytes((int)head.len);
 
-            string jsonString = new string(datas);
+            string jsonString = System.Text.Encoding.UTF8.GetString(datas);
             MonoSingleton<LuaWidget.LuaNetwork>.Instance.OnReceiveMessage(head.cmdname, jsonString, (int)head.len);
             WriteToFile(head.cmdname, jsonString);
         }

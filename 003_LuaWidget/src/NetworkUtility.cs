@@ -63,7 +63,7 @@ public class NetworkUtility
 		}
 		else
 		{
-			string msg = new string(reader.ReadChars((int)head.len));
+			string msg = System.Text.Encoding.UTF8.GetString(reader.ReadBytes((int)head.len));
 			MonoSingleton<LuaWidget.LuaNetwork>.Instance.OnReceiveMessage(head.cmdname, msg, (int)head.len);
 		}
 	}
