@@ -50,7 +50,7 @@ public class ObjectPlanetController : MonoBehaviour
 
             if (d < 0.1f && d > 0f)
             {
-
+                speed = Vector3.zero;
             }
             else if (d >= 0.1f)
             {
@@ -103,11 +103,11 @@ public class ObjectPlanetController : MonoBehaviour
 
     void processGravity()
     {
-        // Acceleration keeps accumulating every call while a planet is linked, so speed grows
-        // faster than linearly over time.
+        // Acceleration is set from the linked planet's gravity each call, so speed grows
+        // linearly over time.
         if (_CurrentPlanet != null)
         {
-            acceleration += new Vector3(0.0f, -mass * _CurrentPlanet._Gravity, 0.0f);
+            acceleration = new Vector3(0.0f, -mass * _CurrentPlanet._Gravity, 0.0f);
         }
 
         speed += Time.deltaTime * acceleration;
