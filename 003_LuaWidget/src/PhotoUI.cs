@@ -64,6 +64,7 @@ public class PhotoUI : UIBase
         //resets the RenderTexture.activeto "none" (equals to null)
         RenderTexture.active = null;
         byte[] bytes = photo.EncodeToPNG();
+        Object.Destroy(photo);
         File.WriteAllBytes(GetPhotoName(), bytes);
 
     }

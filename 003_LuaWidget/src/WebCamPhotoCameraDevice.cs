@@ -48,6 +48,7 @@ public class WebCamPhotoCameraDevice : MonoBehaviour{
 
         //Encode to a PNG
         byte[] bytes = photo.EncodeToPNG();
+        Destroy(photo);
 
         System.IO.File.WriteAllBytes(GetPhotoName(), bytes);
     }
