@@ -83,7 +83,7 @@ public class DistanceCondition<T> : JudgeConditionBase<T> where T : MonoBehaviou
         try
         {
             _Operation = splits[0];
-            _Value = Convert.ToSingle(splits[1]);
+            _Value = Convert.ToSingle(splits[1], System.Globalization.CultureInfo.InvariantCulture);
         }
         catch (Exception e)
         {

@@ -38,7 +38,7 @@ public class RandomMovieTheater : ReactionMovieTheater
         if (arr1.Length > 2)
         {
             _ScaleBySrc = arr1[0] == "true" ? true : false;
-            _ScaleValue = System.Convert.ToSingle(arr1[1]);
+            _ScaleValue = System.Convert.ToSingle(arr1[1], System.Globalization.CultureInfo.InvariantCulture);
             _RandomLength = System.Convert.ToInt32(arr1[2]);
 
             _Looper = new LoopDataHelper<int, IntContainer>();

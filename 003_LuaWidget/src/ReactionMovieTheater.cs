@@ -96,7 +96,7 @@ public class ReactionMovieTheater : TheaterBase {
             if(arr1.Length >1)
             {
                 _ScaleBySrc = arr1[0] == "true" ? true : false;
-                _ScaleValue = System.Convert.ToSingle(arr1[1]);
+                _ScaleValue = System.Convert.ToSingle(arr1[1], System.Globalization.CultureInfo.InvariantCulture);
             }
 
             for (int i = 1; i <= _ReactionNodes.Count; i++)

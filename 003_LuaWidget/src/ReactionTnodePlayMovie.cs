@@ -83,7 +83,7 @@ public class ReactionTNodePlayMovie : ReactionTNodeBase
             if (arr.Length > 1)
             {
                 _ScaleByImage = "true" == arr[0] ? true : false;
-                _Scale = System.Convert.ToSingle(arr[1]);
+                _Scale = System.Convert.ToSingle(arr[1], System.Globalization.CultureInfo.InvariantCulture);
             }
         }
     }

@@ -54,7 +54,7 @@ public class RandomVector2<T> : ResponseTypeBase<T> where T : MonoBehaviour
 
     protected override void Parse(string param)
     {
-        length = Convert.ToSingle(param);
+        length = Convert.ToSingle(param, System.Globalization.CultureInfo.InvariantCulture);
     }
 
     public Vector3 GetRandom()

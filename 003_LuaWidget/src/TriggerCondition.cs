@@ -64,7 +64,7 @@ public class WaitCondition<T> : TriggerConditionBase<T> where T : MonoBehaviour
         try
         {
             // A param that does not parse leaves timer null, and Update then throws.
-            float f = Convert.ToSingle(param);
+            float f = Convert.ToSingle(param, System.Globalization.CultureInfo.InvariantCulture);
             timer = new CrudeElapsedTimer(f);
         }
         catch (Exception e)
