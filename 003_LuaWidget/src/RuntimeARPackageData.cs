@@ -54,7 +54,10 @@ public class RuntimeARPackageData : RuntimeDataBase
     public void OnGetStarTagRsp(object obj, int errorcode)
     {
         sGetAllStarTagResp tagRsp = obj as sGetAllStarTagResp;
-        _Tags = tagRsp.tags;
+        if (tagRsp != null)
+        {
+            _Tags = tagRsp.tags;
+        }
         SetDirty();
     }
     public void ResetStartNumber()
@@ -83,7 +86,7 @@ public class RuntimeARPackageData : RuntimeDataBase
       
         if (  IsTail())
         {           
-            _CurrentStartNumber -=_GetCountOnce;
+            _CurrentStartNumber = System.Math.Max(_CurrentStartNumber, 0);
            
             return true;
         }
@@ -129,8 +132,13 @@ public class RuntimeARPackageData : RuntimeDataBase
         _CurrentStarList.Clear();
       
         AllStarProto.sGetAllStarResp rsp = obj as AllStarProto.sGetAllStarResp;
+        if (rsp == null || errorcode != 0)
+        {
+            SetDirty();
+            return;
+        }
         Debug.Log("OnGetStarList:" + rsp.infos.Count);
-        _CurrentStarList = rsp.infos;
+        _CurrentStarList = new List<sAllStarInfo>(rsp.infos);
         if (rsp.infos.Count> 0)
         {
             _CacheStarRsp = rsp;
