@@ -86,6 +86,10 @@ public class RuntimeActivityData:RuntimeDataBase
     }
     public void CheckFeast(sFeast feast)
     {
+        if (_FeastList == null)
+        {
+            _FeastList = new List<sFeast>();
+        }
         for (int i = 0; i < _FeastList.Count; i++)
         {
             sFeast feasttemp = _FeastList[i];

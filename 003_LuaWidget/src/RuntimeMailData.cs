@@ -6,8 +6,8 @@ using AllStarProto;
 public class RuntimeMailData : RuntimeDataBase
 {
     /// <summary>
-    /// This stays null until the first fetch. OnSetMail would throw on Add if a push arrived before
-    /// that.
+    /// This stays null until the first fetch or push. OnSetMail creates it if a push arrives before
+    /// a fetch.
     /// </summary>
     public List<sMail> _MailList;
     public sMail _CurrentMail;
@@ -69,6 +69,10 @@ public class RuntimeMailData : RuntimeDataBase
             if (errorcode == 0)
             {
                 // A pushed mail is appended only on error code 0. SetDirty still fires on failure.
+                if (_MailList == null)
+                {
+                    _MailList = new List<sMail>();
+                }
                 _MailList.Add(remail.mail);
             }
         }
