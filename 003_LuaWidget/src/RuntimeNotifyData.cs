@@ -13,6 +13,7 @@ public class RuntimeNotifyData : RuntimeDataBase
     {
         AcceptNotices = new List<sNotice>();
         OtherNotices = new List<sNotice>();
+        _OpusList = new List<sOpus>();
         SetOpusesCmd cmd = Singleton<NetworkUtility>.Instance.GetCmd<SetOpusesCmd>();
         cmd.RegisterListen(OnSetOpus);
     }
@@ -272,7 +273,12 @@ public class RuntimeNotifyData : RuntimeDataBase
     {
         // The error code is not checked here. This handler runs for every SetOpuses push, because
         // it is registered in the constructor.
-        sOpus temp = (obj as sSetOpusResp).opus;
+        sSetOpusResp rsp = obj as sSetOpusResp;
+        if (rsp == null)
+        {
+            return;
+        }
+        sOpus temp = rsp.opus;
         SetOpus(temp);
         CheckIfPublishing();
     }
