@@ -55,12 +55,17 @@ public class RuntimeTimerEventCenter : Singleton<RuntimeTimerEventCenter>
 
         _TORemoveList.Clear();
 
-		foreach (TiemrEventData e in _EventList)
+		foreach (TiemrEventData e in _EventList.ToArray())
         {
 			// The list is kept sorted by due time, so the first event not yet due ends the scan.
 			if (ctime < e.toTime)
             {
 				break;
+			}
+
+			if (!_EventList.Contains(e))
+            {
+				continue;
 			}
 
 			if (e.callback != null)
