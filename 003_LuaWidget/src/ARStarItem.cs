@@ -51,8 +51,9 @@ public class ARStarItem : UIItemBase
 		if(w.error != null) {
 			yield break;
 		}
-		if(w.texture != null) {
-			_IconTexture.mainTexture = w.texture;
+		Texture2D tex = w.texture;
+		if(tex != null) {
+			_IconTexture.mainTexture = tex;
 		}
 		w.Dispose();
 	}

@@ -52,9 +52,10 @@ public class ArDiscountViewFrame : UIFrameBase {
             yield return 0;
         }
 
-        if (w.error == null && w.texture != null && cb != null)
+        Texture2D tex = w.error == null ? w.texture : null;
+        if (tex != null && cb != null)
         {
-            cb(w.texture);
+            cb(tex);
         }
     }
 

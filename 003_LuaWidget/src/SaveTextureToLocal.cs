@@ -53,9 +53,11 @@ public class SaveTextureToLocal : MonoSingleton<SaveTextureToLocal> {
             while(!w.isDone)
                 yield return 0;
 
-            if (w.error == null && w.texture != null)
+            Texture2D loadedTex = w.error == null ? w.texture : null;
+            if (loadedTex != null)
             {
-                textures.Add(w.texture.EncodeToJPG());
+                textures.Add(loadedTex.EncodeToJPG());
+                Object.Destroy(loadedTex);
             }
             w.Dispose();
         }

@@ -459,9 +459,10 @@ public class ShareSDKHelper : MonoSingleton<ShareSDKHelper>
 	        {
 	            yield return 0;
 	        }
-	        if (w.texture != null)
+	        Texture2D loadedTex = w.texture;
+	        if (loadedTex != null)
 	        {
-	            cb(w.texture);
+	            cb(loadedTex);
 	        }
 
 	        w.Dispose();
