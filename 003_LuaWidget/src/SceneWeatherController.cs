@@ -51,10 +51,10 @@ public class SceneWeatherController : MonoSingleton<SceneWeatherController>
 
 		if(go)
 		{
-			// _CurrentEffect holds the prefab, not the spawned instance, so the destroy above
-			// targets the prefab reference.
-			_CurrentEffect = go;
+			// _CurrentEffect holds the spawned instance, so the destroy above
+			// removes the previous effect.
 			GameObject effect = Instantiate(go) as GameObject;
+			_CurrentEffect = effect;
 			if(GameStateController.Instance.GetLogicInstance<BaseLogic>() != null)
 			{
 				// Spawns the effect 15 units above the current character. If there is no logic
