@@ -416,6 +416,7 @@ public class ARShowARFrame : UIFrameWithScrollView
         screenShot.ReadPixels(new Rect(0, 0, Screen.width, Screen.height), 0, 0);
         screenShot.Apply();
         StartCoroutine(MonoSingleton<ShareSDKHelper>.Instance.SaveLocalTex(screenShot));
+        Destroy(screenShot);
 
         if (null != panel)
         {

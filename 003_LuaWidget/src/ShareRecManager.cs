@@ -113,7 +113,10 @@ public class ShareRecManager : MonoSingleton<ShareRecManager> {
 		tex.ReadPixels(new Rect(0, 0, width, height), 0, 0,true);
 
 		// The cover is always 320x480 whatever the screen aspect.
-		fristFrameImageByte = ScaleTexture(tex, 320, 480).EncodeToJPG();
+		Texture2D scaled = ScaleTexture(tex, 320, 480);
+		fristFrameImageByte = scaled.EncodeToJPG();
+		Destroy(scaled);
+		Destroy(tex);
 		// Recording starts only after the cover is captured, and the overlay comes on with it, so
 		// the icon and bar never appear in the cover.
 		StartRec();

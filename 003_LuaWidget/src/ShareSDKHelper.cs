@@ -441,6 +441,7 @@ public class ShareSDKHelper : MonoSingleton<ShareSDKHelper>
         
         // Encode texture into PNG
         byte[] imagebytes = tex.EncodeToPNG();
+        Destroy(tex);
 
         DateTime dt = DateTime.Now;
         String outputFile = dt.ToString("yyyy-MM-dd-HH-mm-ss");
