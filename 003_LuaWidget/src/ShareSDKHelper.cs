@@ -334,7 +334,7 @@ public class ShareSDKHelper : MonoSingleton<ShareSDKHelper>
         // Encode texture into PNG
         byte[] imagebytes = tex.EncodeToPNG();
 
-        string destination = string.Empty;
+        string destination = Application.persistentDataPath;
         DateTime dt = DateTime.Now;
         // Names carry second resolution, so two saves within the same second overwrite one file.
         string outputFile 			=  
@@ -342,8 +342,8 @@ public class ShareSDKHelper : MonoSingleton<ShareSDKHelper>
 
         if (Application.platform == RuntimePlatform.Android) 
         {
-            // Only Android gets a gallery folder; elsewhere destination stays empty and the file
-            // is written to "/" plus the name.
+            // Only Android gets a gallery folder; elsewhere the file is written to the app's
+            // persistent data folder.
             destination = "/mnt/sdcard/DCIM/Camera";
             if (!Directory.Exists(destination))
             {
@@ -403,7 +403,7 @@ public class ShareSDKHelper : MonoSingleton<ShareSDKHelper>
         // Encode texture into PNG
         byte[] imagebytes = tex.EncodeToPNG();
 
-        string destination = String.Empty;
+        string destination = Application.persistentDataPath;
         DateTime dt = DateTime.Now;
         string outputFile 			=  
     "IMAGE_" + dt.ToString("yyyy-MM-dd-HH-mm-ss") + ".png";
