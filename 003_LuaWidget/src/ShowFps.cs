@@ -18,7 +18,7 @@ public class ShowFps : MonoBehaviour
     void OnGUI()
     {
         GUI.color = new Color(0.5f, 0.5f, 0.5f, 0.1f);
-        GUILayout.Label(".");
+        GUILayout.Label(fps.ToString("f2"));
     }
 
     void Update()
