@@ -132,8 +132,8 @@ public class SoundManager : MonoSingleton<SoundManager>
 
     public void StopSound()
     {
-        // Does nothing while sound is off.
-        if (_SoundAudio != null && _SoundOn > 0)
+        // Stops the effect source whether sound is on or off.
+        if (_SoundAudio != null)
         {
             _SoundAudio.Stop();
         }
