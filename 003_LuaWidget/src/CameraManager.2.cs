@@ -272,7 +272,7 @@ public class CameraManagerToPathTargetState : ISMState<CameraManager>
 	protected override bool IsOver()
 	{
 		// Both checks are needed: within 0.1 units and a rotation dot above 0.95 end the state.
-		if (Vector3.Distance(mEntity.mCurrentCamera.transform.position , targetPos) < 0.1f && Quaternion.Dot(mEntity.mCurrentCamera.transform.rotation , targetRot) > 0.95f)
+		if (Vector3.Distance(mEntity.mCurrentCamera.transform.position , targetPos) < 0.1f && Mathf.Abs(Quaternion.Dot(mEntity.mCurrentCamera.transform.rotation , targetRot)) > 0.95f)
 		{
 			return true;
 		}

@@ -35,7 +35,7 @@ public class GuideTargetTRS : GuideTargetBase
 
         //if reach, disable myself
         if ( Vector3.Distance(_TRSTarget.position, _TRSDest.position) < 0.1f 
-            && Quaternion.Dot(_TRSTarget.rotation, _TRSDest.rotation) > 0.9f)
+            && Mathf.Abs(Quaternion.Dot(_TRSTarget.rotation, _TRSDest.rotation)) > 0.9f)
         {
             this.enabled = false;
 

@@ -98,7 +98,7 @@ public class TRSAnimation : UnityEngine.MonoBehaviour
             _FromEuler = r;
             _FromScale = s;
 
-            _TransformFrom = null;
+            _TransformTarget = null;
         }
     }
 
@@ -118,7 +118,7 @@ public class TRSAnimation : UnityEngine.MonoBehaviour
             _ToEuler = r;
             _ToScale = s;
 
-            _TransformTarget = null;
+            _TransformFrom = null;
         }
     }
 
@@ -136,7 +136,7 @@ public class TRSAnimation : UnityEngine.MonoBehaviour
                 this.transform.localScale       = Vector3.Lerp( this.transform.localScale, _FromScale, Time.deltaTime * _SSpeed );
 
                 if( Vector3.Distance(this.transform.localPosition, _FromPosition) < endCondition &&
-                    Quaternion.Dot(this.transform.localRotation, Quaternion.Euler(_FromEuler)) > 1 - endCondition &&
+                    Mathf.Abs(Quaternion.Dot(this.transform.localRotation, Quaternion.Euler(_FromEuler))) > 1 - endCondition &&
                     Vector3.Distance(this.transform.localScale, _FromScale) < endCondition
                     )
                 {
@@ -150,7 +150,7 @@ public class TRSAnimation : UnityEngine.MonoBehaviour
                 this.transform.localScale    = Vector3.Lerp( this.transform.localScale, _ToScale, Time.deltaTime * _SSpeed );
 
                 if( Vector3.Distance(this.transform.localPosition, _ToPosition) < endCondition &&
-                    Quaternion.Dot(this.transform.localRotation, Quaternion.Euler(_ToEuler)) > 1 - endCondition &&
+                    Mathf.Abs(Quaternion.Dot(this.transform.localRotation, Quaternion.Euler(_ToEuler))) > 1 - endCondition &&
                     Vector3.Distance(this.transform.localScale, _ToScale) < endCondition
                     )
                 {
@@ -162,11 +162,11 @@ public class TRSAnimation : UnityEngine.MonoBehaviour
 
     public void Play(bool reverse, OnAnimationEnd cb)
     {
-        // ResetTarget still reads the old _IsReverse, so the new direction only affects which pose
-        // is snapped to and which is the goal.
+        // ResetTarget reads the new _IsReverse, so the poses are assigned for the requested
+        // direction.
+        _IsReverse      = reverse;
         ResetTarget();
         _EndCallback    = cb;
-        _IsReverse      = reverse;
         _bPlaying       = true;
         if( _IsReverse )
         {
