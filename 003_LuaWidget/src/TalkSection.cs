@@ -32,7 +32,7 @@ public class TalkSection
         }
 
         //处理非换行结束语句
-        if ( !content.EndsWith( "\n" ) )
+        if ( !content.EndsWith( "\n" ) && Regex.IsMatch( content.Substring( content.LastIndexOf( "\n" ) + 1 ), sRegexArg ) )
         {
             if ( content.LastIndexOf( "\n" ) == -1 )
             {
