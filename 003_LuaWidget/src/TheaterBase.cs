@@ -243,13 +243,13 @@ public class TheaterBase : MonoBehaviour
         AudioSource[] clips = gameObject.GetComponentsInChildren<AudioSource>(true);
         for (int i = 0; i < clips.Length; i++)
         {
-            clips[i].Play();
+            clips[i].UnPause();
         }
     }
 
     /// <summary>
     /// Audio is only stopped on disable; enabling does not start sources, which is left to the
-    /// animation or Resume.
+    /// animation (Resume only unpauses what Pause paused).
     /// </summary>
     protected virtual void SetMediaEnable(GameObject go, bool b)
     {

@@ -34,10 +34,11 @@ namespace UnityEngine
         }
     }
 
-    /// <summary>An audio source: clip and settings kept; "playing" lasts the clip length of game time unless looping.</summary>
+    /// <summary>An audio source: clip and settings kept; "playing" lasts the clip length of game time unless looping, and a pause keeps its place for UnPause.</summary>
     public sealed class AudioSource : Behaviour
     {
         float m_Start = float.NaN;
+        float m_Paused = float.NaN;
 
         public AudioClip clip { get; set; }
         public bool loop { get; set; }
@@ -45,10 +46,11 @@ namespace UnityEngine
 
         public bool isPlaying { get { return !float.IsNaN(m_Start) && (loop || clip == null || Time.time - m_Start < clip.length); } }
 
-        public void Play() { m_Start = Time.time; }
+        public void Play() { m_Start = Time.time; m_Paused = float.NaN; }
         public void PlayOneShot(AudioClip clip) { }
-        public void Stop() { m_Start = float.NaN; }
-        public void Pause() { m_Start = float.NaN; }
+        public void Stop() { m_Start = float.NaN; m_Paused = float.NaN; }
+        public void Pause() { if (isPlaying) m_Paused = Time.time - m_Start; m_Start = float.NaN; }
+        public void UnPause() { if (!float.IsNaN(m_Paused)) m_Start = Time.time - m_Paused; m_Paused = float.NaN; }
         public void GetOutputData(float[] samples, int channel) { Array.Clear(samples, 0, samples.Length); }
     }
 
