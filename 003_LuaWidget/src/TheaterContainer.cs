@@ -419,9 +419,9 @@ public class TheaterContainer : MonoBehaviour
         if (_TheaterEntity == null)
         {
             SetLoadingState(true);
-            // The second StartLoadTheater argument receives isarstate, and it reaches
+            // The second StartLoadTheater argument receives isarshow, and it reaches
             // OnLoadedTheater as the play parameter.
-            StartCoroutine(StartLoadTheater(_ItemInfo._Mode, isarstate, cb));
+            StartCoroutine(StartLoadTheater(_ItemInfo._Mode, isarshow, cb));
         }
         else
         {
