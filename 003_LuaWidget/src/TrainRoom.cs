@@ -170,12 +170,12 @@ public class TrainRoom : UIFrameWithScrollView
 
                 if (key == "CONSUME_GOLD")
                 {
-                    _CostTypeSprite[trainlv - 1].name = "gold_1";
+                    _CostTypeSprite[trainlv - 1].spriteName = "gold_1";
                     _CostPriceLabel[trainlv - 1].text = value.Amount.ToString();
                 }
                 else if (key == "CONSUME_PAY")
                 {
-                    _CostTypeSprite[trainlv - 1].name = "jewel_1";
+                    _CostTypeSprite[trainlv - 1].spriteName = "jewel_1";
                     _CostPriceLabel[trainlv - 1].text = value.Amount.ToString();
                 }
             }
