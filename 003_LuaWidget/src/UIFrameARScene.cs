@@ -111,7 +111,8 @@ public class UIFrameARScene : UIFrameBase
         SceneConfig config = ui._currentConfig;
         // Reports the chosen template to the server statistics once the context frame has been
         // opened.
-        StatisticalDataHelp.NofityReadyTemplateToServer(config.id, config.name);
+        if (config != null)
+            StatisticalDataHelp.NofityReadyTemplateToServer(config.id, config.name);
     }
 
     public void OnHideContext()
