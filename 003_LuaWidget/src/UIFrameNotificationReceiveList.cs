@@ -36,8 +36,7 @@ public class UIFrameNotificationReceiveList : UIFrameWithScrollView
                 index++;
                 list.Add(notice);
             }
-            // StartFill receives a List here, but Fill expects RuntimeNotifyData, so offline mode
-            // stops at the null check and shows no items.
+            // StartFill receives a List here; Fill shows it directly as the offline notice list.
             StartFill(list);
         }
         else
@@ -52,6 +51,17 @@ public class UIFrameNotificationReceiveList : UIFrameWithScrollView
     protected override IEnumerator Fill(object data)
     {
         yield return base.Fill(data);
+        List<sNotice> offlineList = data as List<sNotice>;
+        if (offlineList != null)
+        {
+            _Collection.ClearItems();
+            foreach (sNotice item in offlineList)
+            {
+                CreateItem(item);
+            }
+            _Grid.Reposition();
+            yield break;
+        }
         RuntimeNotifyData notifyData = data as RuntimeNotifyData;
         if (notifyData == null)
             yield break;
