@@ -21,7 +21,7 @@ public class UIItemCollection : UIUpdateBase
     void Awake ()
     {
         // GetComponentsInChildren(true) also collects inactive children. If the template is a
-        // child, it is collected too.
+        // child, Init skips it.
         Init();
         if (_ItemsTemplate != null)
             _ItemsTemplate.gameObject.SetActive(false);
@@ -49,6 +49,8 @@ public class UIItemCollection : UIUpdateBase
         var items = GetComponentsInChildren<UIItemBase>(true);
         foreach (var item in items)
         {
+            if (item == _ItemsTemplate)
+                continue;
             item._Collection = this;
             _Items.Add(item);
         }
