@@ -50,7 +50,10 @@ public class UIMessageChoose : MonoSingleton<UIMessageChoose>
 
         // The current flag is saved before input is disabled, so Hide restores it instead of
         // forcing it on.
-        EventEnabled = GameStateController.Instance.GetLogicInstance<BaseLogic>().GetEventEnable();
+        if (_InstancePanel)
+            DestroyImmediate(_InstancePanel);
+        else
+            EventEnabled = GameStateController.Instance.GetLogicInstance<BaseLogic>().GetEventEnable();
         GameStateController.Instance.GetLogicInstance<BaseLogic>().SetEventEnable(false);
 
         _InstancePanel = Instantiate(_Prefab) as GameObject;
