@@ -21,12 +21,14 @@ public class UIOpusLogItem : UIItemBase
 
     }
     /// <summary>
-    /// _MessageLabel is found in Start, so Fill must run after Start. Data is expected to be a
+    /// _MessageLabel is found in Start, or in Fill if Start has not run yet. Data is expected to be a
     /// string.
     /// </summary>
     public override void Fill(object data, ItemClickDelegate cb)
     {
         base.Fill(data, cb);
+        if (_MessageLabel == null)
+            _MessageLabel = base.GetComponentInChildren<UILabel>();
         _MessageLabel.text = data as string;
     }
 }
