@@ -17,9 +17,9 @@ public class UIStarToggleCollection : MonoBehaviour
 
     void Start ()
     {
-        // Start resets the level to 0, so a SetLv call made between Awake and Start is
-        // overwritten.
-        SetLv(0);
+        // Start applies the current level (0 by default), so a SetLv call made between Awake and Start is
+        // kept.
+        SetLv(_CurrentLv);
 	}
 
     void Update ()
