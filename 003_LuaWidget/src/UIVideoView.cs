@@ -23,6 +23,7 @@ public class UIVideoView : MonoSingleton<UIVideoView>
     bool isloading;
     string defaultShareUrl = string.Empty;
     IEnumerator uploadCheck;
+    IEnumerator playLoad;
 
     void Start()
     {
@@ -75,6 +76,10 @@ public class UIVideoView : MonoSingleton<UIVideoView>
     {
         media.Stop();
         media.gameObject.SetActive(false);
+        if (playering)
+        {
+            MicroPhoneInput.getInstance().RevertAudioState();
+        }
         playering = false;
         playerBtn.gameObject.transform.GetChild(0).gameObject.SetActive(true);
     }
@@ -264,7 +269,8 @@ public class UIVideoView : MonoSingleton<UIVideoView>
         MicroPhoneInput.getInstance().StopPlayRecord();
         if (!isloading)
         {
-            StartCoroutine(PlayerVideo1(ShareRecManager.Instance.GetLastVideoPath()));
+            playLoad = PlayerVideo1(ShareRecManager.Instance.GetLastVideoPath());
+            StartCoroutine(playLoad);
         }
         else
         {
@@ -304,6 +310,16 @@ public class UIVideoView : MonoSingleton<UIVideoView>
         if (_InstancePanel)
         {
             DestroyImmediate(_InstancePanel.gameObject);
+            if (playLoad != null)
+            {
+                StopCoroutine(playLoad);
+                playLoad = null;
+            }
+            if (playering)
+            {
+                MicroPhoneInput.getInstance().RevertAudioState();
+                playering = false;
+            }
             if (uploadCheck != null)
             {
                 StopCoroutine(uploadCheck);
