@@ -36,7 +36,8 @@ public class UIWait : MonoSingleton<UIWait>
         {
             _Timer = new CrudeElapsedTimer(5); 
         }
-        EventEnabled = GameStateController.Instance.GetLogicInstance<BaseLogic>().GetEventEnable();
+        if (_InstancePanel == null)
+            EventEnabled = GameStateController.Instance.GetLogicInstance<BaseLogic>().GetEventEnable();
         GameStateController.Instance.GetLogicInstance<BaseLogic>().SetEventEnable(false);
         MonoSingleton<CameraManager>.Instance.SetUIEventEnable(false);
         if (_InstancePanel == null)
