@@ -10,7 +10,7 @@ public class VR3DCharacterExercise : VR3DExerciseBase
     public VR3DMiniCharacterController _MainCharacter;
     public VR3DMiniCharacterController _MainAnimal;
 
-    public virtual string GetSelfName()
+    public override string GetSelfName()
     {
         return "vr3dcharacter";
     }
