@@ -13,7 +13,7 @@ public class VR3DMeteorExercise : VR3DExerciseBase
     public int socre;
     public GyroscopeCameraEventTrigger _Trigger;
 
-    public virtual string GetSelfName()
+    public override string GetSelfName()
     {
         return "vr3dmeteor";
     }
