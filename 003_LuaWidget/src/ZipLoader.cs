@@ -105,7 +105,12 @@ public class ZipLoader : BaseLoader<ZipLoader> {
                         // from the server list, so zips not yet fetched are recorded as current.
                         break;
                     }
-                    yield return StartCoroutine(DoingUnzip(savepath, www.bytes, null, null));
+                    bool unzipOk = false;
+                    yield return StartCoroutine(DoingUnzip(savepath, www.bytes, delegate(object o) { unzipOk = true; }, null));
+                    if (!unzipOk) {
+                        hasError = true;
+                        break;
+                    }
                 }
             }
             // Written even when a download broke off, before the fallback copy runs.
@@ -160,10 +165,17 @@ public class ZipLoader : BaseLoader<ZipLoader> {
                         hasError = true;
                         break;
                     }
-                    yield return StartCoroutine(DoingUnzip(savepath, www.bytes, null, null));
+                    bool unzipOk = false;
+                    yield return StartCoroutine(DoingUnzip(savepath, www.bytes, delegate(object o) { unzipOk = true; }, null));
+                    if (!unzipOk) {
+                        hasError = true;
+                        break;
+                    }
                 }
             }
-            newVerXml.GenVersionXml(savePath);
+            if (!hasError) {
+                newVerXml.GenVersionXml(savePath);
+            }
         }
         if (hasError) {
             ATrace.Log("Config Load Fail From Sever,Copy From Local");
@@ -277,6 +289,10 @@ public class ZipLoader : BaseLoader<ZipLoader> {
                 ATrace.Log("Zip entry outside target directory skipped: " + theEntry.Name);
             }
             else if (!string.IsNullOrEmpty(fileName)) {
+                string fileDir = Path.GetDirectoryName(directoryPath + theEntry.Name);
+                if (!string.IsNullOrEmpty(fileDir) && !Directory.Exists(fileDir)) {
+                    Directory.CreateDirectory(fileDir);
+                }
                 FileStream streamWriter = File.Create(directoryPath + theEntry.Name);
 
                 while (true) {
