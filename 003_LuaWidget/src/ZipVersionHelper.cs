@@ -20,7 +20,7 @@ public class ZipVersionHelper {
         foreach (KeyValuePair<string, string> kv in fileMd5Dic) {
             // Underscores wrap each name, since a file name may not be a valid element name on its
             // own; the loaders strip one character from each end.
-            XmlNode n1 = xmlDoc.CreateElement("_" + kv.Key + "_");
+            XmlNode n1 = xmlDoc.CreateElement(XmlConvert.EncodeLocalName("_" + kv.Key + "_"));
             n1.InnerText = kv.Value;
             root.AppendChild(n1);
         }
@@ -38,7 +38,8 @@ public class ZipVersionHelper {
             xmlDoc.LoadXml(str);
             XmlNode root = xmlDoc.SelectSingleNode("Versions");
             foreach (XmlNode n in root.ChildNodes) {
-                string keyname = n.Name.Substring(1, n.Name.Length - 2);
+                string rawname = XmlConvert.DecodeName(n.Name);
+                string keyname = rawname.Substring(1, rawname.Length - 2);
                 string vv = n.InnerXml;
                 AddFileMd5(keyname, vv);
             }
@@ -58,7 +59,8 @@ public class ZipVersionHelper {
             xmlDoc.Load(file);
             XmlNode root = xmlDoc.SelectSingleNode("Versions");
             foreach (XmlNode n in root.ChildNodes) {
-                string keyname = n.Name.Substring(1, n.Name.Length - 2);
+                string rawname = XmlConvert.DecodeName(n.Name);
+                string keyname = rawname.Substring(1, rawname.Length - 2);
                 string vv = n.InnerXml;
                 AddFileMd5(keyname, vv);
             }
