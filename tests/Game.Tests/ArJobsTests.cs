@@ -419,8 +419,11 @@ public class ArJobsTests
 
         Assert.Equal(MonoSingleton<RuntimeDataManager>.Instance.Get<RuntimePlayerData>().GetRoid().ToString(), Label("UID-label").text);
         Assert.Equal("1.00MB", Label("MB-label").text);
+        // A second tap before answering replaces the question, so one OK closes it.
+        GameObject.Find("Cache-BT").SendMessage("OnClick");
         GameObject.Find("Cache-BT").SendMessage("OnClick");
         GameObject.Find("OK").SendMessage("OnClick");
+        Assert.Null(GameObject.Find("OK"));
         // The spinner stays until the bundle manifest is loaded.
         Assert.True(EngineLoop.RunUntil(() => Label("MB-label").text == "0.00MB", 300));
         Assert.False(Directory.Exists(cached));
@@ -662,6 +665,8 @@ public class ArJobsTests
         Assert.True(Wait(() => ui.GetFrameCollection().GetCurrentShowName() == "AR"));
         Assert.Equal(PackageMd5("sample", "sample1"), MonoSingleton<RuntimeDataManager>.Instance.Get<RuntimeARPackageData>().GetCurrentLocalVersionFile("sample").GetFileMd5("sample1"));
         Assert.EndsWith("sample/sample1/", exercise.GetFullPath());
+        // Once unpacked, the package's row is up to date, no longer downloading.
+        Assert.Equal(ARListItem.ENUMITEMDOWNLOADSTATE.EDS_UPTODATE, ui.GetFrameCollection().Get<ARIndexPkgFrame>("ARIndexPkgFrame")._PkgItem._DState);
 
         // Then the camera sees the package's own image: its theater is started on that tracker.
         EngineLoop.RunFrames(60);
@@ -680,6 +685,9 @@ public class ArJobsTests
         Assert.True(Wait(() => UnityEngine.Object.FindObjectsOfType<ShareEvent>().Length == 1));
         Assert.Single(Directory.GetFiles(Application.persistentDataPath, "allstar_*.png"));
         Assert.NotNull(UnityEngine.Object.FindObjectOfType<ShareEvent>()._ShareShotTexture.mainTexture);
+        // Its save button keeps the screenshot in the device's picture folder.
+        UnityEngine.Object.FindObjectOfType<ShareEvent>().OnSaveLocal();
+        Assert.True(Wait(() => Directory.GetFiles(Application.persistentDataPath, "IMAGE_*.png").Length == 1));
 
         // Set up in AR (its glass switch closed), the love letter shows the "Water" layer on the exercise's camera;
         // the stop button removes it, and the layer with it.
@@ -728,6 +736,9 @@ public class ArJobsTests
         Assert.False(catalogue.RequestNextPage("idol"));
         Assert.True(Wait(() => catalogue.GetStarCount() == 1));
         Assert.Equal("Luna", catalogue.GetStarInfoFromIndex(0).name);
+        Assert.True(catalogue.IsTail());
+        // A further swipe at the tail fetches nothing and stays on the last page.
+        Assert.True(catalogue.RequestNextPage("idol"));
         Assert.True(catalogue.IsTail());
         catalogue.RequestStarFromServerByCondition("Ech");
         Assert.True(Wait(() => catalogue.GetStarCount() == 1 && catalogue.GetStarInfoFromIndex(0).name == "Echo"));

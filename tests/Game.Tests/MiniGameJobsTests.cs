@@ -178,6 +178,8 @@ public class MiniGameJobsTests
         // The fish's model and the first, empty sections load during the guide.
         Assert.True(EngineLoop.RunUntil(() => ex._MainRole._Rigid != null && UnityEngine.Object.FindObjectsOfType<FlappySceneSection>().Length == 3, 100));
         Start(guide);
+        // Obstacles stand on the floor: the top face of the bottom box (at 0, one high).
+        Assert.Equal(0.5f, ex._BottomY);
         FlappyInGameFrameUI game = (FlappyInGameFrameUI)Frames().Get("InGame");
         EngineLoop.Step();
         Assert.InRange(game._BreathProgress.value, 0.9f, 1f);

@@ -134,7 +134,10 @@ public class ModelJobsTests
             training._FinishBtn = TestWorld.Child(training.gameObject, "Finish").AddComponent<UIButton>();
             training._AccelerateBtn = TestWorld.Child(training.gameObject, "Accelerate").AddComponent<UIButton>();
             finish = TestWorld.Child(root, "TrainFinish").AddComponent<TrainFinish>();
-            finish._StarCol = TestWorld.Child(finish.gameObject, "Stars").AddComponent<UIStarToggleCollection>();
+            GameObject stars = TestWorld.Child(finish.gameObject, "Stars");
+            for (int i = 0; i < 5; i++)
+                TestWorld.Child(stars, "Star" + i).AddComponent<UIToggle>();
+            finish._StarCol = stars.AddComponent<UIStarToggleCollection>();
             finish._Progress = TestWorld.Child(finish.gameObject, "Progress").AddComponent<UISlider>();
             finish._CurrentTypeName = TestWorld.Child(finish.gameObject, "Type").AddComponent<UILabel>();
             finish._CurrentLvName = TestWorld.Child(finish.gameObject, "Lv").AddComponent<UILabel>();
@@ -180,6 +183,9 @@ public class ModelJobsTests
         Assert.True(EngineLoop.RunUntil(() => finish.gameObject.activeInHierarchy, 1000));
         Assert.Equal("Music", finish._CurrentTypeName.text);
         Assert.Equal(0.1f, finish._Progress.value, 3);
+        // Its stars show the skill's level within its grade (the first row: one).
+        EngineLoop.Step();
+        Assert.Single(finish._StarCol.GetComponentsInChildren<UIToggle>(), t => t.value);
         // Confirmed, it goes back to the room, which shows the music skill's new progress.
         finish.OnSure();
         Assert.True(EngineLoop.RunUntil(() => room.gameObject.activeInHierarchy, 1000));

@@ -274,10 +274,12 @@ public class ServiceJobsTests
         object done = null;
         var zip = new sAllStarArZip { isStar = false, name = "p" };
         ZipLoader loader = ZipLoader.Instance;
-        loader.StartCoroutine(loader.DoingUnzip(target, TestWorld.Zip("ARShow.xml", "<Rows/>", "../evil.txt", "x"), z => done = z, zip));
+        loader.StartCoroutine(loader.DoingUnzip(target, TestWorld.Zip("ARShow.xml", "<Rows/>", "res/a.txt", "a", "../evil.txt", "x"), z => done = z, zip));
         Assert.True(EngineLoop.RunUntil(() => done != null, 100));
         Assert.Same(zip, done);
         Assert.Equal("<Rows/>", File.ReadAllText(target + "ARShow.xml"));
+        // An entry in a folder that the archive lists no entry for gets its folder made.
+        Assert.Equal("a", File.ReadAllText(target + "res/a.txt"));
         Assert.False(File.Exists(Path.Combine(dir, "evil.txt")));
     }
 

@@ -451,6 +451,9 @@ public class StartupJobsTests
                 ui.OnNextRole();
             Assert.True(EngineLoop.RunUntil(() => ui._Icon.mainTexture?.name == roles[i].icon, 10), roles[i].name);
         }
+        // Once the wait sign goes, the role screen takes input again.
+        Assert.True(EngineLoop.RunUntil(() => GameObject.Find("WaitPanel(Clone)") == null, 200));
+        Assert.True(GameStateController.Instance.GetLogicInstance<BaseLogic>().GetEventEnable());
         ui.OnEnterGame();
         Assert.True(EngineLoop.RunUntil(() => Reached<MiscSystemLogic>(), 100));
 
