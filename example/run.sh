@@ -1,7 +1,7 @@
 #!/usr/bin/env bash
 # Builds the example and the server stand-in, starts the server (tcp 9100, http 9101) in the background
 # on a copy of stubs/GameServer/files,
-# runs the start of the game with StreamingAssets and Resources from 003_LuaWidget and persistent data in
+# runs the start of the game with StreamingAssets and Resources from LuaWidget and persistent data in
 # a temp folder, stops the server, shows its log and exits with the example's code.
 set -euo pipefail
 root="$(cd "$(dirname "$0")/.." && pwd)"
@@ -21,5 +21,5 @@ until grep -q "GameServer listening" "$work/server.log"; do
 done
 
 export UNITY_PERSISTENT_DATA_PATH="$work/Persistent" UNITY_DATA_PATH="$work/Data"
-export UNITY_STREAMING_ASSETS_PATH="$root/003_LuaWidget/StreamingAssets" UNITY_RESOURCES_PATH="$root/003_LuaWidget/Resources"
+export UNITY_STREAMING_ASSETS_PATH="$root/LuaWidget/StreamingAssets" UNITY_RESOURCES_PATH="$root/LuaWidget/Resources"
 dotnet "$art/bin/Example/debug/Example.dll"

@@ -23,7 +23,7 @@ namespace UnityEngine
         public override string ToString() { return text; }
     }
 
-    /// <summary>Loads files from the folder named by UNITY_RESOURCES_PATH (default: 003_LuaWidget/Resources found upward); a path is given without extension.</summary>
+    /// <summary>Loads files from the folder named by UNITY_RESOURCES_PATH (default: LuaWidget/Resources found upward); a path is given without extension.</summary>
     public static class Resources
     {
         static string s_Root;
@@ -40,7 +40,7 @@ namespace UnityEngine
                 foreach (string start in new[] { Directory.GetCurrentDirectory(), AppContext.BaseDirectory })
                     for (DirectoryInfo d = new DirectoryInfo(start); d != null; d = d.Parent)
                     {
-                        string p = Path.Combine(d.FullName, "003_LuaWidget", "Resources");
+                        string p = Path.Combine(d.FullName, "LuaWidget", "Resources");
                         if (Directory.Exists(p)) return s_Root = p;
                     }
                 return s_Root = "";

@@ -221,7 +221,7 @@ public class StartupJobsTests
         string croles = DeviceZip("Config/ProtoConfig/croles.bin");
         File.SetLastWriteTimeUtc(croles, new DateTime(2000, 1, 1));
         var tables = new List<string>();
-        foreach (string file in Directory.GetFiles(Path.Combine(TestWorld.Repo(), "003_LuaWidget/Data/XmlConfig")))
+        foreach (string file in Directory.GetFiles(Path.Combine(TestWorld.Repo(), "LuaWidget/Data/XmlConfig")))
         {
             tables.Add(Path.GetFileName(file));
             tables.Add(File.ReadAllText(file).Replace("加载中……", "新的提示"));

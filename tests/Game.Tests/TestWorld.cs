@@ -12,7 +12,7 @@ using Xunit;
 
 /// <summary>
 /// What the job tests share: a fresh engine world whose folders lie in a temp folder, with the
-/// data that ships under 003_LuaWidget, and the server stand-in on the ports the data names.
+/// data that ships under LuaWidget, and the server stand-in on the ports the data names.
 /// </summary>
 public static class TestWorld
 {
@@ -51,7 +51,7 @@ public static class TestWorld
 
     /// <summary>
     /// A new start of the app: resets the engine with persistent and data folders in a new
-    /// temp folder, StreamingAssets and Resources read from 003_LuaWidget, no Singleton, loader or
+    /// temp folder, StreamingAssets and Resources read from LuaWidget, no Singleton, loader or
     /// Lua VM left from an earlier test, and no link; returns the temp folder.
     /// </summary>
     public static string Begin()
@@ -62,8 +62,8 @@ public static class TestWorld
         string dir = Path.Combine(Path.GetTempPath(), "gametest-" + Guid.NewGuid().ToString("N"));
         Environment.SetEnvironmentVariable("UNITY_PERSISTENT_DATA_PATH", Path.Combine(dir, "Persistent"));
         Environment.SetEnvironmentVariable("UNITY_DATA_PATH", Path.Combine(dir, "Data"));
-        Environment.SetEnvironmentVariable("UNITY_STREAMING_ASSETS_PATH", Path.Combine(Repo(), "003_LuaWidget", "StreamingAssets"));
-        Environment.SetEnvironmentVariable("UNITY_RESOURCES_PATH", Path.Combine(Repo(), "003_LuaWidget", "Resources"));
+        Environment.SetEnvironmentVariable("UNITY_STREAMING_ASSETS_PATH", Path.Combine(Repo(), "LuaWidget", "StreamingAssets"));
+        Environment.SetEnvironmentVariable("UNITY_RESOURCES_PATH", Path.Combine(Repo(), "LuaWidget", "Resources"));
         EngineLoop.Reset();
         foreach (Type t in typeof(AppMain).Assembly.GetTypes())
         {
