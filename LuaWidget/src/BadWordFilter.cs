@@ -59,8 +59,8 @@ public class BadWordFilter : Singleton<BadWordFilter>
         {
             // Each line holds words separated by '|'. "x||y" yields "x", "" and "y", and the empty
             // entry is skipped.
-            string[] zzz = strLine.Split(new char[] { '|' });
-            foreach (string strw in zzz)
+            string[] words = strLine.Split(new char[] { '|' });
+            foreach (string strw in words)
             {
                 BadWordEntity entity = new BadWordEntity();
                 if (strw ==string.Empty)
