@@ -163,10 +163,10 @@ public class TrainRoom : UIFrameWithScrollView
         if (re.dic.Count > 0)
         {
             _CostTypeSprite[trainlv - 1].enabled = true;
-            foreach (var aa in re.dic)
+            foreach (var pair in re.dic)
             {
-                var key = aa.Key;
-                var value = aa.Value;
+                var key = pair.Key;
+                var value = pair.Value;
 
                 if (key == "CONSUME_GOLD")
                 {
