@@ -16,8 +16,8 @@ namespace LuaWidget
         {
             L2CHelper = ReadLua.L2C;
 
-            object [] oo = new object[]{0};
-            L2CHelper.CallMethod("init",oo);
+            object [] args = new object[]{0};
+            L2CHelper.CallMethod("init",args);
         }
 
 
