@@ -454,11 +454,11 @@ namespace LuaWidget
         private void ReadEntity(Dictionary<string, object> entity)
         {
             Lua511.LuaDLL.lua_pushnil(Lua.luaState);
-            int iii = 0;
+            int index = 0;
             while (Lua511.LuaDLL.lua_next(Lua.luaState, -2) != 0)//该函数的参数是索引，即指向表的索引
             {
                 // 查出栈顶元素的数据类型
-                Lua511.LuaTypes iiType = Lua511.LuaDLL.lua_type(Lua.luaState, -2);
+                Lua511.LuaTypes keyType = Lua511.LuaDLL.lua_type(Lua.luaState, -2);
 
 
                 Lua511.LuaTypes itemType = Lua511.LuaDLL.lua_type(Lua.luaState, -1);
@@ -467,20 +467,20 @@ namespace LuaWidget
                 string keyName;
                 int keyValue;
 
-                if (iiType == Lua511.LuaTypes.LUA_TSTRING)
+                if (keyType == Lua511.LuaTypes.LUA_TSTRING)
                 {
                     keyName = Lua511.LuaDLL.lua_tostring(Lua.luaState, -2);
                     keyName = ToUTF8(ref keyName);
                 }
                 else
                 {
-                    keyName = iii.ToString();
+                    keyName = index.ToString();
 
                     keyValue = (int)Lua511.LuaDLL.lua_tonumber(Lua.luaState, -2);
                     keyName = keyValue.ToString();
                     keyName = ToUTF8(ref keyName);
                 }
-                iii++;
+                index++;
 
                 // 处理栈顶的数值
                 switch (itemType)
