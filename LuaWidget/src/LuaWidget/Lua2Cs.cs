@@ -417,10 +417,10 @@ namespace LuaWidget
                 b[i] = (byte)s[i];
             }
             var b2 = System.Text.Encoding.UTF8.GetString(b);
-            string bbb = b2;
+            string result = b2;
 
             
-            return bbb;
+            return result;
         }
 
         /// <summary>
