@@ -160,15 +160,15 @@ public class MagicTouchConfigMgr : Singleton<MagicTouchConfigMgr>
             int ID = PaparazzoReader.GetValue<int>(s, "ID");
             int level = PaparazzoReader.GetValue<int>(s, "Level");
             string recognizeName = PaparazzoReader.GetValue<string>(s, "Name");
-            MagicTouchPaparazzoConfig carkeys2 = new MagicTouchPaparazzoConfig(ID, level, recognizeName);
+            MagicTouchPaparazzoConfig paparazzo = new MagicTouchPaparazzoConfig(ID, level, recognizeName);
             if (PaparazzoDict.ContainsKey(level))
             {
-                PaparazzoDict[level].AddElement(carkeys2, 1);
+                PaparazzoDict[level].AddElement(paparazzo, 1);
             }
             else
             {
                 WeightCalculator<MagicTouchPaparazzoConfig> NextCalculator = new WeightCalculator<MagicTouchPaparazzoConfig>();
-                NextCalculator.AddElement(carkeys2, 1);
+                NextCalculator.AddElement(paparazzo, 1);
                 PaparazzoDict.Add(level, NextCalculator);
             }
         }
