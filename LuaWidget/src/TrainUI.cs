@@ -50,8 +50,8 @@ public class TrainUI : UIBaseWithGlobal
             }
             else
             {
-                AllStarProto.sSkill isAward = trainData.GetAwardedSkill();
-                if (isAward != null)
+                AllStarProto.sSkill awardedSkill = trainData.GetAwardedSkill();
+                if (awardedSkill != null)
                 {
                     ShowFinish();
                 }

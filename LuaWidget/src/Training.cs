@@ -96,8 +96,8 @@ public class Training : UIFrameBase
         else
         {
             //显示训练结束
-            sSkill isAward = MonoSingleton<RuntimeDataManager>.Instance.Get<RuntimeTrainData>().GetAwardedSkill();
-            if (isAward != null)
+            sSkill awardedSkill = MonoSingleton<RuntimeDataManager>.Instance.Get<RuntimeTrainData>().GetAwardedSkill();
+            if (awardedSkill != null)
             {
                 //还没有领取奖励
                 _ParentCollection.Show("TrainFinish", null);
