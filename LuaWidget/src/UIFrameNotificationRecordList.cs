@@ -94,11 +94,11 @@ public class UIFrameNotificationRecordList : UIFrameWithScrollView
 
             // Cost is consumed on the client before the start request is sent; any nonzero result
             // stops the flow with its error text.
-            RuntimePlayerData.ENUM_CONSUME_ERROR ee =MonoSingleton<RuntimeDataManager>.Instance.Get<RuntimePlayerData>().Consume(cnotice.stuff);
+            RuntimePlayerData.ENUM_CONSUME_ERROR err =MonoSingleton<RuntimeDataManager>.Instance.Get<RuntimePlayerData>().Consume(cnotice.stuff);
 
-            if (ee!=0)
+            if (err!=0)
             {
-                MonoSingleton<UIFrameTip>.Instance.SetSingleBtn(RuntimePlayerData.GetEnumErrorStr(ee), OnReturnThis);
+                MonoSingleton<UIFrameTip>.Instance.SetSingleBtn(RuntimePlayerData.GetEnumErrorStr(err), OnReturnThis);
                 Close();
                 return;
             }
