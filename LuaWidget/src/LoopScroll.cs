@@ -177,10 +177,10 @@ public class LoopScrollManager : UnityEngine.MonoBehaviour
     /// </summary>
     public void ToLeft()
     {
-        var aabak = _Left;
+        var oldLeft = _Left;
         _Left = _Mid;
         _Mid = _Right;
-        _Right = aabak;
+        _Right = oldLeft;
 
         Vector3 p = _Right.localPosition;
         p.x += _Width * 3;
@@ -192,10 +192,10 @@ public class LoopScrollManager : UnityEngine.MonoBehaviour
     /// </summary>
     public void ToRight()
     {
-        var aabak = _Right;
+        var oldRight = _Right;
         _Right = _Mid;
         _Mid = _Left;
-        _Left = aabak;
+        _Left = oldRight;
 
         Vector3 p = _Left.localPosition;
         p.x -= _Width * 3;
