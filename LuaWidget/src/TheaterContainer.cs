@@ -588,8 +588,8 @@ public class TheaterContainer : MonoBehaviour
             _OrgCamLocalRot, Time.deltaTime * _MoveSpeed);
 
         float dis = Vector3.Distance(_NoARCamera.transform.localPosition, _OrgCamLocalPos);
-        float rha = Quaternion.Dot(_NoARCamera.transform.localRotation, _OrgCamLocalRot);
-        if (dis < 0.1f && Mathf.Abs(rha) > 0.95f)
+        float dot = Quaternion.Dot(_NoARCamera.transform.localRotation, _OrgCamLocalRot);
+        if (dis < 0.1f && Mathf.Abs(dot) > 0.95f)
         {
             return true;
         }
