@@ -24,10 +24,10 @@ public class StatisticalDataHelp
             sAllStarArZip tempZip = zipdata as sAllStarArZip;
             if (tempZip.isStar)
             {
-                NotifyServerDownloadCmd ntnt = Singleton<NetworkUtility>.Instance.GetCmd<NotifyServerDownloadCmd>();
+                NotifyServerDownloadCmd cmd = Singleton<NetworkUtility>.Instance.GetCmd<NotifyServerDownloadCmd>();
                 RuntimeARPackageData m_datalist = MonoSingleton<RuntimeDataManager>.Instance.Get<RuntimeARPackageData>();
                 AllStarProto.sAllStarInfo starinfo = m_datalist.GetStarInfo(tempZip.starid);
-                ntnt.Send(starinfo.name, tempZip.name, isDownload, isUnZip);
+                cmd.Send(starinfo.name, tempZip.name, isDownload, isUnZip);
                 Umeng.Analytics.Event("FodderStarDownloadEvent", starinfo.name);
             }
             else
@@ -53,8 +53,8 @@ public class StatisticalDataHelp
     {
         // There is no catch in this method, so a missing command or failed send throws to the
         // caller.
-        NotifyServerARShowCmd ntnt = Singleton<NetworkUtility>.Instance.GetCmd<NotifyServerARShowCmd>();
-        ntnt.Send(starName, titlePackageName, photoName);
+        NotifyServerARShowCmd cmd = Singleton<NetworkUtility>.Instance.GetCmd<NotifyServerARShowCmd>();
+        cmd.Send(starName, titlePackageName, photoName);
 
         Dictionary<string, string> eventParam = new Dictionary<string, string>();
         eventParam["starName"] = starName;
@@ -96,8 +96,8 @@ public class StatisticalDataHelp
     /// <param name="isImage"></param>
     public static void SendUserMakeTempInfoToServer(string id, string name, int kind, string editWord, bool isSound, bool isImage = false)
     {
-        NofityServerMakeTemp ntnt = Singleton<NetworkUtility>.Instance.GetCmd<NofityServerMakeTemp>();
-        ntnt.Send(id, name, kind, editWord, isSound, isImage);
+        NofityServerMakeTemp cmd = Singleton<NetworkUtility>.Instance.GetCmd<NofityServerMakeTemp>();
+        cmd.Send(id, name, kind, editWord, isSound, isImage);
         // Each matching kind sends its own event, and TemplateCreatedEvent is always sent. A text
         // template with sound sends three events.
         if (!String.IsNullOrEmpty(editWord))
@@ -121,8 +121,8 @@ public class StatisticalDataHelp
     /// <param name="code"></param>
     public static void SendCodeBugToServer(string code)
     {
-        SendCodeError ntnt = Singleton<NetworkUtility>.Instance.GetCmd<SendCodeError>();
-        ntnt.Send(code);
+        SendCodeError cmd = Singleton<NetworkUtility>.Instance.GetCmd<SendCodeError>();
+        cmd.Send(code);
     }
     /// <summary>
     /// 切换场景统计
