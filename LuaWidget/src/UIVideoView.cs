@@ -269,7 +269,7 @@ public class UIVideoView : MonoSingleton<UIVideoView>
         MicroPhoneInput.getInstance().StopPlayRecord();
         if (!isloading)
         {
-            playLoad = PlayerVideo1(ShareRecManager.Instance.GetLastVideoPath());
+            playLoad = LoadAndPlayVideo(ShareRecManager.Instance.GetLastVideoPath());
             StartCoroutine(playLoad);
         }
         else
@@ -279,7 +279,7 @@ public class UIVideoView : MonoSingleton<UIVideoView>
         }
 
     }
-    private IEnumerator PlayerVideo1(string video)
+    private IEnumerator LoadAndPlayVideo(string video)
     {
         Debug.Log("-----PlayerVideo------:" + video);
         yield return new WaitForSeconds(2f);
