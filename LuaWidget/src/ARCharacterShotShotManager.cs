@@ -74,7 +74,7 @@ public class ARCharacterShotShotManager : MonoBehaviour
 
         foreach (var v in data._CameraList)
         {
-            GameObject go = GameObject.Instantiate(_PrefabShotHead) as GameObject;
+            GameObject go = GameObject.Instantiate(_PrefabShotHead);
             go.transform.parent = this.transform;
             go.transform.localPosition = v._Postion;
             go.transform.localRotation = v._Rotation;

@@ -42,7 +42,7 @@ public class ARFaceExercise : ARExerciseBase
 
 		// The wings are created inactive and are reparented to the back bone once the character
 		// has loaded.
-		wingsEffect = Instantiate(wings) as GameObject;
+		wingsEffect = Instantiate(wings);
 		wingsEffect.transform.localPosition = Vector3.zero;
 		wingsEffect.transform.localRotation = Quaternion.identity;
 		wingsEffect.transform.localScale = new Vector3(1,1,1);

@@ -48,7 +48,7 @@ public class ARShowExercise : ARExerciseBase
 		mTrackersDic.Clear ();
 		int trackersNum = ic._ItemCollection.Count;
 		for (int i = 0; i < trackersNum; i++) {
-			GameObject newTracker = Instantiate (_TrackerPrefab) as GameObject;
+			GameObject newTracker = Instantiate (_TrackerPrefab);
 			newTracker.transform.parent = mSDK.gameObject.transform;
 			newTracker.SetActive (true);
 			metaioTracker tracker = newTracker.GetComponent<metaioTracker>();
@@ -139,7 +139,7 @@ public class ARShowExercise : ARExerciseBase
 		int trackersNum = Singleton<ARShowConfig>.Instance.GetStarInfoCount(_CurrentStarName, _CurrentPackageName);
 		for (int i = 0; i < trackersNum; i++)
 		{
-			GameObject newTracker = Instantiate (_TrackerPrefab) as GameObject;
+			GameObject newTracker = Instantiate (_TrackerPrefab);
 			newTracker.transform.parent = mSDK.gameObject.transform;
 			newTracker.SetActive (true);
 			metaioTracker tracker = newTracker.GetComponent<metaioTracker>();

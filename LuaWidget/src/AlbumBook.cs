@@ -59,7 +59,7 @@ public class AlbumBook : MonoBehaviour
 
         foreach(var v in dic)
         {
-            GameObject go = GameObject.Instantiate(_PagePrefab) as GameObject;
+            GameObject go = GameObject.Instantiate(_PagePrefab);
             go.transform.parent = _PagesContainer.transform;
             go.transform.localPosition = Vector3.zero;
             go.transform.localRotation = Quaternion.identity;

@@ -53,7 +53,7 @@ public class AlbumPicture : MonoBehaviour
         {
             for (int x = 0; x < count; ++x)
             {
-                GameObject go = GameObject.Instantiate(_Prefab) as GameObject;
+                GameObject go = GameObject.Instantiate(_Prefab);
                 // The container scale is 2 / sqrt(count), for example 0.5 for 16 pieces. SetZ
                 // divides by it, and Start calls SetZ again after this.
                 _FrontPieceContainer.transform.localScale = Vector3.one / Mathf.Sqrt((int)_PieceLv) * 2;

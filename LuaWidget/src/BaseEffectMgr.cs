@@ -17,7 +17,7 @@ public class BaseEffectMgr
         {
             return null;
         }
-        GameObject go = GameObject.Instantiate(prefab) as GameObject;
+        GameObject go = GameObject.Instantiate(prefab);
         go.transform.parent = parent;
         go.transform.localPosition = offset;
         _Playing[go] = new CallBackData(target, methodname, time);

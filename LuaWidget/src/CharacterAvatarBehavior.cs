@@ -179,14 +179,14 @@ public class CharacterAvatarBehavior : CharacterMemberBaseBehavior
             return;
         }
 
-        GameObject trole = (GameObject)GameObject.Instantiate(go as GameObject);
+        GameObject trole = GameObject.Instantiate(go as GameObject);
         this.transform.ChangeTransformParentZero(trole.transform);
       
         HeadTransform = GetHeadTransform(trole.transform);
         // The clone keeps the head's pose but has no children. It serves only as a reference frame
         // for head-mounted pieces. It is parented to this object and destroyed on the next
         // StartLoadBaseModel.
-        HeadTransformClone = ((GameObject)GameObject.Instantiate(HeadTransform.gameObject)).transform;
+        HeadTransformClone = GameObject.Instantiate(HeadTransform.gameObject).transform;
         HeadTransformClone.ClearChildren();
         HeadTransformClone.name = "HeadTransformClone";
         HeadTransform.SetTransform(HeadTransformClone);
@@ -361,7 +361,7 @@ public class CharacterAvatarBehavior : CharacterMemberBaseBehavior
             return;
         }
 
-        GameObject trunPart = (GameObject)GameObject.Instantiate(go as GameObject);
+        GameObject trunPart = GameObject.Instantiate(go as GameObject);
         this.transform.ChangeTransformParentZero(trunPart.transform);
 
         SetAllRendererEnable(trunPart,false);

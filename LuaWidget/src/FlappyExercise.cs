@@ -113,7 +113,7 @@ public class FlappyExercise : ExerciseBase
     FlappySceneSection LoadOneSectionAddtive(bool empty = false)
     {
         GameObject prefabSelected = _SectionCalculator.RandomGetElement();
-        GameObject gameObject = GameObject.Instantiate(prefabSelected) as GameObject;
+        GameObject gameObject = GameObject.Instantiate(prefabSelected);
         gameObject.SetActive(true);
 
         FlappySceneSection section = gameObject.GetComponent<FlappySceneSection>();

@@ -44,7 +44,7 @@ public class FlappyMainRole : ISMObject<FlappyMainRole>
     void OnLoadedRole(object objloaded, object param)
     {
         GameObject gameObj = objloaded as GameObject;
-        GameObject go = GameObject.Instantiate(gameObj) as GameObject;
+        GameObject go = GameObject.Instantiate(gameObj);
         MiscUtility.ChangeTransformParentZero(this.transform, go.transform, true);
         _Rigid = GetComponentInChildren<Rigidbody>();
         _Animator = GetComponentInChildren<Animator>();

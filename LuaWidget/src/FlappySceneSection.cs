@@ -81,7 +81,7 @@ public class FlappySceneSection : MonoBehaviour {
             _ParentExercise._ObstaclePrefabs.Add(lp._Obs._ID, (objloaded as GameObject));
         }
 
-        GameObject go = GameObject.Instantiate((objloaded as GameObject)) as GameObject;
+        GameObject go = GameObject.Instantiate((objloaded as GameObject));
         go.SetActive(true);
         go.transform.parent = this.transform;
         // Section-local x is centred, so slot 0 maps to -_Size/2.

@@ -104,7 +104,7 @@ public class GuideStepBehavior : MonoSingleton<GuideStepBehavior>
             // One bubble is reused for every line of the step; EndStep only hides it.
             if (_CurrentBubble == null)
             {
-                GameObject bubble = GameObject.Instantiate(_SpeechBubblePrefab) as GameObject;
+                GameObject bubble = GameObject.Instantiate(_SpeechBubblePrefab);
                 MiscUtility.ChangeTransformParentZero(this.transform, bubble.transform);
                 _CurrentBubble = bubble.GetComponent<GuideSpeechBubble>();
             }
@@ -140,7 +140,7 @@ public class GuideStepBehavior : MonoSingleton<GuideStepBehavior>
             //make it enable
             target.enabled = true;
 
-            GameObject highLight = GameObject.Instantiate(_SceneHighLight) as GameObject;
+            GameObject highLight = GameObject.Instantiate(_SceneHighLight);
             MiscUtility.ChangeTransformParentZero(target.transform, highLight.transform);
             MiscUtility.SetLayerRecuresive(highLight.transform, "ScenePhysics");
 
@@ -159,7 +159,7 @@ public class GuideStepBehavior : MonoSingleton<GuideStepBehavior>
             //make it enable
             target.enabled = true;
 
-            GameObject UItarget = GameObject.Instantiate(_UIHighLight) as GameObject;
+            GameObject UItarget = GameObject.Instantiate(_UIHighLight);
             MiscUtility.ChangeTransformParentZero(target.transform, UItarget.transform);
             MiscUtility.SetLayerRecuresive(UItarget.transform, "UI");
 

@@ -284,7 +284,7 @@ public class GuideSystem : MonoSingleton<GuideSystem>
     {
         if (_CurrentGuideStep == null)
         {
-            GameObject temp = Instantiate(_StepPrefab) as GameObject;
+            GameObject temp = Instantiate(_StepPrefab);
 
             temp.SetActive(true);
 

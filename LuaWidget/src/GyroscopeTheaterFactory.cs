@@ -148,7 +148,7 @@ public class GyroscopeTheaterFactory : MonoBehaviour
 
         GameObject prefab = _Calculator.RandomGetElement();
 
-        GameObject go = GameObject.Instantiate(prefab) as GameObject;
+        GameObject go = GameObject.Instantiate(prefab);
 
         float radius = Random.Range(_MinRadius, _MaxRadius);
 

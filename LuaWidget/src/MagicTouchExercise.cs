@@ -229,7 +229,7 @@ public class MagicTouchExercise : ExerciseBase
 		// get clones that are created on first move and kept.
 		if (!paintDict.ContainsKey(e.Finger.Index))
 		{
-			paint = Instantiate(paintTempalte) as MagicTouchPaint;
+			paint = Instantiate(paintTempalte);
             paintDict.Add(e.Finger.Index, paint);
 		}
 		else

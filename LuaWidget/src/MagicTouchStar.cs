@@ -42,7 +42,7 @@ public class MagicTouchStar : ISMObject<MagicTouchStar>
     void OnLoadedRole(object objloaded, object param)
     {
         GameObject role = objloaded as GameObject;
-        GameObject rolenew = Instantiate(role) as GameObject;
+        GameObject rolenew = Instantiate(role);
         MiscUtility.ChangeTransformParentZero(transform, rolenew.transform, true);
         _Animator = rolenew.GetComponent<Animator>();
         SetOwner();

@@ -56,7 +56,7 @@ public class MapRole : ISMObject<MapRole>
             return;
         }
         GameObject asset = objloaded as GameObject;
-        GameObject inst = GameObject.Instantiate(asset) as GameObject;
+        GameObject inst = GameObject.Instantiate(asset);
         MiscUtility.ChangeTransformParentZero(transform, inst.transform, true);
         _Animator = inst.GetComponent<Animator>();
 

@@ -59,7 +59,7 @@ public class ParticleEffectMgr : Singleton<ParticleEffectMgr>
         {
             return null;
         }
-        GameObject go = GameObject.Instantiate(prefab) as GameObject;
+        GameObject go = GameObject.Instantiate(prefab);
         go.transform.parent = parent;
         go.transform.localPosition = pos;
         MiscUtility.SetLayerRecuresive(go.transform, layer);

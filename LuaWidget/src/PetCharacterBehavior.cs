@@ -41,7 +41,7 @@ public class PetCharacterBehavior : MonoBehaviour
         if (obj != null)
         {
             GameObject go = obj as GameObject;
-            GameObject newGO = GameObject.Instantiate(go) as GameObject;
+            GameObject newGO = GameObject.Instantiate(go);
             // The new instance is placed under this object, so moving the pet moves the model.
             MiscUtility.ChangeTransformParentZero(this.transform, newGO.transform, true);
 

@@ -53,7 +53,7 @@ public class SceneWeatherController : MonoSingleton<SceneWeatherController>
 		{
 			// _CurrentEffect holds the spawned instance, so the destroy above
 			// removes the previous effect.
-			GameObject effect = Instantiate(go) as GameObject;
+			GameObject effect = Instantiate(go);
 			_CurrentEffect = effect;
 			if(GameStateController.Instance.GetLogicInstance<BaseLogic>() != null)
 			{

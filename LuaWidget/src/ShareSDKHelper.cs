@@ -515,7 +515,7 @@ public class ShareSDKHelper : MonoSingleton<ShareSDKHelper>
 		{
 			Hide();
 		}
-		_InstancePanel = MonoBehaviour.Instantiate(go) as GameObject;
+		_InstancePanel = MonoBehaviour.Instantiate(go);
 	
 		_InstancePanel.SetActive(true);
 		

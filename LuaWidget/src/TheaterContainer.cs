@@ -490,7 +490,7 @@ public class TheaterContainer : MonoBehaviour
         {
             string cosName = param as string;   
 
-            GameObject inst = Instantiate(go) as GameObject;
+            GameObject inst = Instantiate(go);
             _TheaterEntity = inst.GetComponent<TheaterBase>();
 
             MiscUtility.ChangeTransformParentZero(transform, _TheaterEntity.transform, true);

@@ -41,7 +41,7 @@ public class TheaterManager : MonoSingleton<TheaterManager>
 
     TheaterContainer CreateTheaterContainer(ARShowConfig.StarRecgnizeItem item)
     {
-        GameObject inst = Instantiate(_ContainerPrefab) as GameObject;
+        GameObject inst = Instantiate(_ContainerPrefab);
         TheaterContainer newC = inst.GetComponent<TheaterContainer>();
         _CurrentOpenContainer = newC;
         newC.SetData(item);

@@ -18,7 +18,7 @@ public class UIBaseWithGlobal : UIBase
         base.Start();
         // A new bar is created on every Start, under the nearest UIPanel, with all four anchors on
         // the UIRoot so it spans the screen.
-        GameObject newgo = GameObject.Instantiate(_GlobalPanelPrefab) as GameObject;
+        GameObject newgo = GameObject.Instantiate(_GlobalPanelPrefab);
         _GlobalNavigation = newgo.GetComponent<GlobalNavigation>();
         UIPanel pan = _GlobalNavigation.gameObject.GetComponent<UIPanel>();
 

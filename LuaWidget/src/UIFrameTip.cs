@@ -23,7 +23,7 @@ public class UIFrameTip : MonoSingleton<UIFrameTip>
     /// </summary>
     private void Show()
     {
-        tipPanel = GameObject.Instantiate(TipPrefab) as GameObject;
+        tipPanel = GameObject.Instantiate(TipPrefab);
         MiscUtility.ChangeTransformParentZero(MonoSingleton<CameraManager>.Instance.mCurrent2DUICamera.gameObject.transform,
                                 tipPanel.transform, true);
 

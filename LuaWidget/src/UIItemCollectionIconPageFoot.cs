@@ -45,7 +45,7 @@ public class UIItemCollectionIconPageFoot : UIItemCollectionPageFoot
         }
         for (int i = 0; i < _Total; i++)
         {
-            GameObject item = Instantiate(_ItemPrefab) as GameObject;
+            GameObject item = Instantiate(_ItemPrefab);
             item.SetActive(true);
             item.transform.parent = transform;
             // Scale is reset because assigning transform.parent keeps the world scale.

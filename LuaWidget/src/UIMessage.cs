@@ -69,7 +69,7 @@ public class UIMessage : MonoSingleton<UIMessage>
             _Timer = new CrudeElapsedTimer(timeout);
         }
         
-        _InstancePanel = Instantiate(_Prefab) as GameObject;
+        _InstancePanel = Instantiate(_Prefab);
         _InstancePanel.SetActive(true);
 
         MiscUtility.ChangeTransformParentZero(CameraManager.Instance.mCurrent2DUICamera.gameObject.transform, _InstancePanel.transform, true);

@@ -56,7 +56,7 @@ public class UIMessageChoose : MonoSingleton<UIMessageChoose>
             EventEnabled = GameStateController.Instance.GetLogicInstance<BaseLogic>().GetEventEnable();
         GameStateController.Instance.GetLogicInstance<BaseLogic>().SetEventEnable(false);
 
-        _InstancePanel = Instantiate(_Prefab) as GameObject;
+        _InstancePanel = Instantiate(_Prefab);
         _InstancePanel.SetActive(true);
 
         // The prefab must contain "OK" and "Cancel" children, each with a UIButton, or these lines

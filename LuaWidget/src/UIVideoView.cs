@@ -48,7 +48,7 @@ public class UIVideoView : MonoSingleton<UIVideoView>
         {
             Hide();
         }
-        _InstancePanel = Instantiate(_Prefab) as GameObject;
+        _InstancePanel = Instantiate(_Prefab);
         _InstancePanel.SetActive(true);
         MiscUtility.ChangeTransformParentZero(MonoSingleton<CameraManager>.Instance.mCurrent2DUICamera.gameObject.transform, _InstancePanel.transform, true);
         _InstancePanel.transform.localPosition = new Vector3(0, 0, -1);

@@ -42,7 +42,7 @@ public class UIWait : MonoSingleton<UIWait>
         MonoSingleton<CameraManager>.Instance.SetUIEventEnable(false);
         if (_InstancePanel == null)
         {
-            _InstancePanel = Instantiate(_Prefab) as GameObject;
+            _InstancePanel = Instantiate(_Prefab);
 
             _InstancePanel.SetActive(true);
             if (MonoSingleton<CameraManager>.Instance.mCurrent2DUICamera != null)

@@ -25,7 +25,7 @@ public class VR3DMiniCharacterController : ISMObject<VR3DMiniCharacterController
     void OnLoadedRole(object objloaded, object param)
     {
         GameObject role = objloaded as GameObject;
-        GameObject rolenew = Instantiate(role) as GameObject;
+        GameObject rolenew = Instantiate(role);
         MiscUtility.ChangeTransformParentZero(transform, rolenew.transform, true);
         mAnimator = rolenew.GetComponent<Animator>();
         // The machine is built only after the model loads, since the states drive mAnimator.
