@@ -104,7 +104,7 @@ public class ARFaceExercise : ARExerciseBase
 	{
 		_hasFound = found;
 
-		ARFaceUI ui = GameStateController.Instance.GetCurrentUI<ARFaceUI>() as ARFaceUI;
+		ARFaceUI ui = GameStateController.Instance.GetCurrentUI<ARFaceUI>();
 		
 		if (found)
 		{

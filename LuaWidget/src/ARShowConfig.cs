@@ -142,7 +142,7 @@ public class ARShowConfig : Singleton<ARShowConfig>
                 StarPackage package = collection._PackageDic[packagename];
                 if(package != null && package._ItemDic.ContainsKey(index) )
                 {
-                    StarRecgnizeItem item = package._ItemDic[index] as StarRecgnizeItem;
+                    StarRecgnizeItem item = package._ItemDic[index];
                     return item;
                 }
             }

@@ -53,7 +53,7 @@ public class ARShowExercise : ARExerciseBase
 			newTracker.SetActive (true);
 			metaioTracker tracker = newTracker.GetComponent<metaioTracker>();
 			// cosIDs start at 1, so GetTrackerByCosID(i+1) matches dictionary keys.
-			tracker.cosID = (int)(i+1);
+			tracker.cosID = i+1;
 			mTrackersDic.Add(tracker.cosID, tracker);
 		}
 		ARShowUI gui = GameStateController.Instance.GetCurrentUI<ARShowUI>();
@@ -143,7 +143,7 @@ public class ARShowExercise : ARExerciseBase
 			newTracker.transform.parent = mSDK.gameObject.transform;
 			newTracker.SetActive (true);
 			metaioTracker tracker = newTracker.GetComponent<metaioTracker>();
-			tracker.cosID = (int)(i+1);
+			tracker.cosID = i+1;
 			mTrackersDic.Add(tracker.cosID, tracker);
 		}
 		for (int i = 0; i < trackersNum; i++)

@@ -22,7 +22,7 @@ public class ARShowUI : GameUI
 		if (Singleton<ARBagsMgr>.Instance.NeedPreView())
 		{
 			_LoadingCover.SetActive(false);
-			if (Singleton<ARBagsMgr>.Instance.GetBagInfoID() > (long)0)
+			if (Singleton<ARBagsMgr>.Instance.GetBagInfoID() > 0)
 			{
 				ARIndexPkgFrame _Frame = mFrameCollection.Get("ARIndexPkgFrame") as ARIndexPkgFrame;
 				_Frame._SearchInput.value = Singleton<ARBagsMgr>.Instance.GetBagInfoID().ToString();

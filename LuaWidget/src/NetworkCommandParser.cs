@@ -154,7 +154,7 @@ public class NetworkCommandParser<TSend, TRec>
 
 		// Counts the 4-byte length field and the 1-byte header length: header 20 plus body 100
 		// gives 125.
-		int totalPkgLen 	= (int)(headBuffLen + pkgBodyLen  + 1 + 4);
+		int totalPkgLen 	= headBuffLen + pkgBodyLen  + 1 + 4;
 		writer.Write(totalPkgLen);				//整个外部数据数据包 长度
 
 		//先写头

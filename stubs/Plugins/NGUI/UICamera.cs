@@ -39,7 +39,7 @@ public static class NGUITools
     /// <summary>Instantiates the prefab (or makes an empty object) as a child of parent, on parent's layer, at the parent's origin.</summary>
     public static GameObject AddChild(GameObject parent, GameObject prefab)
     {
-        GameObject go = prefab != null ? (GameObject)Object.Instantiate(prefab) : new GameObject();
+        GameObject go = prefab != null ? Object.Instantiate(prefab) : new GameObject();
         if (parent != null)
         {
             Transform t = go.transform;

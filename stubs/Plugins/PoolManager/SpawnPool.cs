@@ -26,7 +26,7 @@ namespace PathologicalGames
             }
             else
             {
-                inst = (Transform)Instantiate(prefab);
+                inst = Instantiate(prefab);
                 inst.name = prefab.name;
                 prefabOf[inst] = prefab;
             }
