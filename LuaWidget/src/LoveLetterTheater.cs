@@ -223,8 +223,7 @@ public class LoveLetterTheater : GreetingTheater
         bool isHit = Physics.Raycast(camera.ScreenPointToRay(screenPos), out hit, Mathf.Infinity, touchLayer);
         if (isHit)
         {
-            Vector3 meshpos = hit.point;
-            return meshpos;
+            return hit.point;
         }
         // Zero means no hit, so a real hit exactly at the world origin is treated as a miss.
         return Vector3.zero;

@@ -133,9 +133,7 @@ public class ShareRecManager : MonoSingleton<ShareRecManager> {
 		{
 			for (int x = 0; x < result.width; x++)
 			{
-				int newX = x;
-				int newY = y;
-				Color newColor = source.GetPixelBilinear((float)newX / result.width, (float)newY / result.height);
+				Color newColor = source.GetPixelBilinear((float)x / result.width, (float)y / result.height);
 
 				result.SetPixel(x, y, newColor);
 			}

@@ -39,8 +39,7 @@ public class TrainSheet : UIItemBase
 
         sCSkill cSkill = MonoSingleton<RuntimeDataManager>.Instance.Get<RuntimeTrainData>().GetCurrentCSkill(_Type);
 
-        string name = cSkill.name;
-        _CurrentTypeName.text = name;
+        _CurrentTypeName.text = cSkill.name;
         // The key is built from the grade, e.g. "TRAIN_LV_2".
         _CurrentLvName.text = Singleton<ASLocalization>.Instance.GetString("TRAIN_LV_" + cSkill.grade);
     }

@@ -568,8 +568,7 @@ namespace LuaWidget
                 bb[i] = (byte)str[i];
             }
             string tt = System.Text.Encoding.UTF8.GetString(bb);
-            string st = tt;
-            Value = st;
+            Value = tt;
         }
         /// <summary>
         /// Calls GetDataFromLuaTable(table, field, key) for two results, a text and then a flag. It
