@@ -76,7 +76,7 @@ public class CharacterCommonState : ISMISMState<CharacterBehavior>
 
             string stateName = "MoveTo";
             CharacterMoveToState moveToState = mISM.GetFromDic<CharacterMoveToState>(stateName);
-            moveToState.SetParam(0, target);
+            moveToState.SetParam((int)CharacterMoveToState.EParamName.DestPosition, target);
 
             mISM.Push(moveToState);
         }
