@@ -48,12 +48,12 @@ public class ARShowExercise : ARExerciseBase
 		mTrackersDic.Clear ();
 		int trackersNum = ic._ItemCollection.Count;
 		for (int i = 0; i < trackersNum; i++) {
-			GameObject newTracker = Instantiate (_TrackerPrefab) as GameObject;
+			GameObject newTracker = Instantiate (_TrackerPrefab);
 			newTracker.transform.parent = mSDK.gameObject.transform;
 			newTracker.SetActive (true);
 			metaioTracker tracker = newTracker.GetComponent<metaioTracker>();
 			// cosIDs start at 1, so GetTrackerByCosID(i+1) matches dictionary keys.
-			tracker.cosID = (int)(i+1);
+			tracker.cosID = i+1;
 			mTrackersDic.Add(tracker.cosID, tracker);
 		}
 		ARShowUI gui = GameStateController.Instance.GetCurrentUI<ARShowUI>();
@@ -139,11 +139,11 @@ public class ARShowExercise : ARExerciseBase
 		int trackersNum = Singleton<ARShowConfig>.Instance.GetStarInfoCount(_CurrentStarName, _CurrentPackageName);
 		for (int i = 0; i < trackersNum; i++)
 		{
-			GameObject newTracker = Instantiate (_TrackerPrefab) as GameObject;
+			GameObject newTracker = Instantiate (_TrackerPrefab);
 			newTracker.transform.parent = mSDK.gameObject.transform;
 			newTracker.SetActive (true);
 			metaioTracker tracker = newTracker.GetComponent<metaioTracker>();
-			tracker.cosID = (int)(i+1);
+			tracker.cosID = i+1;
 			mTrackersDic.Add(tracker.cosID, tracker);
 		}
 		for (int i = 0; i < trackersNum; i++)
