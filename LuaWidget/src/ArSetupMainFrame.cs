@@ -59,13 +59,11 @@ public class ArSetupMainFrame : UIFrameWithScrollView
                 _BtnOpenOpinion = GameObject.Find("Opinion-BT").GetComponent<UIButton>();
             }
             UIInit();
-            // The cache size is filled in here only when the label was not assigned in the
-            // inspector.
             if(_LabelCacheSize == null)
             {
                 _LabelCacheSize = GameObject.Find("MB-label").GetComponent<UILabel>();
-                SetCacheSizeLable();
             }
+            SetCacheSizeLable();
         }
         catch(Exception e)
         {

@@ -275,6 +275,7 @@ public class HttpRequestHelper :  MonoSingleton<HttpRequestHelper> {
                                           resp.Message,
                                           resp.DataAsText);     
                     RemoveHttpRequestStateDownloading(req);
+                    if (httprequeststate.m_EndCB != null) httprequeststate.m_EndCB(httprequeststate._ZipData, httprequeststate);
                 }
                 break;
 
@@ -283,7 +284,8 @@ public class HttpRequestHelper :  MonoSingleton<HttpRequestHelper> {
                 httprequeststate._State = "Request Finished with Error! " + (req.Exception != null ? (req.Exception.Message + "\n" + req.Exception.StackTrace) : "No Exception");
                 RemoveHttpRequestStateDownloading(req);
                 ATrace.LogError(httprequeststate._State);
-                // The caller is told as well; the state has no reply text and an empty stream.
+                // The caller is told as well, as on an error status or a time-out; the state has
+                // no reply text and an empty stream.
                 if (httprequeststate.m_EndCB != null) httprequeststate.m_EndCB(httprequeststate._ZipData, httprequeststate);
                 break;
 
@@ -299,6 +301,7 @@ public class HttpRequestHelper :  MonoSingleton<HttpRequestHelper> {
                 httprequeststate._State = "Connection Timed Out!";
                 RemoveHttpRequestStateDownloading(req);
                 ATrace.LogError(httprequeststate._State);
+                if (httprequeststate.m_EndCB != null) httprequeststate.m_EndCB(httprequeststate._ZipData, httprequeststate);
                 break;
 
             // The request didn't finished in the given time.
@@ -306,6 +309,7 @@ public class HttpRequestHelper :  MonoSingleton<HttpRequestHelper> {
                 httprequeststate._State = "Processing the request Timed Out!";
                 RemoveHttpRequestStateDownloading(req);
                 ATrace.LogError(httprequeststate._State);
+                if (httprequeststate.m_EndCB != null) httprequeststate.m_EndCB(httprequeststate._ZipData, httprequeststate);
                 break;
         } 
 

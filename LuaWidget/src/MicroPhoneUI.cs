@@ -50,6 +50,10 @@ public class MicroPhoneUI : MonoBehaviour
         {
             mMicroPhone.StopPlayRecord();
         }
+        if (_recording)
+        {
+            StopRecord();
+        }
     }
 
     /// <summary>
@@ -124,6 +128,8 @@ public class MicroPhoneUI : MonoBehaviour
     }
     void OnStopRecord()
     {
+        start = false;
+        stop = true;
         _recording = false;
         _isPlaying = false;
         _UIVolumeRecord.SetActive(false);
@@ -143,7 +149,8 @@ public class MicroPhoneUI : MonoBehaviour
             _UIVolumePlay.SetActive(true);
             _VolumeAnim.Play("Base Layer.Idle");
             _VolumeAnimButton.Play("Base Layer.Idle");
-            StopRecord();
+            mMicroPhone.StopPlayRecord();
+            _isPlaying = false;
         }
         else
         {

@@ -78,6 +78,10 @@ public class RuntimeActivityData:RuntimeDataBase
     //活动奖励回复
     public void OnDoActivityAwardRsp(object obj, int error)
     {
+        if (error != (int)ErrorCode.SUCCESS)
+        {
+            return;
+        }
         sAwardFeastResp resp = obj as sAwardFeastResp;
         sFeast currentfeast = resp.feast;
         CheckFeast(currentfeast);

@@ -123,7 +123,7 @@ public class RuntimeDataManager : MonoSingleton<RuntimeDataManager>
         MonoSingleton<RuntimeDataManager>.Instance.Get<RuntimeBagsData>().GetBagsInfoFormServer();
     }
 
-    private void OnDestory()
+    private void OnDestroy()
     {
         foreach (KeyValuePair<Type, RuntimeDataBase> kv in RuntimeDataDic)
         {

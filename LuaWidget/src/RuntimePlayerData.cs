@@ -209,7 +209,7 @@ public class RuntimePlayerData : RuntimeDataBase
         _GetEquitpsRsp_Suits = null;
         _GetEquitpsRsp_Suits_Dirty = true;
         _AllRoleAvailableSelect.Clear();
-        _CurrentEquip = null;
+        _CurrentEquip = new List<sEquip>();
         _CurrentSkill = null;
     }
     #endregion
@@ -422,13 +422,13 @@ public class RuntimePlayerData : RuntimeDataBase
         }
     }
     /// <summary>
-    /// Caches the suit response, clears its dirty flag, answers the caller, then hides the wait
-    /// overlay shown by the request.
+    /// Caches the suit response, clears its dirty flag unless the request failed, answers the
+    /// caller, then hides the wait overlay shown by the request.
     /// </summary>
     private void OnGetAvatarSuitFromServer(System.Object obj, int errorcode)
     {
         _GetEquitpsRsp_Suits = obj as sGetEquipsResp;
-        _GetEquitpsRsp_Suits_Dirty = false;
+        _GetEquitpsRsp_Suits_Dirty = errorcode != 0;
         DoCallback("GetAvatarSuitFromServer", GetAvatarSuit(), errorcode);
         MonoSingleton<UIWait>.Instance.Hide();
     }

@@ -101,6 +101,7 @@ public class Training : UIFrameBase
             {
                 //还没有领取奖励
                 _ParentCollection.Show("TrainFinish", null);
+                _ParentCollection.Get<TrainFinish>("TrainFinish").DoUpdate();
             }
             else
             {

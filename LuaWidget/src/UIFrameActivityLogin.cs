@@ -47,7 +47,7 @@ public class UIFrameActivityLogin : UIFrameWithScrollView {
 
         if (itemdata.done == 0)
         {
-            MonoSingleton<RuntimeDataManager>.Instance.Get<RuntimeActivityData>().DoActivityReq(2, 1);
+            MonoSingleton<RuntimeDataManager>.Instance.Get<RuntimeActivityData>().DoActivityReq(3, 1);
         }
     }
 
@@ -57,7 +57,7 @@ public class UIFrameActivityLogin : UIFrameWithScrollView {
     }
 
     /// <summary>
-    /// Kind 1 feast's awarded bitmask marks claimed days; bit i maps to day i+1 of the current
+    /// Kind 3 feast's awarded bitmask marks claimed days; bit i maps to day i+1 of the current
     /// month.
     /// </summary>
     protected override void OnDoUpdate(RuntimeDataBase data)
@@ -74,7 +74,7 @@ public class UIFrameActivityLogin : UIFrameWithScrollView {
            
             int daysInMonth = System.DateTime.DaysInMonth(now.Year, now.Month);
 
-            sFeast fdata = activedata.GetFeastKind(1);
+            sFeast fdata = activedata.GetFeastKind(3);
 
             List<int> donearr = null;
             if(fdata != null)

@@ -59,11 +59,11 @@ public class VR3DMiniCharacterController : ISMObject<VR3DMiniCharacterController
     public void Move(Vector3 dir, float speed = 1)
     {
 
+        // The object turns to face dir, so after this turn the local move points forward.
+        transform.rotation = Quaternion.FromToRotation(transform.forward, dir) * transform.rotation;
         // The direction is turned into local space, because Translate moves in local space by
         // default.
         Vector3 relativePos = transform.InverseTransformDirection(dir);
-        // The object turns to face dir, so after this turn the local move points forward.
-        transform.rotation = Quaternion.FromToRotation(transform.forward, dir) * transform.rotation;
         // With _Speed 10 and speed 0.5, a unit dir gives 5 units per second.
         Vector3 move = relativePos * _Speed * Time.deltaTime * speed;
         transform.Translate(move);

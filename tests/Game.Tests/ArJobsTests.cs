@@ -360,7 +360,8 @@ public class ArJobsTests
             Child<UIButton>(main, button);
         foreach (string frame in new[] { "Bag", "Discount" })
             Child<UIButton>(main, frame + "-BT").gameObject.AddComponent<OpenArSetupFrame>().panleanme = frame;
-        main.AddComponent<ArSetupMainFrame>();
+        // The prefab holds the cache size label.
+        main.AddComponent<ArSetupMainFrame>()._LabelCacheSize = main.transform.Find("MB-label").GetComponent<UILabel>();
 
         GameObject opinion = Child(ui.gameObject, "Opinion");
         Child<UIButton>(opinion, "Upload-BT");
@@ -482,10 +483,27 @@ public class ArJobsTests
         // The package has a voice greeting of 2 s that the user records before the upload.
         Upload(upload, "my card", () =>
         {
+            MicroPhoneUI voice = upload.mMicroPhone;
             GameObject.Find("Voice").SendMessage("OnClick");
-            upload.mMicroPhone._UIRecord.SendMessage("OnClick");
+            // Closing the panel ends a recording; reopened, it records again, also after one that ran to its 30 s.
+            voice._UIRecord.SendMessage("OnClick");
+            voice.gameObject.SetActive(false);
+            Assert.False(Microphone.IsRecording(null));
+            voice.gameObject.SetActive(true);
+            GameObject.Find("Voice").SendMessage("OnClick");
+            voice._UIRecord.SendMessage("OnClick");
+            EngineLoop.RunFrames(31 * 30);
+            Assert.False(Microphone.IsRecording(null));
+            voice._UIRecord.SendMessage("OnClick");
+            Assert.True(Microphone.IsRecording(null));
             EngineLoop.RunFrames(75);
             GameObject.Find("Stop").SendMessage("OnClick");
+            // Play, pressed again while playing, stops the playback.
+            AudioSource played = MicroPhoneInput.getInstance().GetComponent<AudioSource>();
+            voice.PlayRecord();
+            Assert.True(played.isPlaying);
+            voice.PlayRecord();
+            Assert.False(played.isPlaying);
         });
         string code = upload._PasswdNum.text;
         upload.OnScene();
@@ -493,6 +511,14 @@ public class ArJobsTests
         ARShowUI ui = Go<ARShowUI>(b => b._DownloadBtn, "arshows");
         var frame = (ARIndexPkgFrame)ui.GetFrameCollection().Get("ARIndexPkgFrame");
 
+        // A package that the server loses once it has answered the search ends in the unpack error.
+        string zip = Path.Combine(TestWorld.StartServer(), "pkgs", folder, "u" + code + ".zip");
+        frame._SearchInput.value = code;
+        frame.OnSearch();
+        Assert.True(Wait(() => frame._PkgItem.GetData() != null));
+        File.Move(zip, zip + ".lost");
+        Assert.True(Wait(() => Toast() == Text("ZIPLOAD_DECOMPRESS_ERROR")));
+        File.Move(zip + ".lost", zip);
         frame._SearchInput.value = code;
         frame.OnSearch();
         RuntimeARPackageData packages = MonoSingleton<RuntimeDataManager>.Instance.Get<RuntimeARPackageData>();

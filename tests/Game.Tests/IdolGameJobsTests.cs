@@ -55,6 +55,7 @@ public class IdolGameJobsTests
         TestWorld.Begin();
         UIFrameActivityMain main = null;
         UIFrameActivitySign sign = null;
+        UIFrameActivityLogin login = null;
         UIFrameSystems systems = Idol.ToHall(ui =>
         {
             main = Frame<UIFrameActivityMain>(ui, "ActivityMain");
@@ -65,6 +66,10 @@ public class IdolGameJobsTests
             day._Day = Child<UILabel>(day, "Day");
             day._HaveDone = Child<UIToggle>(day, "Done");
             sign._SignButton = Child<UIButton>(sign, "Sign");
+            login = Frame<UIFrameActivityLogin>(ui, "ActivityLogin");
+            UIActivityAwardItem reward = ScrollList<UIActivityAwardItem>(login);
+            reward._AwardName = Child<UILabel>(reward, "Day");
+            reward._HaveDone = Child<UIToggle>(reward, "Done");
         });
         Assert.True(EngineLoop.RunUntil(() => Data<RuntimeActivityData>()._FeastList != null, 1000));
         systems.OnFriend();
@@ -80,6 +85,12 @@ public class IdolGameJobsTests
         sign.OnSign();
         Assert.True(EngineLoop.RunUntil(() => ((UIActivitySignEveryDayItem)days.GetItem(0))._HaveDone.value, 1000));
         Assert.NotEqual(0, Data<RuntimeActivityData>().GetFeastKind(1).awarded);
+        // The login rewards, which the server has none of, show no day claimed by the sign-in.
+        systems.OnFriend();
+        items.GetItem(2).OnClickItem(null);
+        UIItemCollection rewards = login.GetComponentInChildren<UIItemCollection>();
+        Assert.True(EngineLoop.RunUntil(() => rewards.GetCount() == days.GetCount(), 10));
+        Assert.DoesNotContain(rewards._Items, d => ((UIActivityAwardItem)d)._HaveDone.value);
 
         // Signing again the same day is refused: the game logs the error table's text, and nothing throws.
         List<string> logged = TestWorld.Logged();

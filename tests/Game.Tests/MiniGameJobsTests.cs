@@ -646,6 +646,7 @@ public class MiniGameJobsTests
             girl._AssetName = "girl";
             girl._AIFile = "VR3D_AnimalAI";
             animal = TestWorld.Child(root, "animal").AddComponent<VR3DMiniCharacterController>();
+            animal.transform.rotation = Quaternion.Euler(0, 90, 0);
             animal._BundleName = "vr3dcharacter";
             animal._AssetName = "rabbit";
             animal._AIFile = "VR3D_AnimalAI";
@@ -659,10 +660,11 @@ public class MiniGameJobsTests
         Assert.True(EngineLoop.RunUntil(() => girl.transform.childCount > 0, 100));
         Assert.Equal("girl(Clone)", girl.transform.GetChild(0).name);
         Assert.True(animal.mISM.ContainsState("Idle"));
-        // After the AI's wait the animal chases the girl.
+        // After the AI's wait the animal, which faced aside, turns and runs straight at the girl.
         Assert.True(EngineLoop.RunUntil(() => animal.mISM.ContainsState("Catch"), 300));
         EngineLoop.RunFrames(5);
         Assert.True(animal.transform.position.z > 0f);
+        Assert.Equal(0f, animal.transform.position.x, 3);
         Assert.Equal(Vector3.zero, cam.position);
         Turn(30f);
         EngineLoop.RunFrames(10);

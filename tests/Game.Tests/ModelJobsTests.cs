@@ -88,6 +88,9 @@ public class ModelJobsTests
         Singleton<NetworkUtility>.Instance.GetCmd<GetAvatarCmd>().RegisterListen((r, c) => suits = r as sGetEquipsResp);
         suitTab.gameObject.SendMessage("OnClick");
         Assert.True(EngineLoop.RunUntil(() => suits != null && suits.isSuit, 1000));
+        // Leaving again, the role's equipment that the server answers is worn once more.
+        ui.OnQuit();
+        Assert.True(EngineLoop.RunUntil(() => player.GetCurrentEquips().Exists(e => e.cid == hair.id), 1000));
         Idol.NoneThrown();
     }
 
