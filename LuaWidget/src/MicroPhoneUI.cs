@@ -120,8 +120,6 @@ public class MicroPhoneUI : MonoBehaviour
     {
         if (stop == false)
         {
-            start = false;
-            stop = true;
             OnStopRecord();
             mMicroPhone.StopRecord();
         }

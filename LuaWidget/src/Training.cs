@@ -100,8 +100,7 @@ public class Training : UIFrameBase
             if (awardedSkill != null)
             {
                 //还没有领取奖励
-                _ParentCollection.Show("TrainFinish", null);
-                _ParentCollection.Get<TrainFinish>("TrainFinish").DoUpdate();
+                GameStateController.Instance.GetCurrentUI<TrainUI>().ShowFinish();
             }
             else
             {
